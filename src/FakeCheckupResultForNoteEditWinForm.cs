@@ -1,0 +1,16 @@
+using IS.DaldeNia.Core.Data;
+using IS.DaldeNia.UI.Common.WinForms;
+using IS.DaldeNia.UI.Common.Interfaces;
+
+namespace IS.DaldeNia.UI.Registration
+{
+    /// <summary>
+    /// Edit window for inspection results for notes that adds nothing to AbstractEditWinForm.
+    /// </summary>
+    public class FakeCheckupResultForNoteEditWinForm : AbstractEditWinForm<CheckupResultForNote>
+    {
+        public FakeCheckupResultForNoteEditWinForm() : base()
+        {
+        }
+    }
+}

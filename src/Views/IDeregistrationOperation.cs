@@ -1,0 +1,15 @@
+using IS.DaldeNia.Core.Data;
+using IS.DaldeNia.UI.Common.ViewModels;
+
+namespace IS.DaldeNia.UI.Registration.Views
+{
+    /// <summary>
+    /// Deregistration edit view that can issue transit plates.
+    /// </summary>
+    public interface IDeregistrationOperation : IEditView
+    {
+        IExecutableForm<TransitIssuance> TransitEditForm { get; }
+
+        IExecutableForm<EPGUCarRegistrationStatement> EPGUCarRegistrationStatementEditForm { get; }
+    }
+}
