@@ -16,7 +16,7 @@ namespace IS.DaldeNia.UI.Registration
     /// written through WordHelper.SetTemplate by placeholder name, so renaming a key here means
     /// changing the template as well.
     /// </summary>
-    public static class RegistrationBlankWordManager
+    public static partial class RegistrationBlankWordManager
     {
         public static void PrintDeregistrationThird(CarView carView, CarDeregistrationOperation carDeregistrationOperation, Person person, TransitIssuanceView transitOperation, string paymentDocuments, string inspectorateShortPrintName, string inspectorInitialsName, string templatesType)
         {

@@ -15,7 +15,7 @@ namespace IS.DaldeNia.UI.Registration
     /// screenshot. All output goes through Word; with templatesType "2" a missing template stops
     /// printing, and throws only when WordHelper.IsService is set.
     /// </summary>
-    public static class RegistrationBlankWordManager
+    public static partial class RegistrationBlankWordManager
     {
         /// <summary>
         /// Печать заявления 4 на регистрацию (или изменение рег. данных) БУМАЖНЫХ ТС в MS Word

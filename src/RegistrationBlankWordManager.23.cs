@@ -14,7 +14,7 @@ namespace IS.DaldeNia.UI.Registration
     /// Fills Word templates for registration printouts. Each method opens a template, fills its
     /// named fields, then hands the document and template back to WordHelper.ReleaseWord.
     /// </summary>
-    public static class RegistrationBlankWordManager
+    public static partial class RegistrationBlankWordManager
     {
         /// <summary>
         /// Печать заявления на изменение сведений о ТС/ТС с измененными д анными о владельце

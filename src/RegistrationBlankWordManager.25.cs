@@ -11,7 +11,7 @@ using IS.DaldeNia.Platform.Core.Data.Domain.Registration;
 
 namespace IS.DaldeNia.UI.Registration
 {
-    public static class RegistrationBlankWordManager
+    public static partial class RegistrationBlankWordManager
     {
         /// <summary>
         /// Печать сведений о снятии с учета транспортных средств

@@ -11,9 +11,8 @@ using IS.DaldeNia.UI.Common.ViewModels;
 
 namespace IS.DaldeNia.UI.Registration
 {
-    public static class RegistrationBlankWordManager
+    public static partial class RegistrationBlankWordManager
     {
-        private const string X = "X";
 
         /// <summary>
         /// Fills the inspection act template field by field. Every placeholder is always given a

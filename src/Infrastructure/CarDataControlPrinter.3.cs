@@ -8,7 +8,7 @@ using System.Windows.Forms;
 
 namespace IS.DaldeNia.UI.Registration.Infrastructure
 {
-    public class CarDataControlPrinter
+    public partial class CarDataControlPrinter
     {
         /// <summary>
         /// Fills one act for several vehicles of a single owner and hands the document back through

@@ -19,34 +19,8 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
     using IS.DaldeNia.UI.Registration.Views;
     using IS.DaldeNia.Platform.Common;
 
-    public class CarRegistrationOperationEditViewModel : AbstractOperationEditViewModel<CarOperation, CarOperationDAO, ICarRegistrationOperationEditView>
+    public partial class CarRegistrationOperationEditViewModel : AbstractOperationEditViewModel<CarOperation, CarOperationDAO, ICarRegistrationOperationEditView>
     {
-        private MarkOriginFactory _markOriginFactory;
-
-        private MarkOriginFactoryCertificate _markOriginFactoryCertificate;
-
-        private SynchronizationContext uiContext;
-
-        public string Category { get; set; }
-
-        public bool SvrIssueNotRequired { get; set; }
-
-        public bool IsGetMoneyByChagePSM { get; set; }
-
-        public MarkGroup MarkGroup { get; set; }
-
-        public Mark Mark { get; set; }
-
-        public MarkOriginFactory MarkOriginFactory { get; set; }
-
-        private ExecuteType executeType;
-
-        private bool flagRegistration;
-
-        private bool _reregistration;
-
-        private bool _isFound;
-
         private void CheckResultCar(System.ComponentModel.PropertyChangedEventArgs e)
         {
             string workNumberProperty = GetPropertyName((CarOperation x) => x.WorkNumber);

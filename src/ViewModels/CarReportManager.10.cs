@@ -13,7 +13,7 @@ using IS.DaldeNia.Core.Data.Enum;
 
 namespace IS.DaldeNia.UI.Registration.ViewModels
 {
-    public static class CarReportManager
+    public static partial class CarReportManager
     {
         /// <summary>
         /// Fills the tax form template for one registration action and releases Excel afterwards,

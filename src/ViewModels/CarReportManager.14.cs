@@ -13,7 +13,7 @@ using IS.DaldeNia.Core.Data.Consts;
 
 namespace IS.DaldeNia.UI.Registration.ViewModels
 {    
-    public static class CarReportManager
+    public static partial class CarReportManager
     {
         private static void ReaderSettingsValidationEventHandler(object sender, ValidationEventArgs e)
         {

@@ -12,7 +12,7 @@ using DevExpress.XtraReports.Parameters;
 
 namespace IS.DaldeNia.UI.Registration.ViewModels
 {
-    public static class CarReportManager
+    public static partial class CarReportManager
     {
         /// <summary>
         /// печать краткого сводного отчета

@@ -17,7 +17,7 @@ using DevExpress.XtraReports.UI;
 
 namespace IS.DaldeNia.UI.Registration.ViewModels
 {
-    public static class CarReportManager
+    public static partial class CarReportManager
     {
          /// <summary>
          /// Fills the consolidated template's first sheet: one row per office from row 8, then a

@@ -17,7 +17,7 @@ using Excel = Microsoft.Office.Interop.Excel;
 
 namespace IS.DaldeNia.UI.Registration.ViewModels
 {
-    public static class CarReportManager
+    public static partial class CarReportManager
     {
         public static void PrintConsolidationReportMedium(long? inspectorate_id, DateTime beginDate, DateTime endDate,
             String templatesType, byte? regionCode = null, string inspectorateName = null)

@@ -14,7 +14,7 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
     /// Builds the reference report by adding up all source rows and writing current and last-year
     /// figures into fixed rows and columns of the template's first sheet.
     /// </summary>
-    public static class CarReportManager
+    public static partial class CarReportManager
     {
         /// <summary>
         /// Печать "Справочного материала об0-Ярославль" 

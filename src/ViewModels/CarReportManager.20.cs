@@ -23,7 +23,7 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
     /// the user's ReferenceStyle, writes the data from row 8 down, puts ReferenceStyle back and
     /// releases the workbook.
     /// </summary>
-    public static class CarReportManager
+    public static partial class CarReportManager
     {
         //отчет по маркам машин
         public static void PrintMarkReport(long? inspectorate_id, DateTime? reportDate, string personGroupName, string activityTypeName, string templatesType)

@@ -19,7 +19,7 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
     /// bulk-write a data block, format it as a table, restore the reference style, then release
     /// Excel.
     /// </summary>
-    public static class CarReportManager
+    public static partial class CarReportManager
     {
         /// <summary>
         /// Печать отчета о проведении ТО по владельцам за год.

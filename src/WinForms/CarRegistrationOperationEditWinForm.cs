@@ -17,7 +17,6 @@ namespace IS.DaldeNia.UI.Registration.WinForms
         /// </summary>
         private ToolTipController toolTip;
 
-        private System.ComponentModel.IContainer components;
         /// <summary>
         /// The form uses several BindingSource fields. Bindings on the editors go through these, so
         /// an editor bound to one source doesn't follow a change of position in another.
