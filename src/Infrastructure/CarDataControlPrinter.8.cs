@@ -11,7 +11,6 @@ using IS.DaldeNia.Platform.DAL.Common.Attributes;
 using IS.DaldeNia.DAL.Common;
 using IS.DaldeNia.DAL.NSI;
 using IS.DaldeNia.UI.Common.Helpers;
-using System.Windows.Forms.Integration;
 using IS.DaldeNia.UI.Common.ViewModels;
 using IS.DaldeNia.UI.Registration.View;
 using IS.DaldeNia.Core.Data.Consts;

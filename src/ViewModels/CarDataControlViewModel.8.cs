@@ -15,7 +15,6 @@ using IS.DaldeNia.UI.Common.Properties;
 using IS.DaldeNia.UI.Common.ViewModels;
 using IS.DaldeNia.UI.Common.ViewModels.Controls;
 using IS.DaldeNia.UI.Registration.Views;
-using System.Windows.Controls;
 using IS.DaldeNia.UI.Stealing.Infrastructure;
 
 namespace IS.DaldeNia.UI.Registration.ViewModels

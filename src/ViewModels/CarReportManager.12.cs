@@ -15,7 +15,6 @@ using ApplicationException = System.ApplicationException;
 using Excel = Microsoft.Office.Interop.Excel;
 using Application = System.Windows.Forms.Application;
 using Keys = System.Windows.Input.Key;
-using Window = System.Windows.Window;
 using IS.DaldeNia.UI.Common;
 using IS.DaldeNia.DAL.Registration;
 using IS.DaldeNia.Core.Configuration;

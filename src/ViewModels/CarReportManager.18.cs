@@ -2,9 +2,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Documents;
-using System.Windows.Media.Animation;
 
 using Microsoft.Win32;
 using System.Security.Cryptography;

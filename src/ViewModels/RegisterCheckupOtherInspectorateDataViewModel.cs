@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Linq;
 using System.Collections.Generic;
-using System.Windows.Documents;
 using IS.DaldeNia.BLL.Registration;
 using IS.DaldeNia.Core.Configuration;
 using IS.DaldeNia.Core.Data;

@@ -25,7 +25,6 @@ using IS.DaldeNia.UI.SpecialDocument.Payment.ViewModels;
 using IS.DaldeNia.UI.SpecialDocument.Payment.Views;
 using System;
 using System.Collections.Generic;
-using System.Windows.Controls;
 using System.Windows.Forms;
   
 

@@ -33,7 +33,7 @@ namespace IS.DaldeNia.UI.Common
         public static MessageBoxResult ShowMessage(string message, string caption, MessageBoxButton button, MessageBoxImage image)
         {
             var owner = MainForm != null && !MainForm.IsDisposed ? MainForm : null;
-            var result = MessageBox.Show(owner, message, caption, (MessageBoxButtons)(int)button, (MessageBoxIcon)(int)image);
+            var result = System.Windows.Forms.MessageBox.Show(owner, message, caption, (MessageBoxButtons)(int)button, (MessageBoxIcon)(int)image);
             return (MessageBoxResult)(int)result;
         }
 

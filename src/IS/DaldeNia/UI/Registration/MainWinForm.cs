@@ -1,5 +1,8 @@
 using System;
 using System.Windows.Forms;
+using IS.DaldeNia.Platform.Core.Data.Enum;
+using IS.DaldeNia.UI.Common.WinForms;
+using IS.DaldeNia.UI.Registration.WinForms.CarConstraint;
 
 namespace IS.DaldeNia.UI.Registration
 {
@@ -24,6 +27,10 @@ namespace IS.DaldeNia.UI.Registration
             var file = new ToolStripMenuItem("Файл");
             file.DropDownItems.Add(new ToolStripMenuItem("Выход", null, (s, e) => Close()));
             MainMenu.Items.Add(file);
+
+            var dictionaries = new ToolStripMenuItem("Справочники");
+            AddDataForm(dictionaries, "Типы ограничений", () => new CarConstraintTypeDataWinForm());
+            MainMenu.Items.Add(dictionaries);
             MainMenuStrip = MainMenu;
 
             var status = new StatusStrip();
@@ -34,11 +41,10 @@ namespace IS.DaldeNia.UI.Registration
             Controls.Add(MainMenu);
         }
 
-        /// <summary>Opens a window as a child of the main window.</summary>
-        public void ShowChild(Form child)
+        /// <summary>A menu entry that opens a list window as a child of the main window.</summary>
+        private static void AddDataForm<T>(ToolStripMenuItem menu, string caption, Func<AbstractDataWinForm<T>> create)
         {
-            child.MdiParent = this;
-            child.Show();
+            menu.DropDownItems.Add(new ToolStripMenuItem(caption, null, (s, e) => create().Execute(DataFormExecuteType.Edit)));
         }
     }
 }

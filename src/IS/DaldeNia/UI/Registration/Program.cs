@@ -1,5 +1,8 @@
 using System;
+using System.Configuration;
 using System.Windows.Forms;
+using IS.DaldeNia.DAL.Common;
+using IS.DaldeNia.Platform.DAL.Common;
 
 namespace IS.DaldeNia.UI.Registration
 {
@@ -10,6 +13,8 @@ namespace IS.DaldeNia.UI.Registration
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // Sign-in stand-in: the inspector named in the config file is the current user.
+            Current.SignIn(new UnitOfWork(), long.Parse(ConfigurationManager.AppSettings["Inspector_Id"]));
             Application.Run(CreateMainForm());
         }
 

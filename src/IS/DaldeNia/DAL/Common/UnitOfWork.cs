@@ -1,0 +1,59 @@
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Data.Entity;
+using System.Data.Entity.ModelConfiguration.Conventions;
+using System.Linq;
+using IS.DaldeNia.Platform.Core.Data;
+using IS.DaldeNia.Platform.DAL.Common;
+
+namespace IS.DaldeNia.DAL.Common
+{
+    /// <summary>
+    /// The program's database (connection string "Registration" of the config file). Every entity
+    /// class of the program is a table of the same name; an empty database is created from the
+    /// model and filled with the reference data at the first start.
+    /// </summary>
+    public class UnitOfWork : UnitOfWorkBase
+    {
+        static UnitOfWork()
+        {
+            DbConfiguration.SetConfiguration(new MySql.Data.Entity.MySqlEFConfiguration());
+            Database.SetInitializer(new ReferenceDataInitializer());
+        }
+
+        public UnitOfWork()
+            : this(true)
+        {
+        }
+
+        public UnitOfWork(bool lazyLoadingEnabled)
+            : base("name=Registration")
+        {
+            Configuration.LazyLoadingEnabled = lazyLoadingEnabled;
+        }
+
+        protected override void OnModelCreating(DbModelBuilder modelBuilder)
+        {
+            modelBuilder.Conventions.Remove<PluralizingTableNameConvention>();
+            foreach (var type in typeof(UnitOfWork).Assembly.GetTypes().Where(t => t.IsClass && !t.IsAbstract && typeof(DomainObject).IsAssignableFrom(t)))
+                modelBuilder.RegisterEntityType(type);
+            // Ids are given by the program (UnitOfWorkBase.SaveChanges or the reference data).
+            modelBuilder.Types<DomainObject>().Configure(c => c.Property(x => x.Id).HasDatabaseGeneratedOption(DatabaseGeneratedOption.None));
+        }
+
+        /// <summary>
+        /// Creates a missing database and loads the reference data. An existing one is taken as
+        /// it is: its migration history is not read, since the connector cannot read the utf8mb3
+        /// columns that MariaDB gives that table.
+        /// </summary>
+        private class ReferenceDataInitializer : IDatabaseInitializer<UnitOfWork>
+        {
+            public void InitializeDatabase(UnitOfWork context)
+            {
+                if (context.Database.Exists())
+                    return;
+                context.Database.Create();
+                ReferenceData.Load(context);
+            }
+        }
+    }
+}

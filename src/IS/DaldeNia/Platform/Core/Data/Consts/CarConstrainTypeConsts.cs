@@ -1,0 +1,13 @@
+namespace IS.DaldeNia.Platform.Core.Data.Consts
+{
+    /// <summary>Ids of the system constraint types (rows of the reference data file).</summary>
+    public static class CarConstrainTypeConsts
+    {
+        public const long Arrest = 1;
+        public const long Defect = 2;
+        public const long Other = 3;
+        public const long Registration = 4;
+        public const long Deregistration = 5;
+        public const long Checkup = 6;
+    }
+}

@@ -1,0 +1,32 @@
+namespace IS.DaldeNia.Platform.Core.Data.Enum
+{
+    /// <summary>
+    /// How an edit window is opened. The code names the same mode under several names (a new
+    /// record is Create, Insert, Add or New; a change Edit or Update; a read-only look View, Show,
+    /// Read or ReadOnly), so each group shares one value.
+    /// </summary>
+    public enum ExecuteType
+    {
+        None = 0,
+        Create = 1,
+        Insert = Create,
+        Add = Create,
+        New = Create,
+        Update = 2,
+        Edit = Update,
+        ReadOnly = 3,
+        View = ReadOnly,
+        Show = ReadOnly,
+        Read = ReadOnly
+    }
+
+    /// <summary>How a list window is opened: as a plain list, or to pick a row.</summary>
+    public enum DataFormExecuteType
+    {
+        Edit = 0,
+        Select = 1,
+        Choose = Select,
+        SelectItem = Select,
+        ChildSelect = Select
+    }
+}

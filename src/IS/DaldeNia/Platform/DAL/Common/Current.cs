@@ -1,0 +1,49 @@
+using System.Collections.Generic;
+using System.Linq;
+using IS.DaldeNia.Core.Data;
+
+namespace IS.DaldeNia.Platform.DAL.Common
+{
+    /// <summary>
+    /// The signed-in inspector, the inspectorate and the rights, read from the database at start.
+    /// </summary>
+    public static class Current
+    {
+        public static Inspector Inspector { get; private set; }
+
+        public static long Inspector_Id
+        {
+            get { return Inspector.Id; }
+        }
+
+        public static Inspectorate Inspectorate
+        {
+            get { return Inspector.Inspectorate; }
+        }
+
+        public static long Inspectorate_Id
+        {
+            get { return Inspector.Inspectorate_Id; }
+        }
+
+        public static int RegionCode
+        {
+            get { return Inspectorate.RegionCode; }
+        }
+
+        public static IList<UserRight> UserRights { get; private set; }
+
+        public static bool UserHasRights(string tableName, string right)
+        {
+            return UserRights.Any(x => x.TableName == tableName && x.Right == right);
+        }
+
+        /// <summary>Makes the inspector of the given id the current user.</summary>
+        public static void SignIn(UnitOfWorkBase context, long inspectorId)
+        {
+            var inspector = context.DbSet<Inspector>().Include("Inspectorate").Single(x => x.Id == inspectorId);
+            UserRights = context.DbSet<UserRight>().Where(x => x.Inspector_Id == inspectorId).ToList();
+            Inspector = inspector;
+        }
+    }
+}

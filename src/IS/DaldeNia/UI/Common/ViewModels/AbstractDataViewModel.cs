@@ -1,0 +1,276 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
+using System.Linq.Expressions;
+using System.Windows;
+using System.Windows.Input;
+using IS.DaldeNia.DAL.Common;
+using IS.DaldeNia.Platform.Core.Data;
+using IS.DaldeNia.Platform.Core.Data.Enum;
+using IS.DaldeNia.Platform.DAL.Common;
+
+namespace IS.DaldeNia.UI.Common.ViewModels
+{
+    /// <summary>What a list window and its grid and toolbar see of a list view model.</summary>
+    public interface IAbstractDataViewModel
+    {
+        RangeListCollectionView DataCollection { get; }
+        ObservableCollection<BarModel> Bars { get; }
+        object SelectedObject { get; }
+        ICommand EditCommand { get; }
+    }
+
+    public interface IAbstractDataViewModel<T> : IAbstractDataViewModel
+    {
+    }
+
+    /// <summary>List view model whose rows are the edited entities themselves.</summary>
+    public abstract class AbstractDataViewModel<T, TDAO, TView> : AbstractDataViewModel<T, T, TDAO, TView>
+        where T : DomainObject, new()
+        where TDAO : AbstractDAO<T>
+        where TView : IDataView<T>
+    {
+        protected AbstractDataViewModel(TView view)
+            : base(view)
+        {
+        }
+
+        protected AbstractDataViewModel(DataFormExecuteType executeType, TView view)
+            : base(executeType, view)
+        {
+        }
+    }
+
+    /// <summary>
+    /// List view model: rows of TRow read through TDAO, edited as T in the view's edit window,
+    /// with the toolbar's add, edit, delete, show and refresh commands.
+    /// </summary>
+    public abstract class AbstractDataViewModel<TRow, T, TDAO, TView> : AbstractViewModel, IAbstractDataViewModel<T>
+        where TRow : DomainObject
+        where T : DomainObject, new()
+        where TDAO : AbstractDAO<TRow>
+        where TView : IDataView<T>
+    {
+        protected readonly TView _view;
+        protected readonly DataFormExecuteType _executeType;
+        private TDAO _client;
+        private TRow _selectedItem;
+
+        /// <summary>Builds the list without a toolbar or rows: the caller adds them.</summary>
+        protected AbstractDataViewModel(TView view)
+        {
+            _view = view;
+            DataCollection = new RangeListCollectionView(new List<TRow>());
+            DataCollection.CurrentChanged += (s, e) => SelectedItem = DataCollection.CurrentItem as TRow;
+            Bars = new ObservableCollection<BarModel>();
+        }
+
+        /// <summary>Builds the list with its toolbar and loads its rows.</summary>
+        protected AbstractDataViewModel(DataFormExecuteType executeType, TView view)
+            : this(view)
+        {
+            _executeType = executeType;
+            IsEditing = executeType == DataFormExecuteType.Edit;
+            CreateToolBar();
+            RefreshCollection();
+        }
+
+        protected override IView View
+        {
+            get { return _view; }
+        }
+
+        protected override string TableName
+        {
+            get { return _context.GetTableName<T>(); }
+        }
+
+        /// <summary>The DAO of the rows, on the view model's unit of work.</summary>
+        public TDAO Client
+        {
+            get { return _client ?? (_client = GetDAO<TDAO>()); }
+        }
+
+        public RangeListCollectionView DataCollection { get; private set; }
+
+        public ObservableCollection<BarModel> Bars { get; private set; }
+
+        /// <summary>Whether the list is open for changes (not only to pick a row).</summary>
+        public bool IsEditing { get; protected set; }
+
+        /// <summary>Properties handed to the edit window when a row is added.</summary>
+        public object[] EditFormProperties { get; set; }
+
+        public TRow SelectedItem
+        {
+            get { return _selectedItem; }
+            set
+            {
+                if (_selectedItem == value) return;
+                _selectedItem = value;
+                if (DataCollection.CurrentItem != value) DataCollection.MoveCurrentTo(value);
+                OnPropertyChanged("SelectedItem");
+            }
+        }
+
+        object IAbstractDataViewModel.SelectedObject
+        {
+            get { return SelectedItem; }
+        }
+
+        public string GetPropertyName<TProperty>(Expression<Func<TRow, TProperty>> property)
+        {
+            return GetPropertyName<TRow, TProperty>(property);
+        }
+
+        #region Commands
+
+        private MyCommand _addCommand, _editCommand, _deleteCommand, _showCommand, _refreshCommand;
+
+        public MyCommand AddCommand
+        {
+            get { return _addCommand ?? (_addCommand = CreateAddCommand(Add)); }
+        }
+
+        public ICommand EditCommand
+        {
+            get { return _editCommand ?? (_editCommand = CreateEditCommand(EditWithCheck)); }
+        }
+
+        public MyCommand DeleteCommand
+        {
+            get { return _deleteCommand ?? (_deleteCommand = CreateDeleteCommand(AskAndDeleteWithCheck)); }
+        }
+
+        public MyCommand ShowCommand
+        {
+            get { return _showCommand ?? (_showCommand = new MyCommand(() => { if (SelectedItem != null) Show(); }, true) { Caption = "Просмотр" }); }
+        }
+
+        public MyCommand RefreshCommand
+        {
+            get { return _refreshCommand ?? (_refreshCommand = new MyCommand(() => { Client.Load(); RefreshCollection(); }, true) { Caption = "Обновить" }); }
+        }
+
+        protected MyCommand CreateAddCommand(Action action)
+        {
+            return new MyCommand(action, UserHasRights("IN")) { Caption = "Добавить" };
+        }
+
+        protected MyCommand CreateEditCommand(Action action)
+        {
+            return CreateEditCommand(action, true);
+        }
+
+        protected virtual MyCommand CreateEditCommand(Action action, bool withCaption)
+        {
+            return new MyCommand(action, UserHasRights("UP")) { Caption = withCaption ? "Изменить" : null };
+        }
+
+        protected MyCommand CreateDeleteCommand(Action action)
+        {
+            return CreateDeleteCommand(action, true);
+        }
+
+        protected virtual MyCommand CreateDeleteCommand(Action action, bool withCaption)
+        {
+            return new MyCommand(action, UserHasRights("DL")) { Caption = withCaption ? "Удалить" : null };
+        }
+
+        /// <summary>The toolbar: add, edit, delete for an editable list; show and refresh always.</summary>
+        protected virtual void CreateToolBar()
+        {
+            var toolBar = new BarModel();
+            Bars.Add(toolBar);
+            if (IsEditing)
+            {
+                toolBar.Commands.Add(AddCommand);
+                toolBar.Commands.Add(EditCommand);
+                toolBar.Commands.Add(DeleteCommand);
+            }
+            toolBar.Commands.Add(ShowCommand);
+            toolBar.Commands.Add(RefreshCommand);
+        }
+
+        #endregion
+
+        #region Actions
+
+        protected virtual void Add()
+        {
+            _view.EditForm.Execute(ExecuteType.Create, null, AfterSave, EditFormProperties);
+        }
+
+        protected virtual void Edit()
+        {
+            _view.EditForm.Execute(ExecuteType.Update, new T { Id = SelectedItem.Id }, AfterSave);
+        }
+
+        protected virtual void Show()
+        {
+            _view.EditForm.Execute(ExecuteType.ReadOnly, new T { Id = SelectedItem.Id });
+        }
+
+        protected virtual void EditWithCheck()
+        {
+            if (SelectedItem != null && CheckCanEdit(SelectedItem))
+                Edit();
+        }
+
+        protected virtual void AskAndDeleteWithCheck()
+        {
+            if (SelectedItem != null && CheckCanEdit(SelectedItem))
+                AskAndDelete();
+        }
+
+        protected virtual void AskAndDelete()
+        {
+            if (_view.ShowMessage("Удалить запись?", MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes)
+                Delete();
+        }
+
+        protected virtual void Delete()
+        {
+            try
+            {
+                Client.DeleteAndCommit(SelectedItem);
+            }
+            catch (Exception e)
+            {
+                _view.ShowMessage(e.Message, MessageBoxButton.OK, MessageBoxImage.Warning);
+            }
+            RefreshCollection();
+        }
+
+        private void AfterSave(T item)
+        {
+            Client.Load();
+            RefreshCollectionById(item);
+        }
+
+        #endregion
+
+        #region Refresh
+
+        /// <summary>Reads the rows again, keeping the selected one.</summary>
+        public void RefreshCollection()
+        {
+            RefreshCollection(SelectedItem);
+        }
+
+        /// <summary>Reads the rows and selects the given one (by id).</summary>
+        protected virtual void RefreshCollection(TRow item)
+        {
+            CollectionHelper.Refresh(DataCollection, Client.GetAll(), item);
+        }
+
+        /// <summary>Reads the rows and selects the one of the given id.</summary>
+        protected virtual void RefreshCollectionById(DomainObject item)
+        {
+            RefreshCollection(item == null ? null : DataCollection.SourceCollection.Cast<TRow>().FirstOrDefault(x => x.Id == item.Id) ?? item as TRow);
+        }
+
+        #endregion
+    }
+}

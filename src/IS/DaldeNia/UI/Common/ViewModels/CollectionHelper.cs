@@ -1,0 +1,24 @@
+using System.Collections;
+using System.Linq;
+using IS.DaldeNia.Platform.Core.Data;
+
+namespace IS.DaldeNia.UI.Common.ViewModels
+{
+    public static class CollectionHelper
+    {
+        /// <summary>
+        /// Fills the collection with the items and makes current the one that stands for the given
+        /// item (the same object, or the same id), else the first.
+        /// </summary>
+        public static void Refresh(RangeListCollectionView collection, IEnumerable items, object selected)
+        {
+            collection.Refresh(items);
+            var id = (selected as DomainObject)?.Id;
+            var current = collection.Cast<object>().FirstOrDefault(x => x == selected || (id != null && (x as DomainObject)?.Id == id));
+            if (current != null)
+                collection.MoveCurrentTo(current);
+            else
+                collection.MoveCurrentToFirst();
+        }
+    }
+}

@@ -1,0 +1,48 @@
+using System;
+using DevExpress.XtraGrid;
+using IS.DaldeNia.UI.Common.ViewModels;
+using IS.DaldeNia.UI.Common.WinForms;
+
+namespace IS.DaldeNia.UI.Common.WinControls
+{
+    /// <summary>
+    /// Grid that shows the rows of a view model: its focused row is the view model's selected
+    /// row, and a double click edits the row (or picks it, in a window opened to pick one).
+    /// </summary>
+    public class DataGridControl : GridControl
+    {
+        private IAbstractDataViewModel _viewModel;
+
+        public RangeListCollectionView DataCollection
+        {
+            get { return DataSource as RangeListCollectionView; }
+            set { if (value != null) DataSource = value; }
+        }
+
+        public IAbstractDataViewModel ViewModel
+        {
+            get { return _viewModel; }
+            set
+            {
+                if (_viewModel == null)
+                    ((DevExpress.XtraGrid.Views.Grid.GridView)MainView).DoubleClick += OnRowDoubleClick;
+                _viewModel = value;
+                DataCollection = value.DataCollection;
+            }
+        }
+
+        private void OnRowDoubleClick(object sender, EventArgs e)
+        {
+            var form = FindForm() as IDataWinForm;
+            if (form != null && form.IsSelecting)
+                form.SelectCurrent();
+            else if (_viewModel.EditCommand.CanExecute(null))
+                _viewModel.EditCommand.Execute(null);
+        }
+    }
+
+    /// <summary>The grid's view.</summary>
+    public class DataGridView : DevExpress.XtraGrid.Views.Grid.GridView
+    {
+    }
+}

@@ -1,0 +1,579 @@
+// Stand-in for DevExpress.XtraLayout layout items (DevExpress WinForms, not served here): BaseLayoutItem,
+// LayoutControlItem (a control with its caption), EmptySpaceItem and SimpleLabelItem. Each item keeps its
+// designed bounds inside its group; the LayoutControl places the item's control and a Label for its caption.
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraLayout.Utils;
+
+namespace DevExpress.XtraLayout
+{
+    /// <summary>How the width of an item's caption is found.</summary>
+    public enum TextAlignModeItem
+    {
+        /// <summary>Captions of the group's items share one width, so their controls line up.</summary>
+        Default,
+        /// <summary>The caption is as wide as its text.</summary>
+        AutoSize,
+        /// <summary>The caption is TextSize.Width wide.</summary>
+        CustomSize
+    }
+
+    /// <summary>How an item's size may change when its group has room to spare.</summary>
+    public enum SizeConstraintsType
+    {
+        /// <summary>The item grows with its group.</summary>
+        Default,
+        /// <summary>The item grows only up to MaxSize (0 means no limit) and shrinks to MinSize.</summary>
+        Custom,
+        /// <summary>The item keeps its width.</summary>
+        SupportHorzAlignment
+    }
+
+    /// <summary>An element of a layout: its bounds inside its group, caption settings and visibility.</summary>
+    public abstract class BaseLayoutItem : Component, IBindableComponent, ISupportInitialize
+    {
+        private string text = "";
+        private Point location;
+        private Size size;
+        private Size minSize;
+        private Size maxSize;
+        private SizeConstraintsType sizeConstraintsType;
+        private Size textSize;
+        private bool textVisible = true;
+        private Locations textLocation = Locations.Default;
+        private TextAlignModeItem textAlignMode;
+        private int textToControlDistance = 5;
+        private Utils.Padding? padding;
+        private Utils.Padding spacing;
+        private LayoutVisibility visibility;
+        private BindingContext bindingContext;
+        private ControlBindingsCollection dataBindings;
+
+        public string Name { get; set; } = "";
+
+        /// <summary>The item's name in the layout's customization list; it does not show on the form.</summary>
+        public string CustomizationFormText { get; set; } = "";
+
+        public string Text
+        {
+            get { return text; }
+            set { text = value ?? ""; RequestLayout(); }
+        }
+
+        /// <summary>Top-left corner inside the parent group's content area, as designed.</summary>
+        public Point Location
+        {
+            get { return location; }
+            set { location = value; RequestLayout(); }
+        }
+
+        /// <summary>Designed size; extra room in the group goes to the items on its right and bottom edges.</summary>
+        public Size Size
+        {
+            get { return size; }
+            set { size = value; RequestLayout(); }
+        }
+
+        public int Height
+        {
+            get { return size.Height; }
+            set { Size = new Size(size.Width, value); }
+        }
+
+        public Size MinSize
+        {
+            get { return minSize; }
+            set { minSize = value; RequestLayout(); }
+        }
+
+        public Size MaxSize
+        {
+            get { return maxSize; }
+            set { maxSize = value; RequestLayout(); }
+        }
+
+        public SizeConstraintsType SizeConstraintsType
+        {
+            get { return sizeConstraintsType; }
+            set { sizeConstraintsType = value; RequestLayout(); }
+        }
+
+        /// <summary>Size of the caption as designed; a wider text widens the caption unless CustomSize is set.</summary>
+        public Size TextSize
+        {
+            get { return textSize; }
+            set { textSize = value; RequestLayout(); }
+        }
+
+        public bool TextVisible
+        {
+            get { return textVisible; }
+            set { textVisible = value; RequestLayout(); }
+        }
+
+        /// <summary>Where the caption stands beside the control (left when not set).</summary>
+        public Locations TextLocation
+        {
+            get { return textLocation; }
+            set { textLocation = value; RequestLayout(); }
+        }
+
+        public TextAlignModeItem TextAlignMode
+        {
+            get { return textAlignMode; }
+            set { textAlignMode = value; RequestLayout(); }
+        }
+
+        public int TextToControlDistance
+        {
+            get { return textToControlDistance; }
+            set { textToControlDistance = value; RequestLayout(); }
+        }
+
+        /// <summary>Space between the item's bounds and its content.</summary>
+        public Utils.Padding Padding
+        {
+            get { return padding ?? DefaultPadding; }
+            set { padding = value; RequestLayout(); }
+        }
+
+        /// <summary>Space kept free around the item's bounds.</summary>
+        public Utils.Padding Spacing
+        {
+            get { return spacing; }
+            set { spacing = value; RequestLayout(); }
+        }
+
+        /// <summary>Never hides the item (its control and caption) and gives its space to the others.</summary>
+        public LayoutVisibility Visibility
+        {
+            get { return visibility; }
+            set
+            {
+                if (visibility != value)
+                {
+                    visibility = value;
+                    RequestLayout();
+                }
+            }
+        }
+
+        /// <summary>Whether the item lights up under the mouse while the layout is customized; no effect at run time.</summary>
+        public bool AllowHotTrack { get; set; } = true;
+
+        /// <summary>Font and colour of the item's caption.</summary>
+        public AppearanceObject AppearanceItemCaption { get; } = new AppearanceObject();
+
+        /// <summary>Bindings of the item's own properties (Visibility, Expanded) to data.</summary>
+        public ControlBindingsCollection DataBindings
+        {
+            get { return dataBindings ?? (dataBindings = new ControlBindingsCollection(this)); }
+        }
+
+        /// <summary>The binding context of the LayoutControl that shows the item; set when the item joins it.</summary>
+        public BindingContext BindingContext
+        {
+            get { return bindingContext; }
+            set
+            {
+                if (bindingContext == value)
+                {
+                    return;
+                }
+                bindingContext = value;
+                if (dataBindings != null && dataBindings.Count > 0)
+                {
+                    // A binding connects to its data when it is added to a component that has a binding
+                    // context, so the bindings made before the item joined its LayoutControl are added again.
+                    Binding[] bindings = new Binding[dataBindings.Count];
+                    dataBindings.CopyTo(bindings, 0);
+                    dataBindings.Clear();
+                    foreach (Binding binding in bindings)
+                    {
+                        dataBindings.Add(binding);
+                    }
+                }
+            }
+        }
+
+        /// <summary>The group (or tabbed group) that holds the item.</summary>
+        internal BaseLayoutItem Parent { get; set; }
+
+        /// <summary>Set on the group that is a LayoutControl's Root.</summary>
+        internal LayoutControl RootOf { get; set; }
+
+        internal LayoutControl Owner
+        {
+            get { return RootOf ?? Parent?.Owner; }
+        }
+
+        internal bool IsVisible
+        {
+            get { return visibility != LayoutVisibility.Never; }
+        }
+
+        internal bool HasPadding
+        {
+            get { return padding.HasValue; }
+        }
+
+        protected virtual Utils.Padding DefaultPadding
+        {
+            get { return new Utils.Padding(2, 2, 2, 2); }
+        }
+
+        /// <summary>The items held by this one (a group's items, a tabbed group's pages).</summary>
+        internal virtual BaseItemCollection ChildItems
+        {
+            get { return null; }
+        }
+
+        internal void RequestLayout()
+        {
+            Owner?.RequestLayout();
+        }
+
+        /// <summary>Places the item's views (control, caption, frame) in the container at the given bounds.</summary>
+        internal abstract void Arrange(LayoutControl owner, Control container, Rectangle bounds, int alignedCaptionWidth);
+
+        /// <summary>Hides the item's views, for an item that is hidden or left its layout.</summary>
+        internal abstract void HideViews();
+
+        /// <summary>How much of the item's designed height it can give up, from its bottom edge.</summary>
+        internal virtual int Shrink()
+        {
+            return IsVisible ? 0 : size.Height;
+        }
+
+        /// <summary>Whether the item takes extra height when its group is taller than designed.</summary>
+        internal virtual bool GrowsVertically
+        {
+            get { return true; }
+        }
+
+        /// <summary>Width of the caption when it shares the group's aligned width, or 0 when it does not.</summary>
+        internal virtual int AlignedCaptionWidth(LayoutControl owner)
+        {
+            return 0;
+        }
+
+        internal int ConstrainWidth(int width)
+        {
+            if (sizeConstraintsType == SizeConstraintsType.SupportHorzAlignment)
+            {
+                return Math.Min(width, size.Width);
+            }
+            if (sizeConstraintsType == SizeConstraintsType.Custom && maxSize.Width > 0)
+            {
+                return Math.Min(width, Math.Max(maxSize.Width, size.Width));
+            }
+            return width;
+        }
+
+        internal int ConstrainHeight(int height)
+        {
+            if (sizeConstraintsType == SizeConstraintsType.Custom && maxSize.Height > 0)
+            {
+                return Math.Min(height, Math.Max(maxSize.Height, size.Height));
+            }
+            return height;
+        }
+
+        /// <summary>Items are built inside the LayoutControl's BeginInit/EndInit, which defers the layout.</summary>
+        void ISupportInitialize.BeginInit()
+        {
+        }
+
+        void ISupportInitialize.EndInit()
+        {
+            RequestLayout();
+        }
+
+        internal static Rectangle Deflate(Rectangle r, Utils.Padding p)
+        {
+            return new Rectangle(r.X + p.Left, r.Y + p.Top,
+                Math.Max(0, r.Width - p.Left - p.Right), Math.Max(0, r.Height - p.Top - p.Bottom));
+        }
+
+        /// <summary>Makes the control a child of the container, if it is not already.</summary>
+        internal static void Host(Control container, Control control)
+        {
+            if (control.Parent != container)
+            {
+                container.Controls.Add(control);
+            }
+        }
+
+        internal Font CaptionFont(LayoutControl owner)
+        {
+            return AppearanceItemCaption.Options.UseFont && AppearanceItemCaption.Font != null
+                ? AppearanceItemCaption.Font
+                : owner.Font;
+        }
+
+        internal Size MeasureCaption(LayoutControl owner)
+        {
+            Size measured = TextRenderer.MeasureText(text, CaptionFont(owner));
+            return new Size(Math.Max(measured.Width, textSize.Width), Math.Max(measured.Height, textSize.Height));
+        }
+
+        /// <summary>A caption Label: no tab stop, text cut with an ellipsis when it is given less room.</summary>
+        internal static Label CreateCaptionLabel()
+        {
+            return new Label { AutoSize = false, AutoEllipsis = true, TextAlign = ContentAlignment.MiddleLeft, TabStop = false };
+        }
+
+        internal void StyleCaption(LayoutControl owner, Label label, bool disabled)
+        {
+            label.Text = text;
+            label.Font = CaptionFont(owner);
+            AppearanceObject disabledLook = owner.Appearance.DisabledLayoutItem;
+            if (disabled && disabledLook.Options.UseForeColor && !disabledLook.ForeColor.IsEmpty)
+            {
+                label.ForeColor = disabledLook.ForeColor;
+            }
+            else if (AppearanceItemCaption.Options.UseForeColor && !AppearanceItemCaption.ForeColor.IsEmpty)
+            {
+                label.ForeColor = AppearanceItemCaption.ForeColor;
+            }
+            else
+            {
+                label.ResetForeColor();
+            }
+            if (AppearanceItemCaption.Options.UseBackColor && !AppearanceItemCaption.BackColor.IsEmpty)
+            {
+                label.BackColor = AppearanceItemCaption.BackColor;
+            }
+        }
+    }
+
+    /// <summary>An item that shows a control with a caption beside it or above it.</summary>
+    public class LayoutControlItem : BaseLayoutItem
+    {
+        private Control control;
+        private Label caption;
+        private bool fillControlToClientArea = true;
+
+        public Control Control
+        {
+            get { return control; }
+            set
+            {
+                if (control == value)
+                {
+                    return;
+                }
+                if (control != null)
+                {
+                    control.EnabledChanged -= ControlEnabledChanged;
+                }
+                control = value;
+                if (control != null)
+                {
+                    control.EnabledChanged += ControlEnabledChanged;
+                }
+                RequestLayout();
+            }
+        }
+
+        /// <summary>False keeps the control at its own size at the top-left of its area instead of filling it.</summary>
+        public bool FillControlToClientArea
+        {
+            get { return fillControlToClientArea; }
+            set { fillControlToClientArea = value; RequestLayout(); }
+        }
+
+        /// <summary>Distance between the item's image and its caption; the items here show no image.</summary>
+        public int ImageToTextDistance { get; set; } = 5;
+
+        internal Label Caption
+        {
+            get { return caption; }
+        }
+
+        internal bool ShowsCaption
+        {
+            get { return TextVisible && Text.Length > 0; }
+        }
+
+        internal override bool GrowsVertically
+        {
+            // One-row editors keep their height; items designed taller (grids, memos, panels) grow.
+            get { return SizeConstraintsType == SizeConstraintsType.Custom || Size.Height > 30; }
+        }
+
+        internal override int AlignedCaptionWidth(LayoutControl owner)
+        {
+            bool beside = TextLocation != Locations.Top && TextLocation != Locations.Bottom;
+            if (!IsVisible || !ShowsCaption || !beside || TextAlignMode != TextAlignModeItem.Default)
+            {
+                return 0;
+            }
+            return MeasureCaption(owner).Width;
+        }
+
+        internal override void Arrange(LayoutControl owner, Control container, Rectangle bounds, int alignedCaptionWidth)
+        {
+            Rectangle content = Deflate(bounds, Padding);
+            if (!ShowsCaption && caption != null)
+            {
+                caption.Visible = false;
+            }
+            if (control == null)
+            {
+                return;
+            }
+            Host(container, control);
+            Rectangle controlBounds = content;
+            Rectangle captionBounds = Rectangle.Empty;
+            if (ShowsCaption)
+            {
+                if (caption == null)
+                {
+                    caption = CreateCaptionLabel();
+                    caption.Click += CaptionClick;
+                }
+                Host(container, caption);
+                Size measured = MeasureCaption(owner);
+                int width = TextAlignMode == TextAlignModeItem.CustomSize ? TextSize.Width
+                    : TextAlignMode == TextAlignModeItem.AutoSize ? TextRenderer.MeasureText(Text, CaptionFont(owner)).Width
+                    : Math.Max(alignedCaptionWidth, measured.Width);
+                int height = measured.Height + 2;
+                int distance = Math.Max(0, TextToControlDistance);
+                switch (TextLocation)
+                {
+                    case Locations.Top:
+                        captionBounds = new Rectangle(content.X, content.Y, content.Width, height);
+                        controlBounds = new Rectangle(content.X, content.Y + height + distance, content.Width,
+                            Math.Max(0, content.Height - height - distance));
+                        break;
+                    case Locations.Bottom:
+                        controlBounds = new Rectangle(content.X, content.Y, content.Width,
+                            Math.Max(0, content.Height - height - distance));
+                        captionBounds = new Rectangle(content.X, controlBounds.Bottom + distance, content.Width, height);
+                        break;
+                    case Locations.Right:
+                        controlBounds = new Rectangle(content.X, content.Y, Math.Max(0, content.Width - width - distance), content.Height);
+                        captionBounds = new Rectangle(controlBounds.Right + distance, content.Y, width, height);
+                        break;
+                    default:
+                        captionBounds = new Rectangle(content.X, content.Y, width, height);
+                        controlBounds = new Rectangle(content.X + width + distance, content.Y,
+                            Math.Max(0, content.Width - width - distance), content.Height);
+                        break;
+                }
+            }
+            if (!fillControlToClientArea)
+            {
+                controlBounds.Size = new Size(Math.Min(control.Width, controlBounds.Width), Math.Min(control.Height, controlBounds.Height));
+            }
+            control.Bounds = controlBounds;
+            control.Visible = true;
+            owner.AddToTabOrder(container, controlBounds.Location, control);
+            if (ShowsCaption)
+            {
+                if (TextLocation != Locations.Top && TextLocation != Locations.Bottom)
+                {
+                    // Beside the control, the caption is centred on the control's first line.
+                    int line = Math.Min(control.Height, 22);
+                    captionBounds.Y = Math.Max(content.Y, control.Top + (line - captionBounds.Height) / 2);
+                }
+                caption.Bounds = captionBounds;
+                StyleCaption(owner, caption, !control.Enabled);
+                caption.Visible = true;
+            }
+            owner.StyleDisabledControl(control);
+        }
+
+        internal override void HideViews()
+        {
+            if (control != null)
+            {
+                control.Visible = false;
+            }
+            if (caption != null)
+            {
+                caption.Visible = false;
+            }
+        }
+
+        private void ControlEnabledChanged(object sender, EventArgs e)
+        {
+            LayoutControl owner = Owner;
+            if (owner == null)
+            {
+                return;
+            }
+            if (caption != null && ShowsCaption)
+            {
+                StyleCaption(owner, caption, !control.Enabled);
+            }
+            owner.StyleDisabledControl(control);
+        }
+
+        private void CaptionClick(object sender, EventArgs e)
+        {
+            LayoutControl owner = Owner;
+            if (owner != null && owner.OptionsFocus.AllowFocusControlOnLabelClick && control != null && control.CanFocus)
+            {
+                control.Focus();
+            }
+        }
+    }
+
+    /// <summary>An item that only takes space, so the items around it keep their place and size.</summary>
+    public class EmptySpaceItem : LayoutControlItem
+    {
+        internal override bool GrowsVertically
+        {
+            get { return true; }
+        }
+
+        internal override int AlignedCaptionWidth(LayoutControl owner)
+        {
+            return 0;
+        }
+
+        internal override void Arrange(LayoutControl owner, Control container, Rectangle bounds, int alignedCaptionWidth)
+        {
+        }
+
+        internal override void HideViews()
+        {
+        }
+    }
+
+    /// <summary>An item that shows its Text as a label.</summary>
+    public class SimpleLabelItem : BaseLayoutItem
+    {
+        private Label label;
+
+        internal override bool GrowsVertically
+        {
+            get { return false; }
+        }
+
+        internal override void Arrange(LayoutControl owner, Control container, Rectangle bounds, int alignedCaptionWidth)
+        {
+            if (label == null)
+            {
+                label = CreateCaptionLabel();
+            }
+            Host(container, label);
+            label.Bounds = Deflate(bounds, Padding);
+            StyleCaption(owner, label, false);
+            label.Visible = true;
+        }
+
+        internal override void HideViews()
+        {
+            if (label != null)
+            {
+                label.Visible = false;
+            }
+        }
+    }
+}
