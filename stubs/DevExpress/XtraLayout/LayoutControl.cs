@@ -142,9 +142,25 @@ namespace DevExpress.XtraLayout
             SetBindingContext(root);
             tabOrder = new Dictionary<Control, List<KeyValuePair<Point, Control>>>();
             Size need = root.RequiredSize();
-            Size client = ClientSize;
+            // The room inside the border, less the scroll bars that the items' size calls for.
+            int border = BorderStyle == BorderStyle.FixedSingle ? 1 : BorderStyle == BorderStyle.Fixed3D ? 2 : 0;
+            int width = Math.Max(0, Width - 2 * border);
+            int height = Math.Max(0, Height - 2 * border);
+            bool vertical = need.Height > height;
+            if (vertical)
+            {
+                width -= SystemInformation.VerticalScrollBarWidth;
+            }
+            if (need.Width > width)
+            {
+                height -= SystemInformation.HorizontalScrollBarHeight;
+                if (!vertical && need.Height > height)
+                {
+                    width -= SystemInformation.VerticalScrollBarWidth;
+                }
+            }
             Rectangle bounds = new Rectangle(AutoScrollPosition,
-                new Size(Math.Max(client.Width, need.Width), Math.Max(client.Height, need.Height)));
+                new Size(Math.Max(width, need.Width), Math.Max(height, need.Height)));
             root.Arrange(this, this, bounds, 0);
             if (OptionsFocus.EnableAutoTabOrder)
             {

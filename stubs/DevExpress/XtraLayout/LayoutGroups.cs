@@ -241,6 +241,11 @@ namespace DevExpress.XtraLayout
         /// <summary>The frame of a bordered group without caption: a panel with a one-pixel border.</summary>
         private sealed class FramePanel : Panel
         {
+            public FramePanel()
+            {
+                ResizeRedraw = true;
+            }
+
             protected override void OnPaint(PaintEventArgs e)
             {
                 base.OnPaint(e);

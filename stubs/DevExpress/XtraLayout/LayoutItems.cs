@@ -26,7 +26,7 @@ namespace DevExpress.XtraLayout
     {
         /// <summary>The item grows with its group.</summary>
         Default,
-        /// <summary>The item grows only up to MaxSize (0 means no limit) and shrinks to MinSize.</summary>
+        /// <summary>The item grows only up to MaxSize (0 means no limit).</summary>
         Custom,
         /// <summary>The item keeps its width.</summary>
         SupportHorzAlignment
@@ -38,7 +38,6 @@ namespace DevExpress.XtraLayout
         private string text = "";
         private Point location;
         private Size size;
-        private Size minSize;
         private Size maxSize;
         private SizeConstraintsType sizeConstraintsType;
         private Size textSize;
@@ -83,11 +82,8 @@ namespace DevExpress.XtraLayout
             set { Size = new Size(size.Width, value); }
         }
 
-        public Size MinSize
-        {
-            get { return minSize; }
-            set { minSize = value; RequestLayout(); }
-        }
+        /// <summary>Smallest size the item may be given; items here are never made smaller than designed.</summary>
+        public Size MinSize { get; set; }
 
         public Size MaxSize
         {
@@ -215,11 +211,6 @@ namespace DevExpress.XtraLayout
             get { return visibility != LayoutVisibility.Never; }
         }
 
-        internal bool HasPadding
-        {
-            get { return padding.HasValue; }
-        }
-
         protected virtual Utils.Padding DefaultPadding
         {
             get { return new Utils.Padding(2, 2, 2, 2); }
@@ -282,14 +273,16 @@ namespace DevExpress.XtraLayout
             return height;
         }
 
-        /// <summary>Items are built inside the LayoutControl's BeginInit/EndInit, which defers the layout.</summary>
+        /// <summary>
+        /// Items are built inside their LayoutControl's BeginInit/EndInit, which defers the layout to its
+        /// EndInit; the item itself has nothing to defer.
+        /// </summary>
         void ISupportInitialize.BeginInit()
         {
         }
 
         void ISupportInitialize.EndInit()
         {
-            RequestLayout();
         }
 
         internal static Rectangle Deflate(Rectangle r, Utils.Padding p)
@@ -329,7 +322,14 @@ namespace DevExpress.XtraLayout
         internal void StyleCaption(LayoutControl owner, Label label, bool disabled)
         {
             label.Text = text;
-            label.Font = CaptionFont(owner);
+            if (AppearanceItemCaption.Options.UseFont && AppearanceItemCaption.Font != null)
+            {
+                label.Font = AppearanceItemCaption.Font;
+            }
+            else
+            {
+                label.ResetFont();
+            }
             AppearanceObject disabledLook = owner.Appearance.DisabledLayoutItem;
             if (disabled && disabledLook.Options.UseForeColor && !disabledLook.ForeColor.IsEmpty)
             {
@@ -347,6 +347,10 @@ namespace DevExpress.XtraLayout
             {
                 label.BackColor = AppearanceItemCaption.BackColor;
             }
+            else
+            {
+                label.ResetBackColor();
+            }
         }
     }
 
@@ -356,6 +360,8 @@ namespace DevExpress.XtraLayout
         private Control control;
         private Label caption;
         private bool fillControlToClientArea = true;
+        private Size ownSize;
+        private bool placing;
 
         public Control Control
         {
@@ -369,11 +375,14 @@ namespace DevExpress.XtraLayout
                 if (control != null)
                 {
                     control.EnabledChanged -= ControlEnabledChanged;
+                    control.SizeChanged -= ControlSizeChanged;
                 }
                 control = value;
                 if (control != null)
                 {
+                    ownSize = control.Size;
                     control.EnabledChanged += ControlEnabledChanged;
+                    control.SizeChanged += ControlSizeChanged;
                 }
                 RequestLayout();
             }
@@ -388,11 +397,6 @@ namespace DevExpress.XtraLayout
 
         /// <summary>Distance between the item's image and its caption; the items here show no image.</summary>
         public int ImageToTextDistance { get; set; } = 5;
-
-        internal Label Caption
-        {
-            get { return caption; }
-        }
 
         internal bool ShowsCaption
         {
@@ -443,17 +447,35 @@ namespace DevExpress.XtraLayout
                     : Math.Max(alignedCaptionWidth, measured.Width);
                 int height = measured.Height + 2;
                 int distance = Math.Max(0, TextToControlDistance);
+                if (TextLocation != Locations.Top && TextLocation != Locations.Bottom)
+                {
+                    // A caption wider than designed (another font) leaves the control at least its designed
+                    // width, up to 40 pixels; the caption is cut with an ellipsis if it needs more.
+                    int designedControl = Math.Max(0, content.Width - TextSize.Width - distance);
+                    width = Math.Max(0, Math.Min(width, content.Width - distance - Math.Min(designedControl, 40)));
+                }
+                int controlHeight = Math.Max(0, content.Height - height - distance);
+                if (TextLocation == Locations.Top || TextLocation == Locations.Bottom)
+                {
+                    // Likewise a caption above or below leaves the control its designed height.
+                    // (as long as the caption keeps the height of its text).
+                    int gap = Math.Min(distance, 3);
+                    int designedHeight = Math.Max(0, content.Height - TextSize.Height - gap);
+                    if (TextSize.Height > 0 && controlHeight < designedHeight)
+                    {
+                        controlHeight = Math.Max(0, Math.Min(designedHeight, content.Height - measured.Height - gap));
+                    }
+                    height = Math.Max(measured.Height, Math.Min(height, content.Height - controlHeight));
+                }
                 switch (TextLocation)
                 {
                     case Locations.Top:
                         captionBounds = new Rectangle(content.X, content.Y, content.Width, height);
-                        controlBounds = new Rectangle(content.X, content.Y + height + distance, content.Width,
-                            Math.Max(0, content.Height - height - distance));
+                        controlBounds = new Rectangle(content.X, content.Bottom - controlHeight, content.Width, controlHeight);
                         break;
                     case Locations.Bottom:
-                        controlBounds = new Rectangle(content.X, content.Y, content.Width,
-                            Math.Max(0, content.Height - height - distance));
-                        captionBounds = new Rectangle(content.X, controlBounds.Bottom + distance, content.Width, height);
+                        controlBounds = new Rectangle(content.X, content.Y, content.Width, controlHeight);
+                        captionBounds = new Rectangle(content.X, content.Bottom - height, content.Width, height);
                         break;
                     case Locations.Right:
                         controlBounds = new Rectangle(content.X, content.Y, Math.Max(0, content.Width - width - distance), content.Height);
@@ -468,9 +490,17 @@ namespace DevExpress.XtraLayout
             }
             if (!fillControlToClientArea)
             {
-                controlBounds.Size = new Size(Math.Min(control.Width, controlBounds.Width), Math.Min(control.Height, controlBounds.Height));
+                controlBounds.Size = new Size(Math.Min(ownSize.Width, controlBounds.Width), Math.Min(ownSize.Height, controlBounds.Height));
             }
-            control.Bounds = controlBounds;
+            placing = true;
+            try
+            {
+                control.Bounds = controlBounds;
+            }
+            finally
+            {
+                placing = false;
+            }
             control.Visible = true;
             owner.AddToTabOrder(container, controlBounds.Location, control);
             if (ShowsCaption)
@@ -497,6 +527,15 @@ namespace DevExpress.XtraLayout
             if (caption != null)
             {
                 caption.Visible = false;
+            }
+        }
+
+        /// <summary>The control's own size (set by the designer or the code, not by the layout).</summary>
+        private void ControlSizeChanged(object sender, EventArgs e)
+        {
+            if (!placing)
+            {
+                ownSize = control.Size;
             }
         }
 
@@ -563,7 +602,10 @@ namespace DevExpress.XtraLayout
                 label = CreateCaptionLabel();
             }
             Host(container, label);
-            label.Bounds = Deflate(bounds, Padding);
+            Rectangle content = Deflate(bounds, Padding);
+            // A line of text needs its font's height, even where the designed item is lower.
+            int height = Math.Max(content.Height, MeasureCaption(owner).Height + 2);
+            label.Bounds = new Rectangle(content.X, content.Y + (content.Height - height) / 2, content.Width, height);
             StyleCaption(owner, label, false);
             label.Visible = true;
         }

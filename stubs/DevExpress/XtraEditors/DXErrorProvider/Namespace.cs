@@ -1,8 +1,0 @@
-// Stand-in for the namespace DevExpress.XtraEditors.DXErrorProvider (DevExpress WinForms, not served here):
-// src names it in using directives only and uses none of its types, so it holds just this marker.
-namespace DevExpress.XtraEditors.DXErrorProvider
-{
-    internal static class NamespaceMarker
-    {
-    }
-}
