@@ -20,7 +20,12 @@ namespace IS.DaldeNia.UI.Registration.Tests
             using (var connection = new MySqlConnection(builder.ConnectionString))
             {
                 connection.Open();
-                new MySqlCommand("DROP DATABASE IF EXISTS `" + name + "`", connection).ExecuteNonQuery();
+                // No IF EXISTS: its warning makes the connector read SHOW WARNINGS, whose utf8mb3
+                // columns it cannot read.
+                var exists = new MySqlCommand("SELECT COUNT(*) FROM information_schema.SCHEMATA WHERE SCHEMA_NAME = @name", connection);
+                exists.Parameters.AddWithValue("@name", name);
+                if (System.Convert.ToInt64(exists.ExecuteScalar()) > 0)
+                    new MySqlCommand("DROP DATABASE `" + name + "`", connection).ExecuteNonQuery();
             }
             Current.SignIn(new UnitOfWork(), long.Parse(ConfigurationManager.AppSettings["Inspector_Id"]));
         }

@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Xml.Linq;
 using IS.DaldeNia.Platform.Core.Data;
@@ -8,9 +9,10 @@ using IS.DaldeNia.Platform.Core.Data;
 namespace IS.DaldeNia.DAL.Common
 {
     /// <summary>
-    /// Loads the reference data file (Data/ReferenceData.xml, embedded in the program) into an
-    /// empty database: each element is a row of the entity class of its name, each attribute a
-    /// property.
+    /// Fills an empty database: the views of Data/Views (one file a view, named after its entity
+    /// class, in place of the table made for that class) and the rows of the reference data files
+    /// Data/ReferenceData/*.xml, where each element is a row of the entity class of its name and
+    /// each attribute a property. Both are embedded in the program.
     /// </summary>
     public static class ReferenceData
     {
@@ -18,10 +20,18 @@ namespace IS.DaldeNia.DAL.Common
         {
             var assembly = typeof(ReferenceData).Assembly;
             var types = assembly.GetTypes().Where(t => typeof(DomainObject).IsAssignableFrom(t)).ToDictionary(t => t.Name);
-            XDocument document;
-            using (var stream = assembly.GetManifestResourceStream("IS.DaldeNia.UI.Registration.Data.ReferenceData.xml"))
-                document = XDocument.Load(stream);
-            foreach (var element in document.Root.Elements())
+            foreach (var name in assembly.GetManifestResourceNames().Where(n => n.StartsWith("Data.Views") && n.EndsWith(".sql")))
+            {
+                var view = Path.GetFileNameWithoutExtension(name.Substring("Data.Views.".Length));
+                using (var reader = new StreamReader(assembly.GetManifestResourceStream(name)))
+                {
+                    context.Database.ExecuteSqlCommand("DROP TABLE `" + view + "`");
+                    context.Database.ExecuteSqlCommand(reader.ReadToEnd());
+                }
+            }
+            var elements = assembly.GetManifestResourceNames().Where(n => n.StartsWith("Data.ReferenceData") && n.EndsWith(".xml")).OrderBy(n => n)
+                .SelectMany(n => XDocument.Load(assembly.GetManifestResourceStream(n)).Root.Elements()).ToList();
+            foreach (var element in elements)
             {
                 var type = types[element.Name.LocalName];
                 var row = Activator.CreateInstance(type);

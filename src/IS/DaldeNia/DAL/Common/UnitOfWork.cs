@@ -1,5 +1,6 @@
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.Entity;
+using System.Data.Entity.Core.Metadata.Edm;
 using System.Data.Entity.ModelConfiguration.Conventions;
 using System.Linq;
 using IS.DaldeNia.Platform.Core.Data;
@@ -34,10 +35,27 @@ namespace IS.DaldeNia.DAL.Common
         protected override void OnModelCreating(DbModelBuilder modelBuilder)
         {
             modelBuilder.Conventions.Remove<PluralizingTableNameConvention>();
+            modelBuilder.Conventions.Remove<OneToManyCascadeDeleteConvention>();
+            modelBuilder.Conventions.AddBefore<ForeignKeyAssociationMultiplicityConvention>(new UnderscoreIdForeignKeyConvention());
             foreach (var type in typeof(UnitOfWork).Assembly.GetTypes().Where(t => t.IsClass && !t.IsAbstract && typeof(DomainObject).IsAssignableFrom(t)))
                 modelBuilder.RegisterEntityType(type);
             // Ids are given by the program (UnitOfWorkBase.SaveChanges or the reference data).
             modelBuilder.Types<DomainObject>().Configure(c => c.Property(x => x.Id).HasDatabaseGeneratedOption(DatabaseGeneratedOption.None));
+        }
+
+        /// <summary>
+        /// The foreign key of a navigation property Car is the property Car_Id beside it (or, for a
+        /// relation seen from the other side only, the property named after the other class).
+        /// </summary>
+        private class UnderscoreIdForeignKeyConvention : ForeignKeyDiscoveryConvention
+        {
+            protected override bool MatchDependentKeyProperty(AssociationType associationType, AssociationEndMember dependentAssociationEnd,
+                EdmProperty dependentProperty, EntityType principalEntityType, EdmProperty principalKeyProperty)
+            {
+                var navigation = dependentAssociationEnd.GetEntityType().NavigationProperties.FirstOrDefault(n => n.RelationshipType == associationType);
+                var name = navigation != null ? navigation.Name : principalEntityType.Name;
+                return dependentProperty.Name == name + "_" + principalKeyProperty.Name;
+            }
         }
 
         /// <summary>
