@@ -25,7 +25,7 @@ namespace IS.DaldeNia.DAL.Common
                 var view = Path.GetFileNameWithoutExtension(name.Substring("Data.Views.".Length));
                 using (var reader = new StreamReader(assembly.GetManifestResourceStream(name)))
                 {
-                    context.Database.ExecuteSqlCommand("DROP TABLE `" + view + "`");
+                    context.Database.ExecuteSqlCommand("SET FOREIGN_KEY_CHECKS = 0; DROP TABLE `" + view + "`; SET FOREIGN_KEY_CHECKS = 1");
                     context.Database.ExecuteSqlCommand(reader.ReadToEnd());
                 }
             }

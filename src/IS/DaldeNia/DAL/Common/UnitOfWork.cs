@@ -39,6 +39,8 @@ namespace IS.DaldeNia.DAL.Common
             modelBuilder.Conventions.AddBefore<ForeignKeyAssociationMultiplicityConvention>(new UnderscoreIdForeignKeyConvention());
             foreach (var type in typeof(UnitOfWork).Assembly.GetTypes().Where(t => t.IsClass && !t.IsAbstract && typeof(DomainObject).IsAssignableFrom(t)))
                 modelBuilder.RegisterEntityType(type);
+            // Each class has a table of its own; a subclass's table holds the columns it adds.
+            modelBuilder.Types().Configure(c => c.ToTable(c.ClrType.Name));
             // Ids are given by the program (UnitOfWorkBase.SaveChanges or the reference data).
             modelBuilder.Types<DomainObject>().Configure(c => c.Property(x => x.Id).HasDatabaseGeneratedOption(DatabaseGeneratedOption.None));
         }

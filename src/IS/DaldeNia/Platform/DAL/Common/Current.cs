@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using IS.DaldeNia.Core.Data;
+using IS.DaldeNia.Platform.Core.Data;
 
 namespace IS.DaldeNia.Platform.DAL.Common
 {

@@ -49,14 +49,23 @@ namespace IS.DaldeNia.Platform.DAL.Common
             ChangeTracker.DetectChanges();
             var entries = ChangeTracker.Entries<DomainObject>().ToList();
             var added = entries.Where(e => e.State == EntityState.Added && e.Entity.Id == 0);
-            foreach (var group in added.GroupBy(e => ObjectContext.GetObjectType(e.Entity.GetType())).ToList())
+            foreach (var group in added.GroupBy(e => Root(e.Entity)).ToList())
             {
-                long id = entries.Where(e => ObjectContext.GetObjectType(e.Entity.GetType()) == group.Key)
+                long id = entries.Where(e => Root(e.Entity) == group.Key)
                                  .Select(e => e.Entity.Id).Concat(new[] { MaxId(group.Key) }).Max();
                 foreach (var entry in group.ToList())
                     entry.Entity.Id = ++id;
             }
             return base.SaveChanges();
+        }
+
+        /// <summary>The class whose table holds the ids of the entity's class and its subclasses.</summary>
+        private static System.Type Root(DomainObject entity)
+        {
+            var type = ObjectContext.GetObjectType(entity.GetType());
+            while (type.BaseType != typeof(DomainObject))
+                type = type.BaseType;
+            return type;
         }
 
         private long MaxId(System.Type type)

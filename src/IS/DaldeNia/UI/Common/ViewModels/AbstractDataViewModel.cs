@@ -262,7 +262,7 @@ namespace IS.DaldeNia.UI.Common.ViewModels
         /// <summary>Reads the rows and selects the given one (by id).</summary>
         protected virtual void RefreshCollection(TRow item)
         {
-            CollectionHelper.Refresh(DataCollection, Client.GetAll(), item);
+            CollectionHelper.Refresh(DataCollection, Client.GetAll(), item, true);
         }
 
         /// <summary>Reads the rows and selects the one of the given id.</summary>

@@ -46,6 +46,7 @@ namespace IS.DaldeNia.UI.Common.ViewModels
                 Model = item ?? new T();
             else
                 ReloadAndFill(item);
+            LoadData();
         }
 
         public event AfterExecuteAction<T> ExecutionFinished;
@@ -93,6 +94,11 @@ namespace IS.DaldeNia.UI.Common.ViewModels
         protected virtual void ReloadAndFill(T item)
         {
             Model = Client.GetById(item.Id);
+        }
+
+        /// <summary>Reads what the window shows beside the model (lookup lists).</summary>
+        protected virtual void LoadData()
+        {
         }
 
         protected virtual void SaveAndExit()

@@ -28,12 +28,12 @@ namespace IS.DaldeNia.UI.Common.ViewModels
     /// <summary>An edit window that can be opened on an item.</summary>
     public interface IExecutableForm<T>
     {
-        void Execute(ExecuteType executeType, T item, AfterExecuteAction<T> afterExecute = null, object[] properties = null);
+        void Execute(ExecuteType executeType, T item, AfterExecuteAction<T> afterExecute = null, params object[] properties);
     }
 
     /// <summary>A list window that can be opened to work on its rows or to pick one.</summary>
     public interface IExecutableDataForm<T>
     {
-        void Execute(DataFormExecuteType executeType, AfterExecuteAction<T> afterExecute = null, object[] properties = null);
+        void Execute(DataFormExecuteType executeType, AfterExecuteAction<T> afterExecute = null, params object[] properties);
     }
 }

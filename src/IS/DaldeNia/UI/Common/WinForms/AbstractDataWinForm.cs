@@ -30,7 +30,7 @@ namespace IS.DaldeNia.UI.Common.WinForms
             return (IAbstractDataViewModel<T>)DataFormViewAttribute.CreateViewModel(this, executeType, this);
         }
 
-        public void Execute(DataFormExecuteType executeType, AfterExecuteAction<T> afterExecute = null, object[] properties = null)
+        public void Execute(DataFormExecuteType executeType, AfterExecuteAction<T> afterExecute = null, params object[] properties)
         {
             IsSelecting = executeType != DataFormExecuteType.Edit;
             _afterSelect = afterExecute;

@@ -18,7 +18,7 @@ namespace IS.DaldeNia.UI.Common.WinForms
             return (IAbstractEditViewModel<T>)DataFormViewAttribute.CreateViewModel(this, executeType, item, this);
         }
 
-        public void Execute(ExecuteType executeType, T item, AfterExecuteAction<T> afterExecute = null, object[] properties = null)
+        public void Execute(ExecuteType executeType, T item, AfterExecuteAction<T> afterExecute = null, params object[] properties)
         {
             ViewModel = CreateEditViewModel(executeType, item, properties);
             ViewModel.ExecutionFinished += saved =>

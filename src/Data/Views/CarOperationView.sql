@@ -1,0 +1,54 @@
+CREATE VIEW CarOperationView AS
+SELECT co.Id,
+       o.OperationDate,
+       ot.Name AS OperationName,
+       CASE WHEN pp.Id IS NOT NULL
+            THEN CONCAT_WS(' ', NULLIF(pp.Surname, ''), NULLIF(pp.Firstname, ''), NULLIF(pp.Middlename, ''))
+            ELSE p.Name END AS PersonName,
+       mg.Name AS MarkGroupName,
+       c.Name AS CarName,
+       m.Name AS Mark,
+       c.IssueYear,
+       c.VIN,
+       co.WorkNumber,
+       co.EngineNumber,
+       co.TransmissionNumber,
+       co.MainAxleNumber,
+       co.OtherAxleNumbers,
+       co.Color,
+       co.EngineModelName AS EngineModel,
+       co.EnginePowerLS,
+       co.EnginePowerKW,
+       co.EngineVolume,
+       (SELECT CONCAT_WS(' ', NULLIF(sdb.Serie, ''), LPAD(sd.Number, 6, '0'))
+        FROM OperationSpecialDocument osd
+        JOIN SpecialDocument sd ON sd.Id = osd.SpecialDocument_Id
+        LEFT JOIN SpecialDocumentBlock sdb ON sdb.Id = sd.SpecialDocumentBlock_Id
+        WHERE osd.Operation_Id = co.Id AND osd.SpecialDocumentType_Id = 18
+        ORDER BY osd.Id DESC
+        LIMIT 1) AS CurrentPsm,
+       COALESCE((SELECT CONCAT_WS(' ', LPAD(sd.Number, 4, '0'), NULLIF(sdb.Serie, ''), LPAD(st.Code, 2, '0'))
+                 FROM OperationSpecialDocument osd
+                 JOIN SpecialDocument sd ON sd.Id = osd.SpecialDocument_Id
+                 LEFT JOIN SpecialDocumentBlock sdb ON sdb.Id = sd.SpecialDocumentBlock_Id
+                 LEFT JOIN Subtype st ON st.Id = sdb.Subtype_Id
+                 WHERE osd.Operation_Id = co.Id AND osd.SpecialDocumentType_Id = 4
+                 ORDER BY osd.Id DESC
+                 LIMIT 1),
+                NULLIF(co.ReissueGRZ, '')) AS CurrentGRZ,
+       (SELECT CONCAT_WS(' ', NULLIF(sdb.Serie, ''), LPAD(sd.Number, 6, '0'))
+        FROM OperationSpecialDocument osd
+        JOIN SpecialDocument sd ON sd.Id = osd.SpecialDocument_Id
+        LEFT JOIN SpecialDocumentBlock sdb ON sdb.Id = sd.SpecialDocumentBlock_Id
+        WHERE osd.Operation_Id = co.Id AND osd.SpecialDocumentType_Id = 11
+        ORDER BY osd.Id DESC
+        LIMIT 1) AS CurrentSVR
+FROM CarOperation co
+JOIN Operation o ON o.Id = co.Id
+JOIN Car c ON c.Id = co.Car_Id
+LEFT JOIN OperationType ot ON ot.Id = o.OperationType_Id
+LEFT JOIN Person p ON p.Id = o.Person_Id
+LEFT JOIN PhysicalPerson pp ON pp.Id = p.Id
+LEFT JOIN Mark m ON m.Id = c.Mark_Id
+LEFT JOIN CarName cn ON cn.Id = m.CarName_Id
+LEFT JOIN MarkGroup mg ON mg.Id = cn.MarkGroup_Id

@@ -1,0 +1,4 @@
+CREATE VIEW CarTypeView AS
+SELECT ct.Id,
+       ct.Name
+FROM CarType ct

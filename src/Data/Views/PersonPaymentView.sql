@@ -1,0 +1,3 @@
+CREATE VIEW PersonPaymentView AS
+SELECT pd.Id
+FROM PaymentDocument pd

@@ -1,0 +1,238 @@
+CREATE VIEW ReportMediumView AS
+SELECT i.Id,
+       i.Id AS Inspectorate_Id,
+       i.Name AS InspectorateName,
+       COALESCE(cl.Cars, 0) AS CarsLastYearCount,
+       0 AS CarsApkCount,
+       0 AS CarsLastYearApkCount,
+       COALESCE(cn.CarsJuridical, 0) AS CarsJuridicalCount,
+       COALESCE(cl.CarsJuridical, 0) AS CarsLastYearJuridicalCount,
+       COALESCE(cn.CarsPhysical, 0) AS CarsPhysicalCount,
+       COALESCE(cl.CarsPhysical, 0) AS CarsLastYearPhysicalCount,
+       COALESCE(rg.All1, 0) AS RegistrationLastYearCount,
+       COALESCE(rg.New0, 0) AS RegistrationNewCount,
+       COALESCE(rg.New1, 0) AS RegistrationNewLastYearCount,
+       COALESCE(rg.Old0, 0) AS RegistrationOldCount,
+       COALESCE(dg.WriteOff0, 0) AS WriteOffCount,
+       COALESCE(dg.WriteOff1, 0) AS WriteOffLastYearCount,
+       COALESCE(dg.Other0, 0) AS DeregistrationCount,
+       COALESCE(sv.Registration0, 0) AS CertificateCount,
+       COALESCE(ce.Certification0, 0) AS CertificateLastYearCount,
+       COALESCE(sv.Registration1, 0) AS CertificateIssueLastYearCount,
+       COALESCE(sv.Change0, 0) AS CertificateChangeCount,
+       COALESCE(sv.Change1, 0) AS CertificateChangeLastYearCount,
+       COALESCE(op.Grz0, 0) AS CertificateNationalCount,
+       COALESCE(op.Mortgage0, 0) AS MortgageCount,
+       0 AS AdministrativeViolationCount,
+       0 AS AdministrativeViolationLastYearCount,
+       0 AS PrescriptionCount,
+       CAST(0 AS DECIMAL(18, 2)) AS PenaltyPlan,
+       CAST(0 AS DECIMAL(18, 2)) AS PenaltySum,
+       CAST(0 AS DECIMAL(18, 2)) AS CanceledPenaltySum,
+       CAST(0 AS DECIMAL(18, 2)) AS GostaxPlan,
+       COALESCE(pd.Gostax0, CAST(0 AS DECIMAL(18, 2))) AS GostaxSum,
+       COALESCE(ch.Shown0, 0) AS CheckupShownCount,
+       COALESCE(ch.ShownOther0, 0) AS CheckupShownOtherRegionCount,
+       COALESCE(ch.NotDone0, 0) AS CheckupNotDoneCount,
+       COALESCE(ch.NotDoneOther0, 0) AS CheckupNotDoneOtherRegionCount,
+       COALESCE(ch.DoneOther0, 0) AS CheckupDoneOtherRegionCount,
+       COALESCE(ch.Done1, 0) AS CheckupDoneLastYearCount,
+       0 AS CheckupDoneApkCount,
+       0 AS CheckupDoneLastYearApkCount,
+       COALESCE(ch.DoneJuridical0, 0) AS CheckupDoneJuridicalCount,
+       COALESCE(ch.DoneJuridical1, 0) AS CheckupDoneLastYearJuridicalCount,
+       COALESCE(ch.DonePhysical0, 0) AS CheckupDonePhysicalCount,
+       COALESCE(ch.DonePhysical1, 0) AS CheckupDoneLastYearPhysicalCount
+FROM Inspectorate i
+LEFT JOIN (SELECT ck.Inspectorate_Id,
+                  CAST(COUNT(*) AS SIGNED) AS Cars,
+                  CAST(SUM(ck.IsJuridical) AS SIGNED) AS CarsJuridical,
+                  CAST(SUM(NOT ck.IsJuridical) AS SIGNED) AS CarsPhysical,
+                  CAST(SUM(ck.Kind <> 'Trailer') AS SIGNED) AS CarsNotTrailer,
+                  CAST(SUM(ck.Kind = 'Trailer') AS SIGNED) AS CarsTrailer,
+                  CAST(COUNT(DISTINCT CASE WHEN ck.IsJuridical THEN ck.Person_Id END) AS SIGNED) AS OwnersJuridical,
+                  CAST(COUNT(DISTINCT CASE WHEN NOT ck.IsJuridical THEN ck.Person_Id END) AS SIGNED) AS OwnersPhysical
+           FROM (SELECT a.Registration_Id, a.Car_Id, a.Person_Id, a.Inspectorate_Id,
+                        CASE WHEN COALESCE(kmg.ParentMarkGroup_Id, kmg.Id) IN (4, 5) THEN 'Trailer' WHEN COALESCE(kmg.ParentMarkGroup_Id, kmg.Id) = 3 THEN 'Tractor' WHEN kcat.Code = 'F' THEN 'Agricultural' WHEN COALESCE(kmg.ParentMarkGroup_Id, kmg.Id) = 2 THEN 'Car' ELSE 'Other' END AS Kind,
+                        COALESCE(kmg.ParentMarkGroup_Id, kmg.Id) AS MarkGroup_Id,
+                        km.MoverTypeName,
+                        kcat.Id AS Category_Id,
+                        kc.IsNotCheckUp,
+                        kj.Id IS NOT NULL AS IsJuridical,
+                        (SELECT ch.NextCheckupDate
+                         FROM CheckupRegisteredCarOperation ch
+                         JOIN Operation cho ON cho.Id = ch.Id
+                         JOIN CarOperation chc ON chc.Id = ch.CarOperation_Id
+                         WHERE chc.Car_Id = a.Car_Id
+                         ORDER BY cho.OperationDate DESC, ch.Id DESC
+                         LIMIT 1) AS NextCheckupDate
+                 FROM (SELECT r.Id AS Registration_Id, r.Car_Id, ro.Person_Id, ro.Inspectorate_Id, ro.OperationDate AS RegistrationDate
+                 FROM CarOperation r
+                 JOIN Operation ro ON ro.Id = r.Id AND ro.OperationType_Id = 8
+                 WHERE ro.OperationDate < MAKEDATE(YEAR(CURDATE()), 1)
+                   AND NOT EXISTS (SELECT 1 FROM CarOperation n JOIN Operation nop ON nop.Id = n.Id
+                                   WHERE n.Car_Id = r.Car_Id AND nop.OperationType_Id = 8 AND n.Id > r.Id AND nop.OperationDate < MAKEDATE(YEAR(CURDATE()), 1))
+                   AND NOT EXISTS (SELECT 1 FROM CarDeregistrationOperation d JOIN Operation dop ON dop.Id = d.Id
+                                   WHERE d.Car_Id = r.Car_Id AND dop.OperationDate < MAKEDATE(YEAR(CURDATE()), 1)
+                                     AND (dop.OperationDate > ro.OperationDate OR (dop.OperationDate = ro.OperationDate AND d.Id > r.Id)))) a
+                 LEFT JOIN Car kc ON kc.Id = a.Car_Id
+                 LEFT JOIN Mark km ON km.Id = kc.Mark_Id
+                 LEFT JOIN CarName kcn ON kcn.Id = km.CarName_Id
+                 LEFT JOIN MarkGroup kmg ON kmg.Id = kcn.MarkGroup_Id
+                 LEFT JOIN CarOperation kl ON kl.Id = (SELECT MAX(x.Id) FROM CarOperation x WHERE x.Car_Id = kc.Id)
+                 LEFT JOIN Category kcat ON kcat.Id = kl.Category_Id
+                 LEFT JOIN JuridicalPerson kj ON kj.Id = a.Person_Id) ck
+           GROUP BY ck.Inspectorate_Id) cl ON cl.Inspectorate_Id = i.Id
+LEFT JOIN (SELECT ck.Inspectorate_Id,
+                  CAST(COUNT(*) AS SIGNED) AS Cars,
+                  CAST(SUM(ck.IsJuridical) AS SIGNED) AS CarsJuridical,
+                  CAST(SUM(NOT ck.IsJuridical) AS SIGNED) AS CarsPhysical,
+                  CAST(SUM(ck.Kind <> 'Trailer') AS SIGNED) AS CarsNotTrailer,
+                  CAST(SUM(ck.Kind = 'Trailer') AS SIGNED) AS CarsTrailer,
+                  CAST(COUNT(DISTINCT CASE WHEN ck.IsJuridical THEN ck.Person_Id END) AS SIGNED) AS OwnersJuridical,
+                  CAST(COUNT(DISTINCT CASE WHEN NOT ck.IsJuridical THEN ck.Person_Id END) AS SIGNED) AS OwnersPhysical
+           FROM (SELECT a.Registration_Id, a.Car_Id, a.Person_Id, a.Inspectorate_Id,
+                        CASE WHEN COALESCE(kmg.ParentMarkGroup_Id, kmg.Id) IN (4, 5) THEN 'Trailer' WHEN COALESCE(kmg.ParentMarkGroup_Id, kmg.Id) = 3 THEN 'Tractor' WHEN kcat.Code = 'F' THEN 'Agricultural' WHEN COALESCE(kmg.ParentMarkGroup_Id, kmg.Id) = 2 THEN 'Car' ELSE 'Other' END AS Kind,
+                        COALESCE(kmg.ParentMarkGroup_Id, kmg.Id) AS MarkGroup_Id,
+                        km.MoverTypeName,
+                        kcat.Id AS Category_Id,
+                        kc.IsNotCheckUp,
+                        kj.Id IS NOT NULL AS IsJuridical,
+                        (SELECT ch.NextCheckupDate
+                         FROM CheckupRegisteredCarOperation ch
+                         JOIN Operation cho ON cho.Id = ch.Id
+                         JOIN CarOperation chc ON chc.Id = ch.CarOperation_Id
+                         WHERE chc.Car_Id = a.Car_Id
+                         ORDER BY cho.OperationDate DESC, ch.Id DESC
+                         LIMIT 1) AS NextCheckupDate
+                 FROM (SELECT r.Id AS Registration_Id, r.Car_Id, ro.Person_Id, ro.Inspectorate_Id, ro.OperationDate AS RegistrationDate
+                 FROM CarOperation r
+                 JOIN Operation ro ON ro.Id = r.Id AND ro.OperationType_Id = 8
+                 WHERE ro.OperationDate < '9999-12-31'
+                   AND NOT EXISTS (SELECT 1 FROM CarOperation n JOIN Operation nop ON nop.Id = n.Id
+                                   WHERE n.Car_Id = r.Car_Id AND nop.OperationType_Id = 8 AND n.Id > r.Id AND nop.OperationDate < '9999-12-31')
+                   AND NOT EXISTS (SELECT 1 FROM CarDeregistrationOperation d JOIN Operation dop ON dop.Id = d.Id
+                                   WHERE d.Car_Id = r.Car_Id AND dop.OperationDate < '9999-12-31'
+                                     AND (dop.OperationDate > ro.OperationDate OR (dop.OperationDate = ro.OperationDate AND d.Id > r.Id)))) a
+                 LEFT JOIN Car kc ON kc.Id = a.Car_Id
+                 LEFT JOIN Mark km ON km.Id = kc.Mark_Id
+                 LEFT JOIN CarName kcn ON kcn.Id = km.CarName_Id
+                 LEFT JOIN MarkGroup kmg ON kmg.Id = kcn.MarkGroup_Id
+                 LEFT JOIN CarOperation kl ON kl.Id = (SELECT MAX(x.Id) FROM CarOperation x WHERE x.Car_Id = kc.Id)
+                 LEFT JOIN Category kcat ON kcat.Id = kl.Category_Id
+                 LEFT JOIN JuridicalPerson kj ON kj.Id = a.Person_Id) ck
+           GROUP BY ck.Inspectorate_Id) cn ON cn.Inspectorate_Id = i.Id
+LEFT JOIN (SELECT x.Inspectorate_Id,
+                  CAST(SUM(x.Y0 AND NOT x.IsRepeated) AS SIGNED) AS New0,
+                  CAST(SUM(x.Y1 AND NOT x.IsRepeated) AS SIGNED) AS New1,
+                  CAST(SUM(x.Y0 AND x.IsRepeated) AS SIGNED) AS Old0,
+                  CAST(SUM(x.Y1 AND x.IsRepeated) AS SIGNED) AS Old1,
+                  CAST(SUM(x.Y0) AS SIGNED) AS All0,
+                  CAST(SUM(x.Y1) AS SIGNED) AS All1
+           FROM (SELECT o.Inspectorate_Id,
+                        YEAR(o.OperationDate) = YEAR(CURDATE()) AS Y0,
+                        YEAR(o.OperationDate) = YEAR(CURDATE()) - 1 AS Y1,
+                        EXISTS (SELECT 1 FROM CarOperation e JOIN Operation eo ON eo.Id = e.Id
+                                WHERE e.Car_Id = r.Car_Id AND eo.OperationType_Id = 8 AND e.Id < r.Id) AS IsRepeated
+                 FROM CarOperation r
+                 JOIN Operation o ON o.Id = r.Id AND o.OperationType_Id = 8
+                 WHERE YEAR(o.OperationDate) >= YEAR(CURDATE()) - 1) x
+           GROUP BY x.Inspectorate_Id) rg ON rg.Inspectorate_Id = i.Id
+LEFT JOIN (SELECT x.Inspectorate_Id,
+                  CAST(SUM(x.Y0 AND x.IsWriteOff) AS SIGNED) AS WriteOff0,
+                  CAST(SUM(x.Y1 AND x.IsWriteOff) AS SIGNED) AS WriteOff1,
+                  CAST(SUM(x.Y0 AND NOT x.IsWriteOff) AS SIGNED) AS Other0,
+                  CAST(SUM(x.Y1 AND NOT x.IsWriteOff) AS SIGNED) AS Other1,
+                  CAST(SUM(x.Y0 AND x.DeregistrationReason_Id = 1) AS SIGNED) AS Sale0
+           FROM (SELECT o.Inspectorate_Id, d.DeregistrationReason_Id,
+                        YEAR(o.OperationDate) = YEAR(CURDATE()) AS Y0,
+                        YEAR(o.OperationDate) = YEAR(CURDATE()) - 1 AS Y1,
+                        COALESCE(d.DeregistrationReason_Id = 2 OR o.OperationType_Id = 15, FALSE) AS IsWriteOff
+                 FROM CarDeregistrationOperation d
+                 JOIN Operation o ON o.Id = d.Id
+                 WHERE YEAR(o.OperationDate) >= YEAR(CURDATE()) - 1) x
+           GROUP BY x.Inspectorate_Id) dg ON dg.Inspectorate_Id = i.Id
+LEFT JOIN (SELECT x.Inspectorate_Id,
+                  CAST(SUM(x.Y0 AND x.OperationType_Id = 8) AS SIGNED) AS Registration0,
+                  CAST(SUM(x.Y1 AND x.OperationType_Id = 8) AS SIGNED) AS Registration1,
+                  CAST(SUM(x.Y0 AND x.OperationType_Id <> 8) AS SIGNED) AS Change0,
+                  CAST(SUM(x.Y1 AND x.OperationType_Id <> 8) AS SIGNED) AS Change1
+           FROM (SELECT o.Inspectorate_Id, o.OperationType_Id,
+                        YEAR(o.OperationDate) = YEAR(CURDATE()) AS Y0,
+                        YEAR(o.OperationDate) = YEAR(CURDATE()) - 1 AS Y1
+                 FROM CarOperation co
+                 JOIN Operation o ON o.Id = co.Id AND o.OperationType_Id IN (8, 9, 25, 26)
+                 WHERE YEAR(o.OperationDate) >= YEAR(CURDATE()) - 1
+                   AND (EXISTS (SELECT 1 FROM OperationSpecialDocument x WHERE x.Operation_Id = co.Id AND x.SpecialDocumentType_Id = 11)
+                          OR (co.SvrNumber IS NOT NULL
+                              AND NOT EXISTS (SELECT 1 FROM CarOperation pv
+                                              WHERE pv.Car_Id = co.Car_Id AND pv.Id < co.Id
+                                                AND pv.SvrNumber <=> co.SvrNumber AND pv.SvrSerie <=> co.SvrSerie)))) x
+           GROUP BY x.Inspectorate_Id) sv ON sv.Inspectorate_Id = i.Id
+LEFT JOIN (SELECT ce.Inspectorate_Id, CAST(COUNT(*) AS SIGNED) AS Certification0
+           FROM Certification ce
+           WHERE YEAR(ce.CreationDate) = YEAR(CURDATE())
+           GROUP BY ce.Inspectorate_Id) ce ON ce.Inspectorate_Id = i.Id
+LEFT JOIN (SELECT o.Inspectorate_Id,
+                  CAST(SUM(YEAR(o.OperationDate) = YEAR(CURDATE()) AND o.OperationType_Id IN (32, 34)) AS SIGNED) AS Mortgage0,
+                  CAST(SUM(YEAR(o.OperationDate) = YEAR(CURDATE()) AND EXISTS (SELECT 1 FROM OperationSpecialDocument x WHERE x.Operation_Id = o.Id AND x.SpecialDocumentType_Id = 4)) AS SIGNED) AS Grz0,
+                  CAST(SUM(YEAR(o.OperationDate) = YEAR(CURDATE()) AND EXISTS (SELECT 1 FROM OperationSpecialDocument x WHERE x.Operation_Id = o.Id AND x.SpecialDocumentType_Id = 1)) AS SIGNED) AS CheckupCertificate0
+           FROM Operation o
+           WHERE YEAR(o.OperationDate) = YEAR(CURDATE())
+           GROUP BY o.Inspectorate_Id) op ON op.Inspectorate_Id = i.Id
+LEFT JOIN (SELECT o.Inspectorate_Id,
+                  SUM(CASE WHEN YEAR(o.OperationDate) = YEAR(CURDATE()) AND pat.PaymentGroup_Id = 3 THEN pa.Price ELSE 0 END) AS Gostax0,
+                  SUM(CASE WHEN YEAR(o.OperationDate) = YEAR(CURDATE()) - 1 AND pat.PaymentGroup_Id = 3 THEN pa.Price ELSE 0 END) AS Gostax1,
+                  SUM(CASE WHEN YEAR(o.OperationDate) = YEAR(CURDATE()) AND pat.PaymentGroup_Id = 2 THEN pa.Price ELSE 0 END) AS Service0,
+                  SUM(CASE WHEN YEAR(o.OperationDate) = YEAR(CURDATE()) - 1 AND pat.PaymentGroup_Id = 2 THEN pa.Price ELSE 0 END) AS Service1,
+                  SUM(CASE WHEN YEAR(o.OperationDate) = YEAR(CURDATE()) THEN pa.Price ELSE 0 END) AS All0,
+                  SUM(CASE WHEN YEAR(o.OperationDate) = YEAR(CURDATE()) - 1 THEN pa.Price ELSE 0 END) AS All1
+           FROM PaidAction pa
+           JOIN Operation o ON o.Id = pa.Operation_Id
+           LEFT JOIN PaidActionType pat ON pat.Id = pa.PaidActionType_Id
+           WHERE YEAR(o.OperationDate) >= YEAR(CURDATE()) - 1
+           GROUP BY o.Inspectorate_Id) pd ON pd.Inspectorate_Id = i.Id
+LEFT JOIN (SELECT c.Inspectorate_Id,
+                  CAST(SUM(c.Y0 AND COALESCE(c.CheckupResult_Id, 0) <> 13) AS SIGNED) AS Shown0,
+                  CAST(SUM(c.Y0 AND COALESCE(c.CheckupResult_Id, 0) <> 13 AND c.IsOtherRegion) AS SIGNED) AS ShownOther0,
+                  CAST(SUM(c.Y0 AND COALESCE(c.CheckupResult_Id, 0) <> 1) AS SIGNED) AS NotDone0,
+                  CAST(SUM(c.Y0 AND COALESCE(c.CheckupResult_Id, 0) <> 1 AND c.IsOtherRegion) AS SIGNED) AS NotDoneOther0,
+                  CAST(SUM(c.Y0 AND c.CheckupResult_Id = 1) AS SIGNED) AS Done0,
+                  CAST(SUM(c.Y1 AND c.CheckupResult_Id = 1) AS SIGNED) AS Done1,
+                  CAST(SUM(c.Y0 AND c.CheckupResult_Id = 1 AND c.IsOtherRegion) AS SIGNED) AS DoneOther0,
+                  CAST(SUM(c.Y1 AND c.CheckupResult_Id = 1 AND c.IsOtherRegion) AS SIGNED) AS DoneOther1,
+                  CAST(SUM(c.Y0 AND c.CheckupResult_Id = 1 AND c.IsJuridical) AS SIGNED) AS DoneJuridical0,
+                  CAST(SUM(c.Y1 AND c.CheckupResult_Id = 1 AND c.IsJuridical) AS SIGNED) AS DoneJuridical1,
+                  CAST(SUM(c.Y0 AND c.CheckupResult_Id = 1 AND NOT c.IsJuridical) AS SIGNED) AS DonePhysical0,
+                  CAST(SUM(c.Y1 AND c.CheckupResult_Id = 1 AND NOT c.IsJuridical) AS SIGNED) AS DonePhysical1
+           FROM (SELECT c0.Inspectorate_Id, c0.CheckupResult_Id,
+                        COALESCE(c0.IsOtherRegion, FALSE) AS IsOtherRegion,
+                        EXISTS (SELECT 1 FROM JuridicalPerson jx WHERE jx.Id = c0.Person_Id) AS IsJuridical,
+                        YEAR(c0.OperationDate) = YEAR(CURDATE()) AS Y0,
+                        YEAR(c0.OperationDate) = YEAR(CURDATE()) - 1 AS Y1
+                 FROM (SELECT o.Id, o.OperationDate, o.Inspectorate_Id, o.Inspector_Id, o.Person_Id,
+                              ch.CheckupResult_Id, ch.IsCheckupInOtherRegion AS IsOtherRegion,
+                              COALESCE(kmg.ParentMarkGroup_Id, kmg.Id) AS MarkGroup_Id, kcat.Id AS Category_Id,
+                              EXISTS (SELECT 1 FROM OperationSpecialDocument x WHERE x.Operation_Id = o.Id AND x.SpecialDocumentType_Id = 1) AS HasCertificate
+                       FROM CheckupRegisteredCarOperation ch
+                       JOIN Operation o ON o.Id = ch.Id
+                       LEFT JOIN CarOperation chc ON chc.Id = ch.CarOperation_Id
+                       LEFT JOIN Car kc ON kc.Id = chc.Car_Id
+                       LEFT JOIN Mark km ON km.Id = kc.Mark_Id
+                       LEFT JOIN CarName kcn ON kcn.Id = km.CarName_Id
+                       LEFT JOIN MarkGroup kmg ON kmg.Id = kcn.MarkGroup_Id
+                       LEFT JOIN CarOperation kl ON kl.Id = (SELECT MAX(x.Id) FROM CarOperation x WHERE x.Car_Id = kc.Id)
+                       LEFT JOIN Category kcat ON kcat.Id = kl.Category_Id
+                       WHERE YEAR(o.OperationDate) >= YEAR(CURDATE()) - 1
+                       UNION ALL
+                       SELECT o.Id, o.OperationDate, o.Inspectorate_Id, o.Inspector_Id, COALESCE(o.Person_Id, tro.Person_Id),
+                              ct.CheckupResult_Id, FALSE,
+                              COALESCE(tmg.ParentMarkGroup_Id, tmg.Id), tr.Category_Id,
+                              EXISTS (SELECT 1 FROM OperationSpecialDocument x WHERE x.Operation_Id = o.Id AND x.SpecialDocumentType_Id = 1)
+                       FROM CheckupTempRegistrationCarOperation ct
+                       JOIN Operation o ON o.Id = ct.Id
+                       LEFT JOIN TempRegistrationOperation tr ON tr.Id = ct.TempRegistrationOperation_Id
+                       LEFT JOIN Operation tro ON tro.Id = tr.Id
+                       LEFT JOIN MarkGroup tmg ON tmg.Id = tr.MarkGroup_Id
+                       WHERE YEAR(o.OperationDate) >= YEAR(CURDATE()) - 1) c0) c
+           GROUP BY c.Inspectorate_Id) ch ON ch.Inspectorate_Id = i.Id

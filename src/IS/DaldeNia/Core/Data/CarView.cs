@@ -1,0 +1,305 @@
+using System;
+using System.ComponentModel.DataAnnotations.Schema;
+using IS.DaldeNia.Platform.Core.Data;
+
+namespace IS.DaldeNia.Core.Data
+{
+    /// <summary>
+    /// One row per registration of a car (Id = the registering CarOperation, operation type 8): the
+    /// owner, the car's data as of the last operation of that registration, the plate, PSM and SVR, the
+    /// deregistration, constraints, leasing, pledge, stealing, check-up and policy. Read model of
+    /// Data/Views/CarView.sql, for the car lists and the printed documents.
+    /// </summary>
+    public class CarView : DomainObject
+    {
+        public long? Car_Id { get; set; }
+
+        public long? Person_Id { get; set; }
+
+        public string PersonName { get; set; }
+
+        public string PersonAddress { get; set; }
+
+        public string PersonPhoneNumber { get; set; }
+
+        public long? PersonNumber { get; set; }
+
+        public long? PersonGroup_Id { get; set; }
+
+        public string PersonGroupName { get; set; }
+
+        public string Inn { get; set; }
+
+        public string Kpp { get; set; }
+
+        public string Ogrn { get; set; }
+
+        public string ActivityTypeName { get; set; }
+
+        public string Mark { get; set; }
+
+        public string CarName { get; set; }
+
+        public string CarNameAndMark { get; set; }
+
+        public long? MarkGroup_Id { get; set; }
+
+        public string MarkGroupName { get; set; }
+
+        public string MoverType { get; set; }
+
+        public string VIN { get; set; }
+
+        public string VINText { get; set; }
+
+        public int? IssueYear { get; set; }
+
+        public bool? InUse { get; set; }
+
+        public string Color { get; set; }
+
+        public string Category { get; set; }
+
+        public string WorkNumber { get; set; }
+
+        public string WorkNumberText { get; set; }
+
+        public string EngineNumber { get; set; }
+
+        public string EngineNumberText { get; set; }
+
+        public string TransmissionNumber { get; set; }
+
+        public string TransmissionNumberText { get; set; }
+
+        public string MainAxleNumber { get; set; }
+
+        public string MainAxleNumberText { get; set; }
+
+        public string OtherAxleNumbers { get; set; }
+
+        public string OtherAxleNumbersText { get; set; }
+
+        public string AllAxleNumbers { get; set; }
+
+        public string AllAxleNumbersText { get; set; }
+
+        public string EngineModel { get; set; }
+
+        public string EngineType { get; set; }
+
+        public int? EngineCount { get; set; }
+
+        public decimal? EngineVolume { get; set; }
+
+        public decimal? EnginePowerKW { get; set; }
+
+        public decimal? EnginePowerLS { get; set; }
+
+        public decimal? EnginePowerKWRounded { get; set; }
+
+        public decimal? EnginePowerLSRounded { get; set; }
+
+        public decimal? MaxAdmissibleMass { get; set; }
+
+        public decimal? Mass { get; set; }
+
+        public decimal? MaxSpeed { get; set; }
+
+        public int? Length { get; set; }
+
+        public int? Width { get; set; }
+
+        public int? Height { get; set; }
+
+        public string Dimensions { get; set; }
+
+        public string OriginFactory { get; set; }
+
+        public string OriginFactoryName { get; set; }
+
+        public string OriginFactoryAddress { get; set; }
+
+        public string FactoryCountry { get; set; }
+
+        public string CertificateNumber { get; set; }
+
+        public string CertificateIssued { get; set; }
+
+        public DateTime? CertificateIssueDate { get; set; }
+
+        public string IssuedGrz { get; set; }
+
+        public string GrzSerie { get; set; }
+
+        public int? GrzNumber { get; set; }
+
+        public int? GrzRegion { get; set; }
+
+        public string GrzSerieNumber { get; set; }
+
+        public string GrzSerieNumberText { get; set; }
+
+        public DateTime? GrzIssueDate { get; set; }
+
+        public string SubtypeType { get; set; }
+
+        public string IssuedPsm { get; set; }
+
+        public string IssuedPsmText { get; set; }
+
+        public string CurrentPsm { get; set; }
+
+        public string CurrentPsmSerie { get; set; }
+
+        public int? CurrentPsmNumber { get; set; }
+
+        public string PsmSerie { get; set; }
+
+        public int? PsmNumber { get; set; }
+
+        public string PSMSerieNumber { get; set; }
+
+        public DateTime? PsmIssueDate { get; set; }
+
+        public string DiscardPsm { get; set; }
+
+        public string DiscardPsmSerie { get; set; }
+
+        public int? DiscardPsmNumber { get; set; }
+
+        public string DiscardPsmIssued { get; set; }
+
+        public DateTime? DiscardPsmIssueDate { get; set; }
+
+        public string IssuedSvr { get; set; }
+
+        public string CurrentSvr { get; set; }
+
+        public string SvrSerie { get; set; }
+
+        public int? SvrNumber { get; set; }
+
+        public string SvrIssue { get; set; }
+
+        public DateTime? SvrIssueDate { get; set; }
+
+        public string DiscardSvr { get; set; }
+
+        public string DiscardSvrText { get; set; }
+
+        public string DiscardSvrSerie { get; set; }
+
+        public int? DiscardSvrNumber { get; set; }
+
+        public string DiscardSvrIssued { get; set; }
+
+        public DateTime? DiscardSvrIssueDate { get; set; }
+
+        public string SpecialNotes { get; set; }
+
+        public string SvrNotes { get; set; }
+
+        public string Note { get; set; }
+
+        public string NoteText { get; set; }
+
+        public string OwnershipDocument { get; set; }
+
+        public string AggregateDocument { get; set; }
+
+        public long? Number { get; set; }
+
+        public DateTime? OperationDate { get; set; }
+
+        public DateTime? RegistrationDate { get; set; }
+
+        public DateTime? RegistrationEndDate { get; set; }
+
+        public DateTime? ChangeDate { get; set; }
+
+        public string ChangeReason { get; set; }
+
+        public DateTime? DeregistrationDate { get; set; }
+
+        public bool IsReregistration { get; set; }
+
+        public bool? IsArchive { get; set; }
+
+        public bool? IsActiveCarOperation { get; set; }
+
+        public string Inspectorate { get; set; }
+
+        public string InspectorateCode { get; set; }
+
+        public string InspectorName { get; set; }
+
+        public bool? IsInConstraint { get; set; }
+
+        public string ConstraintTypeName { get; set; }
+
+        public string ConstraintReason { get; set; }
+
+        public bool? IsInLeasing { get; set; }
+
+        public string LeasingContractNumber { get; set; }
+
+        public DateTime? LeasingStartDate { get; set; }
+
+        public DateTime? LeasingEndDate { get; set; }
+
+        public bool? IsInMortgage { get; set; }
+
+        public DateTime? MortgageCarRemovalDate { get; set; }
+
+        public bool? IsInStealing { get; set; }
+
+        public bool IsGetByGRZ { get; set; }
+
+        public string GetByGRZReason { get; set; }
+
+        public long? CheckupId { get; set; }
+
+        public DateTime? CheckupDate { get; set; }
+
+        public DateTime? NextCheckupDate { get; set; }
+
+        public string CheckupNumberOfAct { get; set; }
+
+        public string CheckupSerieNumber { get; set; }
+
+        public long? CheckupResultId { get; set; }
+
+        public string CheckupResult { get; set; }
+
+        public bool? HasNoCheckup { get; set; }
+
+        public bool IsNotCheckUp { get; set; }
+
+        public string Osago { get; set; }
+
+        public string OsagoSerie { get; set; }
+
+        public string OsagoNumber { get; set; }
+
+        public string InsuranceCompanyName { get; set; }
+
+        public bool? UtilizationTax { get; set; }
+
+        public string UtilizationTaxNumber { get; set; }
+
+        public string UtilizationTaxType { get; set; }
+
+        public string UtilizationTaxText { get; set; }
+
+        /// <summary>Whether the row is ticked in the list (not stored).</summary>
+        [NotMapped]
+        public bool IsChecked { get; set; }
+
+        public DateTime? OsagoStartDate { get; set; }
+
+        public DateTime? OsagoEndDate { get; set; }
+
+        public bool? IsActive { get; set; }
+    }
+}

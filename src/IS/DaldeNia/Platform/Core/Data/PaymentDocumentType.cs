@@ -1,0 +1,8 @@
+namespace IS.DaldeNia.Platform.Core.Data
+{
+    /// <summary>Type of a payment document (receipt, payment order, ...).</summary>
+    public class PaymentDocumentType : DomainObject
+    {
+        public string ShortName { get; set; }
+    }
+}
