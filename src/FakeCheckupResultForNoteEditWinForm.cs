@@ -1,6 +1,5 @@
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.UI.Common.WinForms;
-using IS.DaldeNia.UI.Common.Interfaces;
 
 namespace IS.DaldeNia.UI.Registration
 {

@@ -2,11 +2,8 @@ using IS.DaldeNia.UI.Common.WinForms;
 using IS.DaldeNia.UI.Registration.ViewModels;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using IS.DaldeNia.UI.Registration.WinForms.Trailer;
 using DevExpress.XtraLayout;
-using IS.DaldeNia.UI.Common.ViewModels.ChildView;
 using IS.DaldeNia.Core.Data;
-using IS.DaldeNia.BLL.Registration.DataService;
 
 namespace IS.DaldeNia.UI.Registration
 {

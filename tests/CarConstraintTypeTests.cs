@@ -13,7 +13,7 @@ namespace IS.DaldeNia.UI.Registration.Tests
     {
         private static TestView<CarConstraintType> NewView()
         {
-            return new TestView<CarConstraintType>((type, item, view) => new CarConstraintTypeEditViewModel(type, item, view));
+            return new TestView<CarConstraintType>((type, item, properties) => new CarConstraintTypeEditViewModel(type, item, new TestView<CarConstraintType>()));
         }
 
         private static CarConstraintType[] Rows(CarConstraintTypeDataViewModel list)

@@ -12,9 +12,9 @@ namespace IS.DaldeNia.UI.Registration.Tests
     /// </summary>
     public class TestView<T> : IDataView<T>, IEditView, IExecutableForm<T>
     {
-        private readonly Func<ExecuteType, T, IEditView, IAbstractEditViewModel<T>> _createEditViewModel;
+        private readonly Func<ExecuteType, T, object[], IAbstractEditViewModel<T>> _createEditViewModel;
 
-        public TestView(Func<ExecuteType, T, IEditView, IAbstractEditViewModel<T>> createEditViewModel = null)
+        public TestView(Func<ExecuteType, T, object[], IAbstractEditViewModel<T>> createEditViewModel = null)
         {
             _createEditViewModel = createEditViewModel;
         }
@@ -38,7 +38,7 @@ namespace IS.DaldeNia.UI.Registration.Tests
         public void Execute(ExecuteType executeType, T item, AfterExecuteAction<T> afterExecute = null, object[] properties = null)
         {
             Opened.Add(executeType);
-            var viewModel = _createEditViewModel(executeType, item, new TestView<T>());
+            var viewModel = _createEditViewModel(executeType, item, properties);
             viewModel.ExecutionFinished += saved => afterExecute?.Invoke(saved);
             Fill?.Invoke(viewModel.Model);
             viewModel.SaveAndExitCommand.Execute(null);

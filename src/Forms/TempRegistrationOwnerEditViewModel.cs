@@ -1,11 +1,6 @@
 using IS.DaldeNia.Core.Data;
-using IS.DaldeNia.DAL.Attraction;
-using IS.DaldeNia.Platform.Common;
-using IS.DaldeNia.Platform.Common.Extension;
 using IS.DaldeNia.Platform.Core.Data.Enum;
 using IS.DaldeNia.UI.Common.ViewModels;
-using IS.DaldeNia.UI.NSI.Forms;
-using IS.DaldeNia.UI.Common.Extension;
 using System.Windows;
 using IS.DaldeNia.DAL.Registration;
 

@@ -5,10 +5,8 @@ using IS.DaldeNia.DAL.Registration;
 ﻿using System.Windows;
 ﻿using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.Platform.Core.Data.Enum;
-using IS.DaldeNia.Platform.Core.Attributes;
 ﻿using IS.DaldeNia.UI.Common;
 using IS.DaldeNia.UI.Common.ViewModels;
-﻿using IS.DaldeNia.UI.Common.ViewModels.Controls;
 using IS.DaldeNia.UI.Registration.Views;
 using System.ComponentModel;
 

@@ -9,8 +9,6 @@ using System.Windows;
 using System.Windows.Media;
 using IS.DaldeNia.Platform.Core.Data.Enum;
 using IS.DaldeNia.Platform.DAL.Common;
-using IS.DaldeNia.BLL.Registration;
-using IS.DaldeNia.Platform.BLL;
 using System;
 using System.Linq.Expressions;
 using IS.DaldeNia.Platform.Core.Data.Consts;

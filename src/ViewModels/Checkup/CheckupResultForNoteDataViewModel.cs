@@ -1,13 +1,8 @@
-using IS.DaldeNia.BLL.NSI;
-using IS.DaldeNia.Core.Configuration.Common;
 using IS.DaldeNia.Core.Data;
-using IS.DaldeNia.Core.Data.Common;
 using IS.DaldeNia.Core.Data.Consts;
 using IS.DaldeNia.DAL.Registration;
 using IS.DaldeNia.Platform.Core.Data.Enum;
 using IS.DaldeNia.UI.Common.ViewModels;
-using IS.DaldeNia.UI.Common.ViewModels.Controls;
-using IS.DaldeNia.UI.Registration.Infrastructure;
 
 namespace IS.DaldeNia.UI.Registration.ViewModels.Checkup
 {

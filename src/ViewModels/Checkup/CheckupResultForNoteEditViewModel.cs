@@ -3,18 +3,8 @@ using IS.DaldeNia.Platform.Core.Data.Enum;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.UI.Common.ViewModels;
 using System.Windows.Data;
-using IS.DaldeNia.UI.NSI.ViewModels.Organization;
-using IS.DaldeNia.BLL.NSI;
 using IS.DaldeNia.Core.Data.Consts;
 using IS.DaldeNia.UI.Common;
-using IS.DaldeNia.UI.Common.Helpers;
-using IS.DaldeNia.Core.Configuration.PrintFormSettingsFactory;
-using IS.DaldeNia.Platform.Common;
-using IS.DaldeNia.Core.Configuration.Checkup;
-using IS.DaldeNia.UI.Registration.Infrastructure;
-using IS.DaldeNia.UI.Payment.ViewModels;
-using IS.DaldeNia.Core.Configuration.Common;
-using IS.DaldeNia.Core.Data.Common;
 using IS.DaldeNia.DAL.Registration;
 
 namespace IS.DaldeNia.UI.Registration.ViewModels.Checkup

@@ -2,7 +2,11 @@ using System;
 using System.Windows.Forms;
 using IS.DaldeNia.Platform.Core.Data.Enum;
 using IS.DaldeNia.UI.Common.WinForms;
+using IS.DaldeNia.UI.NSI.WinForms;
+using IS.DaldeNia.UI.Registration.WinForms;
+using IS.DaldeNia.UI.Registration.WinForms.Car;
 using IS.DaldeNia.UI.Registration.WinForms.CarConstraint;
+using IS.DaldeNia.UI.Registration.WinForms.EquipmentCertification;
 
 namespace IS.DaldeNia.UI.Registration
 {
@@ -29,6 +33,17 @@ namespace IS.DaldeNia.UI.Registration
             MainMenu.Items.Add(file);
 
             var dictionaries = new ToolStripMenuItem("Справочники");
+            AddDataForm(dictionaries, "Типы техники и налоговые ставки", () => new CarTypeDataWinForm());
+            AddDataForm(dictionaries, "Виды оборудования", () => new EquipmentTypeDataWinForm());
+            AddDataForm(dictionaries, "Результаты ТО для отметок", () => new CheckupResultForNoteDataWinForm());
+            AddDataForm(dictionaries, "Причины внесения изменений", () => new CarChangeReasonDataWinForm());
+            AddDataForm(dictionaries, "Причины снятия с учета", () => new DeregistrationReasonDataWinForm());
+            AddDataForm(dictionaries, "Виды документов на право собственности", () => new OwnershipDocumentTypeDataWinForm());
+            AddDataForm(dictionaries, "Виды документов на агрегат", () => new AggregateDocumentTypeDataWinForm());
+            AddDataForm(dictionaries, "Особые отметки", () => new CarSpecialNoteDataWinForm());
+            AddDataForm(dictionaries, "Лизинговые компании", () => new LeasingCompanyDataWinForm());
+            AddDataForm(dictionaries, "Залогодержатели", () => new MortgageCompanyDataWinForm());
+            AddDataForm(dictionaries, "Владельцы для временной регистрации", () => new TempRegistrationOwnerDataWinForm());
             AddDataForm(dictionaries, "Типы ограничений", () => new CarConstraintTypeDataWinForm());
             MainMenu.Items.Add(dictionaries);
             MainMenuStrip = MainMenu;

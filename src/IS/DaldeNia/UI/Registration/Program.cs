@@ -4,6 +4,8 @@ using System.Windows.Forms;
 using IS.DaldeNia.DAL.Common;
 using IS.DaldeNia.Platform.DAL.Common;
 
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Tests")]
+
 namespace IS.DaldeNia.UI.Registration
 {
     public static class Program

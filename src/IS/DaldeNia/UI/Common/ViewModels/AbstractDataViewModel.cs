@@ -46,7 +46,7 @@ namespace IS.DaldeNia.UI.Common.ViewModels
     /// List view model: rows of TRow read through TDAO, edited as T in the view's edit window,
     /// with the toolbar's add, edit, delete, show and refresh commands.
     /// </summary>
-    public abstract class AbstractDataViewModel<TRow, T, TDAO, TView> : AbstractViewModel, IAbstractDataViewModel<T>
+    public abstract class AbstractDataViewModel<TRow, T, TDAO, TView> : AbstractViewModel, IAbstractDataViewModel<TRow>
         where TRow : DomainObject
         where T : DomainObject, new()
         where TDAO : AbstractDAO<TRow>

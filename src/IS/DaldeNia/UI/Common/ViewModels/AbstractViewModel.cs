@@ -18,10 +18,16 @@ namespace IS.DaldeNia.UI.Common.ViewModels
         public event PropertyChangedEventHandler PropertyChanged;
 
         /// <summary>The view model's own view, for messages.</summary>
-        protected abstract IView View { get; }
+        protected virtual IView View
+        {
+            get { return null; }
+        }
 
         /// <summary>The table whose rights the view model's commands check.</summary>
-        protected abstract string TableName { get; }
+        protected virtual string TableName
+        {
+            get { return null; }
+        }
 
         protected void OnPropertyChanged(string propertyName)
         {

@@ -1,0 +1,28 @@
+using System.Collections.Generic;
+using System.Linq;
+using IS.DaldeNia.Core.Data;
+using IS.DaldeNia.Platform.DAL.Common;
+
+namespace IS.DaldeNia.DAL.Registration
+{
+    public class MortgageCompanyDAO : AbstractDAO<MortgageCompany>
+    {
+        public MortgageCompanyDAO(UnitOfWorkBase context)
+            : base(context)
+        {
+        }
+
+        /// <summary>The active rows of an inspectorate.</summary>
+        public List<MortgageCompany> GetAll(long inspectorateId)
+        {
+            return Set.Where(x => x.Inspectorate_Id == inspectorateId && x.IsActive).ToList();
+        }
+
+        /// <summary>Deactivates the row instead of deleting it, so that what refers to it keeps it.</summary>
+        public void DeactivateAndCommit(long id)
+        {
+            GetById(id).IsActive = false;
+            _context.SaveChanges();
+        }
+    }
+}
