@@ -3,9 +3,9 @@
 // Windows Forms tool strip items (a button on a bar, a menu entry in a drop-down) and raises ItemClick.
 using System;
 using System.Collections.Generic;
-using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Windows.Forms;
+using DevExpress.Utils;
 
 namespace DevExpress.XtraBars
 {
@@ -24,77 +24,26 @@ namespace DevExpress.XtraBars
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
     /// <summary>A list that tells its owner when entries come and go (AddRange tells once).</summary>
-    public class BarCollection<T> : Collection<T>
+    public class BarCollection<T> : NotifyingCollection<T>
     {
         private readonly Action<T> added;
         private readonly Action<T> removed;
-        private readonly Action changed;
-        private int suspended;
 
         internal BarCollection(Action<T> added, Action<T> removed, Action changed)
+            : base(changed)
         {
             this.added = added;
             this.removed = removed;
-            this.changed = changed;
         }
 
-        public void AddRange(T[] items)
+        private protected override void ItemAdded(T item)
         {
-            suspended++;
-            try
-            {
-                foreach (T item in items)
-                {
-                    Add(item);
-                }
-            }
-            finally
-            {
-                suspended--;
-            }
-            Notify();
-        }
-
-        protected override void InsertItem(int index, T item)
-        {
-            base.InsertItem(index, item);
             added?.Invoke(item);
-            Notify();
         }
 
-        protected override void SetItem(int index, T item)
+        private protected override void ItemRemoved(T item)
         {
-            removed?.Invoke(this[index]);
-            base.SetItem(index, item);
-            added?.Invoke(item);
-            Notify();
-        }
-
-        protected override void RemoveItem(int index)
-        {
-            T old = this[index];
-            base.RemoveItem(index);
-            removed?.Invoke(old);
-            Notify();
-        }
-
-        protected override void ClearItems()
-        {
-            List<T> old = new List<T>(this);
-            base.ClearItems();
-            foreach (T item in old)
-            {
-                removed?.Invoke(item);
-            }
-            Notify();
-        }
-
-        private void Notify()
-        {
-            if (suspended == 0)
-            {
-                changed?.Invoke();
-            }
+            removed?.Invoke(item);
         }
     }
 

@@ -3,9 +3,9 @@
 // SelectedPageChanged event raised when the user or the code chooses another page.
 using System;
 using System.Collections.Generic;
-using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Windows.Forms;
+using DevExpress.Utils;
 
 namespace DevExpress.XtraTab
 {
@@ -190,66 +190,24 @@ namespace DevExpress.XtraTab
     }
 
     /// <summary>The pages of an XtraTabControl.</summary>
-    public class XtraTabPageCollection : Collection<XtraTabPage>
+    public class XtraTabPageCollection : NotifyingCollection<XtraTabPage>
     {
         private readonly XtraTabControl owner;
-        private bool adding;
 
         internal XtraTabPageCollection(XtraTabControl owner)
+            : base(owner.SyncPages)
         {
             this.owner = owner;
         }
 
-        public void AddRange(XtraTabPage[] pages)
+        private protected override void ItemAdded(XtraTabPage item)
         {
-            adding = true;
-            try
-            {
-                foreach (XtraTabPage page in pages)
-                {
-                    Add(page);
-                }
-            }
-            finally
-            {
-                adding = false;
-            }
-            owner.SyncPages();
-        }
-
-        protected override void InsertItem(int index, XtraTabPage item)
-        {
-            base.InsertItem(index, item);
             item.Owner = owner;
-            if (!adding)
-            {
-                owner.SyncPages();
-            }
         }
 
-        protected override void SetItem(int index, XtraTabPage item)
+        private protected override void ItemRemoved(XtraTabPage item)
         {
-            this[index].Owner = null;
-            base.SetItem(index, item);
-            item.Owner = owner;
-            owner.SyncPages();
-        }
-
-        protected override void RemoveItem(int index)
-        {
-            this[index].Owner = null;
-            base.RemoveItem(index);
-            owner.SyncPages();
-        }
-
-        protected override void ClearItems()
-        {
-            foreach (XtraTabPage page in this)
-            {
-                page.Owner = null;
-            }
-            base.ClearItems();
-            owner.SyncPages();
+            item.Owner = null;
         }
     }
 }

@@ -149,46 +149,11 @@ namespace DevExpress.XtraEditors.Controls
     }
 
     /// <summary>The items a ComboBoxEdit offers; the value picked is the item itself.</summary>
-    public class ComboBoxItemCollection : Collection<object>
+    public class ComboBoxItemCollection : NotifyingCollection<object>
     {
-        private readonly Action changed;
-
         internal ComboBoxItemCollection(Action changed)
+            : base(changed)
         {
-            this.changed = changed;
-        }
-
-        public void AddRange(object[] items)
-        {
-            foreach (object item in items)
-            {
-                base.InsertItem(Count, item);
-            }
-            changed();
-        }
-
-        protected override void InsertItem(int index, object item)
-        {
-            base.InsertItem(index, item);
-            changed();
-        }
-
-        protected override void SetItem(int index, object item)
-        {
-            base.SetItem(index, item);
-            changed();
-        }
-
-        protected override void RemoveItem(int index)
-        {
-            base.RemoveItem(index);
-            changed();
-        }
-
-        protected override void ClearItems()
-        {
-            base.ClearItems();
-            changed();
         }
     }
 

@@ -2,10 +2,10 @@
 // options, sort info and summaries. A column shows the row's value at FieldName (a property path such as
 // "Inspectorate.Code") in the GridView's DataGridView.
 using System;
-using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Globalization;
 using DevExpress.Data;
+using DevExpress.Utils;
 using DevExpress.XtraGrid.Views.Grid;
 
 namespace DevExpress.XtraGrid.Columns
@@ -245,55 +245,24 @@ namespace DevExpress.XtraGrid.Columns
     }
 
     /// <summary>The columns of a GridView.</summary>
-    public class GridColumnCollection : Collection<GridColumn>
+    public class GridColumnCollection : NotifyingCollection<GridColumn>
     {
         private readonly GridView view;
 
         internal GridColumnCollection(GridView view)
+            : base(view.LayoutChanged)
         {
             this.view = view;
         }
 
-        public void AddRange(GridColumn[] columns)
+        private protected override void ItemAdded(GridColumn item)
         {
-            foreach (GridColumn column in columns)
-            {
-                Items.Add(column);
-                column.View = view;
-            }
-            view.LayoutChanged();
-        }
-
-        protected override void InsertItem(int index, GridColumn item)
-        {
-            base.InsertItem(index, item);
             item.View = view;
-            view.LayoutChanged();
         }
 
-        protected override void SetItem(int index, GridColumn item)
+        private protected override void ItemRemoved(GridColumn item)
         {
-            this[index].View = null;
-            base.SetItem(index, item);
-            item.View = view;
-            view.LayoutChanged();
-        }
-
-        protected override void RemoveItem(int index)
-        {
-            this[index].View = null;
-            base.RemoveItem(index);
-            view.LayoutChanged();
-        }
-
-        protected override void ClearItems()
-        {
-            foreach (GridColumn column in Items)
-            {
-                column.View = null;
-            }
-            base.ClearItems();
-            view.LayoutChanged();
+            item.View = null;
         }
     }
 
@@ -312,22 +281,11 @@ namespace DevExpress.XtraGrid.Columns
     }
 
     /// <summary>The sort columns of a view, first one first; a change re-sorts the rows.</summary>
-    public class GridColumnSortInfoCollection : Collection<GridColumnSortInfo>
+    public class GridColumnSortInfoCollection : NotifyingCollection<GridColumnSortInfo>
     {
-        private readonly Action changed;
-
         internal GridColumnSortInfoCollection(Action changed)
+            : base(changed)
         {
-            this.changed = changed;
-        }
-
-        public void AddRange(GridColumnSortInfo[] sortInfos)
-        {
-            foreach (GridColumnSortInfo info in sortInfos)
-            {
-                Items.Add(info);
-            }
-            changed();
         }
 
         /// <summary>Puts one sort in place of all the others.</summary>
@@ -335,75 +293,16 @@ namespace DevExpress.XtraGrid.Columns
         {
             Items.Clear();
             Items.Add(info);
-            changed();
-        }
-
-        protected override void InsertItem(int index, GridColumnSortInfo item)
-        {
-            base.InsertItem(index, item);
-            changed();
-        }
-
-        protected override void SetItem(int index, GridColumnSortInfo item)
-        {
-            base.SetItem(index, item);
-            changed();
-        }
-
-        protected override void RemoveItem(int index)
-        {
-            base.RemoveItem(index);
-            changed();
-        }
-
-        protected override void ClearItems()
-        {
-            base.ClearItems();
-            changed();
+            Notify();
         }
     }
 
     /// <summary>The summaries of a column.</summary>
-    public class GridColumnSummaryItemCollection : Collection<GridSummaryItem>
+    public class GridColumnSummaryItemCollection : NotifyingCollection<GridSummaryItem>
     {
-        private readonly Action changed;
-
         internal GridColumnSummaryItemCollection(Action changed)
+            : base(changed)
         {
-            this.changed = changed;
-        }
-
-        public void AddRange(GridSummaryItem[] items)
-        {
-            foreach (GridSummaryItem item in items)
-            {
-                Items.Add(item);
-            }
-            changed();
-        }
-
-        protected override void InsertItem(int index, GridSummaryItem item)
-        {
-            base.InsertItem(index, item);
-            changed();
-        }
-
-        protected override void SetItem(int index, GridSummaryItem item)
-        {
-            base.SetItem(index, item);
-            changed();
-        }
-
-        protected override void RemoveItem(int index)
-        {
-            base.RemoveItem(index);
-            changed();
-        }
-
-        protected override void ClearItems()
-        {
-            base.ClearItems();
-            changed();
         }
     }
 }
