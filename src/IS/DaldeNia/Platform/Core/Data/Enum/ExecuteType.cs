@@ -2,8 +2,9 @@ namespace IS.DaldeNia.Platform.Core.Data.Enum
 {
     /// <summary>
     /// How an edit window is opened. The code names the same mode under several names (a new
-    /// record is Create, Insert, Add or New; a change Edit or Update; a read-only look View, Show,
-    /// Read or ReadOnly), so each group shares one value.
+    /// record is Create, Insert, Add, New or CREATE; a change Edit or Update; a read-only look
+    /// View, Show, Read or ReadOnly), so each group shares one value; the other modes are the
+    /// operation windows' own.
     /// </summary>
     public enum ExecuteType
     {
@@ -17,7 +18,33 @@ namespace IS.DaldeNia.Platform.Core.Data.Enum
         ReadOnly = 3,
         View = ReadOnly,
         Show = ReadOnly,
-        Read = ReadOnly
+        Read = ReadOnly,
+        CREATE = Create,
+        Clone,
+        CopyAdd,
+        Continue,
+        Reissue,
+        Reregistration,
+        Registration,
+        Request,
+        Native,
+        Get,
+        Open,
+        OpenOperation,
+        OpenByKPP,
+        OpenByEPGUStatement,
+        FromPGU,
+        AddByEPGU,
+        AddByOldRules,
+        CreateFromEPGU,
+        CarChangeOperationEdit,
+        CheckEditing,
+        UpdateCorrect,
+        Approvance,
+        Parent,
+        PRE_EXECUTE,
+        EXECUTE,
+        СReduplication
     }
 
     /// <summary>How a list window is opened: as a plain list, or to pick a row.</summary>
