@@ -54,6 +54,7 @@ namespace IS.DaldeNia.Platform.Core.Data.Enum
         Select = 1,
         Choose = Select,
         SelectItem = Select,
-        ChildSelect = Select
+        ChildSelect = Select,
+        Add = Select
     }
 }
