@@ -23,6 +23,18 @@ namespace IS.DaldeNia.UI.Registration
     public static partial class RegistrationBlankWordManager
     {
         /// <summary>
+        /// Заявление: Регистрация, Изменение регистрационных данных - Физ. лица ЯНАО, on the YaNAO
+        /// blank: the same fields as PrintRegStatementPhysTorrinex.
+        /// </summary>
+        public static void PrintRegStatementPhysYanao(CarOperation item, CarView carView, bool isRegistration,
+            string inspectorateShortPrintName, string citizenshipFullName, string discardGRZ,
+            Dictionary<long, string> aggregateTypeNameById, bool removeCommas, string templatesType)
+        {
+            PrintRegStatementPhysTorrinex(item, carView, isRegistration, inspectorateShortPrintName, citizenshipFullName,
+                discardGRZ, aggregateTypeNameById, removeCommas, templatesType, null, null, PrintTypeConsts.PrintRegStaimentYanaoPhysical);
+        }
+
+        /// <summary>
         /// Заявление: Регистрация, Изменение регистрационных данных - Физ. лица ЯНАО
         /// </summary>
         public static void PrintRegStatementPhysTorrinex(
@@ -36,10 +48,11 @@ namespace IS.DaldeNia.UI.Registration
             bool removeCommas,
             string templatesType, 
             CarOperation parent = null,
-            string parentDiscardGRZ = null)
+            string parentDiscardGRZ = null,
+            string templatePath = PrintTypeConsts.PrintRegStaimentTorrinexPhysical)
         {
             dynamic wordApp = WordHelper.OpenWorkbook();
-            dynamic doc = WordHelper.GetDoc(PrintTypeConsts.PrintRegStaimentTorrinexPhysical, ref wordApp);
+            dynamic doc = WordHelper.GetDoc(templatePath, ref wordApp);
             // With template type "2" a missing template stops the print silently, or throws in
             // service mode so the caller learns of it. For any other type the code goes on with a
             // null document.

@@ -477,14 +477,9 @@ namespace IS.DaldeNia.UI.Registration
 
                 bmp.Save(path);
 
-                // Creates Word through its COM class id rather than a typed constructor. The catch
-                // below wraps a failure here, as when Word is not installed, into the generic card
-                // printing error.
-                vWordApplication =
-                    (Microsoft.Office.Interop.Word.Application)
-                    Activator.CreateInstance(
-                        Type.GetTypeFromCLSID(
-                            new Guid("000209FF-0000-0000-C000-000000000046")));
+                // Creates Word through its typed constructor (there is no COM class registry under
+                // Mono). The catch below wraps a failure here into the generic card printing error.
+                vWordApplication = new Microsoft.Office.Interop.Word.Application();
 
                 vDocument = vWordApplication.Documents.Add(ref oMissing, ref oMissing, ref oMissing, ref oMissing);
 

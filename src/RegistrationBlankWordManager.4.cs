@@ -363,7 +363,7 @@ namespace IS.DaldeNia.UI.Registration
         /// <param name="personView"></param>
         /// <param name="listCarView"></param>
         /// <returns></returns>
-        private static Declarant FillDeclarant(PersonView personView, CarView carView, List<CarView> listCarView)
+        private static Declarant FillDeclarant(PersonView personView, CarView carView, List<CarView> listCarView = null)
         {
             var declarant = new Declarant();
             if (personView.IsPhysical)

@@ -19,6 +19,15 @@ namespace IS.DaldeNia.UI.Registration.Infrastructure
             }
 
         /// <summary>
+        /// The regional group form of the checkup: the same owner statement with the list of cars
+        /// as PrintCheckupMoreCarBelgorod.
+        /// </summary>
+        public static void PrintCheckupMoreCarDaldenor(bool isEmpty, List<CarView> listCarView, PersonView person, string inspectorateShortName, string templatesType)
+        {
+            PrintBelgorodStatementPerson(person, inspectorateShortName, listCarView, templatesType);
+        }
+
+        /// <summary>
         /// Fills the multi-machine inspection statement template: the owner block and one table row
         /// per machine. When isEPGU is false, owner and rows come from the local CarView list.
         /// Otherwise, the owner comes from the portal statement, and each row is filled from the

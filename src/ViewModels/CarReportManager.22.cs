@@ -17,7 +17,6 @@ using IS.DaldeNia.UI.Common.ViewModels;
 using IS.DaldeNia.UI.Payment.ViewModels;
 using ICSharpCode.SharpZipLib.Zip;
 using ICSharpCode.SharpZipLib.Core;
-using ICSharpCode.SharpZipLib.Checksums;
 
 namespace IS.DaldeNia.UI.Registration.ViewModels
 {

@@ -10,3 +10,4 @@ namespace DevExpress.XtraGrid.Repository { internal static class NamespaceMarker
 namespace DevExpress.XtraGrid.Localization { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraGrid.Views.BandedGrid { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraGrid.Views.Layout.ViewInfo { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraPrinting { internal static class NamespaceMarker { } }

@@ -27,10 +27,13 @@ namespace IS.DaldeNia.Platform.DAL.Common
             get { return Inspector.Inspectorate_Id; }
         }
 
-        public static int RegionCode
+        public static byte RegionCode
         {
             get { return Inspectorate.RegionCode; }
         }
+
+        /// <summary>The region of the current inspectorate (the region whose Code is RegionCode).</summary>
+        public static Region Region { get; private set; }
 
         public static IList<UserRight> UserRights { get; private set; }
 
@@ -45,6 +48,8 @@ namespace IS.DaldeNia.Platform.DAL.Common
             var inspector = context.DbSet<Inspector>().Include("Inspectorate").Single(x => x.Id == inspectorId);
             UserRights = context.DbSet<UserRight>().Where(x => x.Inspector_Id == inspectorId).ToList();
             Inspector = inspector;
+            int regionCode = inspector.Inspectorate.RegionCode;
+            Region = context.DbSet<Region>().FirstOrDefault(x => x.Code == regionCode);
         }
     }
 }

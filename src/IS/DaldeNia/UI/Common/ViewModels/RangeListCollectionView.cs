@@ -20,5 +20,11 @@ namespace IS.DaldeNia.UI.Common.ViewModels
                 list.Add(item);
             Refresh();
         }
+
+        /// <summary>A view over a copy of the rows in their on-screen order (filtered and sorted), for printing.</summary>
+        public ListCollectionView GetForPrint()
+        {
+            return new ListCollectionView(new ArrayList(this));
+        }
     }
 }
