@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using IS.DaldeNia.BLL.Common;
-using IS.DaldeNia.Core.Configuration;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.UI.Common;
 using IS.DaldeNia.UI.Common.Helpers;

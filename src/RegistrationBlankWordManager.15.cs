@@ -5,13 +5,10 @@ using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.Core.Data.Consts;
 using IS.DaldeNia.BLL.Common.Parsers;
 using IS.DaldeNia.Platform.Common;
-using IS.DaldeNia.Platform.Common.DomainHelpers;
 using IS.DaldeNia.Platform.Common.Parsers;
 using IS.DaldeNia.Platform.Core.Data.Domain.Registration;
-using IS.DaldeNia.Platform.Core.Data.Utils;
 using IS.DaldeNia.UI.Common.ViewModels;
 using System.Collections.Generic;
-using IS.DaldeNia.Platform.Core.Data.NSI;
 
 namespace IS.DaldeNia.UI.Registration
 {

@@ -6,13 +6,8 @@ using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.DAL.Operation;
 using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.Platform.DAL.Common;
-using IS.DaldeNia.Platform.DAL.Common.Criteria;
-using IS.DaldeNia.Platform.DAL.Common.Order;
 using IS.DaldeNia.Platform.Common;
 using IS.DaldeNia.Platform.Common.Parsers;
-using IS.DaldeNia.Platform.DAL.Common.Criteria.Conditions;
-using IS.DaldeNia.Platform.DAL.Common.ParameterCollections;
-using IS.DaldeNia.Platform.Core.Data.Config;
 using IS.DaldeNia.UI.Common.Helpers;
 
 namespace IS.DaldeNia.UI.Registration

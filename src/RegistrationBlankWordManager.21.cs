@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.Core.Data.Consts;
-using IS.DaldeNia.UI.Common.Consts;
 using IS.DaldeNia.UI.Common.Helpers;
 using IS.DaldeNia.Platform.Common;
 using System.IO;

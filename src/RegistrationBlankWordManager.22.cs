@@ -4,15 +4,11 @@ namespace IS.DaldeNia.UI.Registration
     using System.Windows.Forms;
 
     using IS.DaldeNia.BLL.Common;
-    using IS.DaldeNia.BLL.Registration;
     using IS.DaldeNia.Core.Data;
     using IS.DaldeNia.Core.Data.Consts;
-    using IS.DaldeNia.Core.Data.Filters;
     using IS.DaldeNia.Platform.Common;
     using IS.DaldeNia.UI.Common;
-    using IS.DaldeNia.UI.Common.DialogPresenter;
     using IS.DaldeNia.UI.Common.Helpers;
-    using IS.DaldeNia.UI.Common.Validation;
     using IS.DaldeNia.UI.Common.ViewModels;
     using IS.DaldeNia.UI.Registration.Views;
 

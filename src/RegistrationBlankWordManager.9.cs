@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using IS.DaldeNia.BLL.Registration;
 using DevExpress.XtraGrid.Views.Grid;
 using System.Windows.Forms;
 using IS.DaldeNia.UI.NSI;
@@ -12,12 +11,9 @@ using IS.DaldeNia.DAL.NSI;
 using IS.DaldeNia.DAL.Operation;
 using IS.DaldeNia.DAL.Common;
 using IS.DaldeNia.Core.Data.Consts;
-using IS.DaldeNia.BLL.NSI;
 using IS.DaldeNia.UI.Common.Helpers;
 using IS.DaldeNia.Platform.Common.Parsers;
 using IS.DaldeNia.UI.Common.ViewModels;
-using IS.DaldeNia.DAL.NSI.Linq2Sql;
-using IS.DaldeNia.DAL.EPGU;
 
 
 namespace IS.DaldeNia.UI.Registration

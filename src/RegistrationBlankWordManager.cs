@@ -12,10 +12,7 @@ namespace IS.DaldeNia.UI.Registration
     using IS.DaldeNia.UI.Common;
     using IS.DaldeNia.Core.Data.Consts;
     using IS.DaldeNia.Platform.Core.Data.Domain.Registration;
-    using IS.DaldeNia.Core.Configuration;
-    using IS.DaldeNia.Core.Data.Infrastructure;
     using IS.DaldeNia.Platform.Core.Data;
-    using IS.DaldeNia.Core.Data.Consts.Utility;
 
     public static partial class RegistrationBlankWordManager
     {

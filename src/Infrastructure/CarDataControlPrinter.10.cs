@@ -5,7 +5,6 @@ using IS.DaldeNia.UI.Common.Helpers;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.Core.Data.Consts;
 using IS.DaldeNia.UI.Common.ViewModels;
-using IS.DaldeNia.UI.Common.Views;
 
 namespace IS.DaldeNia.UI.Registration.Infrastructure
 {

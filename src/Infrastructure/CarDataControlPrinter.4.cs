@@ -1,4 +1,3 @@
-using IS.DaldeNia.BLL.Registration;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.Core.Data.Consts;
 using IS.DaldeNia.DAL.Common;

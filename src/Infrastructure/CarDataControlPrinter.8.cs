@@ -7,12 +7,10 @@ using DevExpress.XtraEditors.DXErrorProvider;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.Platform.DAL.Common;
-using IS.DaldeNia.Platform.DAL.Common.Attributes;
 using IS.DaldeNia.DAL.Common;
 using IS.DaldeNia.DAL.NSI;
 using IS.DaldeNia.UI.Common.Helpers;
 using IS.DaldeNia.UI.Common.ViewModels;
-using IS.DaldeNia.UI.Registration.View;
 using IS.DaldeNia.Core.Data.Consts;
 
 namespace IS.DaldeNia.UI.Registration.Infrastructure

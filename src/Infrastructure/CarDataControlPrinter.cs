@@ -4,7 +4,6 @@ using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.UI.Common.Helpers;
 using IS.DaldeNia.Core.Data.Consts;
 using IS.DaldeNia.UI.Common.ViewModels;
-using IS.DaldeNia.Core.Configuration;
 using IS.DaldeNia.DAL.Common;
 using IS.DaldeNia.DAL.NSI;
 using IS.DaldeNia.DAL.Payment;

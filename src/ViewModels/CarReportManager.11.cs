@@ -1,4 +1,3 @@
-using IS.DaldeNia.Core.Configuration;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.DAL.Common;
 using IS.DaldeNia.DAL.Registration;

@@ -17,7 +17,6 @@ using Application = System.Windows.Forms.Application;
 using Keys = System.Windows.Input.Key;
 using IS.DaldeNia.UI.Common;
 using IS.DaldeNia.DAL.Registration;
-using IS.DaldeNia.Core.Configuration;
 using DevExpress.XtraEditors;
 using IS.DaldeNia.Platform.Core.Data;
 using System.Xml;

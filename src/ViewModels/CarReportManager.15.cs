@@ -25,7 +25,7 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
             // These are declared outside try so that finally can release them after an exception
             // or an early return.
             Microsoft.Office.Interop.Excel.Application app = null;
-            Worksheet configSheet = null;
+            Workbook configSheet = null;
 
             try
             {

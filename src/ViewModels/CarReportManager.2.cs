@@ -5,12 +5,10 @@ using IS.DaldeNia.DAL.Registration;
 using IS.DaldeNia.Core.Data;
 using System.Windows.Forms;
 using IS.DaldeNia.DAL.Payment;
-using IS.DaldeNia.Core.Configuration;
 using IS.DaldeNia.DAL.NSI;
 using IS.DaldeNia.Platform.Common;
 using IS.DaldeNia.DAL.Common;
 using IS.DaldeNia.Platform;
-using IS.DaldeNia.BLL.Registration;
 
 namespace IS.DaldeNia.UI.Registration.ViewModels
 {

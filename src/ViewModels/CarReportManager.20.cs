@@ -1,9 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using IS.DaldeNia.Core.Configuration;
 using IS.DaldeNia.Core.Data.Domain.Reports;
-using IS.DaldeNia.Core.Data.Helpers;
-using IS.DaldeNia.Core.Data.Helpers.Registration;
 using IS.DaldeNia.DAL.Common;
 using IS.DaldeNia.DAL.NSI.CarReferences;
 using IS.DaldeNia.DAL.Operation;

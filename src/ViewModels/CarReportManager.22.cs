@@ -5,16 +5,13 @@ using System.Windows;
 using System.Windows.Forms;
 using Excel = Microsoft.Office.Interop.Excel;
 using IS.DaldeNia.Core.Data;
-using IS.DaldeNia.Core.Data.Common;
 using IS.DaldeNia.Core.Data.Consts;
 using IS.DaldeNia.DAL.Common;
 using IS.DaldeNia.DAL.Registration;
 using IS.DaldeNia.Platform.Common;
 using IS.DaldeNia.Platform.DAL.Common;
 using IS.DaldeNia.UI.Common;
-using IS.DaldeNia.UI.Common.Commands;
 using IS.DaldeNia.UI.Common.ViewModels;
-using IS.DaldeNia.UI.Payment.ViewModels;
 using ICSharpCode.SharpZipLib.Zip;
 using ICSharpCode.SharpZipLib.Core;
 

@@ -1,0 +1,19 @@
+using System.Linq;
+using IS.DaldeNia.Platform.Core.Data;
+
+namespace IS.DaldeNia.Platform.DAL.Common
+{
+    public class InspectorDAO : AbstractDAO<Inspector>
+    {
+        public InspectorDAO(UnitOfWorkBase context)
+            : base(context)
+        {
+        }
+
+        /// <summary>The inspector alone (without the inspectorate), read as stored and not kept in the unit of work.</summary>
+        public Inspector GetByIdWithoutItems(long id)
+        {
+            return Set.AsNoTracking().Single(x => x.Id == id);
+        }
+    }
+}
