@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Linq;
 using IS.DaldeNia.Core.Data;
@@ -68,6 +68,65 @@ namespace IS.DaldeNia.UI.Registration.Tests
                 new object[,] { { "ЗН1005", "Неверный ИНН" } }, "Инспектор", "Иванов И. И.")));
             Assert.Contains("Неверный ИНН", text);
             Assert.Contains("Иванов И. И.", text);
+        }
+
+        [Fact]
+        public void DiagnosticCard_OfAWheeledCar_CarriesOwnerAndPaddedCertificateNumber()
+        {
+            var car = new RegisteredCar("Морозов", "ЗН1006");
+            var text = Printing.One(() => new DiagnosticCardPrinter().WheeledPrintDiagnosticCardOperation(car.View, "1", "Инспекция", "Иванов И. И.", "инспектор"));
+            Assert.Contains("Морозов Иван Петрович", text);
+            Assert.Contains("000987", text);
+            Assert.Contains("инспектор Иванов И. И.", text);
+            Assert.DoesNotContain("{", text);
+        }
+
+        [Fact]
+        public void CheckupDeclarationOfARegisteredCar_CarriesOwnerAndPhone()
+        {
+            var car = new RegisteredCar("Лебедев", "ЗН1007");
+            var text = Printing.One(() => CarDataControlPrinter.PrintDeclarationCheckupOneCarOperation(car.View, new DAL.Common.UnitOfWork(), "1"));
+            Assert.Contains("Лебедев Иван Петрович", text);
+            Assert.Contains("555-01-02", text);
+            Assert.Contains("ЗН1007", text);
+            Assert.DoesNotContain("{", text);
+        }
+
+        [Fact]
+        public void CertificateOfOperationBan_CarriesPlateReasonAndInspector()
+        {
+            var car = new RegisteredCar("Козлов", "ЗН1008");
+            var text = Printing.One(() => CheckupRegisteredCarOperationPrinter.PrintCertificateAboutOperationBan77(
+                "неисправны тормоза", car.View, "1", Platform.DAL.Common.Current.Inspectorate, Platform.DAL.Common.Current.Inspector));
+            Assert.Contains("0045", text);
+            Assert.Contains("неисправны тормоза", text);
+            Assert.Contains(Platform.DAL.Common.Current.Inspector.FullName, text);
+            Assert.DoesNotContain("{", text);
+        }
+
+        [Fact]
+        public void CheckupDeclarationOfATemporarilyRegisteredCar_CarriesItsPlate()
+        {
+            var car = new RegisteredCar("Новиков", "ЗН1009");
+            long id;
+            using (var context = new DAL.Common.UnitOfWork())
+            {
+                var temp = new TempRegistrationOperation
+                {
+                    OperationType_Id = 40, OperationDate = new DateTime(2026, 2, 1), Person_Id = car.Person.Id,
+                    Inspectorate_Id = 1, Inspector_Id = 1, Name = "Т-150", MarkName = "ХТЗ", GRZNumber = "1234 АВ 31", WorkNumber = "ВР1009", Color = "СИНИЙ"
+                };
+                context.Set<TempRegistrationOperation>().Add(temp);
+                context.SaveChanges();
+                id = temp.Id;
+            }
+            var uow = new DAL.Common.UnitOfWork();
+            var view = uow.Set<TempRegistrationView>().Single(x => x.Id == id);
+            var text = Printing.One(() => TempRegistrationPrinter.PrintDeclarationCheckupOneCar(view, uow, "1", "Тестовская область"));
+            Assert.Contains("1234 АВ 31", text);
+            Assert.Contains("Новиков Иван Петрович", text);
+            Assert.Contains("Тестовская область", text);
+            Assert.DoesNotContain("{", text);
         }
     }
 }
