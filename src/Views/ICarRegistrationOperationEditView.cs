@@ -31,13 +31,13 @@ namespace IS.DaldeNia.UI.Registration.Views
 
         IExecutableForm<CarView> CarInfoForm { get; }
 
-        IExecutableForm<Stealing> StealingEditForm { get; }
+        IExecutableForm<Core.Data.Stealing> StealingEditForm { get; }
 
         IExecutableForm<CarConstraintRegister> CarConstraintRegisterEditForm { get; }
 
         IExecutableForm<StealingSpecialDocument> StealingSpecialDocumentEditForm { get; }
 
-        IExecutableForm<AdministrativeViolation> AdministrativeViolationEditForm { get; }
+        IExecutableForm<Core.Data.AdministrativeViolation> AdministrativeViolationEditForm { get; }
 
         IExecutableDataForm<OriginFactory> SelectFactory { get; }
 

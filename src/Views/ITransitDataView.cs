@@ -10,7 +10,7 @@ namespace IS.DaldeNia.UI.Registration.Views
     {
         IExecutableForm<CarView> CarInfoForm { get; }
 
-        IExecutableForm<Stealing> StealingEditForm { get; }
+        IExecutableForm<Core.Data.Stealing> StealingEditForm { get; }
 
         IExecutableDataForm<OriginFactory> SelectFactory { get; }
 

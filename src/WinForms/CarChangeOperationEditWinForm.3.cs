@@ -299,19 +299,5 @@ namespace IS.DaldeNia.UI.Registration.WinForms {
             // Unlike the other print handlers, this one does nothing when no view model is set.
             _viewModel?.PrintRegStatementNewReglament();
         }
-
-        /// <summary>
-        /// Clean up any resources being used.
-        /// </summary>
-        protected override void Dispose(bool disposing) {
-            // Managed components are released only on an explicit Dispose, not from a finalizer;
-            // the base class still runs in both cases.
-            if (disposing) {
-                if (components != null) {
-                    components.Dispose();
-                }
-            }
-            base.Dispose(disposing);
-        }
     }
 }

@@ -85,7 +85,7 @@ namespace IS.DaldeNia.UI.Common.ViewModels
             get { return new MyCommand(SaveAndExit, !IsReadOnly) { Caption = "OK" }; }
         }
 
-        public ICommand CancelCommand
+        public virtual ICommand CancelCommand
         {
             get { return new MyCommand(Cancel, true) { Caption = "Отмена" }; }
         }

@@ -12,6 +12,12 @@ namespace IS.DaldeNia.UI.Common.WinForms
     {
         public IAbstractEditViewModel<T> ViewModel { get; private set; }
 
+        /// <summary>The window's page control, where it has one.</summary>
+        protected virtual DevExpress.XtraTab.XtraTabControl TabControl
+        {
+            get { return null; }
+        }
+
         /// <summary>Makes the view model of the window (by default the one its DataFormView names).</summary>
         protected virtual IAbstractEditViewModel<T> CreateEditViewModel(ExecuteType executeType, T item, object[] properties)
         {
