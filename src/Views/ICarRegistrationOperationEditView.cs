@@ -60,5 +60,17 @@ namespace IS.DaldeNia.UI.Registration.Views
         void UpdateMaskEmpoweredIdentityDocument();
 
         void ChangeTitle(string title);
+
+        /// <summary>
+        /// Shows (true) or closes (false) the window that lists the loading steps while the view
+        /// model fills the operation.
+        /// </summary>
+        void VisibleLoadForm(bool visible);
+
+        /// <summary>Adds a loading step to the loading window as a new line.</summary>
+        void SetLoadTexttWithNewLine(string text);
+
+        /// <summary>Asks the user to confirm the deletion of entered data; true when confirmed.</summary>
+        bool DeleteMessage();
     }
 }

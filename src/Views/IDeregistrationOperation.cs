@@ -11,5 +11,8 @@ namespace IS.DaldeNia.UI.Registration.Views
         IExecutableForm<TransitIssuance> TransitEditForm { get; }
 
         IExecutableForm<EPGUCarRegistrationStatement> EPGUCarRegistrationStatementEditForm { get; }
+
+        /// <summary>Shows (true) or closes (false) the loading window while the view model fills the operation.</summary>
+        void VisibleLoadForm(bool visible);
     }
 }

@@ -592,7 +592,7 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // 
             // carBindingSource
             // 
-            this.carBindingSource.DataSource = typeof(Car);
+            this.carBindingSource.DataSource = typeof(Core.Data.Car);
             // 
             // memoEdit2
             // 

@@ -432,7 +432,7 @@ namespace IS.DaldeNia.UI.Registration.WinForms
         public void SetMaskToGrz()
         {
             // The grz editor uses a regular-expression mask built from Car.GrzMask.
-            this.grzEdit1.Properties.Mask.EditMask = Car.GrzMask;
+            this.grzEdit1.Properties.Mask.EditMask = Core.Data.Car.GrzMask;
             this.grzEdit1.Properties.Mask.MaskType = MaskType.RegEx;
         }
 
@@ -446,7 +446,7 @@ namespace IS.DaldeNia.UI.Registration.WinForms
         public void SetMaskToDiscardGrz()
         {
             // The discard grz editor uses the same pattern as grzEdit1.
-            this.grzEdit2.Properties.Mask.EditMask = Car.GrzMask; 
+            this.grzEdit2.Properties.Mask.EditMask = Core.Data.Car.GrzMask; 
             this.grzEdit2.Properties.Mask.MaskType = MaskType.RegEx;
         }
 

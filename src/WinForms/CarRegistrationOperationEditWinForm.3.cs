@@ -459,7 +459,7 @@ namespace IS.DaldeNia.UI.Registration.WinForms
 
         private void lookUpEdit2_ButtonClick(object sender, ButtonPressedEventArgs e)
         {
-            if (e.Button.Kind == ButtonPredefines.OK)
+            if (e.Button.Kind == ButtonPredefines.Plus)
             {
                 ((CarRegistrationOperationEditViewModel)_viewModel).SelectFactoryCommand.Execute(null);
             }
@@ -477,7 +477,7 @@ namespace IS.DaldeNia.UI.Registration.WinForms
 
         private void lookUpEdit3_ButtonClick(object sender, ButtonPressedEventArgs e)
         {
-            if (e.Button.Kind == ButtonPredefines.OK)
+            if (e.Button.Kind == ButtonPredefines.Plus)
             {
                 ((CarRegistrationOperationEditViewModel)_viewModel).AddCertificateCommand.Execute(null);
             }
@@ -486,7 +486,7 @@ namespace IS.DaldeNia.UI.Registration.WinForms
 
         private void lookUpEdit4_ButtonClick(object sender, ButtonPressedEventArgs e)
         {
-            if (e.Button.Kind == ButtonPredefines.OK)
+            if (e.Button.Kind == ButtonPredefines.Plus)
             {
                 ((CarRegistrationOperationEditViewModel)_viewModel).SelectEngineModelCommand.Execute(null);
             }

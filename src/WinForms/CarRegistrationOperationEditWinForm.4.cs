@@ -135,7 +135,7 @@ namespace IS.DaldeNia.UI.Registration.WinForms
         private void carNumberEdit_ButtonClick(object sender, ButtonPressedEventArgs e)
         {
             // The Plus button fills the editor with the fixed text instead of a number.
-            if (e.Button.Kind == DevExpress.XtraEditors.Controls.ButtonPredefines.Plus)
+            if (e.Button.Kind == DevExpress.XtraEditors.Controls.ButtonPredefines.Undo || e.Button.Kind == DevExpress.XtraEditors.Controls.ButtonPredefines.Plus)
                 (sender as Common.WinControls.CarNumberEdit).EditValue = "НЕ УЧИТЫВАЕТСЯ";
         }
 
