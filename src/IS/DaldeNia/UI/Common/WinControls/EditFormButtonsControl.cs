@@ -16,9 +16,16 @@ namespace IS.DaldeNia.UI.Common.WinControls
             panel.Controls.Add(_cancel);
             panel.Controls.Add(_ok);
             Controls.Add(panel);
-            _ok.Click += (s, e) => _viewModel.SaveAndExitCommand.Execute(null);
+            _ok.Click += (s, e) =>
+            {
+                ViewModelBindingSource?.EndEdit();
+                _viewModel.SaveAndExitCommand.Execute(null);
+            };
             _cancel.Click += (s, e) => _viewModel.CancelCommand.Execute(null);
         }
+
+        /// <summary>The window's binding source of the view model: its pending edit is ended before OK saves.</summary>
+        public BindingSource ViewModelBindingSource { get; set; }
 
         public IAbstractEditViewModel ViewModel
         {
