@@ -119,10 +119,6 @@ namespace IS.DaldeNia.UI.SpecialDocument.ViewModels.Base { class TmpNsMarker_ {}
 namespace IS.DaldeNia.UI.SpecialDocument.ViewModels.Presenters { class TmpNsMarker_ {} }
 namespace IS.DaldeNia.UI.SpecialDocument.Views.SpecialDocuments { class TmpNsMarker_ {} }
 namespace IS.DaldeNia.UI.SpecialDocument.WinForms.Search { class TmpNsMarker_ {} }
-namespace IS.DaldeNia.UI.Common.ViewModels { public abstract class AbstractOperationEditViewModel<T,TDAO,TView> : AbstractEditViewModel<T,TDAO,TView> where T : IS.DaldeNia.Platform.Core.Data.DomainObject, new() where TDAO : IS.DaldeNia.Platform.DAL.Common.AbstractDAO<T> where TView : IEditView { protected AbstractOperationEditViewModel(IS.DaldeNia.Platform.Core.Data.Enum.ExecuteType e, T i, TView v) : base(e,i,v) {} public virtual int LengthPaidActionsString => 0; public virtual void Dispose(){} } }
-namespace IS.DaldeNia.UI.Common.ViewModels.Controls { public class SpecialDocumentViewModel { public bool HasSpecialDocument { get; set; } public bool IsEnabled { get; set; } = true; public IS.DaldeNia.Platform.Core.Data.SpecialDocument SpecialDocument { get; set; } public IS.DaldeNia.Platform.Core.Data.Subtype Subtype { get; set; } public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged; public System.Windows.Input.ICommand PrintCommand { get; } public System.Windows.Input.ICommand DeleteCommand { get; } public System.Windows.Input.ICommand RefreshCommand { get; } } }
-namespace IS.DaldeNia.UI.Common.ViewModels.Controls { public class DocumentObservableCollection<T> : System.Collections.ObjectModel.ObservableCollection<T> { public void Add(T item, bool isNew) {} } }
-namespace IS.DaldeNia.UI.Common.ViewModels.Controls { public class ImageControlViewModel { public System.Collections.Generic.List<IS.DaldeNia.Core.Data.Photocopy> Images { get; } = new System.Collections.Generic.List<IS.DaldeNia.Core.Data.Photocopy>(); public System.Collections.Generic.List<IS.DaldeNia.Core.Data.Photocopy> ListImagesToDelete { get; } = new System.Collections.Generic.List<IS.DaldeNia.Core.Data.Photocopy>(); public bool IsReadOnly { get; set; } } }
 namespace IS.DaldeNia.DAL.Operation { public class SpecialDocumentModel {} }
 namespace IS.DaldeNia.DAL.Registration { public class CarViewDAO : IS.DaldeNia.Platform.DAL.Common.AbstractDAO<IS.DaldeNia.Core.Data.CarView> { public CarViewDAO(IS.DaldeNia.Platform.DAL.Common.UnitOfWorkBase u) : base(u) {} } }
 namespace IS.DaldeNia.DAL.Registration { public class CarDeregistrationOperationDAO : IS.DaldeNia.Platform.DAL.Common.AbstractDAO<IS.DaldeNia.Core.Data.CarDeregistrationOperation> { public CarDeregistrationOperationDAO(IS.DaldeNia.Platform.DAL.Common.UnitOfWorkBase u) : base(u) {} } }
@@ -130,7 +126,6 @@ namespace IS.DaldeNia.DAL.Registration { public class LeasingRemovalDAO {} }
 namespace IS.DaldeNia.DAL.Registration { public class AutoCompleteDAO { public AutoCompleteDAO(IS.DaldeNia.Platform.DAL.Common.UnitOfWorkBase u) {} public System.Collections.Generic.List<string> GetValues(string autoCompleteTypeCode) => new System.Collections.Generic.List<string>(); } }
 namespace IS.DaldeNia.BLL.Registration { public class CarOperationBLL {} }
 namespace IS.DaldeNia.UI.Registration.WinForms { public class SelectionParametrsPrintSVRWinForm {} }
-namespace IS.DaldeNia.Core.Configuration { public class RepeaterList<T> {} }
 
 namespace IS.DaldeNia.Core.Data { public class AdministrativeViolation : IS.DaldeNia.Platform.Core.Data.DomainObject {} }
 namespace IS.DaldeNia.DAL.Registration { public class InsuranceCompanyDAO : IS.DaldeNia.Platform.DAL.Common.AbstractDAO<IS.DaldeNia.Core.Data.InsuranceCompany> { public InsuranceCompanyDAO(IS.DaldeNia.Platform.DAL.Common.UnitOfWorkBase u) : base(u) {} } }

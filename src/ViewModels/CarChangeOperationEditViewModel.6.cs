@@ -271,7 +271,7 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
             WordHelper.SetTemplate(worbook, oMissing, "OUTPUT_YEAR", !string.IsNullOrEmpty(Model.Car.IssueYear.ToString()) ? Model.Car.IssueYear.ToString() : " ");
             WordHelper.SetTemplate(worbook, oMissing, "ZAVOD_NUM", CarValidate.CheckAggregateNumber(Model.WorkNumber));
             WordHelper.SetTemplate(worbook, oMissing, "ENGINE_NUM", CarValidate.CheckAggregateNumber(Model.EngineNumber));
-            WordHelper.SetTemplate(worbook, oMissing, "MOST_NUM", CarValidate.CheckAggregateNumber(Model.AllAxleNumbersText), 25, autoResize1: true);
+            WordHelper.SetTemplate(worbook, oMissing, "MOST_NUM", CarValidate.CheckAggregateNumber(Model.AllAxleNumbersText), 25, wrap: true);
             WordHelper.SetTemplate(worbook, oMissing, "KPP_NUM",  CarValidate.CheckAggregateNumber(Model.TransmissionNumber));
             WordHelper.SetTemplate(worbook, oMissing, "COLOR", !string.IsNullOrEmpty(Model.Color) ? Model.Color : " ");
             // The subtype wins. Without one, "3" is printed only when a plate series exists;

@@ -398,7 +398,8 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
                     "Зарегистрировать",
                     CarAsView,
                     "-",
-                    "-");
+                    "-",
+                    Model.OperationDate);
             }
             else
             {
@@ -407,7 +408,8 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
                     "Зарегистрировать",
                     CarAsView,
                     "-",
-                    "-");
+                    "-",
+                    Model.OperationDate);
             }
         }
 

@@ -7,6 +7,7 @@ using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.Core.Data.Consts;
 using IS.DaldeNia.DAL.NSI;
 using IS.DaldeNia.DAL.Registration;
+using IS.DaldeNia.Platform.Common;
 using IS.DaldeNia.Platform.Common.Parsers;
 using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.Platform.Core.Data.Domain;

@@ -99,7 +99,7 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
                         Model.Car.Leasing = GetDAO<LeasingDAO>().Create();
                         // Enabling leasing removes every ownership document, since ownership is
                         // then covered by the leasing data.
-                        for (var i = 0; i < OwnershipDocumentCollection.Count; i++)
+                        for (var i = OwnershipDocumentCollection.Count - 1; i >= 0; i--)
                         {
                             OwnershipDocumentCollection[i].DeleteItemCommand.Execute(null);
                         }
@@ -368,12 +368,12 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
         
         public ICommand PrintRegStatementTorrinexCommand
         {
-            get { return new RelayCommand(PrintRegStatementTorrinex); }
+            get { return new RelayCommand(PrintRegStatementYanao); }
         }
         
         public ICommand PrintDeregStatementTorrinexCommand
         {
-            get { return new RelayCommand(PrintDeregStatementTorrinex); }
+            get { return new RelayCommand(PrintDeregStatementYanao); }
         }
 
         public ICommand PrintCardMsWordCommand

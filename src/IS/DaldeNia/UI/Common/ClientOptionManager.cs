@@ -1,17 +1,48 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
+using System.Linq;
 
 namespace IS.DaldeNia.UI.Common
 {
     /// <summary>
-    /// The client's settings, read from the config file's appSettings.
+    /// The client's settings, read from the config file's appSettings. The settings that the
+    /// program changes are kept in the user settings file beside the program (one "key=value" a
+    /// line, written by Save), which goes before the config file.
     /// </summary>
     public static class ClientOptionManager
     {
+        private static Dictionary<string, string> _userSettings;
+
+        private static string UserSettingsPath
+        {
+            get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "user.settings"); }
+        }
+
+        /// <summary>The user settings, read from their file at the first use.</summary>
+        private static Dictionary<string, string> UserSettings
+        {
+            get
+            {
+                if (_userSettings == null)
+                {
+                    _userSettings = new Dictionary<string, string>();
+                    if (File.Exists(UserSettingsPath))
+                    {
+                        foreach (var line in File.ReadAllLines(UserSettingsPath).Where(x => x.Contains("=")))
+                            _userSettings[line.Substring(0, line.IndexOf('='))] = line.Substring(line.IndexOf('=') + 1);
+                    }
+                }
+                return _userSettings;
+            }
+        }
+
         private static string Setting(string key, string defaultValue)
         {
-            string value = ConfigurationManager.AppSettings[key];
+            string value;
+            if (!UserSettings.TryGetValue(key, out value))
+                value = ConfigurationManager.AppSettings[key];
             return string.IsNullOrWhiteSpace(value) ? defaultValue : value;
         }
 
@@ -44,16 +75,110 @@ namespace IS.DaldeNia.UI.Common
             get { return Flag("IsPrintChangeDateInPsm", false); }
         }
 
-        /// <summary>The utilization tax is added to the special marks of the PSM.</summary>
+        /// <summary>The utilization tax is added to the special marks of the PSM (by default it is).</summary>
         public static bool AddUtilizationTaxToSpecialMarks
         {
-            get { return Flag("AddUtilizationTaxToSpecialMarks", false); }
+            get { return Flag("AddUtilizationTaxToSpecialMarks", true); }
+            set { UserSettings["AddUtilizationTaxToSpecialMarks"] = value.ToString(); }
         }
 
         /// <summary>Microsoft Office is 2007 or later (Excel templates .xltx without the 65536 rows limit).</summary>
         public static bool IsMsOfficeVersionEquealOrMore2007
         {
             get { return Flag("IsMsOfficeVersionEquealOrMore2007", true); }
+        }
+    
+        /// <summary>Photocopies (scanned images) of the documents are kept with the operations.</summary>
+        public static bool UsePhotocopy
+        {
+            get { return Flag("UsePhotocopy", true); }
+        }
+
+        /// <summary>The autocomplete lists of the editors are kept for each inspector (not shared by the office).</summary>
+        public static bool UseAutoCompleteInspector
+        {
+            get { return Flag("UseAutoCompleteInspector", false); }
+        }
+
+        /// <summary>A new registration or change issues a laminating bag.</summary>
+        public static bool IsIssueLamBag
+        {
+            get { return Flag("IsIssueLamBag", false); }
+        }
+
+        /// <summary>The director's name is printed on the PSM in place of the inspector's.</summary>
+        public static bool IsPrintFIODirectorInPSM
+        {
+            get { return Flag("IsPrintFIODirectorInPSM", false); }
+        }
+
+        /// <summary>The director's name is printed on the SVR in place of the inspector's.</summary>
+        public static bool IsPrintFIODirectorInSVR
+        {
+            get { return Flag("IsPrintFIODirectorInSVR", false); }
+        }
+
+        /// <summary>The SVR gets the short reason of its issue.</summary>
+        public static bool IsShortReasonIssueInPrintSVR
+        {
+            get { return Flag("IsShortReasonIssueInPrintSVR", false); }
+        }
+
+        /// <summary>A new registration fills the gearbox and axle numbers with "Не учитывается".</summary>
+        public static bool FillKppAndBridgeNotConsider
+        {
+            get { return Flag("FillKppAndBridgeNotConsider", false); }
+        }
+
+        /// <summary>A registration cannot be saved without the car's issue year.</summary>
+        public static bool IsCarIssueYearRequired
+        {
+            get { return Flag("IsCarIssueYearRequired", false); }
+        }
+
+        /// <summary>The leasing notes are written in the old form (the same text in the special notes and the SVR notes).</summary>
+        public static bool UseOldLeasingInfo
+        {
+            get { return Flag("UseOldLeasingInfo", false); }
+        }
+
+        /// <summary>The words before the lessee in the leasing notes.</summary>
+        public static string SvrNotes
+        {
+            get { return Setting("SvrNotes", "ЛИЗИНГОПОЛУЧАТЕЛЬ"); }
+        }
+
+        /// <summary>The words before the lessor in the leasing notes.</summary>
+        public static string SvrNotesLeasingGiver
+        {
+            get { return Setting("SvrNotesLeasingGiver", "ЛИЗИНГОДАТЕЛЬ"); }
+        }
+
+        /// <summary>The last SVR issued ("series number"), offered to the next operation.</summary>
+        public static string LastSvr
+        {
+            get { return Setting("LastSvr", null); }
+            set { UserSettings["LastSvr"] = value; }
+        }
+
+        /// <summary>The last PSM issued ("series number").</summary>
+        public static string LastPsm
+        {
+            get { return Setting("LastPsm", null); }
+            set { UserSettings["LastPsm"] = value; }
+        }
+
+        /// <summary>The last plate issued ("series number").</summary>
+        public static string LastGrz
+        {
+            get { return Setting("LastGrz", null); }
+            set { UserSettings["LastGrz"] = value; }
+        }
+
+        /// <summary>Writes the settings the program changed into the user settings file.</summary>
+        public static void Save()
+        {
+            File.WriteAllLines(UserSettingsPath, UserSettings.Select(x => x.Key + "=" + x.Value));
         }
     }
 }

@@ -163,7 +163,7 @@ namespace IS.DaldeNia.UI.Common.Helpers
         /// Hands the filled document to the user: the Word session (when there is one) is made visible
         /// with its documents. Nothing else is held to be released.
         /// </summary>
-        public static void ReleaseWord(object app, object doc)
+        public static void ReleaseWord(object app, object doc = null)
         {
             var word = app as Application;
             if (word != null)

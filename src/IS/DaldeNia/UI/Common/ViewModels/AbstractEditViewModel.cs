@@ -109,7 +109,7 @@ namespace IS.DaldeNia.UI.Common.ViewModels
         /// <summary>Checks and saves the model; on exit the window is told the work is done.</summary>
         protected virtual bool Save(bool exit)
         {
-            if (_executeType == ExecuteType.Create)
+            if (_executeType == ExecuteType.Create && _context.Entry(Model).State == System.Data.Entity.EntityState.Detached)
                 Client.Add(Model);
             if (!IsValidate())
                 return false;

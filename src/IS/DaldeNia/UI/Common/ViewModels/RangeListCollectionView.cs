@@ -1,5 +1,8 @@
 using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Data;
+using IS.DaldeNia.Platform.Common.Delegates;
 
 namespace IS.DaldeNia.UI.Common.ViewModels
 {
@@ -11,6 +14,9 @@ namespace IS.DaldeNia.UI.Common.ViewModels
         {
         }
 
+        /// <summary>The list's whole content was replaced (Refresh with items).</summary>
+        public event SimpleEventHandler ListCollectionChanged;
+
         /// <summary>Replaces the list's items with the given ones and refreshes the view.</summary>
         public void Refresh(IEnumerable items)
         {
@@ -19,6 +25,13 @@ namespace IS.DaldeNia.UI.Common.ViewModels
             foreach (var item in items)
                 list.Add(item);
             Refresh();
+            ListCollectionChanged?.Invoke();
+        }
+
+        /// <summary>The list's items (all of them, in the list's order), as items of the type.</summary>
+        public IEnumerable<TItem> SourceList<TItem>()
+        {
+            return ((IList)SourceCollection).Cast<TItem>();
         }
 
         /// <summary>A view over a copy of the rows in their on-screen order (filtered and sorted), for printing.</summary>

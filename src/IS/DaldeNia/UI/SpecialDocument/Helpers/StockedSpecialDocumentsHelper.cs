@@ -1,0 +1,22 @@
+using System.Collections.Generic;
+using System.Linq;
+using IS.DaldeNia.Core.Data;
+using IS.DaldeNia.Platform.Core.Data.Enum;
+using IS.DaldeNia.UI.SpecialDocument.ViewModels;
+
+namespace IS.DaldeNia.UI.SpecialDocument.Helpers
+{
+    /// <summary>The blanks (special production) that the office holds and takes back.</summary>
+    public static class StockedSpecialDocumentsHelper
+    {
+        /// <summary>
+        /// Opens the window's write-off form on each blank that the operation took back (the
+        /// missing ones, null, are left out).
+        /// </summary>
+        public static void OpenProductionWriteOffForm(ISpecialProductionWriteOffable view, List<SurrenderedGrz> documents)
+        {
+            foreach (var document in documents.Where(x => x != null))
+                view.GetWriteOffForm().Execute(ExecuteType.Create, document);
+        }
+    }
+}
