@@ -120,13 +120,6 @@ namespace IS.DaldeNia.UI.SpecialDocument.ViewModels.Presenters { class TmpNsMark
 namespace IS.DaldeNia.UI.SpecialDocument.Views.SpecialDocuments { class TmpNsMarker_ {} }
 namespace IS.DaldeNia.UI.SpecialDocument.WinForms.Search { class TmpNsMarker_ {} }
 namespace IS.DaldeNia.DAL.Operation { public class SpecialDocumentModel {} }
-namespace IS.DaldeNia.DAL.Registration { public class CarViewDAO : IS.DaldeNia.Platform.DAL.Common.AbstractDAO<IS.DaldeNia.Core.Data.CarView> { public CarViewDAO(IS.DaldeNia.Platform.DAL.Common.UnitOfWorkBase u) : base(u) {} } }
-namespace IS.DaldeNia.DAL.Registration { public class CarDeregistrationOperationDAO : IS.DaldeNia.Platform.DAL.Common.AbstractDAO<IS.DaldeNia.Core.Data.CarDeregistrationOperation> { public CarDeregistrationOperationDAO(IS.DaldeNia.Platform.DAL.Common.UnitOfWorkBase u) : base(u) {} } }
-namespace IS.DaldeNia.DAL.Registration { public class LeasingRemovalDAO {} }
-namespace IS.DaldeNia.DAL.Registration { public class AutoCompleteDAO { public AutoCompleteDAO(IS.DaldeNia.Platform.DAL.Common.UnitOfWorkBase u) {} public System.Collections.Generic.List<string> GetValues(string autoCompleteTypeCode) => new System.Collections.Generic.List<string>(); } }
-namespace IS.DaldeNia.BLL.Registration { public class CarOperationBLL {} }
 namespace IS.DaldeNia.UI.Registration.WinForms { public class SelectionParametrsPrintSVRWinForm {} }
 
-namespace IS.DaldeNia.Core.Data { public class AdministrativeViolation : IS.DaldeNia.Platform.Core.Data.DomainObject {} }
-namespace IS.DaldeNia.DAL.Registration { public class InsuranceCompanyDAO : IS.DaldeNia.Platform.DAL.Common.AbstractDAO<IS.DaldeNia.Core.Data.InsuranceCompany> { public InsuranceCompanyDAO(IS.DaldeNia.Platform.DAL.Common.UnitOfWorkBase u) : base(u) {} } }
 namespace IS.DaldeNia.UI.NSI.WinForms { public class InsuranceCompanyDataWinForm : IS.DaldeNia.UI.Common.WinForms.AbstractDataWinForm<IS.DaldeNia.Core.Data.InsuranceCompany> {} }

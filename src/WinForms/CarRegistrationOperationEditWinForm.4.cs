@@ -92,7 +92,7 @@ namespace IS.DaldeNia.UI.Registration.WinForms
 
         private void barButtonItem8_ItemClick(object sender, ItemClickEventArgs e)
         {
-            ((CarRegistrationOperationEditViewModel)_viewModel).PrintDeregStatementYanaoCommand.Execute(null);
+            ((CarRegistrationOperationEditViewModel)_viewModel).PrintDeregStatementTorrinexCommand.Execute(null);
         }
 
         private void biPrintFinal_ItemClick(object sender, ItemClickEventArgs e)

@@ -279,7 +279,7 @@ LEFT JOIN Category cat ON cat.Id = l.Category_Id
 LEFT JOIN EngineType et ON et.Id = l.EngineType_Id
 LEFT JOIN MarkOriginFactoryCertificate mofc ON mofc.Id = c.MarkOriginFactoryCertificate_Id
 LEFT JOIN Certificate cert ON cert.Id = mofc.Certificate_Id
-LEFT JOIN MarkOriginFactory mof ON mof.Id = COALESCE(mofc.MarkOriginFactory_Id,
+LEFT JOIN MarkOriginFactory mof ON mof.Id = COALESCE(c.MarkOriginFactory_Id, mofc.MarkOriginFactory_Id,
                                                      (SELECT dm.Id FROM MarkOriginFactory dm
                                                       WHERE dm.Mark_Id = c.Mark_Id
                                                       ORDER BY dm.IsDefault DESC, dm.Id

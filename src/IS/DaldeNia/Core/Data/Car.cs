@@ -24,7 +24,9 @@ namespace IS.DaldeNia.Core.Data
         private string _name;
         private string _vin;
         private int? _issueYear;
-        private bool? _inUse;
+        private long? _markOriginFactoryId;
+        private MarkOriginFactory _markOriginFactory;
+        private int? _inUse;
         private bool _isNotCheckUp;
         private bool _isReregistration;
         private bool _isGetByGRZ;
@@ -113,7 +115,23 @@ namespace IS.DaldeNia.Core.Data
             set { SetProperty(ref _issueYear, value); }
         }
 
-        public bool? InUse
+        /// <summary>
+        /// The maker (the make's factory) chosen for the car; its certificate is
+        /// MarkOriginFactoryCertificate.
+        /// </summary>
+        public long? MarkOriginFactory_Id
+        {
+            get { return _markOriginFactoryId; }
+            set { SetProperty(ref _markOriginFactoryId, value); }
+        }
+
+        public virtual MarkOriginFactory MarkOriginFactory
+        {
+            get { return _markOriginFactory; }
+            set { SetProperty(ref _markOriginFactory, value); }
+        }
+
+        public int? InUse
         {
             get { return _inUse; }
             set { SetProperty(ref _inUse, value); }
@@ -239,6 +257,17 @@ namespace IS.DaldeNia.Core.Data
 
         public virtual ICollection<Osago> Osago { get; set; } = new List<Osago>();
 
+        /// <summary>
+        /// Whether the car has an engine: its make gives an engine type. Setting it (to any value)
+        /// tells the bindings to read it again, e.g. after the make changed.
+        /// </summary>
+        [NotMapped]
+        public bool HasEngine
+        {
+            get { return Mark?.EngineType_Id != null; }
+            set { OnPropertyChanged(); }
+        }
+
         /// <summary>The car's current policy: the last one of Osago (a policy just added included).</summary>
         [NotMapped]
         public Osago MainOsago => Osago.LastOrDefault();
@@ -262,6 +291,12 @@ namespace IS.DaldeNia.Core.Data
         public bool CheckPSM()
         {
             return string.IsNullOrWhiteSpace(DiscardPsmSerie) && !DiscardPsmNumber.HasValue;
+        }
+
+        /// <summary>Whether the presented SVR is filled in (its series or its number).</summary>
+        public bool CheckSVR()
+        {
+            return !string.IsNullOrWhiteSpace(DiscardSvrSerie) || DiscardSvrNumber.HasValue;
         }
 
         /// <summary>Raises PropertyChanged for the named property.</summary>

@@ -54,7 +54,7 @@ namespace IS.DaldeNia.Core.Data
 
         public int? IssueYear { get; set; }
 
-        public bool? InUse { get; set; }
+        public int? InUse { get; set; }
 
         public string Color { get; set; }
 

@@ -35,6 +35,16 @@ namespace IS.DaldeNia.Core.Data
 
         public virtual Inspectorate Inspectorate { get; set; }
 
+        /// <summary>The category a machine of the make gets, taking the place of the one its engine power gives.</summary>
+        public long? Category_Id { get; set; }
+
+        public virtual Category Category { get; set; }
+
+        /// <summary>The engine type a machine of the make has (none for trailers).</summary>
+        public long? EngineType_Id { get; set; }
+
+        public virtual EngineType EngineType { get; set; }
+
         /// <summary>The name of the make's kind of machine (CarName).</summary>
         [NotMapped]
         public string CarNameName => CarName == null ? null : CarName.Name;

@@ -1,3 +1,4 @@
+using System.Linq;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.Platform.DAL.Common;
 
@@ -8,6 +9,12 @@ namespace IS.DaldeNia.DAL.Registration
         public AggregateDocumentTypeDAO(UnitOfWorkBase context)
             : base(context)
         {
+        }
+
+        /// <summary>The type of the name, null if there is none.</summary>
+        public AggregateDocumentType GetByName(string name)
+        {
+            return Set.FirstOrDefault(x => x.Name == name);
         }
     }
 }

@@ -1,7 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Data.Entity;
+using System.Data.Entity.Validation;
 using System.Linq;
+using System.Linq.Expressions;
 using IS.DaldeNia.Core.Data;
+using IS.DaldeNia.Core.Data.Consts;
 using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.Platform.Core.Data.Consts;
 using IS.DaldeNia.Platform.DAL.Common;
@@ -21,8 +25,250 @@ namespace IS.DaldeNia.DAL.Registration
         /// </summary>
         public string GetGrzByCarId(long carId)
         {
+            return LastGrz(carId, null);
+        }
+
+        /// <summary>
+        /// The number plate the car held as of the operation (the plate an operation after it
+        /// replaces), found as GetGrzByCarId finds it among the operations up to this one; null
+        /// when none.
+        /// </summary>
+        public string GetPreGrz(CarOperation operation)
+        {
+            return operation?.Car_Id == null ? null : LastGrz(operation.Car_Id.Value, operation.Id);
+        }
+
+        /// <summary>
+        /// All operations on the car: its car operations and its deregistrations, by date (the
+        /// car operations are CarOperation, the others CarDeregistrationOperation).
+        /// </summary>
+        public List<Platform.Core.Data.Operation> GetCarOperations(long carId)
+        {
+            var operations = Set.Where(x => x.Car_Id == carId).ToList<Platform.Core.Data.Operation>();
+            operations.AddRange(_context.DbSet<CarDeregistrationOperation>().Where(x => x.Car_Id == carId));
+            return operations.OrderBy(x => x.OperationDate).ThenBy(x => x.Id).ToList();
+        }
+
+        /// <summary>The dates of the car's operations other than registrations since its last deregistration.</summary>
+        public List<DateTime?> GetChangeOperationDateList(long carId)
+        {
+            var deregistered = _context.DbSet<CarDeregistrationOperation>().Where(x => x.Car_Id == carId).Max(x => x.OperationDate);
+            return Set.Where(x => x.Car_Id == carId && x.OperationType_Id != PlatformOperationTypeConsts.CarRegistrationOperation
+                                  && (deregistered == null || x.OperationDate > deregistered))
+                .Select(x => x.OperationDate).ToList();
+        }
+
+        /// <summary>
+        /// The category that the operation's engine power gives (kW, or horsepower converted):
+        /// B up to 77.2 kW, C up to 154.5 kW, D above; null without a power.
+        /// </summary>
+        public long? GetCategory(CarOperation operation)
+        {
+            var power = operation.EnginePowerKW ?? operation.GetKW();
+            if (power == null || power == 0)
+                return null;
+            string code = power <= 77.2m ? "B" : power <= 154.5m ? "C" : "D";
+            return _context.DbSet<Category>().Where(x => x.Code == code).Select(x => (long?)x.Id).FirstOrDefault();
+        }
+
+        /// <summary>
+        /// A deregistered car (its last registration, CarView) with the work number, null if
+        /// there is none or the car is registered again.
+        /// </summary>
+        public CarView CheckWorkNumberOnArchive(string workNumber)
+        {
+            if (Car.IsNotAggregateNumber(workNumber))
+                return null;
+            return Archive().FirstOrDefault(x => x.WorkNumber == workNumber);
+        }
+
+        /// <summary>
+        /// A deregistered car (its last registration, CarView) whose issued or presented PSM is
+        /// the given one, null if there is none or the car is registered again.
+        /// </summary>
+        public CarView CheckPsmOnArchive(string serie, int? number)
+        {
+            if (string.IsNullOrWhiteSpace(serie) || number == null)
+                return null;
+            return Archive().FirstOrDefault(x => (x.PsmSerie == serie && x.PsmNumber == number)
+                                                 || (x.DiscardPsmSerie == serie && x.DiscardPsmNumber == number));
+        }
+
+        /// <summary>
+        /// Looks up the operation's unit number (WorkNumber, EngineNumber, TransmissionNumber,
+        /// MainAxleNumber or OtherAxleNumbers, by the name of the property edited) among the
+        /// registered cars other than the operation's own and, with withStealing, first among
+        /// the stolen cars: returns the stolen car (Stealing) or the registration (CarView)
+        /// found, null if none, and gives the message to show ("... Открыть ...?").
+        /// </summary>
+        public object CheckNumbers(CarOperation operation, string propertyName, out string message, bool withStealing)
+        {
+            message = null;
+            string label;
+            if (!AggregateLabels.TryGetValue(propertyName, out label))
+                return null;
+            var number = (string)typeof(CarOperation).GetProperty(propertyName).GetValue(operation);
+            if (Car.IsNotAggregateNumber(number))
+                return null;
+            if (withStealing && typeof(Core.Data.Stealing).GetProperty(propertyName) != null)
+            {
+                var stolen = _context.DbSet<Core.Data.Stealing>().Where(x => x.DateReturn == null).FirstOrDefault(Equal<Core.Data.Stealing>(propertyName, number));
+                if (stolen != null)
+                {
+                    message = string.Format("Машина с {0} {1} числится в угоне. Открыть сведения об угоне?", label, number);
+                    return stolen;
+                }
+            }
+            long? carId = operation.Car_Id ?? operation.Car?.Id;
+            var view = _context.DbSet<CarView>().Where(x => x.IsActive == true && x.Car_Id != carId).FirstOrDefault(Equal<CarView>(propertyName, number));
+            if (view != null)
+                message = string.Format("Машина с {0} {1} состоит на учете (владелец {2}). Открыть карточку машины?", label, number, view.PersonName);
+            return view;
+        }
+
+        /// <summary>The entities of the unit of work that fail their checks (the model's data annotations).</summary>
+        public IEnumerable<DbEntityValidationResult> Validate()
+        {
+            return _context.Validate();
+        }
+
+        /// <summary>
+        /// Saves a car operation (change, duplicate, ...): a new one (isNew) is made by the
+        /// inspector given; see SaveRegistrationOperation for what else is stored. The message
+        /// tells of the numbers given, empty when none.
+        /// </summary>
+        public void Save(CarOperation operation, long inspectorId, bool isNew, ref string message, long? personNumber,
+            long? paymentDocument_Id, long? charge_Id, long? oldCharge_Id)
+        {
+            if (isNew)
+                operation.Inspector_Id = inspectorId;
+            message = Store(operation, personNumber, paymentDocument_Id);
+        }
+
+        /// <summary>
+        /// Saves a registration in one go: the operation with its car, documents, blanks, plates
+        /// and fees. The blanks issued are written into the operation's plate, PSM and SVR fields
+        /// (a plate reissued without a blank from ReissueGRZ); an owner without a number gets
+        /// personNumber and a car without a register number (0) the next one; the fees not paid yet
+        /// are paid from the payment document given. isExecute marks the completion of a
+        /// registration saved before for later completion, stored the same way; the state-payment
+        /// charges (charge_Id, oldCharge_Id) belong to that outside system and are not stored here.
+        /// The message tells of the numbers given, empty when none.
+        /// </summary>
+        public void SaveRegistrationOperation(CarOperation operation, bool isExecute, out string message, long? personNumber,
+            long? paymentDocument_Id, long? charge_Id, long? oldCharge_Id)
+        {
+            message = Store(operation, personNumber, paymentDocument_Id);
+        }
+
+        private string Store(CarOperation operation, long? personNumber, long? paymentDocumentId)
+        {
+            operation.Inspector_Id = operation.Inspector_Id ?? Current.Inspector_Id;
+            operation.Inspectorate_Id = operation.Inspectorate_Id ?? Current.Inspectorate_Id;
+            ApplyIssuedDocuments(operation);
+            if (_context.Entry(operation).State == EntityState.Detached)
+                Set.Add(operation);
+            var notes = new List<string>();
+            var person = operation.Person ?? _context.DbSet<Person>().Find(operation.Person_Id);
+            if (person != null && person.Number == null && personNumber != null)
+            {
+                person.Number = personNumber;
+                notes.Add("Владельцу присвоен номер " + personNumber + ".");
+            }
+            var car = operation.Car;
+            if (car != null && (car.Number ?? 0) == 0)
+            {
+                car.Number = (_context.DbSet<Car>().Max(x => x.Number) ?? 0) + 1;
+                notes.Add("Машине присвоен номер " + car.Number + ".");
+            }
+            if (paymentDocumentId != null)
+            {
+                var document = _context.DbSet<PaymentDocument>().Find(paymentDocumentId.Value);
+                foreach (var paidAction in operation.PaidAction.Where(x => x.Payment.Count == 0))
+                {
+                    paidAction.Payment.Add(new Core.Data.Payment { PaymentDocument = document, PaymentDocument_Id = document.Id, Price = paidAction.Price });
+                    document.Rest -= paidAction.Price;
+                }
+            }
+            _context.SaveChanges();
+            return string.Join(Environment.NewLine, notes);
+        }
+
+        /// <summary>Writes the plate, PSM and SVR blanks the operation issues into its own fields.</summary>
+        private void ApplyIssuedDocuments(CarOperation operation)
+        {
+            Func<long, Platform.Core.Data.SpecialDocument> issued = type => operation.OperationSpecialDocument
+                .LastOrDefault(x => x.SpecialDocumentType_Id == type && x.SpecialDocument != null)?.SpecialDocument;
+            string office = _context.DbSet<Inspectorate>().Find(operation.Inspectorate_Id)?.LongPrintName;
+            var grz = issued(PlatformSpecialDocumentTypeConsts.Grz);
+            if (grz != null)
+            {
+                long? subtypeId = grz.SpecialDocumentBlock?.Subtype_Id;
+                var subtype = subtypeId == null ? null : _context.DbSet<Subtype>().Find(subtypeId.Value);
+                operation.GrzSerie = grz.Serie;
+                operation.GrzNumber = grz.Number;
+                operation.GrzCode = subtype?.Code;
+                operation.SubtypeTypeGRZ = subtype?.SubtypeType;
+            }
+            else if (!string.IsNullOrWhiteSpace(operation.ReissueGRZ))
+            {
+                operation.GrzSerie = operation.ReissueGRZSerie;
+                operation.GrzNumber = operation.ReissueGRZNumber;
+                operation.GrzCode = operation.ReissueGRZCode;
+            }
+            var psm = issued(PlatformSpecialDocumentTypeConsts.Psm);
+            if (psm != null)
+            {
+                operation.PsmSerie = psm.Serie;
+                operation.PsmNumber = psm.Number;
+                operation.PsmIssue = office;
+                operation.PsmIssueDate = operation.OperationDate;
+            }
+            var svr = issued(PlatformSpecialDocumentTypeConsts.Svr);
+            if (svr != null)
+            {
+                operation.SvrSerie = svr.Serie;
+                operation.SvrNumber = svr.Number;
+                operation.SvrIssue = office;
+                operation.SvrIssueDate = operation.OperationDate;
+            }
+        }
+
+        /// <summary>The last registrations of deregistered cars that are not registered again.</summary>
+        private IQueryable<CarView> Archive()
+        {
+            var views = _context.DbSet<CarView>();
+            return views.Where(x => x.IsArchive == true && !views.Any(v => v.Car_Id == x.Car_Id && v.IsActive == true))
+                .OrderByDescending(x => x.Id);
+        }
+
+        /// <summary>The words naming each unit number in the messages.</summary>
+        private static readonly Dictionary<string, string> AggregateLabels = new Dictionary<string, string>
+        {
+            { nameof(CarOperation.WorkNumber), "заводским номером" },
+            { nameof(CarOperation.EngineNumber), "номером двигателя" },
+            { nameof(CarOperation.TransmissionNumber), "номером КПП" },
+            { nameof(CarOperation.MainAxleNumber), "номером осн. моста" },
+            { nameof(CarOperation.OtherAxleNumbers), "номером доп. моста" }
+        };
+
+        /// <summary>The condition "x.property == value" for a query, the value passed as a parameter.</summary>
+        private static Expression<Func<T, bool>> Equal<T>(string property, string value)
+        {
+            var x = Expression.Parameter(typeof(T), "x");
+            var parameter = Expression.Property(Expression.Constant(new { value }), "value");
+            return Expression.Lambda<Func<T, bool>>(Expression.Equal(Expression.Property(x, property), parameter), x);
+        }
+
+        /// <summary>
+        /// The plate of the car's latest operation (up to the operation given, all when null) that
+        /// issued a plate blank, reissued a plate or holds one; null when none did.
+        /// </summary>
+        private string LastGrz(long carId, long? lastOperationId)
+        {
             var blanks = Blanks(carId, PlatformSpecialDocumentTypeConsts.Grz);
-            foreach (var operation in Set.Where(x => x.Car_Id == carId).OrderByDescending(x => x.OperationDate).ThenByDescending(x => x.Id).ToList())
+            var operations = Set.Where(x => x.Car_Id == carId).OrderByDescending(x => x.OperationDate).ThenByDescending(x => x.Id).ToList();
+            foreach (var operation in operations.SkipWhile(x => lastOperationId != null && x.Id != lastOperationId))
             {
                 var blank = blanks.LastOrDefault(x => x.Operation_Id == operation.Id);
                 if (blank != null)

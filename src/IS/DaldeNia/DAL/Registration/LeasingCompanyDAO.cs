@@ -12,6 +12,12 @@ namespace IS.DaldeNia.DAL.Registration
         {
         }
 
+        /// <summary>The active company of the name, null if there is none.</summary>
+        public LeasingCompany GetByName(string name)
+        {
+            return Set.FirstOrDefault(x => x.Name == name && x.IsActive);
+        }
+
         /// <summary>The active rows of an inspectorate.</summary>
         public List<LeasingCompany> GetAll(long inspectorateId)
         {

@@ -28,6 +28,8 @@ namespace IS.DaldeNia.Core.Data.Consts
 
         public const long MortgageGroupOperation = 9;
 
+        public const long ReissueGrz = 10;
+
         /// <summary>The check-up action of each category the check-up forms offer.</summary>
         private static readonly Dictionary<string, long> CheckupByCategory = new Dictionary<string, long>
         {

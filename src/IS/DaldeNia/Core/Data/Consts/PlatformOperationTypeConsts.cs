@@ -10,6 +10,8 @@ namespace IS.DaldeNia.Core.Data.Consts
 
         public const long CheckupDuplicateOperation = 2;
 
+        public const long CarRegistrationOperation = 8;
+
         public const long CarDuplicateOperation = 9;
 
         public const long CarDeregistrationWriteoffOperation = 15;

@@ -1,5 +1,4 @@
 using IS.DaldeNia.DAL.Common;
-using IS.DaldeNia.DAL.Registration;
 
 namespace IS.DaldeNia.UI.Common.WinControls
 {

@@ -1,0 +1,56 @@
+using System.Collections.Generic;
+using System.Linq;
+using IS.DaldeNia.Core.Data;
+using IS.DaldeNia.Core.Data.Consts;
+using IS.DaldeNia.Platform.Core.Data;
+using IS.DaldeNia.Platform.Core.Data.Consts;
+using IS.DaldeNia.Platform.DAL.Common;
+
+namespace IS.DaldeNia.DAL.Registration
+{
+    public class CarViewDAO : AbstractDAO<CarView>
+    {
+        public CarViewDAO(UnitOfWorkBase context)
+            : base(context)
+        {
+        }
+
+        /// <summary>The car's latest registration, null for a car never registered.</summary>
+        public CarView GetByCarId(long carId)
+        {
+            return Set.Where(x => x.Car_Id == carId).OrderByDescending(x => x.Id).FirstOrDefault();
+        }
+
+        /// <summary>The registered cars whose PSM, issued or presented, is the given one ("АА 000123").</summary>
+        public List<CarView> GetByPsmOnRegistration(string psmSerieNumber)
+        {
+            return Set.Where(x => x.IsActive == true && (x.PSMSerieNumber == psmSerieNumber || x.DiscardPsm == psmSerieNumber)).ToList();
+        }
+
+        /// <summary>The plate, PSM and SVR blanks that the car's latest registration issued last.</summary>
+        public CarSpecialProduction GetCarSpecialProduction(long carId)
+        {
+            return GetCarSpecialProduction(GetByCarId(carId));
+        }
+
+        /// <summary>
+        /// The plate, PSM and SVR blanks that the registration's operations (up to the car's next
+        /// registration) issued last, with their blocks and subtypes.
+        /// </summary>
+        public CarSpecialProduction GetCarSpecialProduction(CarView carView)
+        {
+            var carOperations = _context.DbSet<CarOperation>().Where(x => x.Car_Id == carView.Car_Id);
+            long next = carOperations.Where(x => x.Id > carView.Id && x.OperationType_Id == PlatformOperationTypeConsts.CarRegistrationOperation)
+                .Min(x => (long?)x.Id) ?? long.MaxValue;
+            var operations = carOperations.Where(x => x.Id >= carView.Id && x.Id < next).Select(x => (long?)x.Id);
+            var blanks = _context.DbSet<OperationSpecialDocument>().Include("SpecialDocument.SpecialDocumentBlock.Subtype")
+                .Where(x => x.SpecialDocument_Id != null && operations.Contains(x.Operation_Id)).OrderBy(x => x.Id).ToList();
+            return new CarSpecialProduction
+            {
+                Grz = blanks.LastOrDefault(x => x.SpecialDocumentType_Id == PlatformSpecialDocumentTypeConsts.Grz),
+                Psm = blanks.LastOrDefault(x => x.SpecialDocumentType_Id == PlatformSpecialDocumentTypeConsts.Psm),
+                Svr = blanks.LastOrDefault(x => x.SpecialDocumentType_Id == PlatformSpecialDocumentTypeConsts.Svr)
+            };
+        }
+    }
+}

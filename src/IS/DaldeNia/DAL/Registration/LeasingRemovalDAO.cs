@@ -1,0 +1,20 @@
+using System.Linq;
+using IS.DaldeNia.Core.Data;
+using IS.DaldeNia.Platform.DAL.Common;
+
+namespace IS.DaldeNia.DAL.Registration
+{
+    public class LeasingRemovalDAO : AbstractDAO<LeasingRemoval>
+    {
+        public LeasingRemovalDAO(UnitOfWorkBase context)
+            : base(context)
+        {
+        }
+
+        /// <summary>The removal of the leasing, null while the leasing is not removed.</summary>
+        public LeasingRemoval GetByLeasingId(long leasingId)
+        {
+            return Set.FirstOrDefault(x => x.Leasing_Id == leasingId);
+        }
+    }
+}
