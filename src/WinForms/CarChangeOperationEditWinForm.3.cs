@@ -261,7 +261,7 @@ namespace IS.DaldeNia.UI.Registration.WinForms {
         }
 
         private void CarNumberEdit_ButtonClick(object sender, ButtonPressedEventArgs e) {
-            // Only the ellipsis button fills in the fixed text; other buttons on the editor do
+            // Only the glyph button fills in the fixed text; other buttons on the editor do
             // nothing here.
             if (e.Button.Kind == ButtonPredefines.Glyph) {
                 (sender as CarNumberEdit).EditValue = "НЕ УЧИТЫВАЕТСЯ";

@@ -42,5 +42,27 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
                 ClientOptionManager.TemplatesType,
                 Parent);
         }
+
+        /// <summary>
+        /// Prints the statement (fourth form) of the change of the registration data, with the
+        /// parent operation's data as the earlier ones.
+        /// </summary>
+        public void PrintRegStatementFourth()
+        {
+            if (!IsValidate())
+                return;
+            RegistrationBlankWordManager.PrintStatementFourth(
+                Model,
+                CarAsView,
+                Parent,
+                string.IsNullOrWhiteSpace(Current.Inspectorate.AccusativePrintName)
+                        ? Current.Inspectorate.ShortPrintName
+                        : Current.Inspectorate.AccusativePrintName,
+                Current.Inspector.InitialsName,
+                false,
+                string.Empty,
+                string.Empty,
+                ClientOptionManager.TemplatesType);
+        }
     }
 }
