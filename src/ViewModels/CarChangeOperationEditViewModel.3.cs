@@ -10,7 +10,6 @@ using IS.DaldeNia.DAL.Registration;
 using IS.DaldeNia.DAL.Operation;
 using IS.DaldeNia.Platform.BLL.Common;
 using IS.DaldeNia.Platform.Core.Data.Enum;
-using IS.DaldeNia.UI.Registration.Presenters;
 using IS.DaldeNia.UI.Registration.Views;
 using System;
 using System.Collections.Generic;

@@ -10,8 +10,6 @@ using IS.DaldeNia.DAL.NSI;
 using IS.DaldeNia.DAL.Registration;
 using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.Platform.Core.Data.Consts;
-using IS.DaldeNia.Platform.Core.Data.Infrastructure;
-using IS.DaldeNia.Platform.Core.Data.Infrastructure.ParamQuery;
 using IS.DaldeNia.Platform.DAL.Common;
 using IS.DaldeNia.UI.Common.ViewModels;
 using IS.DaldeNia.UI.Common.ViewModels.Controls;

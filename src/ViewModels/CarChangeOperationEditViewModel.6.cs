@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using IS.DaldeNia.BLL.Common.Parsers;
-using IS.DaldeNia.BLL.Registration.Parsers;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.DAL.NSI;
 using IS.DaldeNia.DAL.Registration;

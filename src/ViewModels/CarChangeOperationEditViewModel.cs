@@ -9,14 +9,10 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
     using IS.DaldeNia.DAL.Registration;
     using IS.DaldeNia.Platform.Core.Data;
     using IS.DaldeNia.UI.Common.ViewModels;
-    using IS.DaldeNia.UI.NSI.ViewModels.CarDictionaries;
     using IS.DaldeNia.UI.Registration.Views;
     using System.Text.RegularExpressions;
     using DevExpress.XtraGrid;
-    using IS.DaldeNia.UI.Common.Services;
-    using IS.DaldeNia.UI.SpecialDocument.ViewModels.Base;
     using DAL = IS.DaldeNia.DAL;
-    using PlatformDocuments = Core.Data.PlatformDocuments;
     #endregion
 
     public partial class CarChangeOperationEditViewModel : AbstractOperationEditViewModel<CarOperation, CarOperationDAO, ICarRegistrationOperationEditView>

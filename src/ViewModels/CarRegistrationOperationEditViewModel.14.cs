@@ -4,8 +4,6 @@ using System.Data.Common;
 using System.Linq;
 using System.Windows;
 using IS.DaldeNia.BLL.Common;
-using IS.DaldeNia.BLL.Common.ResultModel;
-using IS.DaldeNia.BLL.NSI;
 using IS.DaldeNia.BLL.Operation;
 using IS.DaldeNia.BLL.Registration;
 using IS.DaldeNia.Core.Configuration;
@@ -23,7 +21,6 @@ using IS.DaldeNia.Platform.DAL.Common;
 using IS.DaldeNia.UI.Common;
 using IS.DaldeNia.UI.Common.ViewModels;
 using IS.DaldeNia.UI.NSI.ViewModels;
-using IS.DaldeNia.UI.Registration.Extensions;
 using IS.DaldeNia.UI.Registration.Views;
 
 namespace IS.DaldeNia.UI.Registration.ViewModels

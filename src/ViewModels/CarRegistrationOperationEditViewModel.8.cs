@@ -14,7 +14,6 @@ using IS.DaldeNia.Platform.DAL.Common;
 using IS.DaldeNia.UI.Common;
 using IS.DaldeNia.UI.Common.ViewModels;
 using IS.DaldeNia.UI.Common.ViewModels.Controls;
-using IS.DaldeNia.UI.Registration.Service;
 using IS.DaldeNia.UI.Registration.Views;
 using IS.DaldeNia.DAL.Common;
 namespace IS.DaldeNia.UI.Registration.ViewModels

@@ -13,11 +13,9 @@ using IS.DaldeNia.UI.Common.ViewModels;
 using IS.DaldeNia.UI.Common.Views;
 using IS.DaldeNia.UI.Common.WinControls;
 using IS.DaldeNia.UI.Common.WinForms;
-using IS.DaldeNia.UI.Registration.Services;
 using IS.DaldeNia.UI.Registration.ViewModels;
 using IS.DaldeNia.UI.Registration.Views;
 using IS.DaldeNia.UI.SpecialDocument.ViewModels;
-using IS.DaldeNia.UI.SpecialDocument.Views;
 using IS.DaldeNia.UI.SpecialDocument.WinForms;
 
 namespace IS.DaldeNia.UI.Registration.WinForms {

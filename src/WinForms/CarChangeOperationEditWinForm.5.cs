@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using DevExpress.XtraBars;
 using IS.DaldeNia.UI.Common.Views;
 using DevExpress.XtraEditors;
-using IS.DaldeNia.UI.Registration.ExtensionMethods;
 
 namespace IS.DaldeNia.UI.Registration.WinForms
 {

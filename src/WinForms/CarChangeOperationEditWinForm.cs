@@ -1,15 +1,10 @@
 using DevExpress.XtraEditors;
-using IS.DaldeNia.DAL.Common.Interfaces;
-using IS.DaldeNia.Platform.Core.Data.Interfaces;
 using IS.DaldeNia.UI.Common.Controls;
 using IS.DaldeNia.UI.Common.ViewModels;
 using IS.DaldeNia.UI.Common.WinControls;
 using IS.DaldeNia.UI.NSI.WinControls;
-using IS.DaldeNia.UI.Registration.Helpers;
-using IS.DaldeNia.UI.Registration.Helpers.PrintForms;
 using IS.DaldeNia.UI.Registration.ViewModels;
 using IS.DaldeNia.UI.SpecialDocument.ViewModels;
-using SpecialDocumentModel = IS.DaldeNia.DAL.Operation.SpecialDocumentModel;
 
 namespace IS.DaldeNia.UI.Registration.WinForms
 {

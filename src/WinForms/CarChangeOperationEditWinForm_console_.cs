@@ -7,7 +7,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using IS.DaldeNia.BLL.Registration;
 using IS.DaldeNia.Core.Data;
-using IS.DaldeNia.Platform.ViewModels;
 using IS.DaldeNia.UI.Common.ViewModels.Controls;
 using IS.DaldeNia.UI.Common.WinControls;
 using IS.DaldeNia.UI.Registration.ViewModels;

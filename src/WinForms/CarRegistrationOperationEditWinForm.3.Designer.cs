@@ -11,16 +11,13 @@ using DevExpress.XtraLayout.Customization;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.UI.Common.ViewModels;
-using IS.DaldeNia.UI.Common.ViewModels.Catalogs;
 using IS.DaldeNia.UI.Common.Views;
 using IS.DaldeNia.UI.Common.WinControls;
-using IS.DaldeNia.UI.SpecialDocument.Views;
 using IS.DaldeNia.UI.SpecialDocument.WinForms;
 using DevExpress.XtraBars;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using IS.DaldeNia.UI.Common.ViewModels.Controls;
-using IS.DaldeNia.BLL.NSI;
 
 namespace IS.DaldeNia.UI.Registration.WinForms
 {

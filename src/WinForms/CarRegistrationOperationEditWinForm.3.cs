@@ -17,7 +17,6 @@ using IS.DaldeNia.DAL.Registration;
 using IS.DaldeNia.DAL.SpecialDocument;
 using IS.DaldeNia.Platform.Common;
 using IS.DaldeNia.Platform.Common.Delegates;
-using IS.DaldeNia.UI.Common.Constants;
 using IS.DaldeNia.UI.Common.ViewModels;
 using IS.DaldeNia.UI.Common.Views;
 using IS.DaldeNia.UI.Common.WinForms;

@@ -7,8 +7,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Mask;
 using IS.DaldeNia.Core.Data;
-using IS.DaldeNia.Core.Data.Interfaces;
-using IS.DaldeNia.Core.Data.Platform;
 using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.UI.Common.ViewModels;
 using IS.DaldeNia.UI.Common.ViewModels.Controls;
@@ -17,11 +15,7 @@ using IS.DaldeNia.UI.Common.WinControls;
 using IS.DaldeNia.UI.NSI;
 using IS.DaldeNia.UI.Payment.ViewModels;
 using IS.DaldeNia.UI.Registration.Views;
-using IS.DaldeNia.UI.Registration.WinForms.PrintClasses;
-using IS.DaldeNia.UI.SpecialDocument.PrintingServices.Model;
 using IS.DaldeNia.UI.SpecialDocument.ViewModels;
-using IS.DaldeNia.UI.SpecialDocument.ViewModels.Presenters;
-using IS.DaldeNia.UI.SpecialDocument.Views;
 using IS.DaldeNia.UI.SpecialDocument.WinForms;
 using System;
 using System.Collections.Generic;
@@ -31,9 +25,6 @@ using IS.DaldeNia.UI.Registration.ViewModels;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraLayout;
 using IS.DaldeNia.UI.Common;
-using IS.DaldeNia.UI.EPGU.Views.XmlExchange;
-using IS.DaldeNia.UI.AdministrativeViolation.View.CarStealing;
-using IS.DaldeNia.UI.Registration.WinForms.PrintClasses.Reglament;
 
 #endregion
 

@@ -7,11 +7,8 @@ using DevExpress.Utils;
 using DevExpress.XtraLayout;
 
 using IS.DaldeNia.Core.Data;
-using IS.DaldeNia.Core.Data.Common;//DataState
 using IS.DaldeNia.Platform.Common;
 using IS.DaldeNia.Platform.Core.Data;
-using IS.DaldeNia.Platform.Core.Data.Common;
-using IS.DaldeNia.Core.Data.Registration;
 using IS.DaldeNia.UI.Common;
 using IS.DaldeNia.UI.Common.Controls;
 using IS.DaldeNia.UI.Common.ViewModels;
@@ -20,34 +17,15 @@ using IS.DaldeNia.UI.Registration.ViewModels;
 using IS.DaldeNia.UI.Registration.Views;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.Data.Filtering;
-using IS.DaldeNia.DAL.Common.Descriptors;
-using IS.DaldeNia.UI.NSI.Views;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.Filtering;
-using IS.DaldeNia.UI.NSI.Methods;
-using IS.DaldeNia.Core.Data.Common.NSI;
 using IS.DaldeNia.BLL;
-using IS.DaldeNia.Platform.Common.Helpers;
 using IS.DaldeNia.DAL.Common;
-using IS.DaldeNia.UI.Registration.Views.SpecialDocument;
-using IS.DaldeNia.UI.Common.Adapters;
-using IS.DaldeNia.UI.Registration.WinForms.SpecialDocument;
-using IS.DaldeNia.UI.Registration.WinForms.Psm;
-using IS.DaldeNia.Platform.Common.Exceptions;
-using IS.DaldeNia.Platform.Common.Helpers.Reports;
-using IS.DaldeNia.Core.Data.Registration.SpecialDocument;
 using IS.DaldeNia.DAL.Registration;
-using IS.DaldeNia.UI.SpecialDocument.Enums;
-using IS.DaldeNia.UI.SpecialDocument.Controls;
 using IS.DaldeNia.UI.SpecialDocument.WinForms;
-using IS.DaldeNia.Core.Data.SpecialDocument.SpecialDocumentsNSI;
-using IS.DaldeNia.UI.SpecialDocument.Views;
 using IS.DaldeNia.UI.SpecialDocument.ViewModels;
-using IS.DaldeNia.UI.SpecialDocument.WinForms.Search;
 using IS.DaldeNia.UI.SpecialDocument;
-using IS.DaldeNia.UI.SpecialDocument.Views.SpecialDocuments;
 using System.Xml.Serialization;
-using IS.DaldeNia.Platform.BLL.Signatures;
 
 namespace IS.DaldeNia.UI.Registration.WinForms
 {

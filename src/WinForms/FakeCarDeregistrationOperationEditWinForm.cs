@@ -1,14 +1,10 @@
-using IS.DaldeNia.BLL.NSI.Service;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.Core.Data.Enum;
 using IS.DaldeNia.Platform.BLL;
 using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.Platform.DAL.Common;
-using IS.DaldeNia.Platform.DAL.Common.DataContext;
 using IS.DaldeNia.UI.Common;
 using IS.DaldeNia.UI.Common.WinForms;
-using IS.DaldeNia.UI.Registration.Helper;
-using IS.DaldeNia.UI.Registration.WinForms.Helper;
 using IS.DaldeNia.UI.SpecialDocument.WinForms;
 using System.Windows.Forms;
 

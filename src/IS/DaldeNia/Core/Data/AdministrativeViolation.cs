@@ -5,7 +5,7 @@ namespace IS.DaldeNia.Core.Data
 {
     /// <summary>
     /// An administrative violation recorded against a person: a juridical person, a physical
-    /// person or an official (ViolationAgent), with its date, article and note.
+    /// person or an official (ViolationAgent): the protocol's number and date and what was done.
     /// </summary>
     public class AdministrativeViolation : DomainObject
     {
@@ -16,12 +16,12 @@ namespace IS.DaldeNia.Core.Data
         /// <summary>Who committed it: 1 a physical person, 2 a juridical person, 3 an official.</summary>
         public long? ViolationAgent { get; set; }
 
-        public DateTime? ViolationDate { get; set; }
+        /// <summary>The number of the protocol.</summary>
+        public string Number { get; set; }
 
-        /// <summary>The article of the code of administrative offences.</summary>
-        public string Article { get; set; }
+        public DateTime? ProtocolDate { get; set; }
 
-        public string Note { get; set; }
+        public string Description { get; set; }
 
         public long? Inspectorate_Id { get; set; }
 

@@ -1,7 +1,7 @@
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.DAL.NSI;
 using IS.DaldeNia.DAL.Registration;
-using IS.DaldeNia.UI.NSI.WinForms;
+using IS.DaldeNia.UI.Common.WinForms;
 
 namespace IS.DaldeNia.UI.Common.WinControls
 {

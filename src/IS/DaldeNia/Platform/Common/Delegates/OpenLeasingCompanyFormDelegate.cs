@@ -1,0 +1,8 @@
+using IS.DaldeNia.Core.Data;
+using IS.DaldeNia.UI.Common.ViewModels;
+
+namespace IS.DaldeNia.Platform.Common.Delegates
+{
+    /// <summary>Makes a new list window of the leasing companies.</summary>
+    public delegate IExecutableDataForm<LeasingCompany> OpenLeasingCompanyFormDelegate();
+}
