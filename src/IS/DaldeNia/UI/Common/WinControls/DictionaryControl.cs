@@ -73,7 +73,7 @@ namespace IS.DaldeNia.UI.Common.WinControls
 
         protected override T ToItem(object value)
         {
-            if (value == null) return null;
+            if (value == null || value is DBNull) return null;
             return ((TDAO)Activator.CreateInstance(typeof(TDAO), new UnitOfWork())).GetById(Convert.ToInt64(value));
         }
     }

@@ -19,6 +19,7 @@ namespace IS.DaldeNia.UI.NSI.WinControls
     public class MarkControl : ButtonEdit
     {
         private Mark _value;
+        private MarkGroup _markGroup;
 
         public MarkControl()
         {
@@ -33,21 +34,29 @@ namespace IS.DaldeNia.UI.NSI.WinControls
             };
         }
 
-        /// <summary>The group (a top-level one, or any) whose marks are offered.</summary>
+        /// <summary>
+        /// The group (a top-level one, or any) whose marks are offered. It and Value are typed
+        /// object so that a binding may push an empty value (DBNull) into them.
+        /// </summary>
         [Bindable(true)]
-        public MarkGroup MarkGroup { get; set; }
+        public object MarkGroup
+        {
+            get { return _markGroup; }
+            set { _markGroup = value as MarkGroup; }
+        }
 
         public event EventHandler ValueChanged;
 
         [Bindable(true)]
-        public Mark Value
+        public object Value
         {
             get { return _value; }
             set
             {
-                bool changed = (_value == null) != (value == null) || (value != null && value.Id != _value.Id);
-                _value = value;
-                Text = value == null ? "" : value.Name;
+                var mark = value as Mark;
+                bool changed = (_value == null) != (mark == null) || (mark != null && mark.Id != _value.Id);
+                _value = mark;
+                Text = mark == null ? "" : mark.Name;
                 if (changed)
                     ValueChanged?.Invoke(this, EventArgs.Empty);
             }
@@ -60,7 +69,7 @@ namespace IS.DaldeNia.UI.NSI.WinControls
             {
                 var parents = unitOfWork.DbSet<MarkGroup>().ToDictionary(x => x.Id, x => x.ParentMarkGroup_Id);
                 marks = unitOfWork.DbSet<Mark>().Include(x => x.CarName).OrderBy(x => x.Name).ToList()
-                    .Where(x => MarkGroup == null || (x.CarName != null && InGroup(x.CarName.MarkGroup_Id, MarkGroup.Id, parents)))
+                    .Where(x => _markGroup == null || (x.CarName != null && InGroup(x.CarName.MarkGroup_Id, _markGroup.Id, parents)))
                     .ToList();
             }
             using (var form = new MarkPickForm(marks))
