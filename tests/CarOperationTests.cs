@@ -5,6 +5,7 @@ using System.Windows;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.DAL.Common;
 using IS.DaldeNia.DAL.NSI;
+using IS.DaldeNia.DAL.Registration;
 using IS.DaldeNia.Platform.Core.Data.Enum;
 using IS.DaldeNia.UI.Common.ViewModels;
 using IS.DaldeNia.UI.Registration.ViewModels;
@@ -42,30 +43,75 @@ namespace IS.DaldeNia.UI.Registration.Tests
             return new PersonViewDAO(new UnitOfWork()).GetById(car.Person.Id);
         }
 
-        [Fact]
-        public void Registration_OfANewCar_PutsItOnTheOwnersRegister()
+        /// <summary>Opens the registration dialog, lets the test fill it and presses OK twice (save, then save and close).</summary>
+        public static (CarOperation Saved, List<string> Messages) Register(ExecuteType executeType, CarOperation item, PersonView owner, Action<CarRegistrationOperationEditViewModel> fill,
+            MessageBoxResult answer = MessageBoxResult.Yes)
         {
-            var owner = Owner("Орлов");
             RegistrationWindow window = null;
-            CarRegistrationOperationEditViewModel viewModel = null;
             CarOperation saved = null;
             Printing.Run(() =>
             {
-                window = new RegistrationWindow();
-                viewModel = window.Open(ExecuteType.Insert, null, 8L, owner, null);
+                window = new RegistrationWindow { Answer = answer };
+                var viewModel = window.Open(executeType, item, 8L, owner, null);
                 viewModel.ExecutionFinished += x => saved = x;
-                viewModel.Mark = new MarkDAO(new UnitOfWork()).GetById(1);
-                viewModel.Model.Car.IssueYear = 2020;
-                viewModel.Model.WorkNumber = "РГ2020";
-                viewModel.Model.Color = "СИНИЙ";
-                viewModel.OsagoSerie = "ХХХ";
-                viewModel.OsagoNumber = "0123456789";
+                fill(viewModel);
                 viewModel.SaveAndExitCommand.Execute(null);
                 viewModel.SaveAndExitCommand.Execute(null);
             });
-            Assert.True(saved != null, string.Join("; ", window.Messages));
+            return (saved, window.Messages);
+        }
+
+        /// <summary>What a user types for a new wheeled tractor.</summary>
+        public static void FillNewCar(CarRegistrationOperationEditViewModel viewModel, string workNumber, bool osago = true)
+        {
+            viewModel.Mark = new MarkDAO(new UnitOfWork()).GetById(1);
+            viewModel.Model.Car.IssueYear = 2020;
+            viewModel.Model.WorkNumber = workNumber;
+            viewModel.Model.Color = "СИНИЙ";
+            if (!osago)
+                return;
+            viewModel.OsagoSerie = "ХХХ";
+            viewModel.OsagoNumber = "0123456789";
+        }
+
+        [Fact]
+        public void Registration_OfANewCar_PutsItOnTheOwnersRegisterWithBlanksFromStock()
+        {
+            var owner = Owner("Орлов");
+            var result = Register(ExecuteType.Insert, null, owner, x => FillNewCar(x, "РГ2020"));
+            Assert.True(result.Saved != null, string.Join("; ", result.Messages));
             var view = new UnitOfWork().Set<CarView>().Single(x => x.WorkNumber == "РГ2020");
             Assert.Equal(owner.Id, view.Person_Id);
+            Assert.StartsWith("ВА", view.IssuedGrz.Split(' ')[1]);
+            Assert.Equal("СА", view.SvrSerie);
+        }
+
+        [Fact]
+        public void Reregistration_PutsTheCarOnTheNewOwnersRegister()
+        {
+            var car = new RegisteredCar("Жуков", "РР3030");
+            var newOwner = Owner("Зайцев");
+            var result = Register(ExecuteType.Reregistration, new CarOperationDAO(new UnitOfWork()).GetById(car.Operation.Id), newOwner, x => { x.OsagoSerie = "ХХХ"; x.OsagoNumber = "1"; }, MessageBoxResult.No);
+            Assert.True(result.Saved != null, string.Join("; ", result.Messages));
+            Assert.Contains(new UnitOfWork().Set<CarView>().Where(x => x.WorkNumber == "РР3030").ToList(), x => x.Person_Id == newOwner.Id);
+        }
+
+        [Theory]
+        [InlineData("year", "Год выпуска машины не может быть меньше 1930-го года или больше текущего.")]
+        [InlineData("ownership", "Добавьте документ на право собственности или договор лизинга.")]
+        [InlineData("osago", "Не заполнены поля ОСАГО.")]
+        public void Registration_IsRefused_WhenACheckFails(string fault, string message)
+        {
+            var owner = Owner("Отказов" + fault);
+            var result = Register(ExecuteType.Insert, null, owner, x =>
+            {
+                FillNewCar(x, "ОТК" + fault, fault != "osago");
+                if (fault == "year") x.Model.Car.IssueYear = 1900;
+                if (fault == "ownership") x.Model.Car.OwnershipDocument.Clear();
+            });
+            Assert.Null(result.Saved);
+            Assert.Contains(message, result.Messages);
+            Assert.False(new UnitOfWork().Set<CarView>().Any(x => x.WorkNumber == "ОТК" + fault));
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Data.Entity;
 using System.IO;
 using System.Linq;
@@ -11,25 +12,36 @@ using Xunit;
 namespace IS.DaldeNia.UI.Registration.Tests
 {
     /// <summary>
-    /// Runs a print and reads what the Office and report stand-ins wrote into the output folder.
-    /// The print runs on its own thread, so that a message box it might show fails the test after
-    /// a while instead of holding the run.
+    /// Runs a print (or any window code) and reads what the Office and report stand-ins wrote
+    /// into the output folder. The code runs on one STA thread kept for the whole run, as the
+    /// program's windows all run on its main thread (Windows Forms marshals to the thread that
+    /// first made a window); a message box it might show fails the test after a while instead of
+    /// holding the run.
     /// </summary>
     public static class Printing
     {
+        private static readonly BlockingCollection<Action> Work = new BlockingCollection<Action>();
+
+        static Printing()
+        {
+            var thread = new Thread(() => { foreach (var action in Work.GetConsumingEnumerable()) action(); }) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+        }
+
         /// <summary>The texts of the files that the print wrote, in the order of their names.</summary>
         public static string[] Run(Action print)
         {
             var before = Directory.GetFiles(PrintOutput.Folder);
             Exception error = null;
-            var thread = new Thread(() =>
+            var done = new ManualResetEventSlim();
+            Work.Add(() =>
             {
                 try { print(); }
                 catch (Exception ex) { error = ex; }
-            }) { IsBackground = true };
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            Assert.True(thread.Join(TimeSpan.FromSeconds(60)), "the print did not end (a message box?)");
+                done.Set();
+            });
+            Assert.True(done.Wait(TimeSpan.FromSeconds(60)), "the print did not end (a message box?)");
             if (error != null) throw new Exception("the print failed", error);
             return Directory.GetFiles(PrintOutput.Folder).Except(before).OrderBy(x => x)
                 .Select(File.ReadAllText).ToArray();
@@ -61,7 +73,7 @@ namespace IS.DaldeNia.UI.Registration.Tests
                 context.SaveChanges();
                 person.Address_Id = address.Id;
                 context.Set<PhysicalPerson>().Add(person);
-                var car = new Car { IssueYear = 2015, VIN = "VIN" + workNumber };
+                var car = new Car { IssueYear = 2015, VIN = "VIN" + workNumber, Mark_Id = 1 };
                 context.Set<Car>().Add(car);
                 context.SaveChanges();
                 Operation = new CarOperation

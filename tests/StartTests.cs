@@ -9,14 +9,18 @@ namespace IS.DaldeNia.UI.Registration.Tests
         [Fact]
         public void Start_BuildsMdiMainWindowWithMenu()
         {
-            using (var form = Program.CreateMainForm())
+            // On the tests' window thread, as every window of the program runs on its one main thread.
+            Printing.Run(() =>
             {
-                Assert.True(form.IsMdiContainer);
-                Assert.Same(form, UI.Common.MdiManager.MainForm);
-                var file = form.MainMenuStrip.Items.OfType<ToolStripMenuItem>().First();
-                Assert.Equal("Файл", file.Text);
-                Assert.Contains(file.DropDownItems.OfType<ToolStripMenuItem>(), i => i.Text == "Выход");
-            }
+                using (var form = Program.CreateMainForm())
+                {
+                    Assert.True(form.IsMdiContainer);
+                    Assert.Same(form, UI.Common.MdiManager.MainForm);
+                    var file = form.MainMenuStrip.Items.OfType<ToolStripMenuItem>().First();
+                    Assert.Equal("Файл", file.Text);
+                    Assert.Contains(file.DropDownItems.OfType<ToolStripMenuItem>(), i => i.Text == "Выход");
+                }
+            });
         }
     }
 }

@@ -128,6 +128,7 @@ public partial class CarRegistrationOperationEditViewModel : AbstractOperationEd
                     Color = Model.Color,
                     MaxAdmissibleMass = Model.MaxAdmissibleMass,
                     RegistrationDate = Model.OperationDate,
+                    OperationDate = Model.OperationDate,
                     Category = Model.Category != null ? Model.Category.Code : null,
                     EngineModel = Model.EngineModelName,
                     EnginePowerLS = Model.EnginePowerLS,

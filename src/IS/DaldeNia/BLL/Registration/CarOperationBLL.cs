@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data.Entity;
 using System.Linq;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.DAL.Common;
@@ -23,10 +24,10 @@ namespace IS.DaldeNia.BLL.Registration
             _context = context;
         }
 
-        /// <summary>The car's latest operation (up to the date, all when null): its current data; null when none.</summary>
+        /// <summary>The car's latest operation (up to the date, all when null) with its type: its current data; null when none.</summary>
         public CarOperation GetActiveOperation(Car car, DateTime? date)
         {
-            return _context.DbSet<CarOperation>().Where(x => x.Car_Id == car.Id && (date == null || x.OperationDate <= date))
+            return _context.DbSet<CarOperation>().Include(x => x.OperationType).Where(x => x.Car_Id == car.Id && (date == null || x.OperationDate <= date))
                 .OrderByDescending(x => x.Id).FirstOrDefault();
         }
 

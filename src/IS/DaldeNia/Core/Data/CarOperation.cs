@@ -215,11 +215,21 @@ namespace IS.DaldeNia.Core.Data
             set { SetProperty(ref _preGrz, value); }
         }
 
-        /// <summary>A plate issued again without a blank, as typed ("1234 АВ 31"), and its parts.</summary>
+        /// <summary>
+        /// A plate issued again without a blank, as typed ("1234 АВ 31"), and its parts, which
+        /// follow the text (none for a plate of another shape, a non-standard one).
+        /// </summary>
         public string ReissueGRZ
         {
             get { return _reissueGRZ; }
-            set { SetProperty(ref _reissueGRZ, value); }
+            set
+            {
+                SetProperty(ref _reissueGRZ, value);
+                var parts = System.Text.RegularExpressions.Regex.Match(value ?? "", @"^(\d{4})\s?([А-ЯA-Z]{2})\s?(\d{2,3})$");
+                ReissueGRZNumber = parts.Success ? int.Parse(parts.Groups[1].Value) : (int?)null;
+                ReissueGRZSerie = parts.Success ? parts.Groups[2].Value : null;
+                ReissueGRZCode = parts.Success ? int.Parse(parts.Groups[3].Value) : (int?)null;
+            }
         }
 
         public string ReissueGRZSerie

@@ -1,6 +1,8 @@
 using System;
+using System.Linq;
 using System.ComponentModel.DataAnnotations.Schema;
 using IS.DaldeNia.Platform.Core.Data;
+using IS.DaldeNia.Platform.Core.Data.Domain.Registration;
 
 namespace IS.DaldeNia.Core.Data
 {
@@ -62,27 +64,44 @@ namespace IS.DaldeNia.Core.Data
 
         public string WorkNumber { get; set; }
 
-        public string WorkNumberText { get; set; }
+        /// <summary>
+        /// The numbers as the blanks print them, computed by the view (CarValidate.EmptyNumber for a
+        /// blank number); a CarView made in memory for a print (an operation dialog's CarAsView) gets
+        /// them from its numbers the same way.
+        /// </summary>
+        public string WorkNumberText { get { return _workNumberText ?? NumberText(WorkNumber); } set { _workNumberText = value; } }
+
+        private string _workNumberText;
 
         public string EngineNumber { get; set; }
 
-        public string EngineNumberText { get; set; }
+        public string EngineNumberText { get { return _engineNumberText ?? NumberText(EngineNumber); } set { _engineNumberText = value; } }
+
+        private string _engineNumberText;
 
         public string TransmissionNumber { get; set; }
 
-        public string TransmissionNumberText { get; set; }
+        public string TransmissionNumberText { get { return _transmissionNumberText ?? NumberText(TransmissionNumber); } set { _transmissionNumberText = value; } }
+
+        private string _transmissionNumberText;
 
         public string MainAxleNumber { get; set; }
 
-        public string MainAxleNumberText { get; set; }
+        public string MainAxleNumberText { get { return _mainAxleNumberText ?? NumberText(MainAxleNumber); } set { _mainAxleNumberText = value; } }
+
+        private string _mainAxleNumberText;
 
         public string OtherAxleNumbers { get; set; }
 
-        public string OtherAxleNumbersText { get; set; }
+        public string OtherAxleNumbersText { get { return _otherAxleNumbersText ?? NumberText(OtherAxleNumbers); } set { _otherAxleNumbersText = value; } }
+
+        private string _otherAxleNumbersText;
 
         public string AllAxleNumbers { get; set; }
 
-        public string AllAxleNumbersText { get; set; }
+        public string AllAxleNumbersText { get { return _allAxleNumbersText ?? NumberText(string.Join(", ", new[] { MainAxleNumber, OtherAxleNumbers }.Where(x => !string.IsNullOrWhiteSpace(x)).Select(x => x.Trim()))); } set { _allAxleNumbersText = value; } }
+
+        private string _allAxleNumbersText;
 
         public string EngineModel { get; set; }
 
@@ -96,9 +115,14 @@ namespace IS.DaldeNia.Core.Data
 
         public decimal? EnginePowerLS { get; set; }
 
-        public decimal? EnginePowerKWRounded { get; set; }
+        /// <summary>The view's rounded powers and dimensions; a CarView made in memory computes them the same way.</summary>
+        public decimal? EnginePowerKWRounded { get { return _enginePowerKWRounded ?? (EnginePowerKW.HasValue ? Math.Round(EnginePowerKW.Value, 2) : (decimal?)null); } set { _enginePowerKWRounded = value; } }
 
-        public decimal? EnginePowerLSRounded { get; set; }
+        private decimal? _enginePowerKWRounded;
+
+        public decimal? EnginePowerLSRounded { get { return _enginePowerLSRounded ?? (EnginePowerLS.HasValue ? Math.Round(EnginePowerLS.Value, 2) : (decimal?)null); } set { _enginePowerLSRounded = value; } }
+
+        private decimal? _enginePowerLSRounded;
 
         public decimal? MaxAdmissibleMass { get; set; }
 
@@ -112,7 +136,9 @@ namespace IS.DaldeNia.Core.Data
 
         public int? Height { get; set; }
 
-        public string Dimensions { get; set; }
+        public string Dimensions { get { return _dimensions ?? (Length.HasValue || Width.HasValue || Height.HasValue ? string.Join("x", new[] { Length, Width, Height }.Where(x => x.HasValue)) : null); } set { _dimensions = value; } }
+
+        private string _dimensions;
 
         public string OriginFactory { get; set; }
 
@@ -301,5 +327,10 @@ namespace IS.DaldeNia.Core.Data
         public DateTime? OsagoEndDate { get; set; }
 
         public bool? IsActive { get; set; }
+
+        private static string NumberText(string number)
+        {
+            return string.IsNullOrWhiteSpace(number) ? CarValidate.EmptyNumber : number.Trim();
+        }
     }
 }

@@ -36,7 +36,8 @@ namespace IS.DaldeNia.Core.Data
 
         /// <summary>
         /// The record of the blank of a document surrendered by the operation, received by the
-        /// inspector on the operation's date; null when there is no document or no blank.
+        /// inspector on the operation's date; null when there is no document or no blank. The
+        /// inspector is referred to by id alone (the signed-in one belongs to another unit of work).
         /// </summary>
         public static SurrenderedGrz CreateInstance(IOperationDocument document, Operation operation, Inspector inspector)
         {
@@ -54,7 +55,6 @@ namespace IS.DaldeNia.Core.Data
                 SpecialDocumentType = type,
                 SpecialDocumentType_Id = document.SpecialDocumentType_Id ?? type?.Id,
                 Operation = operation,
-                Inspector = inspector,
                 Inspector_Id = inspector?.Id,
                 SurrenderDate = operation?.OperationDate,
             };

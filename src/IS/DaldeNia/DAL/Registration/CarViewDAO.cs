@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Data.Entity;
 using System.Linq;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.Core.Data.Consts;
@@ -15,10 +16,13 @@ namespace IS.DaldeNia.DAL.Registration
         {
         }
 
-        /// <summary>The car's latest registration, null for a car never registered.</summary>
+        /// <summary>
+        /// The car's latest registration, null for a car never registered; not kept in the unit of
+        /// work (the printed forms write the edited data into it, and a view is not saved).
+        /// </summary>
         public CarView GetByCarId(long carId)
         {
-            return Set.Where(x => x.Car_Id == carId).OrderByDescending(x => x.Id).FirstOrDefault();
+            return Set.AsNoTracking().Where(x => x.Car_Id == carId).OrderByDescending(x => x.Id).FirstOrDefault();
         }
 
         /// <summary>The registered cars whose PSM, issued or presented, is the given one ("АА 000123").</summary>

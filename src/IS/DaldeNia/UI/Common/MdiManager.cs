@@ -14,8 +14,14 @@ namespace IS.DaldeNia.UI.Common
         /// <summary>Background of an editor that must be filled.</summary>
         public static readonly System.Drawing.Color MandatoryColor = System.Drawing.Color.FromArgb(255, 255, 225);
 
-        /// <summary>The main window; set by the program's start.</summary>
-        public static Form MainForm { get; set; }
+        private static Form _mainForm;
+
+        /// <summary>The main window; set by the program's start (null once it is closed: no owner for the windows opened then).</summary>
+        public static Form MainForm
+        {
+            get { return _mainForm != null && !_mainForm.IsDisposed ? _mainForm : null; }
+            set { _mainForm = value; }
+        }
 
         /// <summary>The progress bar of the main window's status line.</summary>
         public static ToolStripProgressBar ProgressBar { get; set; }

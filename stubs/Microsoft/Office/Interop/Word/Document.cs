@@ -151,16 +151,17 @@ namespace Microsoft.Office.Interop.Word
         public Replacement Replacement { get; } = new Replacement();
 
         /// <summary>
-        /// Whether the range holds FindText (matched exactly); with Replace wdReplaceAll every occurrence is
-        /// replaced by ReplaceWith. Format (apply Replacement's formatting) changes no text.
+        /// Whether the range holds FindText (matched regardless of case, as Word's Find does by default);
+        /// with Replace wdReplaceAll every occurrence is replaced by ReplaceWith. Format (apply
+        /// Replacement's formatting) changes no text.
         /// </summary>
         public bool Execute(object FindText, object Format = null, object ReplaceWith = null, object Replace = null)
         {
             string text = range.Text, find = (string)FindText;
-            bool found = text.Contains(find);
+            bool found = text.IndexOf(find, StringComparison.OrdinalIgnoreCase) >= 0;
             if (found && Equals(Replace, WdReplace.wdReplaceAll))
             {
-                range.Text = text.Replace(find, (string)ReplaceWith ?? string.Empty);
+                range.Text = Regex.Replace(text, Regex.Escape(find), ((string)ReplaceWith ?? string.Empty).Replace("$", "$$"), RegexOptions.IgnoreCase | RegexOptions.CultureInvariant);
             }
             return found;
         }

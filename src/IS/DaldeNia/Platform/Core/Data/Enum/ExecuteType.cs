@@ -20,7 +20,9 @@ namespace IS.DaldeNia.Platform.Core.Data.Enum
         Show = ReadOnly,
         Read = ReadOnly,
         CREATE = Create,
-        Clone,
+        // The operation windows' own modes follow the shared ones (after CREATE the count would
+        // start again from Create + 1, making Clone an Update and CopyAdd a ReadOnly).
+        Clone = ReadOnly + 1,
         CopyAdd,
         Continue,
         Reissue,
