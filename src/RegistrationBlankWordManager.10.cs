@@ -36,10 +36,10 @@ namespace IS.DaldeNia.UI.Registration
             // comparison. For any other type, car stays a new empty Car and the car-based fields
             // print blank.
             var car = new Car();
-            if (Model.GetType() == typeof(CarDeregistrationOperation))
+            if (System.Data.Entity.Core.Objects.ObjectContext.GetObjectType(Model.GetType()) == typeof(CarDeregistrationOperation))
                 car = (Model as CarDeregistrationOperation).Car;
 
-            if (Model.GetType() == typeof(CarOperation))
+            if (System.Data.Entity.Core.Objects.ObjectContext.GetObjectType(Model.GetType()) == typeof(CarOperation))
                 car = (Model as CarOperation).Car;
 
             object app = WordHelper.OpenWorkbook();
@@ -236,7 +236,7 @@ namespace IS.DaldeNia.UI.Registration
             // widths in intArr measured for Times New Roman 10. The ownership documents of the
             // operation are appended after a comma. f is passed by ref, so the size written to
             // each line is the one GetSplit leaves in f.
-            if (Model.GetType() == typeof(CarDeregistrationOperation))
+            if (System.Data.Entity.Core.Objects.ObjectContext.GetObjectType(Model.GetType()) == typeof(CarDeregistrationOperation))
             {
                 const string day = "SZ";
                 string sourceCommentForPrint = $"{(string.IsNullOrEmpty(str2) ? string.Empty : str2 + ", ")}{GetOwnershipDocuments(Model as CarDeregistrationOperation, ",")}";
@@ -254,7 +254,7 @@ namespace IS.DaldeNia.UI.Registration
             }
             // A plain car operation uses only two text lines, 80 and 1000 units long. SZ2 is
             // cleared so the template's third line stays empty.
-            if (Model.GetType() == typeof(CarOperation))
+            if (System.Data.Entity.Core.Objects.ObjectContext.GetObjectType(Model.GetType()) == typeof(CarOperation))
             {
                 if (!String.IsNullOrWhiteSpace(str2))
                 {
@@ -498,7 +498,7 @@ namespace IS.DaldeNia.UI.Registration
             // the DOV fields keep their template content.
             if (person != null)
             {
-                if (Model.GetType() == typeof(CarDeregistrationOperation))
+                if (System.Data.Entity.Core.Objects.ObjectContext.GetObjectType(Model.GetType()) == typeof(CarDeregistrationOperation))
                 {
                     CarDeregistrationOperation op = (CarDeregistrationOperation)Model;
                     string empoweredSurname = string.Empty;
@@ -541,7 +541,7 @@ namespace IS.DaldeNia.UI.Registration
                     WordHelper.SetTemplate(doc, app, "DOVER", op.EmpoweredAuthorityDocument);
                 }
 
-                if (Model.GetType() == typeof(CarOperation))
+                if (System.Data.Entity.Core.Objects.ObjectContext.GetObjectType(Model.GetType()) == typeof(CarOperation))
                 {
                     CarOperation op = (CarOperation)Model;
                     string empoweredSurname = string.Empty;

@@ -34,11 +34,11 @@ namespace IS.DaldeNia.UI.Registration
             Car car = new Car();
             // The exact type is compared, not "is", so a subclass of either operation type matches
             // neither branch and takes none of the type-specific blocks below.
-            if (Model.GetType() == typeof(CarDeregistrationOperation))
+            if (System.Data.Entity.Core.Objects.ObjectContext.GetObjectType(Model.GetType()) == typeof(CarDeregistrationOperation))
             {
                 car = (Model as CarDeregistrationOperation).Car;
             }
-            if (Model.GetType() == typeof(CarOperation))
+            if (System.Data.Entity.Core.Objects.ObjectContext.GetObjectType(Model.GetType()) == typeof(CarOperation))
             {
                 car = (Model as CarOperation).Car;
             }
@@ -159,7 +159,7 @@ namespace IS.DaldeNia.UI.Registration
             // three lines of 678 units each. The parser takes the font by ref and may change it,
             // and font.Size is passed on so that shrunk text prints at the size it was measured
             // with.
-            if (Model.GetType() == typeof(CarDeregistrationOperation))
+            if (System.Data.Entity.Core.Objects.ObjectContext.GetObjectType(Model.GetType()) == typeof(CarDeregistrationOperation))
             {
                 string keySZ = "SZ";
                 string sz = SZ + GetOwnershipDocuments(Model as CarDeregistrationOperation, ",");
@@ -177,7 +177,7 @@ namespace IS.DaldeNia.UI.Registration
 
             // Plain car operations split by character count instead (91, 91, then the rest). An
             // empty list still clears all three keys.
-            if (Model.GetType() == typeof(CarOperation))
+            if (System.Data.Entity.Core.Objects.ObjectContext.GetObjectType(Model.GetType()) == typeof(CarOperation))
             {
                 if (!string.IsNullOrWhiteSpace(SZ))
                 {
@@ -328,7 +328,7 @@ namespace IS.DaldeNia.UI.Registration
 
             #region Внесение сотрудника ГИБДД или доверенности, который проводит операцию (CarOperation)
 
-            if (Model.GetType() == typeof(CarOperation))
+            if (System.Data.Entity.Core.Objects.ObjectContext.GetObjectType(Model.GetType()) == typeof(CarOperation))
             {
                 CarOperation operationType = (CarOperation)Model;
                 // The local names are crossed over: EmpoweredFirstname goes into EmpoweredSurname
@@ -365,7 +365,7 @@ namespace IS.DaldeNia.UI.Registration
 
             // This block repeats the CarOperation block above for deregistration operations.
             // Because of the exact type checks, at most one of the two runs.
-            if (Model.GetType() == typeof(CarDeregistrationOperation))
+            if (System.Data.Entity.Core.Objects.ObjectContext.GetObjectType(Model.GetType()) == typeof(CarDeregistrationOperation))
             {
                 CarDeregistrationOperation operationType = (CarDeregistrationOperation)Model;
                 string EmpoweredSurname = operationType.EmpoweredFirstname;

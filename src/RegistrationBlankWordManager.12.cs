@@ -26,7 +26,7 @@ namespace IS.DaldeNia.UI.Registration
             // fields further down are filled from the person argument. The exact type check means
             // a subclass of JuridicalPerson gets the physical-person template. If the two persons
             // differ, the chosen template and the filled fields come from different owners.
-            object docTemplate = carDeregistrationOperation.Person.GetType() == typeof (JuridicalPerson) ? WordHelper.GetDoc(PrintTypeConsts.PrintDeregistrationThirdJuridical, ref objApp) : WordHelper.GetDoc(PrintTypeConsts.PrintDeregistrationThirdPhysical, ref objApp);
+            object docTemplate = System.Data.Entity.Core.Objects.ObjectContext.GetObjectType(carDeregistrationOperation.Person.GetType()) == typeof(JuridicalPerson) ? WordHelper.GetDoc(PrintTypeConsts.PrintDeregistrationThirdJuridical, ref objApp) : WordHelper.GetDoc(PrintTypeConsts.PrintDeregistrationThirdPhysical, ref objApp);
             // A missing template ends the method only when templatesType is "2". With any other
             // value a null docTemplate is passed on to every SetTemplate call below.
             if (templatesType == "2" && docTemplate == null)

@@ -27,7 +27,7 @@ namespace IS.DaldeNia.UI.Registration
             // get the physical template because the check compares exact types.
             object oExcel = WordHelper.OpenWorkbook();
             object oBook;
-            if (carDeregistrationOperation.Person.GetType() == typeof(JuridicalPerson))
+            if (System.Data.Entity.Core.Objects.ObjectContext.GetObjectType(carDeregistrationOperation.Person.GetType()) == typeof(JuridicalPerson))
                 oBook = WordHelper.GetDoc(PrintTypeConsts.PrintDeregistrationFourthJuridical, ref oExcel);
             else
                 oBook = WordHelper.GetDoc(PrintTypeConsts.PrintDeregistrationFourtnPhysical, ref oExcel);

@@ -28,7 +28,7 @@ namespace IS.DaldeNia.UI.Registration
         {
             object wordApp = WordHelper.OpenWorkbook();
             object docFile;
-            if (item.Person.GetType() == typeof(PhysicalPerson))
+            if (System.Data.Entity.Core.Objects.ObjectContext.GetObjectType(item.Person.GetType()) == typeof(PhysicalPerson))
             {
                 docFile = WordHelper.GetDoc(PrintTypeConsts.PrintRegStatementThirdPhysical, ref wordApp, null, true);
             }
@@ -234,7 +234,7 @@ namespace IS.DaldeNia.UI.Registration
             // The cast cannot fail here because the type was checked just above it. In the
             // juridical branch, the "as" cast yields null if Person is some other non-physical
             // type, and jurPerson.FullAddress would then throw.
-            if (item.Person.GetType() == typeof(PhysicalPerson))
+            if (System.Data.Entity.Core.Objects.ObjectContext.GetObjectType(item.Person.GetType()) == typeof(PhysicalPerson))
             {
                 var person = item.Person as PhysicalPerson;
                 WordHelper.SetTemplate(docFile, wordApp, "BIRTHDATE", string.Format("{0:dd.MM.yyyy г.}", DateHelper.GetDate(person.BirthDate)));

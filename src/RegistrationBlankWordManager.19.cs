@@ -22,7 +22,7 @@ namespace IS.DaldeNia.UI.Registration
 
             // Only the exact type PhysicalPerson selects the physical-person template. Subclasses
             // and every other person type get the juridical template.
-            if (operation.Person.GetType() == typeof(PhysicalPerson))
+            if (System.Data.Entity.Core.Objects.ObjectContext.GetObjectType(operation.Person.GetType()) == typeof(PhysicalPerson))
             {
                 wordDoc = WordHelper.GetDoc(PrintTypeConsts.PrintRegStatementNewReglamentPhysical, ref wordApp);
             }
@@ -214,7 +214,7 @@ namespace IS.DaldeNia.UI.Registration
 
             object wordDoc = null;
 
-            if (operation.Person.GetType() == typeof(PhysicalPerson))
+            if (System.Data.Entity.Core.Objects.ObjectContext.GetObjectType(operation.Person.GetType()) == typeof(PhysicalPerson))
             {
                 wordDoc = WordHelper.GetDoc(PrintTypeConsts.PrintRegStatementNewReglamentPhysical, ref wordApp);
             }

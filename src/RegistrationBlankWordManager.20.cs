@@ -33,7 +33,7 @@ namespace IS.DaldeNia.UI.Registration
 
             // The template is chosen by the exact runtime type. A subclass of PhysicalPerson gets
             // the juridical template, and the same exact-type test is used again further down.
-            object oTemplate = typeof(PhysicalPerson) == item.Person.GetType() ? WordHelper.GetDoc(PrintTypeConsts.PrintRegStatementPhysicalBelgorod, ref oDoc) : WordHelper.GetDoc(PrintTypeConsts.PrintRegStatementJuridicalBelgorod, ref oDoc);
+            object oTemplate = typeof(PhysicalPerson) == System.Data.Entity.Core.Objects.ObjectContext.GetObjectType(item.Person.GetType()) ? WordHelper.GetDoc(PrintTypeConsts.PrintRegStatementPhysicalBelgorod, ref oDoc) : WordHelper.GetDoc(PrintTypeConsts.PrintRegStatementJuridicalBelgorod, ref oDoc);
             // With templatesType "2" (the Open Office mode, according to the message below), a
             // missing template throws when running as a service and returns silently otherwise. In
             // any other mode the method carries on with a null template.
@@ -345,7 +345,7 @@ namespace IS.DaldeNia.UI.Registration
 
             // This must use the same exact-type test as the template choice, so the fields filled
             // here match the template that was loaded.
-            if (typeof(PhysicalPerson) == item.Person.GetType())
+            if (typeof(PhysicalPerson) == System.Data.Entity.Core.Objects.ObjectContext.GetObjectType(item.Person.GetType()))
             {
                 var person = item.Person as PhysicalPerson;
                 /* Собственник */

@@ -33,7 +33,7 @@ namespace IS.DaldeNia.UI.Registration
 
             // Exact type match: a subclass of PhysicalPerson would get the company template and be
             // cast to JuridicalPerson below.
-            if (item.Person.GetType() == typeof(PhysicalPerson))
+            if (System.Data.Entity.Core.Objects.ObjectContext.GetObjectType(item.Person.GetType()) == typeof(PhysicalPerson))
             {
                 doc = WordHelper.GetDoc(PrintTypeConsts.PrintRegStatementFourthPhysical, ref oMissing, null, true);
             }
@@ -350,7 +350,7 @@ namespace IS.DaldeNia.UI.Registration
                                             : string.Empty);
 
             //Заполнение данных, связанных с человеком
-            if (item.Person.GetType() == typeof(PhysicalPerson))
+            if (System.Data.Entity.Core.Objects.ObjectContext.GetObjectType(item.Person.GetType()) == typeof(PhysicalPerson))
             {
                 var physicalPerson = item.Person as PhysicalPerson;
                 WordHelper.SetTemplate(doc,

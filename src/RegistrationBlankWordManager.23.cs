@@ -43,7 +43,7 @@ namespace IS.DaldeNia.UI.Registration
             // This compares exact runtime types. A subclass of JuridicalPerson is not matched and
             // gets the physical person template. The same check at line 182 must pick the same
             // branch, or the fields would not match the template that was loaded.
-            if (operation.Person.GetType() == typeof(JuridicalPerson))
+            if (System.Data.Entity.Core.Objects.ObjectContext.GetObjectType(operation.Person.GetType()) == typeof(JuridicalPerson))
             {
                 t = WordHelper.GetDoc(PrintTypeConsts.PrintRegStatimentForJuridical, ref doc, null, true);
             }
@@ -209,7 +209,7 @@ namespace IS.DaldeNia.UI.Registration
             // The same wording is always used for this field in a change-of-data statement.
             WordHelper.SetTemplate(t, doc, "RegOrDereg", "Зарегистрировать");
 
-            if (operation.Person.GetType() == typeof(JuridicalPerson))
+            if (System.Data.Entity.Core.Objects.ObjectContext.GetObjectType(operation.Person.GetType()) == typeof(JuridicalPerson))
             {
                 WordHelper.SetTemplate(t, doc, "OWNER", operation.Person.Fullname);
                 WordHelper.SetTemplate(t, doc, "NAME_MARK", !string.IsNullOrEmpty(carView.CarNameAndMark) ? carView.CarNameAndMark : string.Empty);

@@ -248,7 +248,7 @@ namespace IS.DaldeNia.UI.Registration
             // Only an exact PhysicalPerson type takes this branch. Any other type, including a
             // subclass of PhysicalPerson, goes to the else branch and is cast to JuridicalPerson
             // there.
-            if (item.Person.GetType() == typeof(PhysicalPerson))//если физическое лицо
+            if (System.Data.Entity.Core.Objects.ObjectContext.GetObjectType(item.Person.GetType()) == typeof(PhysicalPerson))//если физическое лицо
             {
                 SURNAME_OWNER_DOV = $"{item.EmpoweredSurname} {item.EmpoweredFirstname} {item.EmpoweredMiddlename}";
                 if (item.EmpoweredIdentityDocumentType != null)

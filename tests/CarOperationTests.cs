@@ -44,21 +44,22 @@ namespace IS.DaldeNia.UI.Registration.Tests
         }
 
         /// <summary>Opens the registration dialog, lets the test fill it and presses OK twice (save, then save and close).</summary>
-        public static (CarOperation Saved, List<string> Messages) Register(ExecuteType executeType, CarOperation item, PersonView owner, Action<CarRegistrationOperationEditViewModel> fill,
-            MessageBoxResult answer = MessageBoxResult.Yes)
+        public static (CarOperation Saved, List<string> Messages, string[] Printed) Register(ExecuteType executeType, CarOperation item, PersonView owner,
+            Action<CarRegistrationOperationEditViewModel> fill, MessageBoxResult answer = MessageBoxResult.Yes, Action<CarRegistrationOperationEditViewModel> print = null)
         {
             RegistrationWindow window = null;
             CarOperation saved = null;
-            Printing.Run(() =>
+            var printed = Printing.Run(() =>
             {
                 window = new RegistrationWindow { Answer = answer };
                 var viewModel = window.Open(executeType, item, 8L, owner, null);
                 viewModel.ExecutionFinished += x => saved = x;
                 fill(viewModel);
                 viewModel.SaveAndExitCommand.Execute(null);
+                print?.Invoke(viewModel);
                 viewModel.SaveAndExitCommand.Execute(null);
             });
-            return (saved, window.Messages);
+            return (saved, window.Messages, printed);
         }
 
         /// <summary>What a user types for a new wheeled tractor.</summary>
@@ -94,6 +95,14 @@ namespace IS.DaldeNia.UI.Registration.Tests
             var result = Register(ExecuteType.Reregistration, new CarOperationDAO(new UnitOfWork()).GetById(car.Operation.Id), newOwner, x => { x.OsagoSerie = "ХХХ"; x.OsagoNumber = "1"; }, MessageBoxResult.No);
             Assert.True(result.Saved != null, string.Join("; ", result.Messages));
             Assert.Contains(new UnitOfWork().Set<CarView>().Where(x => x.WorkNumber == "РР3030").ToList(), x => x.Person_Id == newOwner.Id);
+        }
+
+        [Fact]
+        public void Statement_OfAPhysicalOwnerLoadedFromTheDatabase_IsThePhysicalPersonsForm()
+        {
+            var result = Register(ExecuteType.Insert, null, Owner("Белов"), x => FillNewCar(x, "БЛ3131"), print: x => x.PrintRegStatementBelgorod());
+            Assert.StartsWith("Заявление на регистрацию для физ. лиц (Белгород)", Assert.Single(result.Printed));
+            Assert.Contains("Белов Иван Петрович", result.Printed[0]);
         }
 
         [Theory]

@@ -66,7 +66,8 @@ namespace IS.DaldeNia.UI.Registration.Tests
                 var person = new PhysicalPerson
                 {
                     Surname = surname, Firstname = "Иван", Middlename = "Петрович", BirthDate = new DateTime(1980, 3, 5),
-                    Birthplace = "г. Тестов", Inn = "123456789012", PhoneNumber = "555-01-02", Inspectorate_Id = 1
+                    Birthplace = "г. Тестов", Inn = "123456789012", PhoneNumber = "555-01-02", Inspectorate_Id = 1,
+                    IdentityDocumentType_Id = 1, IdentityDocumentNumber = "1400 123456", IdentityDocumentIssued = "ОВД г. Тестова"
                 };
                 var address = new Address { ZipCode = "101000", City = "г. Тестов", Street = "ул. Ленина", HouseNumber = "1" };
                 context.Set<Address>().Add(address);

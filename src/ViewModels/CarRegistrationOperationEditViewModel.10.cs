@@ -305,7 +305,7 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
                 // This is an exact runtime type check, not "is", so a subclass of PhysicalPerson
                 // would fall into the juridical branch. The person is then reloaded through the
                 // DAO for that concrete type.
-                if (Model.Person.GetType() == typeof(PhysicalPerson))
+                if (System.Data.Entity.Core.Objects.ObjectContext.GetObjectType(Model.Person.GetType()) == typeof(PhysicalPerson))
                 {
                     emploee = GetDAO<PhysicalPersonDAO>().GetById(Model.Person_Id.Value);
                 }
@@ -351,7 +351,7 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
                     Model.EmpoweredIdentityDocumentType);
 
                 Person emploee;
-                if (Model.Person.GetType() == typeof(PhysicalPerson))
+                if (System.Data.Entity.Core.Objects.ObjectContext.GetObjectType(Model.Person.GetType()) == typeof(PhysicalPerson))
                 {
                     emploee = GetDAO<PhysicalPersonDAO>().GetById(Model.Person_Id.Value);
                 }
