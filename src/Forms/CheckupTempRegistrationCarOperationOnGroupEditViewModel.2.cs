@@ -130,7 +130,7 @@ namespace IS.DaldeNia.UI.Registration.Forms
 
         public RangeListCollectionView SpecialDocumentCollection { get; private set; }
         
-        public SpecialDocument SpecialDocument
+        public Platform.Core.Data.SpecialDocument SpecialDocument
         {
             get
             {
@@ -166,7 +166,7 @@ namespace IS.DaldeNia.UI.Registration.Forms
         /// NotImplementedException, which CreateCheckup catches to collect the missing forms into
         /// one message.
         /// </summary>
-        private SpecialDocument GetSpecialDocument(string serieNumber)
+        private Platform.Core.Data.SpecialDocument GetSpecialDocument(string serieNumber)
         {
             SpecialDocument item = null;
             foreach (SpecialDocument s in SpecialDocumentCollection)

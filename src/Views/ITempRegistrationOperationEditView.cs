@@ -7,7 +7,7 @@ namespace IS.DaldeNia.UI.Registration.Views
     /// <summary>
     /// Temporary registration edit view with plate mask, statements and tooltips.
     /// </summary>
-    public interface ITempRegistrationOperationEditView : IEditView
+    public interface ITempRegistrationOperationEditView : Common.Views.IEditOperationView
     {
         void SetMaskToGrz();
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data.Entity.Validation;
 using System.Linq;
 using System.Linq.Expressions;
@@ -33,6 +34,7 @@ namespace IS.DaldeNia.UI.Common.ViewModels
         protected long? charge_Id, oldCharge_Id;
 
         private bool _allowPrint;
+        private PercentDiscount _percentDiscount;
 
         protected AbstractOperationEditViewModel(ExecuteType executeType, T item, TView view)
             : base(executeType, item, view)
@@ -168,7 +170,42 @@ namespace IS.DaldeNia.UI.Common.ViewModels
         protected virtual void RefreshPaidActionCollection()
         {
             CollectionHelper.Refresh(PaidActionCollection, Model.PaidAction.ToList());
+            PaidActionCollection_ListCollectionChanged();
+        }
+
+        /// <summary>The fees shown changed: their line is shown anew.</summary>
+        protected virtual void PaidActionCollection_ListCollectionChanged()
+        {
             OnPropertyChanged("PaidActionsString");
+        }
+
+        /// <summary>The discounts (in percent) of the operation's state duty and of its payment for services.</summary>
+        public virtual PercentDiscount PercentDiscount
+        {
+            get { return _percentDiscount; }
+            set
+            {
+                _percentDiscount = value;
+                OnPropertyChanged("PercentDiscount");
+            }
+        }
+
+        /// <summary>The operation's fees of the state duty.</summary>
+        public virtual List<PaidAction> GetGostaxPaidAction
+        {
+            get { return Model.PaidAction.Where(x => x.InternalPaidActionType?.PaymentGroup_Id == Core.Data.Consts.PaymentGroupConsts.SpipdPayment).ToList(); }
+        }
+
+        /// <summary>The operation's fees of the payment for services.</summary>
+        public virtual List<PaidAction> GetTaxPaidAction
+        {
+            get { return Model.PaidAction.Where(x => x.InternalPaidActionType?.PaymentGroup_Id == Core.Data.Consts.PaymentGroupConsts.SpipdTAxPayment).ToList(); }
+        }
+
+        /// <summary>Adds a payment document of the owner, as the add-payment command does.</summary>
+        public virtual void AddPaymentDocument()
+        {
+            AddPaymentDocumentCommand.Execute(null);
         }
 
         /// <summary>
