@@ -1,6 +1,4 @@
 // TEMPORARY placeholder namespaces (deleted before commit)
-namespace IS.DaldeNia.BLL.NSI { class TmpNsMarker_ {} }
-namespace IS.DaldeNia.Core.Configuration.Checkup { class TmpNsMarker_ {} }
 namespace IS.DaldeNia.Core.Data.FilterEntities { class TmpNsMarker_ {} }
 namespace IS.DaldeNia.Core.Data.Helper { class TmpNsMarker_ {} }
 namespace IS.DaldeNia.Core.Data.ViewModels { class TmpNsMarker_ {} }

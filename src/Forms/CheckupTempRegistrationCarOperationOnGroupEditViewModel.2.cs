@@ -168,8 +168,8 @@ namespace IS.DaldeNia.UI.Registration.Forms
         /// </summary>
         private Platform.Core.Data.SpecialDocument GetSpecialDocument(string serieNumber)
         {
-            SpecialDocument item = null;
-            foreach (SpecialDocument s in SpecialDocumentCollection)
+            Platform.Core.Data.SpecialDocument item = null;
+            foreach (Platform.Core.Data.SpecialDocument s in SpecialDocumentCollection)
             {
                 if (s.SerieNumber == serieNumber)
                 {
@@ -194,10 +194,10 @@ namespace IS.DaldeNia.UI.Registration.Forms
                 // Person_Id must have a value here. The chosen payment document's id is kept and
                 // later passed to the save.
                 Person person = this.GetDAO<PersonDAO>().GetById(Model.Person_Id.Value);
-                ((this._view as IEditOperationView).AddPaymentDocumentForm.Execute(ExecuteType.None, null, (item) =>
+                (this._view as IEditOperationView).AddPaymentDocumentForm.Execute(ExecuteType.None, null, (item) =>
                 {
                     this._paymentDocument_Id = item == null ? (long?)null : item.Id;
-                }, new AllPersonView() { Id = person.Id, Address = person.FullAddress, FullName = person.Fullname, Number = person.Number.Value }, TypePaymentDocument.PaymentOrder, false));
+                }, new AllPersonView() { Id = person.Id, Address = person.FullAddress, FullName = person.Fullname, Number = person.Number.Value }, TypePaymentDocument.PaymentOrder, false);
             }
             // Clearing these flags lets the residues be loaded again after the payment document
             // changes.

@@ -9,5 +9,11 @@ namespace IS.DaldeNia.DAL.NSI
             : base(context)
         {
         }
+
+        /// <summary>The person (as the common person list shows them) of the id, null if there is none.</summary>
+        public PersonView GetByIdFromPersonCommon(long id)
+        {
+            return GetById(id);
+        }
     }
 }

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Data.Entity;
 using System.Linq;
 using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.Platform.DAL.Common;
@@ -9,6 +11,31 @@ namespace IS.DaldeNia.DAL.SpecialDocument
         public SpecialDocumentDAO(UnitOfWorkBase context)
             : base(context)
         {
+        }
+
+        /// <summary>
+        /// The blanks of the subtype in stock (issued by no stored operation, nor taken by the
+        /// operation being made), by series and number, at most count of them. purposeId (what the
+        /// blank is for) does not pick among the blanks of a subtype here.
+        /// </summary>
+        public List<Platform.Core.Data.SpecialDocument> Get(Subtype subtype, Platform.Core.Data.Operation operation, long? purposeId = null, int count = int.MaxValue)
+        {
+            var taken = operation == null ? new List<long>() : operation.OperationSpecialDocument.Where(x => x.SpecialDocument != null).Select(x => x.SpecialDocument.Id).ToList();
+            return Free().Where(x => x.SpecialDocumentBlock.Subtype_Id == subtype.Id && !taken.Contains(x.Id)).Take(count).ToList();
+        }
+
+        /// <summary>The blanks of the special document type in stock, by series and number.</summary>
+        public List<Platform.Core.Data.SpecialDocument> GetOnSpecialDocumentType(long specialDocumentTypeId)
+        {
+            return Free().Where(x => x.SpecialDocumentBlock.Subtype.SpecialDocumentType_Id == specialDocumentTypeId).ToList();
+        }
+
+        /// <summary>The blanks no stored operation has issued, by series and number.</summary>
+        private IQueryable<Platform.Core.Data.SpecialDocument> Free()
+        {
+            var issued = _context.DbSet<OperationSpecialDocument>().Where(x => x.SpecialDocument_Id != null).Select(x => x.SpecialDocument_Id.Value);
+            return Set.Include(x => x.SpecialDocumentBlock.Subtype).Where(x => !issued.Contains(x.Id))
+                .OrderBy(x => x.SpecialDocumentBlock.Serie).ThenBy(x => x.Number);
         }
 
         /// <summary>

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.Platform.DAL.Common;
 
@@ -8,6 +10,12 @@ namespace IS.DaldeNia.DAL.SpecialDocument
         public SubtypeDAO(UnitOfWorkBase context)
             : base(context)
         {
+        }
+
+        /// <summary>The subtypes of the special document type.</summary>
+        public List<Subtype> Get(long specialDocumentTypeId)
+        {
+            return Set.Where(x => x.SpecialDocumentType_Id == specialDocumentTypeId).OrderBy(x => x.Id).ToList();
         }
     }
 }

@@ -100,6 +100,12 @@ namespace IS.DaldeNia.UI.Common
             get { return Flag("UseAutoCompleteInspector", false); }
         }
 
+        /// <summary>A check-up writes the owner's name into its special marks.</summary>
+        public static bool NameToSpecialNotes
+        {
+            get { return Flag("NameToSpecialNotes", false); }
+        }
+
         /// <summary>A new registration or change issues a laminating bag.</summary>
         public static bool IsIssueLamBag
         {

@@ -159,6 +159,12 @@ namespace Microsoft.Office.Interop.Excel
                 string[] bounds = rows.Split(':');
                 return new RangeClass(Sheet, Top + int.Parse(bounds[0]) - 1, Left, Top + int.Parse(bounds[bounds.Length - 1]) - 1, Right);
             }
+            if (columnIndex == null || columnIndex is System.Reflection.Missing)
+            {
+                // One index (Rows[n]): the n-th row of the range, across its columns.
+                int whole = Top + Convert.ToInt32(rowIndex) - 1;
+                return new RangeClass(Sheet, whole, Left, whole, Right);
+            }
             int row = Top + Convert.ToInt32(rowIndex) - 1, column = Left + Convert.ToInt32(columnIndex) - 1;
             return new RangeClass(Sheet, row, column, row, column);
         }

@@ -30,6 +30,15 @@ namespace IS.DaldeNia.Core.Data.Consts
 
         public const long ReissueGrz = 10;
 
+        /// <summary>Issue of a car's check-up certificate.</summary>
+        public const long IssueCheckup = 21;
+
+        /// <summary>Issue of a trailer's check-up certificate.</summary>
+        public const long IssueCheckupTrailer = 22;
+
+        /// <summary>Issue of a new trailer's check-up certificate.</summary>
+        public const long IssueCheckupTrailerNewTechnic = 23;
+
         /// <summary>The check-up action of each category the check-up forms offer.</summary>
         private static readonly Dictionary<string, long> CheckupByCategory = new Dictionary<string, long>
         {

@@ -18,5 +18,32 @@ namespace IS.DaldeNia.Platform.DAL.Common
             using (var context = new UnitOfWork(false))
                 return context.DbSet<ActionType>().Where(x => x.Id == PlatformActionTypeConsts.ReissueGrz).Select(x => (long?)x.Id).FirstOrDefault();
         }
+
+        /// <summary>
+        /// The action charged for issuing a car's blank of the special document type (a check-up
+        /// certificate: PlatformActionTypeConsts.IssueCheckup), null when it has none or it is not
+        /// in the database.
+        /// </summary>
+        public static long? GetActionTypeId(long specialDocumentTypeId)
+        {
+            if (specialDocumentTypeId != IS.DaldeNia.Platform.Core.Data.Consts.PlatformSpecialDocumentTypeConsts.Checkup)
+                return null;
+            return Find(PlatformActionTypeConsts.IssueCheckup);
+        }
+
+        /// <summary>
+        /// The action charged for a trailer's check-up (of new machinery with isNewTechnic), null
+        /// when it is not in the database.
+        /// </summary>
+        public static long? GetActionTypeForTrailerCheckupId(bool isNewTechnic)
+        {
+            return Find(isNewTechnic ? PlatformActionTypeConsts.IssueCheckupTrailerNewTechnic : PlatformActionTypeConsts.IssueCheckupTrailer);
+        }
+
+        private static long? Find(long id)
+        {
+            using (var context = new UnitOfWork(false))
+                return context.DbSet<ActionType>().Where(x => x.Id == id).Select(x => (long?)x.Id).FirstOrDefault();
+        }
     }
 }

@@ -75,6 +75,17 @@ namespace IS.DaldeNia.UI.Common.Helpers
             SetTemplate(doc, app, name, value, length, fontSize, wrap);
         }
 
+        /// <summary>
+        /// Shows the blank template (a path relative to the templates folder) unfilled, for filling
+        /// by hand; newTemplate is passed on as in GetDoc. A template that cannot be opened shows nothing.
+        /// </summary>
+        public static void PrintEmptyTemplate(string path, object newTemplate)
+        {
+            object app = null;
+            var doc = GetDoc(path, ref app, newTemplate);
+            ReleaseWord(app, doc);
+        }
+
         /// <summary>Writes the value into the cell (table, row and column from 1); a font size greater than 0 is given to it.</summary>
         public static void SetCell(object doc, int table, int row, int column, string value, float fontSize = -1)
         {

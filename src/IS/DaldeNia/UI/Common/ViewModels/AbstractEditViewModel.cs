@@ -32,10 +32,20 @@ namespace IS.DaldeNia.UI.Common.ViewModels
         where TDAO : AbstractDAO<T>
         where TView : IEditView
     {
-        protected readonly TView _view;
+        protected TView _view;
         protected readonly ExecuteType _executeType;
         private TDAO _client;
         private T _model;
+
+        /// <summary>
+        /// A dialog that edits no stored item (a print dialog): an empty model outside the unit of
+        /// work; the view is set by the derived constructor.
+        /// </summary>
+        protected AbstractEditViewModel()
+        {
+            _executeType = ExecuteType.None;
+            Model = new T();
+        }
 
         protected AbstractEditViewModel(ExecuteType executeType, T item, TView view)
         {

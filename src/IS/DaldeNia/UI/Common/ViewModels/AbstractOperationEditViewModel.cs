@@ -166,6 +166,19 @@ namespace IS.DaldeNia.UI.Common.ViewModels
                 RefreshPaidActionCollection();
         }
 
+        /// <summary>
+        /// Adds the fee to another operation of the same dialog (a group's operations); when that
+        /// operation is the model, refresh shows the fees anew at once.
+        /// </summary>
+        protected void AddPaidAction(Operation operation, PaidAction paidAction, bool refresh = true)
+        {
+            if (paidAction.PaidActionType == null && paidAction.PaidActionType_Id != null)
+                paidAction.PaidActionType = _context.DbSet<PaidActionType>().Find(paidAction.PaidActionType_Id.Value);
+            operation.PaidAction.Add(paidAction);
+            if (refresh && ReferenceEquals(operation, Model))
+                RefreshPaidActionCollection();
+        }
+
         /// <summary>Shows the operation's fees anew.</summary>
         protected virtual void RefreshPaidActionCollection()
         {
