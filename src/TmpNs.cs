@@ -23,11 +23,3 @@ namespace IS.DaldeNia.UI.SpecialDocument.Views { class TmpNsMarker_ {} }
 namespace Microsoft.Office.Interop.Excel.Window { class TmpNsMarker_ {} }
 namespace IS.DaldeNia.Platform.Common.Services.Security { class TmpNsMarker_ {} }
 namespace IS.DaldeNia.Platform.Core.Data.Infrastructure.ParamQuery { class TmpNsMarker_ {} }
-namespace IS.DaldeNia.UI.Common.ViewModels { public class MyParentCommand : MyCommand { public MyParentCommand() : base(null, true) {} } }
-namespace IS.DaldeNia.UI.Common.ViewModels { public class MyGroupInMenuCommand : MyCommand { public MyGroupInMenuCommand() : base(null, true) {} } }
-namespace IS.DaldeNia.UI.Common.ViewModels { public interface IOperationDataView<T> : IDataView<T> {} }
-namespace IS.DaldeNia.UI.Common.ViewModels { public interface ISaveForm {} }
-namespace IS.DaldeNia.UI.Common.ViewModels { public abstract class AbstractOperationDataViewModel<T,TDAO,TView,TX> : AbstractViewModel {} }
-namespace IS.DaldeNia.UI.Common.ViewModels { public abstract class AbstractOperationDataViewModel<T,TDAO,TView> : AbstractViewModel {} }
-namespace IS.DaldeNia.DAL.Registration { public class TempRegistrationViewDAO {} }
-namespace IS.DaldeNia.DAL.Registration { public class CheckupOtherInspectorateViewDAO {} }

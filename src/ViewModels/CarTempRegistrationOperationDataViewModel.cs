@@ -224,7 +224,7 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
             }
 
             // Получаем шаблон
-            var t = RegistrationBlankWordManager.tempRegistrationPrintActRevise(carView, personView, ownerName,
+            RegistrationBlankWordManager.tempRegistrationPrintActRevise(carView, personView, ownerName,
                                                                      Current.Inspectorate.ShortPrintName,
                                                                      Current.Inspector.FullName,
                                                                      ClientOptionManager.TemplatesType);
@@ -232,7 +232,7 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
 
         private void tempRegistrationPrintActReviseEmpty()
         {
-            var t = RegistrationBlankWordManager.PrintActReviseTemplate(ClientOptionManager.TemplatesType);
+            RegistrationBlankWordManager.PrintActReviseTemplate(ClientOptionManager.TemplatesType);
         }
 
         /// Переопределяем метод пересоздания меню в зависимости от архивности
@@ -332,7 +332,7 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
             // can change once RefreshCollection runs inside the callback. The summary counts are
             // adjusted by comparing this value with the edited record's new deregistration date.
             var isActive = SelectedItem.DeregistrationDate > DateTime.Now;
-            _view.EditForm.Execute(ExecuteType.Update, new TempRegistrationOperation { Id = SelectedItem.Id }, item =>
+            ((IDataView<TempRegistrationOperation>)_view).EditForm.Execute(ExecuteType.Update, new TempRegistrationOperation { Id = SelectedItem.Id }, item =>
             {
                 //так как меняем общее количество временно зарегистрированных машин, и количество актуальных ТО, 
                 //то необходимо при редактировании пересчитывать эти параметры
@@ -485,7 +485,7 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
 
                 // Deregistration reuses the update form. The trailing true argument, passed
                 // together with the person, selects its deregistration mode.
-                _view.EditForm.Execute(ExecuteType.Update, new TempRegistrationOperation() { Id = SelectedItem.Id },
+                ((IDataView<TempRegistrationOperation>)_view).EditForm.Execute(ExecuteType.Update, new TempRegistrationOperation() { Id = SelectedItem.Id },
                                        AfterDeregistration, CurrentPerson, true);
             }
         }
@@ -502,7 +502,7 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
 
                 // Re-registration clones the selected operation into a new one and passes the same
                 // arguments as the normal edit form.
-                _view.EditForm.Execute(ExecuteType.Clone, new TempRegistrationOperation() { Id = SelectedItem.Id },
+                ((IDataView<TempRegistrationOperation>)_view).EditForm.Execute(ExecuteType.Clone, new TempRegistrationOperation() { Id = SelectedItem.Id },
                                        a =>
                                            {
                                                RefreshCollection();
@@ -953,7 +953,7 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
                 // check. The parent is refreshed after the form completes.
                 if (CheckPersonViolations())
                 {
-                    _view.EditForm.Execute(ExecuteType.Create, null, item => { OnRefreshParent(); },
+                    ((IDataView<CheckupTempRegistrationCarOperation>)_view).EditForm.Execute(ExecuteType.Create, null, item => { OnRefreshParent(); },
                                            PlatformOperationTypeConsts.CheckupDuplicateOperation, CurrentPersonId, _tempRegistrationId);
                 }
             }
@@ -984,7 +984,7 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
 
                 if (CheckPersonViolations())
                 {
-                    _view.EditForm.Execute(ExecuteType.Create, null, item => { OnRefreshParent(); },
+                    ((IDataView<CheckupTempRegistrationCarOperation>)_view).EditForm.Execute(ExecuteType.Create, null, item => { OnRefreshParent(); },
                                            PlatformOperationTypeConsts.CheckupOperation, CurrentPersonId, _tempRegistrationId);
                 }
             }

@@ -211,7 +211,7 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
 
         protected override void CreateToolBar()
         {
-            var mainBar = new UI.Common.ViewModels.Controls.BarModel();
+            var mainBar = new BarModel();
             Bars.Clear();
             Bars.Add(mainBar);
             // Operation, delete and edit commands appear only in editing mode; show, refresh and

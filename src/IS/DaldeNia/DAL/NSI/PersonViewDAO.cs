@@ -15,5 +15,14 @@ namespace IS.DaldeNia.DAL.NSI
         {
             return GetById(id);
         }
+
+        /// <summary>
+        /// The person of the id for a printout. The second argument told the old data layer how deep
+        /// to load the person's related data; the view holds them all, so it changes nothing.
+        /// </summary>
+        public PersonView GetById(long id, int depth)
+        {
+            return GetById(id);
+        }
     }
 }

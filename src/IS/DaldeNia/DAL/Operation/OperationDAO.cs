@@ -21,5 +21,14 @@ namespace IS.DaldeNia.DAL.Operation
                 .Select(g => new OperationTypeCount { Inspectorate_Id = g.Key.Inspectorate_Id, OperationType_Id = g.Key.OperationType_Id, Count = g.Count() })
                 .ToList().OrderBy(x => x.Inspectorate_Id).ThenBy(x => x.OperationType_Id).ToList();
         }
+
+        /// <summary>
+        /// Whether an operation may be made at the office's own initiative (not only on a statement
+        /// from the public services portal). The portal's rule is outside this program: always true.
+        /// </summary>
+        public bool CanCreateOperation()
+        {
+            return true;
+        }
     }
 }

@@ -8,7 +8,7 @@ using IS.DaldeNia.Platform.DAL.Common;
 
 namespace IS.DaldeNia.DAL.Registration
 {
-    public class CheckupTempRegistrationCarOperationDAO : AbstractDAO<CheckupTempRegistrationCarOperation>
+    public partial class CheckupTempRegistrationCarOperationDAO : AbstractDAO<CheckupTempRegistrationCarOperation>
     {
         public CheckupTempRegistrationCarOperationDAO(UnitOfWorkBase context)
             : base(context)

@@ -4,7 +4,7 @@ using IS.DaldeNia.Platform.DAL.Common;
 
 namespace IS.DaldeNia.DAL.Registration
 {
-    public class TempRegistrationOperationDAO : AbstractDAO<TempRegistrationOperation>
+    public partial class TempRegistrationOperationDAO : AbstractDAO<TempRegistrationOperation>
     {
         public TempRegistrationOperationDAO(UnitOfWorkBase context)
             : base(context)

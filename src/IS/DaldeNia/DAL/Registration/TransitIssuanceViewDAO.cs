@@ -6,7 +6,7 @@ using IS.DaldeNia.Platform.DAL.Common;
 
 namespace IS.DaldeNia.DAL.Registration
 {
-    public class TransitIssuanceViewDAO : AbstractDAO<TransitIssuanceView>
+    public partial class TransitIssuanceViewDAO : AbstractDAO<TransitIssuanceView>
     {
         public TransitIssuanceViewDAO(UnitOfWorkBase context)
             : base(context)

@@ -63,6 +63,12 @@ namespace IS.DaldeNia.UI.Common
             get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Setting("TemplatesFolder", "Templates")); }
         }
 
+        /// <summary>Whether the old (before 2014) checkup act templates are left out of the print menus.</summary>
+        public static bool HideOldActTOTemplates
+        {
+            get { return Flag("HideOldActTOTemplates", false); }
+        }
+
         /// <summary>Addresses on the blanks are written without commas.</summary>
         public static bool RemoveCommas
         {

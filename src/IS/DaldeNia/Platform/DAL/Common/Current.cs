@@ -27,6 +27,18 @@ namespace IS.DaldeNia.Platform.DAL.Common
             get { return Inspector.Inspectorate_Id; }
         }
 
+        /// <summary>The code of the current inspectorate (0 when it has none).</summary>
+        public static int InspectorateCode
+        {
+            get { return Inspectorate.Code ?? 0; }
+        }
+
+        /// <summary>Whether the current inspectorate is the region's main one (code 0), which makes no checkups.</summary>
+        public static bool IsMain
+        {
+            get { return Inspectorate.Code == 0; }
+        }
+
         public static byte RegionCode
         {
             get { return Inspectorate.RegionCode; }

@@ -9,6 +9,7 @@ namespace IS.DaldeNia.UI.Common.ViewModels
     {
         private readonly Action _execute;
         private bool _isEnabled;
+        private bool _isVisible = true;
 
         public MyCommand(Action execute, bool isEnabled)
         {
@@ -17,6 +18,26 @@ namespace IS.DaldeNia.UI.Common.ViewModels
         }
 
         public string Caption { get; set; }
+
+        /// <summary>The large (32 px) picture of the command's bar item; null for none.</summary>
+        public System.Drawing.Image LargeGlyph { get; set; }
+
+        /// <summary>The small (16 px) picture of the command's bar item; null for none.</summary>
+        public System.Drawing.Image SmallGlyph { get; set; }
+
+        /// <summary>Whether the command's bar item is shown (a hidden command stays in its bar).</summary>
+        public bool IsVisible
+        {
+            get { return _isVisible; }
+            set
+            {
+                _isVisible = value;
+                VisibleChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        /// <summary>Raised when IsVisible changes.</summary>
+        public event EventHandler VisibleChanged;
 
         public bool IsEnabled
         {

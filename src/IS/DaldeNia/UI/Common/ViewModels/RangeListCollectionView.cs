@@ -28,6 +28,12 @@ namespace IS.DaldeNia.UI.Common.ViewModels
             ListCollectionChanged?.Invoke();
         }
 
+        /// <summary>Empties the list and refreshes the view.</summary>
+        public void Clear()
+        {
+            Refresh(new object[0]);
+        }
+
         /// <summary>The list's items (all of them, in the list's order), as items of the type.</summary>
         public IEnumerable<TItem> SourceList<TItem>()
         {

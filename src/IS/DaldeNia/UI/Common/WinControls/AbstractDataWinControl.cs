@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Forms;
 using IS.DaldeNia.UI.Common.ViewModels;
@@ -14,6 +15,20 @@ namespace IS.DaldeNia.UI.Common.WinControls
         protected new virtual string Text
         {
             get { return base.Text; }
+        }
+
+        /// <summary>The grids of the control; they show their rows again when the control is shown.</summary>
+        protected virtual List<DataGridControl> ListDataGridControls
+        {
+            get { return new List<DataGridControl>(); }
+        }
+
+        protected override void OnVisibleChanged(System.EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (Visible)
+                foreach (var grid in ListDataGridControls)
+                    grid?.RefreshDataSource();
         }
 
         public MessageBoxResult ShowMessage(string message)

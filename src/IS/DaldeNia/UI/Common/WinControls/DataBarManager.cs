@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.ComponentModel;
 using System.Windows.Input;
 using DevExpress.XtraBars;
 using IS.DaldeNia.UI.Common.ViewModels;
@@ -15,13 +16,25 @@ namespace IS.DaldeNia.UI.Common.WinControls
         private ObservableCollection<BarModel> _barsCollection;
         private IAbstractDataViewModel _viewModel;
 
+        public DataBarManager()
+        {
+        }
+
+        /// <summary>A bar manager that the container (a designer's components) disposes.</summary>
+        public DataBarManager(IContainer container)
+            : base(container)
+        {
+        }
+
         public IAbstractDataViewModel ViewModel
         {
             get { return _viewModel; }
             set
             {
+                if (_viewModel is INotifyPropertyChanged oldModel) oldModel.PropertyChanged -= OnViewModelPropertyChanged;
                 _viewModel = value;
                 BarsCollection = value?.Bars;
+                if (_viewModel is INotifyPropertyChanged newModel) newModel.PropertyChanged += OnViewModelPropertyChanged;
             }
         }
 
@@ -37,6 +50,13 @@ namespace IS.DaldeNia.UI.Common.WinControls
                 _barsCollection.CollectionChanged += OnBarsChanged;
                 FillToolBar(this, _barsCollection);
             }
+        }
+
+        /// <summary>A view model that built its bars again (property "Bars") gets them shown anew.</summary>
+        private void OnViewModelPropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            if (e.PropertyName == "Bars" && _barsCollection != null)
+                FillToolBar(this, _barsCollection);
         }
 
         private void OnBarsChanged(object sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs e)
@@ -77,6 +97,12 @@ namespace IS.DaldeNia.UI.Common.WinControls
             item.Caption = (command as MyCommand)?.Caption ?? "";
             item.Enabled = command.CanExecute(null);
             command.CanExecuteChanged += (s, e) => item.Enabled = command.CanExecute(null);
+            var myCommand = command as MyCommand;
+            if (myCommand != null)
+            {
+                item.Visibility = myCommand.IsVisible ? BarItemVisibility.Always : BarItemVisibility.Never;
+                myCommand.VisibleChanged += (s, e) => item.Visibility = myCommand.IsVisible ? BarItemVisibility.Always : BarItemVisibility.Never;
+            }
             Items.Add(item);
             return item;
         }

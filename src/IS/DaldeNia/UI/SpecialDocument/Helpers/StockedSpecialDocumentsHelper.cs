@@ -1,7 +1,10 @@
 using System.Collections.Generic;
 using System.Linq;
 using IS.DaldeNia.Core.Data;
+using IS.DaldeNia.DAL.Common;
+using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.Platform.Core.Data.Enum;
+using IS.DaldeNia.UI.Common.ViewModels;
 using IS.DaldeNia.UI.SpecialDocument.ViewModels;
 
 namespace IS.DaldeNia.UI.SpecialDocument.Helpers
@@ -17,6 +20,22 @@ namespace IS.DaldeNia.UI.SpecialDocument.Helpers
         {
             foreach (var document in documents.Where(x => x != null))
                 view.GetWriteOffForm().Execute(ExecuteType.Create, document);
+        }
+
+        /// <summary>
+        /// Takes back into stock the blanks that the operation of the id issued, before the operation
+        /// is deleted: the operation lets go of them (a blank bound to no operation is in stock).
+        /// True when they are back (or there are none).
+        /// </summary>
+        public static bool PerformProductionRetrieve(long operationId, IView view)
+        {
+            using (var context = new UnitOfWork())
+            {
+                var set = context.DbSet<OperationSpecialDocument>();
+                set.RemoveRange(set.Where(x => x.Operation_Id == operationId).ToList());
+                context.SaveChanges();
+            }
+            return true;
         }
     }
 }

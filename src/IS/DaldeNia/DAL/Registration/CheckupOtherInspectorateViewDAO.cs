@@ -1,0 +1,24 @@
+using System.Collections.Generic;
+using System.Linq;
+using IS.DaldeNia.Core.Data;
+using IS.DaldeNia.Platform.DAL.Common;
+
+namespace IS.DaldeNia.DAL.Registration
+{
+    /// <summary>The checkups of cars of other inspectorates: temporary registrations made for a checkup (IsCheckup).</summary>
+    public class CheckupOtherInspectorateViewDAO : AbstractDAO<TempRegistrationView>
+    {
+        public CheckupOtherInspectorateViewDAO(UnitOfWorkBase context)
+            : base(context)
+        {
+        }
+
+        /// <summary>The other inspectorates' cars checked up for the owner of the number.</summary>
+        public List<TempRegistrationView> GetByPersonNumber(long personNumber)
+        {
+            var personIds = _context.DbSet<Person>().Where(x => x.Number == personNumber).Select(x => x.Id);
+            return Set.Where(x => personIds.Contains(x.Person_Id.Value) && x.IsCheckup == true)
+                .OrderBy(x => x.GRZNumber).ThenBy(x => x.Id).ToList();
+        }
+    }
+}

@@ -1,0 +1,31 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using IS.DaldeNia.Core.Data;
+using IS.DaldeNia.Platform.DAL.Common;
+
+namespace IS.DaldeNia.DAL.Registration
+{
+    public class TempRegistrationViewDAO : AbstractDAO<TempRegistrationView>
+    {
+        public TempRegistrationViewDAO(UnitOfWorkBase context)
+            : base(context)
+        {
+        }
+
+        /// <summary>
+        /// The temporary registrations of the owner of the number (not other inspectorates'
+        /// checkups): those still in force at the date (not taken off, or taken off later), or the
+        /// archive (taken off by the date).
+        /// </summary>
+        public List<TempRegistrationView> GetByPersonNumber(long personNumber, bool isArchive, DateTime date)
+        {
+            var personIds = _context.DbSet<Person>().Where(x => x.Number == personNumber).Select(x => x.Id);
+            var query = Set.Where(x => personIds.Contains(x.Person_Id.Value) && x.IsCheckup != true);
+            query = isArchive
+                ? query.Where(x => x.DeregistrationDate != null && x.DeregistrationDate <= date)
+                : query.Where(x => x.DeregistrationDate == null || x.DeregistrationDate > date);
+            return query.OrderBy(x => x.GRZNumber).ThenBy(x => x.Id).ToList();
+        }
+    }
+}

@@ -1,0 +1,26 @@
+using IS.DaldeNia.Core.Data;
+using IS.DaldeNia.Platform.Core.Data.Enum;
+
+namespace IS.DaldeNia.UI.Registration.ViewModels
+{
+    public partial class CheckupOtherInspectorateDataViewModel
+    {
+        /// <summary>
+        /// Перерегистрация: the checkup dialog opened to reissue the selected car's checkup (a new
+        /// operation made from it); the list is read again afterwards.
+        /// </summary>
+        private void ReRegistration()
+        {
+            if (SelectedItem == null)
+            {
+                return;
+            }
+            if (CheckGuardControlByPerson(_person_Id.Value))
+            {
+                return;
+            }
+            _view.EditForm.Execute(ExecuteType.Reissue, new TempRegistrationOperation { Id = SelectedItem.Id },
+                                   RefreshAfterExecute, EditFormProperties);
+        }
+    }
+}
