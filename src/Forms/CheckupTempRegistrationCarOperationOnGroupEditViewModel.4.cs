@@ -12,7 +12,6 @@ using IS.DaldeNia.UI.Common.ViewModels;
 using Microsoft.Office.Interop.Excel;
 using Application = Microsoft.Office.Interop.Excel.Application;
 using DataTable = System.Data.DataTable;
-using Window = Microsoft.Office.Interop.Excel.Window;
 
 
 

@@ -7,15 +7,10 @@ using IS.DaldeNia.Core.Data.Consts;
 using IS.DaldeNia.DAL.Attraction;
 using IS.DaldeNia.DAL.Payment;
 using IS.DaldeNia.DAL.Registration;
-using IS.DaldeNia.Platform.Common.Extension;
 using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.Platform.Core.Data.Enum;
-using IS.DaldeNia.UI.Common.Extension;
 using IS.DaldeNia.UI.Common.ViewModels;
-using IS.DaldeNia.UI.Common.Ninject;
 using IS.DaldeNia.UI.Registration.ViewModels;
-using IS.DaldeNia.UI.Registration.Vo;
-using IS.DaldeNia.UI.NSI.Forms;
 
 namespace IS.DaldeNia.UI.Registration.Forms
 {

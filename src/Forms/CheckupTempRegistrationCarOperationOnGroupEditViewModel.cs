@@ -16,7 +16,6 @@ using IS.DaldeNia.Platform.Core.Data.Enum;
 using IS.DaldeNia.Platform.DAL.Common;
 using IS.DaldeNia.UI.AdministrativeViolation;
 using IS.DaldeNia.UI.Common;
-using IS.DaldeNia.UI.Common.Client;
 using IS.DaldeNia.UI.Common.ViewModels;
 using IS.DaldeNia.UI.EPGU.ViewModels;
 using IS.DaldeNia.UI.NSI.ViewModels;

@@ -4,7 +4,6 @@ using IS.DaldeNia.DAL.Registration;
 using IS.DaldeNia.UI.Common;
 using IS.DaldeNia.UI.Common.ViewModels;
 using IS.DaldeNia.UI.Registration.ViewModels;
-using IS.DaldeNia.UI.Registration.Vo;
 
 namespace IS.DaldeNia.UI.Registration.Forms
 {

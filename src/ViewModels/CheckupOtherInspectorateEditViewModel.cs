@@ -22,13 +22,11 @@ using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.Platform.Core.Data.Consts;
 using IS.DaldeNia.Platform.Core.Data.Enum;
 using IS.DaldeNia.Platform.DAL.Common;
-using IS.DaldeNia.Platform.Core.Data.Domain.SpecialDocument;
 using IS.DaldeNia.UI.Common;
 using IS.DaldeNia.UI.Common.ViewModels;
 using IS.DaldeNia.UI.Common.ViewModels.Controls;
 using IS.DaldeNia.UI.Registration.Infrastructure;
 using IS.DaldeNia.UI.Registration.Views;
-using IS.DaldeNia.UI.Registration.Helpers;
 using IS.DaldeNia.UI.SpecialDocument.Helpers;
 using DevExpress.XtraLayout.Utils;
 using System.Threading;
@@ -204,7 +202,7 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
             {
                 // Запись найдена
 
-                if (obj is Stealing)
+                if (obj is Core.Data.Stealing)
                 {
                     // Машина в угоне
                     if (e.PropertyName == propWork)
@@ -357,11 +355,11 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
                                 if (_view != null)
                                     _view.CarInfoForm.Execute(ExecuteType.Show, findedResult as CarView, null);
                             }
-                            else if (findedResult is Stealing)
+                            else if (findedResult is Core.Data.Stealing)
                             {
                                 // Если просмотр записи угона
                                 if (_view != null)
-                                    _view.StealingEditForm.Execute(ExecuteType.Show, findedResult as Stealing, null);
+                                    _view.StealingEditForm.Execute(ExecuteType.Show, findedResult as Core.Data.Stealing, null);
                             }
                             else
                             {

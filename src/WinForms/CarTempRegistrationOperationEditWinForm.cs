@@ -13,6 +13,7 @@ using IS.DaldeNia.UI.Registration.ViewModels;
 using IS.DaldeNia.Core.Data.Enum;
 using IS.DaldeNia.UI.Common.WinForms;
 using DevExpress.XtraEditors;
+using AggregateType = IS.DaldeNia.Core.Data.Enum.AggregateType;
 
 
 namespace IS.DaldeNia.UI.Registration.WinForms
@@ -205,7 +206,7 @@ namespace IS.DaldeNia.UI.Registration.WinForms
         /// </summary>
         public void SetMaskToGrz()
         {
-            edGrz.Properties.Mask.EditMask = Car.GrzMask;            
+            edGrz.Properties.Mask.EditMask = Core.Data.Car.GrzMask;            
             edGrz.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
         }
 

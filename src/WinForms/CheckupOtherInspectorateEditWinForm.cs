@@ -411,7 +411,7 @@ namespace IS.DaldeNia.UI.Registration.WinForms {
     public void SetMaskToGrz() {
       // The pattern is set before the mask type, so the RegEx mode starts with Car.GrzMask and not
       // with whatever pattern the editor held before.
-      edGrz.Properties.Mask.EditMask = Car.GrzMask;
+      edGrz.Properties.Mask.EditMask = Core.Data.Car.GrzMask;
       edGrz.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
     }
     #endregion

@@ -1,8 +1,6 @@
 using IS.DaldeNia.BLL.Registration;
 using IS.DaldeNia.Core.Data;
-using IS.DaldeNia.Core.Data.FilterEntities;
 using IS.DaldeNia.UI.Registration.WinControls;
-using IS.DaldeNia.UI.Registration.WinControls.CheckInGrid;
 using System.Windows.Forms;
 
 using IS.DaldeNia.UI.SpecialDocument.WinForms;

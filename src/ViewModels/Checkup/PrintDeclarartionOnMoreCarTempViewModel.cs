@@ -16,7 +16,6 @@ using IS.DaldeNia.UI.Common;
 using IS.DaldeNia.UI.Common.Helpers;
 using IS.DaldeNia.UI.Common.ViewModels;
 using IS.DaldeNia.UI.Registration.Infrastructure;
-using IS.DaldeNia.UI.Registration.ViewModels.Public;
 
 namespace IS.DaldeNia.UI.Registration.ViewModels.Checkup
 {

@@ -13,6 +13,12 @@ namespace IS.DaldeNia.DAL.NSI
         {
         }
 
+        /// <summary>The first-level group of the mark group; null when there is no group.</summary>
+        public static long? GetLevel1MarkGroup(long? markGroupId)
+        {
+            return markGroupId == null ? null : GetLevel1MarkGroup(markGroupId.Value);
+        }
+
         /// <summary>The top group (MarkGroupConsts) the group belongs to, null for an unknown group.</summary>
         public static long? GetLevel1MarkGroup(long markGroupId)
         {

@@ -65,5 +65,11 @@ namespace IS.DaldeNia.DAL.Registration
                 message = string.Format("Машина с {0} состоит на учете (владелец {1}). Открыть карточку машины?", what, view.PersonName);
             return view;
         }
+
+        /// <summary>The mark of the car.</summary>
+        public Mark GetMarkByCarId(long carId)
+        {
+            return Set.Where(x => x.Id == carId).Select(x => x.Mark).FirstOrDefault();
+        }
     }
 }

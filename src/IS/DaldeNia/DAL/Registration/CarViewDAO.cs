@@ -56,5 +56,23 @@ namespace IS.DaldeNia.DAL.Registration
                 Svr = blanks.LastOrDefault(x => x.SpecialDocumentType_Id == PlatformSpecialDocumentTypeConsts.Svr)
             };
         }
+
+        /// <summary>The registered car with the plate ("region series number"); message tells when several are.</summary>
+        public CarView GetByGRZOnRegistration(string grz, ref string message)
+        {
+            var cars = Set.Where(x => x.IsActive == true && x.IssuedGrz == grz).ToList();
+            if (cars.Count > 1)
+                message = string.Format("На учете состоит несколько машин с ГРЗ {0}.", grz);
+            return cars.FirstOrDefault();
+        }
+
+        /// <summary>The registered car with the work (factory) number; message tells when several are.</summary>
+        public CarView GetByWorkNumber(string workNumber, ref string message)
+        {
+            var cars = Set.Where(x => x.IsActive == true && x.WorkNumber == workNumber).ToList();
+            if (cars.Count > 1)
+                message = string.Format("На учете состоит несколько машин с заводским номером {0}.", workNumber);
+            return cars.FirstOrDefault();
+        }
     }
 }

@@ -16,5 +16,20 @@ namespace IS.DaldeNia.DAL.Registration
         {
             return Set.Where(x => x.Id == id).Select(x => x.CheckupResultNote).FirstOrDefault();
         }
+
+        /// <summary>The greatest numeric act number of the inspector's check-ups (registered and temporarily registered cars), null when there is none.</summary>
+        public long? MaxNumberAct(long inspectorId)
+        {
+            var numbers = _context.DbSet<CheckupRegisteredCarOperation>().Where(x => x.Inspector_Id == inspectorId).Select(x => x.NumberOfAct).ToList()
+                .Concat(_context.DbSet<CheckupTempRegistrationCarOperation>().Where(x => x.Inspector_Id == inspectorId).Select(x => x.NumberOfAct).ToList());
+            long? max = null;
+            foreach (var text in numbers)
+            {
+                long number;
+                if (long.TryParse(text, out number) && (max == null || number > max))
+                    max = number;
+            }
+            return max;
+        }
     }
 }

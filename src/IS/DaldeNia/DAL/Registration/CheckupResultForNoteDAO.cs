@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.Platform.DAL.Common;
 
@@ -8,6 +10,12 @@ namespace IS.DaldeNia.DAL.Registration
         public CheckupResultForNoteDAO(UnitOfWorkBase context)
             : base(context)
         {
+        }
+
+        /// <summary>The notes of the check-up result.</summary>
+        public List<CheckupResultForNote> GetByCheckupResultId(long checkupResultId)
+        {
+            return Set.Where(x => x.CheckupResult_Id == checkupResultId).ToList();
         }
     }
 }

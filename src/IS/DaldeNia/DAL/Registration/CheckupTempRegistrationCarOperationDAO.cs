@@ -77,5 +77,18 @@ namespace IS.DaldeNia.DAL.Registration
             return Set.Where(x => x.TempRegistrationOperation_Id == tempRegistrationOperationId)
                 .OrderByDescending(x => x.OperationDate).ThenByDescending(x => x.Id);
         }
+
+        /// <summary>The last check-up of the temporary registration, null when there is none.</summary>
+        public CheckupTempRegistrationCarOperation GetLastCheckupForCar(long tempRegistrationOperationId)
+        {
+            return Last(tempRegistrationOperationId).FirstOrDefault();
+        }
+
+        /// <summary>Saves the check-up with its blanks and fees (see OperationStore).</summary>
+        public void Save(CheckupTempRegistrationCarOperation operation, long inspectorId, bool isEdit, ref string message, long? personNumber,
+            long? paymentDocument_Id, long? charge_Id, long? oldCharge_Id, bool commit)
+        {
+            message = OperationStore.Store(_context, operation, isEdit, inspectorId, personNumber, paymentDocument_Id, commit);
+        }
     }
 }

@@ -24,5 +24,11 @@ namespace IS.DaldeNia.DAL.Registration
             GetById(id).IsActive = false;
             _context.SaveChanges();
         }
+
+        /// <summary>The active official owner of the inspectorate with the name and address, null when there is none.</summary>
+        public TempRegistrationOwner GetTempRegistrationOwnerByNameAndInspectorate(string name, string address, long inspectorateId)
+        {
+            return Set.FirstOrDefault(x => x.IsActive && x.Inspectorate_Id == inspectorateId && x.Name == name && x.Address == address);
+        }
     }
 }

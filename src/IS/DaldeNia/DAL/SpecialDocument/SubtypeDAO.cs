@@ -17,5 +17,11 @@ namespace IS.DaldeNia.DAL.SpecialDocument
         {
             return Set.Where(x => x.SpecialDocumentType_Id == specialDocumentTypeId).OrderBy(x => x.Id).ToList();
         }
+
+        /// <summary>The subtypes (forms) of the blank type.</summary>
+        public List<Subtype> GetByDocumentTypeId(long specialDocumentTypeId)
+        {
+            return Set.Where(x => x.SpecialDocumentType_Id == specialDocumentTypeId).ToList();
+        }
     }
 }

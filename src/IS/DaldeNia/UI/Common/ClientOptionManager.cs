@@ -192,5 +192,23 @@ namespace IS.DaldeNia.UI.Common
         {
             File.WriteAllLines(UserSettingsPath, UserSettings.Select(x => x.Key + "=" + x.Value));
         }
+
+        /// <summary>The check-up coupon (TD) may be printed.</summary>
+        public static bool IsAllowPrintTD
+        {
+            get { return Flag("IsAllowPrintTD", true); }
+        }
+
+        /// <summary>A check-up of a temporarily registered car writes the temporary registration into its special marks.</summary>
+        public static bool AddSpecialMarkInTempRegistration
+        {
+            get { return Flag("AddSpecialMarkInTempRegistration", false); }
+        }
+
+        /// <summary>The inspector who performed the check-up is printed on the check-up act.</summary>
+        public static bool IsPrintInspectorCheckupDo
+        {
+            get { return Flag("IsPrintInspectorCheckupDo", false); }
+        }
     }
 }

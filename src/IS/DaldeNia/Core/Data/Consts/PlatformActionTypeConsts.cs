@@ -72,5 +72,11 @@ namespace IS.DaldeNia.Core.Data.Consts
         {
             return CheckupByCategory.Values.ToList();
         }
+
+        /// <summary>The category of the check-up action, null when the action is no category's check-up.</summary>
+        public static string GetCategoryByCheckup(long actionTypeId)
+        {
+            return CheckupByCategory.Where(x => x.Value == actionTypeId).Select(x => x.Key).FirstOrDefault();
+        }
     }
 }

@@ -20,6 +20,15 @@ namespace IS.DaldeNia.Platform.DAL.Common
         }
 
         /// <summary>
+        /// The action charged for issuing the check-up blank (coupon or act) of a self-propelled
+        /// machine: the issue or extension of the act, of new machinery where isNewTechnic.
+        /// </summary>
+        public static long? GetActionTypeForCheckupId(long specialDocumentTypeId, bool isNewTechnic)
+        {
+            return isNewTechnic ? PlatformActionTypeConsts.IssueOrContinueActOfCheckupNewTechnic : PlatformActionTypeConsts.IssueOrContinueActOfCheckup;
+        }
+
+        /// <summary>
         /// The action charged for issuing a car's blank of the special document type (a check-up
         /// certificate: PlatformActionTypeConsts.IssueCheckup), null when it has none or it is not
         /// in the database.

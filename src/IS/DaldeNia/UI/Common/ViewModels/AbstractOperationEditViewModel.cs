@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Data.Entity.Validation;
 using System.Linq;
@@ -179,6 +179,52 @@ namespace IS.DaldeNia.UI.Common.ViewModels
                 RefreshPaidActionCollection();
         }
 
+        /// <summary>The window shows its command buttons (print, payments).</summary>
+        public bool IsShowButtons
+        {
+            get { return _isShowButtons; }
+            set
+            {
+                _isShowButtons = value;
+                OnPropertyChanged("IsShowButtons");
+            }
+        }
+
+        private bool _isShowButtons;
+
+        /// <summary>
+        /// The plate (or other blank) of the series and number, with the region code where there is
+        /// one, may be used: it is not reported stolen. The register of stolen blanks
+        /// (StealingSpecialDocument) keeps no blank data in this program, so none is found.
+        /// </summary>
+        protected bool CheckSpecialDocument(long specialDocumentTypeId, string serie, int? number, int? region = null)
+        {
+            return true;
+        }
+
+        /// <summary>Recalculates the state duty fees of the operation from the old discount (percent to pay) to the new one (none is 100).</summary>
+        protected void CheckPercentDiscountGP(Operation operation, int? percentDiscount, int oldDiscount)
+        {
+            Recalculate(operation, Core.Data.Consts.PaymentGroupConsts.SpipdPayment, percentDiscount ?? 100, oldDiscount);
+        }
+
+        /// <summary>Recalculates the service fees of the operation from the old discount (percent to pay) to the new one (none is 100).</summary>
+        protected void CheckPercentDiscountSB(Operation operation, int? percentDiscount, int oldDiscount)
+        {
+            Recalculate(operation, Core.Data.Consts.PaymentGroupConsts.SpipdTAxPayment, percentDiscount ?? 100, oldDiscount);
+        }
+
+        private static void Recalculate(Operation operation, long paymentGroupId, int percent, int oldPercent)
+        {
+            if (operation == null)
+                return;
+            foreach (var paidAction in operation.PaidAction.Where(x => x.InternalPaidActionType?.PaymentGroup_Id == paymentGroupId && x.Price != null))
+            {
+                var full = oldPercent == 0 ? paidAction.InternalPaidActionType.Price : paidAction.Price * 100 / oldPercent;
+                paidAction.Price = Math.Round((full ?? 0) * percent / 100, 2);
+            }
+        }
+
         /// <summary>Shows the operation's fees anew.</summary>
         protected virtual void RefreshPaidActionCollection()
         {
@@ -229,6 +275,16 @@ namespace IS.DaldeNia.UI.Common.ViewModels
         protected SpecialDocumentViewModel CreateSpecialDocumentViewModel(long specialDocumentTypeId, long? purposeId, bool isEnabled, bool isPaid, bool isCheckupTrailer)
         {
             var viewModel = new SpecialDocumentViewModel(_context, Model, specialDocumentTypeId, purposeId, isEnabled && !IsReadOnly, isPaid);
+            viewModel.IsCheckupTrailer = isCheckupTrailer;
+            viewModel.PaidActionChanged += RefreshPaidActionCollection;
+            return viewModel;
+        }
+
+        /// <summary>The blank of the type that the operation given issues (an operation the window edits beside its own); see the overload.</summary>
+        protected SpecialDocumentViewModel CreateSpecialDocumentViewModel(long specialDocumentTypeId, long? purposeId, bool isEnabled, bool isPaid, bool isCheckupTrailer, Operation operation)
+        {
+            var viewModel = new SpecialDocumentViewModel(_context, operation ?? Model, specialDocumentTypeId, purposeId, isEnabled && !IsReadOnly, isPaid);
+            viewModel.IsCheckupTrailer = isCheckupTrailer;
             viewModel.PaidActionChanged += RefreshPaidActionCollection;
             return viewModel;
         }

@@ -11,6 +11,14 @@ namespace IS.DaldeNia.UI.NSI.Print
     /// <summary>The printed checkup statements.</summary>
     public static class Checkup
     {
+        /// <summary>The blank statement for the check-up of one car (template path under the templates folder).</summary>
+        public static void PrintDeclarationInspectionCheckupPersonOneCarEmpty(string templatePath)
+        {
+            object word = WordHelper.OpenWorkbook();
+            var doc = WordHelper.GetDoc(templatePath, ref word);
+            WordHelper.ReleaseWord(word, doc);
+        }
+
         /// <summary>The statement (2020) for a checkup of one car, for a physical person.</summary>
         public const string DeclarationPhysicalOneCar = @"Бланки\Заявление на проведение ТО для физ. лиц на одну машину.dot";
 

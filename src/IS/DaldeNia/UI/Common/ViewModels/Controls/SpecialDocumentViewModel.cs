@@ -106,6 +106,32 @@ namespace IS.DaldeNia.UI.Common.ViewModels.Controls
             }
         }
 
+        /// <summary>The check-up blank is of new machinery (its fees are those of new machinery).</summary>
+        public bool? IsNewTechnic
+        {
+            get { return _isNewTechnic; }
+            set
+            {
+                _isNewTechnic = value;
+                OnPropertyChanged("IsNewTechnic");
+            }
+        }
+
+        private bool? _isNewTechnic;
+
+        /// <summary>The check-up blank is of a trailer.</summary>
+        public bool IsCheckupTrailer
+        {
+            get { return _isCheckupTrailer; }
+            set
+            {
+                _isCheckupTrailer = value;
+                OnPropertyChanged("IsCheckupTrailer");
+            }
+        }
+
+        private bool _isCheckupTrailer;
+
         /// <summary>Takes the first blank in stock again (after the blanks in stock have changed).</summary>
         public ICommand RefreshCommand
         {

@@ -1,0 +1,258 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows;
+using IS.DaldeNia.Core.Data;
+using IS.DaldeNia.Core.Data.Consts;
+using IS.DaldeNia.DAL.Common;
+using IS.DaldeNia.DAL.NSI;
+using IS.DaldeNia.DAL.Registration;
+using IS.DaldeNia.Platform.Core.Data.Consts;
+using IS.DaldeNia.Platform.Core.Data.Enum;
+using IS.DaldeNia.UI.Common.ViewModels;
+using IS.DaldeNia.UI.Registration.Forms;
+using IS.DaldeNia.UI.Registration.ViewModels;
+using IS.DaldeNia.UI.Registration.WinForms;
+using Xunit;
+
+namespace IS.DaldeNia.UI.Registration.Tests
+{
+    /// <summary>The temporary-registration dialog as a person's temporary registrations open it, its messages answered by the test.</summary>
+    public class TempRegistrationWindow : CarTempRegistrationOperationEditWinForm, IView
+    {
+        public List<string> Messages { get; } = new List<string>();
+        public MessageBoxResult Answer { get; set; } = MessageBoxResult.Yes;
+
+        public CarTempRegistrationOperationEditViewModel Open(ExecuteType executeType, TempRegistrationOperation item, params object[] properties)
+        {
+            return (CarTempRegistrationOperationEditViewModel)CreateEditViewModel(executeType, item, properties);
+        }
+
+        public new MessageBoxResult ShowMessage(string message) => ShowMessage(message, "", MessageBoxButton.OK, MessageBoxImage.None);
+        public new MessageBoxResult ShowMessage(string message, MessageBoxButton button, MessageBoxImage image) => ShowMessage(message, "", button, image);
+        public new MessageBoxResult ShowMessage(string message, string caption, MessageBoxButton button, MessageBoxImage image)
+        {
+            Messages.Add(message);
+            return Answer;
+        }
+    }
+
+    /// <summary>The check-up dialog of a temporarily registered car, its messages answered by the test.</summary>
+    public class TempCheckupWindow : CheckupTempRegistrationCarOperationEditWinForm, IView
+    {
+        public List<string> Messages { get; } = new List<string>();
+
+        public CheckupTempRegistrationCarOperationEditViewModel Open(ExecuteType executeType, CheckupTempRegistrationCarOperation item, params object[] properties)
+        {
+            return (CheckupTempRegistrationCarOperationEditViewModel)CreateEditViewModel(executeType, item, properties);
+        }
+
+        public new MessageBoxResult ShowMessage(string message) => ShowMessage(message, "", MessageBoxButton.OK, MessageBoxImage.None);
+        public new MessageBoxResult ShowMessage(string message, MessageBoxButton button, MessageBoxImage image) => ShowMessage(message, "", button, image);
+        public new MessageBoxResult ShowMessage(string message, string caption, MessageBoxButton button, MessageBoxImage image)
+        {
+            Messages.Add(message);
+            return MessageBoxResult.OK;
+        }
+    }
+
+    /// <summary>The dialog of another inspectorate's check-up, its messages answered by the test.</summary>
+    public class OtherInspectorateCheckupWindow : CheckupOtherInspectorateEditWinForm, IView
+    {
+        public List<string> Messages { get; } = new List<string>();
+
+        public CheckupOtherInspectorateEditViewModel Open(ExecuteType executeType, TempRegistrationOperation item, params object[] properties)
+        {
+            return (CheckupOtherInspectorateEditViewModel)CreateEditViewModel(executeType, item, properties);
+        }
+
+        public new MessageBoxResult ShowMessage(string message) => ShowMessage(message, "", MessageBoxButton.OK, MessageBoxImage.None);
+        public new MessageBoxResult ShowMessage(string message, MessageBoxButton button, MessageBoxImage image) => ShowMessage(message, "", button, image);
+        public new MessageBoxResult ShowMessage(string message, string caption, MessageBoxButton button, MessageBoxImage image)
+        {
+            Messages.Add(message);
+            return MessageBoxResult.OK;
+        }
+    }
+
+    [Collection("Database")]
+    public class TempRegistrationTests
+    {
+        private static PersonView Owner(string surname)
+        {
+            var car = new RegisteredCar(surname, "ВР" + surname.GetHashCode().ToString("X"));
+            return new PersonViewDAO(new UnitOfWork()).GetById(car.Person.Id);
+        }
+
+        /// <summary>Opens the temporary-registration dialog, lets the test fill it and presses OK twice (save, then save and close).</summary>
+        private static (TempRegistrationOperation Saved, List<string> Messages) Register(ExecuteType executeType, TempRegistrationOperation item,
+            object[] properties, Action<CarTempRegistrationOperationEditViewModel> fill)
+        {
+            TempRegistrationWindow window = null;
+            TempRegistrationOperation saved = null;
+            Printing.Run(() =>
+            {
+                window = new TempRegistrationWindow();
+                var viewModel = window.Open(executeType, item, properties);
+                viewModel.ExecutionFinished += x => saved = x;
+                fill(viewModel);
+                viewModel.SaveAndExitCommand.Execute(null);
+                viewModel.SaveAndExitCommand.Execute(null);
+            });
+            return (saved, window.Messages);
+        }
+
+        /// <summary>A new temporary registration of the owner, as C1's register command opens it (the owner, no deregistration).</summary>
+        private static (TempRegistrationOperation Saved, List<string> Messages) RegisterNew(PersonView owner, string grz, int issueYear = 2018)
+        {
+            return Register(ExecuteType.Add, null, new object[] { owner, false, null }, viewModel =>
+            {
+                viewModel.Mark = new MarkDAO(new UnitOfWork()).GetById(1);
+                viewModel.Model.IssueYear = issueYear;
+                viewModel.Model.GRZNumber = grz;
+            });
+        }
+
+        private static TempRegistrationView View(long id)
+        {
+            return new UnitOfWork().Set<TempRegistrationView>().SingleOrDefault(x => x.Id == id);
+        }
+
+        [Fact]
+        public void TempRegistration_ThroughTheDialog_IsShown_AndTakenOffAsC1Does()
+        {
+            var owner = Owner("Временов");
+            var (saved, messages) = RegisterNew(owner, "1234 ТА 77");
+            Assert.True(saved != null, string.Join("; ", messages));
+            var view = View(saved.Id);
+            Assert.Equal(new object[] { owner.Id, "1234 ТА 77", DateTime.Today.AddYears(1), null },
+                new object[] { view.Person_Id, view.GRZNumber, view.EndDate, view.DeregistrationDate });
+
+            // C1's TempDeregistrationCommand: the same dialog on the registration, with the owner and the deregistration flag.
+            var (off, offMessages) = Register(ExecuteType.Update, new TempRegistrationOperation { Id = saved.Id }, new object[] { owner, true },
+                viewModel => viewModel.Model.DeregistrationDate = DateTime.Today);
+            Assert.True(off != null, string.Join("; ", offMessages));
+            Assert.Equal(DateTime.Today, View(saved.Id).DeregistrationDate);
+        }
+
+        [Theory]
+        [InlineData(null, "Отсутствует дата снятия с учёта")]
+        [InlineData(1, "Дата снятия с учёта не должна быть больше текущей даты")]
+        public void Deregistration_WithoutADateOrADateAhead_IsRefused(int? daysAhead, string message)
+        {
+            var owner = Owner("Снятов");
+            var registered = RegisterNew(owner, "2345 ТВ 77").Saved;
+            var (off, messages) = Register(ExecuteType.Update, new TempRegistrationOperation { Id = registered.Id }, new object[] { owner, true },
+                viewModel => viewModel.Model.DeregistrationDate = daysAhead == null ? (DateTime?)null : DateTime.Today.AddDays(daysAhead.Value));
+            Assert.Null(off);
+            Assert.Equal(message, messages.First());
+            Assert.Null(View(registered.Id).DeregistrationDate);
+        }
+
+        [Fact]
+        public void TempRegistration_EndDateChanged_MovesTheDeregistrationDateWithIt()
+        {
+            var owner = Owner("Сроков");
+            var (saved, messages) = Register(ExecuteType.Add, null, new object[] { owner, false, null }, viewModel =>
+            {
+                viewModel.Mark = new MarkDAO(new UnitOfWork()).GetById(1);
+                viewModel.Model.IssueYear = 2018;
+                viewModel.Model.GRZNumber = "3456 ТЕ 77";
+                viewModel.Model.EndDate = DateTime.Today.AddMonths(6);
+            });
+            Assert.True(saved != null, string.Join("; ", messages));
+            var view = View(saved.Id);
+            Assert.Equal(new DateTime?[] { DateTime.Today.AddMonths(6), DateTime.Today.AddMonths(6) }, new[] { view.EndDate, view.DeregistrationDate });
+        }
+
+        [Theory]
+        [InlineData(null, 2018, "Не заполнено поле \"Гос. рег. знак\".")]
+        [InlineData("4567 ТК 77", 1929, "Год выпуска машины не может быть меньше 1930-го года или больше текущего.")]
+        public void TempRegistration_WithoutAPlateOrWithAYearOutOfRange_IsRefused(string grz, int issueYear, string message)
+        {
+            var owner = Owner("Пустых");
+            var (saved, messages) = RegisterNew(owner, grz, issueYear);
+            Assert.Null(saved);
+            Assert.Equal(message, messages.First());
+            Assert.False(new UnitOfWork().Set<TempRegistrationOperation>().Any(x => x.Person_Id == owner.Id));
+        }
+
+        /// <summary>Opens the check-up dialog on the temporary registration as D4's checkup command does, fills it, presses OK, prints, presses OK.</summary>
+        private static (CheckupTempRegistrationCarOperation Saved, List<string> Messages, string[] Printed) Checkup(PersonView owner, long tempRegistrationId,
+            Action<CheckupTempRegistrationCarOperationEditViewModel> fill, Action<CheckupTempRegistrationCarOperationEditViewModel> print = null)
+        {
+            TempCheckupWindow window = null;
+            CheckupTempRegistrationCarOperation saved = null;
+            var printed = Printing.Run(() =>
+            {
+                window = new TempCheckupWindow();
+                var viewModel = window.Open(ExecuteType.Create, null, PlatformOperationTypeConsts.CheckupOperation, owner.Id, tempRegistrationId);
+                viewModel.ExecutionFinished += x => saved = x;
+                fill(viewModel);
+                viewModel.SaveAndExitCommand.Execute(null);
+                print?.Invoke(viewModel);
+                viewModel.SaveAndExitCommand.Execute(null);
+            });
+            return (saved, window.Messages, printed);
+        }
+
+        [Fact]
+        public void Checkup_OfATemporarilyRegisteredCar_IsSaved_AndItsActAndCouponArePrinted()
+        {
+            var owner = Owner("Осмотров");
+            var registration = RegisterNew(owner, "5678 ТМ 77").Saved;
+            var (saved, messages, printed) = Checkup(owner, registration.Id, viewModel => viewModel.Model.SpecialMarks = "ТО на выезде",
+                viewModel =>
+                {
+                    viewModel.PrintCheckupNew(0);
+                    viewModel.PrintCheckup();
+                });
+            Assert.True(saved != null, string.Join("; ", messages));
+            var stored = new UnitOfWork().Set<CheckupTempRegistrationCarOperation>().Single(x => x.Id == saved.Id);
+            Assert.Equal(new object[] { registration.Id, CheckupResultConsts.Passed, DateTime.Today.AddYears(1) },
+                new object[] { stored.TempRegistrationOperation_Id, stored.CheckupResult_Id, stored.NextCheckupDate?.Date });
+            Assert.Equal(DateTime.Today.AddYears(1), View(registration.Id).NextCheckupDate?.Date);
+            Assert.True(printed.Length >= 2, printed.Length.ToString());
+            Assert.Contains(printed, x => x.Contains("5678 ТМ 77"));
+        }
+
+        [Fact]
+        public void Checkup_WithACouponButAFailedResult_IsNotSaved()
+        {
+            var owner = Owner("Неисправов");
+            var registration = RegisterNew(owner, "6789 ТН 77").Saved;
+            var (saved, messages, _) = Checkup(owner, registration.Id, viewModel =>
+            {
+                viewModel.CheckupResult = new CheckupResultDAO(new UnitOfWork()).GetById(CheckupResultConsts.NotPassed);
+                viewModel.CheckupSpecialDocument.HasSpecialDocument = true;
+            });
+            Assert.Null(saved);
+            Assert.Contains("Недопустима выдача талона при непрохождении ТО.", messages);
+            Assert.False(new UnitOfWork().Set<CheckupTempRegistrationCarOperation>().Any(x => x.TempRegistrationOperation_Id == registration.Id));
+        }
+
+        [Fact]
+        public void OtherInspectorateCheckup_ThroughItsDialog_SavesTheCarWithItsCheckup()
+        {
+            var owner = Owner("Приезжев");
+            TempRegistrationOperation saved = null;
+            OtherInspectorateCheckupWindow window = null;
+            Printing.Run(() =>
+            {
+                window = new OtherInspectorateCheckupWindow();
+                var viewModel = window.Open(ExecuteType.Add, null, owner, false, null);
+                viewModel.ExecutionFinished += x => saved = x;
+                viewModel.Mark = new MarkDAO(new UnitOfWork()).GetById(1);
+                viewModel.Model.IssueYear = 2017;
+                viewModel.Model.GRZNumber = "7890 ТР 77";
+                viewModel.SaveAndExitCommand.Execute(null);
+                viewModel.SaveAndExitCommand.Execute(null);
+            });
+            Assert.True(saved != null, string.Join("; ", window.Messages));
+            var stored = new UnitOfWork().Set<TempRegistrationOperation>().Include("CheckupTempRegistrationOperation").Single(x => x.Id == saved.Id);
+            Assert.Equal(new object[] { owner.Id, "7890 ТР 77", true }, new object[] { stored.Person_Id, stored.GRZNumber, stored.IsCheckup });
+            var checkup = stored.CheckupTempRegistrationOperation.Single();
+            Assert.Equal(new object[] { CheckupResultConsts.Passed, owner.Id }, new object[] { checkup.CheckupResult_Id, checkup.Person_Id });
+        }
+    }
+}
