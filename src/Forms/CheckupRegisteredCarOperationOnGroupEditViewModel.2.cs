@@ -185,7 +185,7 @@ namespace IS.DaldeNia.UI.Registration.Forms
 
 		public RangeListCollectionView SpecialDocumentCollection { get; private set; }
 
-		public SpecialDocument SpecialDocument
+		public Platform.Core.Data.SpecialDocument SpecialDocument
 		{
 			get { return _specialDocument; }
 			set
@@ -212,7 +212,7 @@ namespace IS.DaldeNia.UI.Registration.Forms
 		/// <summary>
 		/// Throws when the collection has no blank with the given series and number.
 		/// </summary>
-		private SpecialDocument GetSpecialDocument(string serieNumber)
+		private Platform.Core.Data.SpecialDocument GetSpecialDocument(string serieNumber)
 		{
 			SpecialDocument specialDocument = null;
 

@@ -48,10 +48,10 @@ namespace IS.DaldeNia.UI.Registration.Forms
         private int _countSelected = 0;
         private bool _isCreated = false;
         private bool _isIssueLamBag = false;
-        private List<SpecialDocument> listLamBag = new List<SpecialDocument>();
+        private List<Platform.Core.Data.SpecialDocument> listLamBag = new List<Platform.Core.Data.SpecialDocument>();
         private int _countLamBag = 0;
         private bool _checkAll = false;
-        private SpecialDocument _specialDocument = null;
+        private Platform.Core.Data.SpecialDocument _specialDocument = null;
         private string _lastSpecialDocument = "";
         List<CheckupRegisteredCarOperation> listOnPrint = null;
         #endregion
