@@ -21,7 +21,6 @@ namespace IS.DaldeNia.Platform.Exceptions { class TmpNsMarker_ {} }
 namespace IS.DaldeNia.UI.Common.Documents { class TmpNsMarker_ {} }
 namespace IS.DaldeNia.UI.Common.Images { class TmpNsMarker_ {} }
 namespace IS.DaldeNia.UI.Common.LightUI { class TmpNsMarker_ {} }
-namespace IS.DaldeNia.UI.Common.Resources { class TmpNsMarker_ {} }
 namespace IS.DaldeNia.UI.Common.ServiceWindow { class TmpNsMarker_ {} }
 namespace IS.DaldeNia.UI.Common.Wrappers { class TmpNsMarker_ {} }
 namespace IS.DaldeNia.UI.EPGU.WinForms.Forms { class TmpNsMarker_ {} }
@@ -38,5 +37,5 @@ namespace IS.DaldeNia.UI.SpecialDocument.Views { class TmpNsMarker_ {} }
 namespace IS.DaldeNia.Core.Data.Domain.EPGU.Arguments { class TmpNsMarker_ {} }
 namespace IS.DaldeNia.Platform.Core.Data.Common.Excel { class TmpNsMarker_ {} }
 namespace IS.DaldeNia.Platform.Core.Data.Infrastructure.ParamQuery { class TmpNsMarker_ {} }
-namespace IS.DaldeNia.BLL.Registration { public class CarViewBLL {} }
-namespace IS.DaldeNia.Core.Configuration.Checkup { public class BaseCheckupPrintFormDisplaySettings {} }
+namespace IS.DaldeNia.UI.Registration.WinForms.Checkup { public class PrintDeclarationOnMoreCarWinForm {} } // TMPD2: D8's window
+namespace IS.DaldeNia.UI.Registration.WinForms { public class CheckupOnGroupCarDataWinForm {} public class ActCheckupOnMoreCarEditWinForm {} public class CheckupOtherInspectorateEditWinForm {} public class RegisterCheckupOperationDataWinForm {} public class RegisterCheckupOtherInspectorateDataWinForm {} } // TMPD2: D3/D10 windows, the out-of-build other-inspectorate window, issue 15's registers

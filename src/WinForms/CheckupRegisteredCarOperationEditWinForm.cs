@@ -22,7 +22,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using IS.DaldeNia.UI.EPGU.WinForms;
-using IS.DaldeNia.UI.Common.Resources;
 using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.UI.Payment.ViewModels;
 using IS.DaldeNia.UI.Payment.Views;

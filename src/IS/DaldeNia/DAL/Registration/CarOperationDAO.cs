@@ -127,6 +127,23 @@ namespace IS.DaldeNia.DAL.Registration
         }
 
         /// <summary>The entities of the unit of work that fail their checks (the model's data annotations).</summary>
+        /// <summary>The car of the car operation given.</summary>
+        public long GetCarIdByCarOperationId(long carOperationId)
+        {
+            return Set.Where(x => x.Id == carOperationId).Select(x => x.Car_Id).First().Value;
+        }
+
+        /// <summary>
+        /// The last operation of the car that issued the SVR given (with its inspector and
+        /// inspectorate), null when there is none.
+        /// </summary>
+        public CarOperation GetLastSvrRegistartionOperation(long carId, string svrSerie, int svrNumber)
+        {
+            return Set.Include(x => x.Inspector.Inspectorate)
+                .Where(x => x.Car_Id == carId && x.SvrSerie == svrSerie && x.SvrNumber == svrNumber)
+                .OrderByDescending(x => x.OperationDate).ThenByDescending(x => x.Id).FirstOrDefault();
+        }
+
         public IEnumerable<DbEntityValidationResult> Validate()
         {
             return _context.Validate();

@@ -31,5 +31,19 @@ namespace IS.DaldeNia.DAL.Registration
             }
             return max;
         }
+
+        /// <summary>The last check-up of the car (by operation date), null when there is none.</summary>
+        public CheckupRegisteredCarOperation GetLastCheckupByCar_Id(long carId)
+        {
+            return Set.Where(x => x.CarOperation.Car_Id == carId)
+                .OrderByDescending(x => x.OperationDate).ThenByDescending(x => x.Id).FirstOrDefault();
+        }
+
+        /// <summary>Saves the check-up with its blanks and fees (see OperationStore).</summary>
+        public void Save(CheckupRegisteredCarOperation operation, long inspectorId, bool isEdit, ref string message, long? personNumber,
+            long? paymentDocument_Id, long? charge_Id, long? oldCharge_Id, bool commit)
+        {
+            message = OperationStore.Store(_context, operation, isEdit, inspectorId, personNumber, paymentDocument_Id, commit);
+        }
     }
 }

@@ -187,6 +187,24 @@ namespace IS.DaldeNia.UI.Common
             set { UserSettings["LastGrz"] = value; }
         }
 
+        /// <summary>The last check-up coupon issued ("series number").</summary>
+        public static string LastCheckup
+        {
+            get { return Setting("LastCheckup", null); }
+            set { UserSettings["LastCheckup"] = value; }
+        }
+
+        /// <summary>The number of the next check-up act (none until the first act is saved).</summary>
+        public static int? NextCheckupNumber
+        {
+            get
+            {
+                int number;
+                return int.TryParse(Setting("NextCheckupNumber", null), out number) ? number : (int?)null;
+            }
+            set { UserSettings["NextCheckupNumber"] = value.HasValue ? value.Value.ToString() : string.Empty; }
+        }
+
         /// <summary>Writes the settings the program changed into the user settings file.</summary>
         public static void Save()
         {

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using IS.DaldeNia.Platform.Core.Data;
 
@@ -14,6 +15,12 @@ namespace IS.DaldeNia.Platform.DAL.Common
         public Inspector GetByIdWithoutItems(long id)
         {
             return Set.AsNoTracking().Single(x => x.Id == id);
+        }
+
+        /// <summary>The inspectors of the inspectorate given.</summary>
+        public List<Inspector> GetByInspectorateId(long inspectorateId)
+        {
+            return Set.Where(x => x.Inspectorate_Id == inspectorateId).ToList();
         }
     }
 }

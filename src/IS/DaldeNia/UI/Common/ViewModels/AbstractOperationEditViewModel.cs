@@ -280,6 +280,12 @@ namespace IS.DaldeNia.UI.Common.ViewModels
             return viewModel;
         }
 
+        /// <summary>The blank of the type (and purpose) that the operation issues, not a trailer's; see the overload.</summary>
+        protected SpecialDocumentViewModel CreateSpecialDocumentViewModel(long specialDocumentTypeId, long? purposeId, bool isEnabled, bool isPaid)
+        {
+            return CreateSpecialDocumentViewModel(specialDocumentTypeId, purposeId, isEnabled, isPaid, false);
+        }
+
         /// <summary>The blank of the type that the operation given issues (an operation the window edits beside its own); see the overload.</summary>
         protected SpecialDocumentViewModel CreateSpecialDocumentViewModel(long specialDocumentTypeId, long? purposeId, bool isEnabled, bool isPaid, bool isCheckupTrailer, Operation operation)
         {

@@ -9,7 +9,10 @@ namespace IS.DaldeNia.UI.Common.ViewModels
         Нет,
 
         /// <summary>A command that makes a new operation or document.</summary>
-        Add
+        Add,
+
+        /// <summary>A command that prints a document.</summary>
+        Print
     }
 
     /// <summary>A command shown under a parent (group) command of the bar or menu.</summary>

@@ -17,10 +17,11 @@ namespace IS.DaldeNia.UI.EPGU.WinForms
         /// statement only to look at it, so none is opened from here.
         /// </summary>
         public EPGUCarCheckupStatementEditWinForm(OpenInsuranceCompanyFormDelegate openInsuranceCompanyForm,
-            Func<object> openPrintDeclarationForm, Func<object> openCheckupRegisteredCarForm, Func<object> openCheckupOnGroupCarForm,
-            Func<object> openCheckupOtherInspectorateForm, Func<object> openActCheckupOnMoreCarForm, OpenCarInfoFormDelegate openCarInfoForm,
+            OpenPrintDeclarationOnMoreCarWinFormDelegate openPrintDeclarationForm, OpenCheckupRegisteredCarOperationEditWinFormDelegate openCheckupRegisteredCarForm,
+            OpenCheckupOnGroupCarDataWinFormDelegate openCheckupOnGroupCarForm, OpenCheckupOtherInspectorateEditWinFormDelegate openCheckupOtherInspectorateForm,
+            OpenActCheckupOnMoreCarEditWinFormDelegate openActCheckupOnMoreCarForm, OpenCarInfoFormDelegate openCarInfoForm,
             OpenStealingFormDelegate openStealingForm, OpenStealingSpecialDocumentFormDelegate openStealingSpecialDocumentForm,
-            Func<object> openRegisterCheckupForm, Func<object> openRegisterCheckupOtherInspectorateForm)
+            OpenRegisterCheckupOperationDataWinFormDelegate openRegisterCheckupForm, OpenRegisterCheckupOtherInspectorateDataWinFormDelegate openRegisterCheckupOtherInspectorateForm)
         {
             InitializeComponent();
         }

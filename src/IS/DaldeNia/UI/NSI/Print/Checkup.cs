@@ -35,9 +35,56 @@ namespace IS.DaldeNia.UI.NSI.Print
             Person person, List<PaymentDocument> payments, string actSerieNumber, List<IdentityDocumentType> identityDocumentTypes,
             Inspectorate inspectorate, Inspector inspector, bool removeCommas)
         {
+            PrintDeclarationOneCar(person is PhysicalPerson ? DeclarationPhysicalOneCar : DeclarationJuridicalOneCar, person,
+                new[] { operation?.Name, operation?.MarkName, operation?.IssueYear?.ToString(), operation?.WorkNumber, operation?.EngineNumber,
+                    operation?.TransmissionNumber, operation?.MainAxleNumber, operation?.GRZNumber },
+                carView?.CheckupSerieNumber, actSerieNumber, payments, identityDocumentTypes, inspectorate, inspector, removeCommas);
+        }
+
+        /// <summary>
+        /// Prints the owner's statement (2020) for the checkup of one registered car of a physical
+        /// person: the owner with the identity document, the car (its certificate written into
+        /// carView.CheckupSerieNumber), the act, the payment documents, the inspectorate and the
+        /// inspector. The ownership documents have no field in the statement.
+        /// </summary>
+        public static void PrintDeclarationInspectionCheckupPhysicalPersonOneCar(CarView carView, Person person, ICollection<OwnershipDocument> ownershipDocuments,
+            List<PaymentDocument> payments, string actSerieNumber, List<IdentityDocumentType> identityDocumentTypes,
+            Inspectorate inspectorate, Inspector inspector, bool removeCommas)
+        {
+            PrintDeclarationOneCar(DeclarationPhysicalOneCar, person, CarValues(carView), carView?.CheckupSerieNumber, actSerieNumber,
+                payments, identityDocumentTypes, inspectorate, inspector, removeCommas);
+        }
+
+        /// <summary>
+        /// Prints the owner's statement (2020) for the checkup of one registered car of a juridical
+        /// person (with its empowered person); see the physical person's one.
+        /// </summary>
+        public static void PrintDeclarationInspectionCheckupJuridicalPersonOneCar(CarView carView, Person person, ICollection<OwnershipDocument> ownershipDocuments,
+            List<PaymentDocument> payments, string actSerieNumber, List<IdentityDocumentType> identityDocumentTypes,
+            Inspectorate inspectorate, Inspector inspector)
+        {
+            PrintDeclarationOneCar(DeclarationJuridicalOneCar, person, CarValues(carView), carView?.CheckupSerieNumber, actSerieNumber,
+                payments, identityDocumentTypes, inspectorate, inspector, false);
+        }
+
+        /// <summary>The car's fields of the statement, in the order PrintDeclarationOneCar takes them.</summary>
+        private static string[] CarValues(CarView carView)
+        {
+            return new[] { carView?.CarName, carView?.Mark, carView?.IssueYear?.ToString(), carView?.WorkNumber, carView?.EngineNumber,
+                carView?.TransmissionNumber, carView?.MainAxleNumber, carView?.GrzSerieNumber };
+        }
+
+        /// <summary>
+        /// Fills the statement of one car from the template given: car holds the name, mark, issue
+        /// year, work, engine, transmission and main axle numbers and the plate.
+        /// </summary>
+        private static void PrintDeclarationOneCar(string templatePath, Person person, string[] car, string checkupSerieNumber,
+            string actSerieNumber, List<PaymentDocument> payments, List<IdentityDocumentType> identityDocumentTypes,
+            Inspectorate inspectorate, Inspector inspector, bool removeCommas)
+        {
             var physical = person as PhysicalPerson;
             object app = WordHelper.OpenWorkbook();
-            var doc = WordHelper.GetDoc(physical != null ? DeclarationPhysicalOneCar : DeclarationJuridicalOneCar, ref app);
+            var doc = WordHelper.GetDoc(templatePath, ref app);
             if (doc == null)
             {
                 return;
@@ -68,15 +115,12 @@ namespace IS.DaldeNia.UI.NSI.Print
             doc.SetTemplate(app, "IdentityDocument", document);
             doc.SetTemplate(app, "Address", address);
             doc.SetTemplate(app, "Phone", person?.PhoneNumber);
-            doc.SetTemplate(app, "CarName", operation?.Name);
-            doc.SetTemplate(app, "Mark", operation?.MarkName);
-            doc.SetTemplate(app, "IssueYear", operation?.IssueYear);
-            doc.SetTemplate(app, "WorkNumber", operation?.WorkNumber);
-            doc.SetTemplate(app, "EngineNumber", operation?.EngineNumber);
-            doc.SetTemplate(app, "TransmissionNumber", operation?.TransmissionNumber);
-            doc.SetTemplate(app, "MainAxleNumber", operation?.MainAxleNumber);
-            doc.SetTemplate(app, "GRZ", operation?.GRZNumber);
-            doc.SetTemplate(app, "CheckupSerieNumber", carView?.CheckupSerieNumber);
+            var fields = new[] { "CarName", "Mark", "IssueYear", "WorkNumber", "EngineNumber", "TransmissionNumber", "MainAxleNumber", "GRZ" };
+            for (var i = 0; i < fields.Length; i++)
+            {
+                doc.SetTemplate(app, fields[i], car[i]);
+            }
+            doc.SetTemplate(app, "CheckupSerieNumber", checkupSerieNumber);
             doc.SetTemplate(app, "ActSerieNumber", actSerieNumber);
             doc.SetTemplate(app, "Payments", string.Join("; ", (payments ?? new List<PaymentDocument>())
                 .Select(x => string.Join(" ", new[] { x.Number, x.PaymentDate?.ToString("dd.MM.yyyy"), x.MoneySum?.ToString("0.00") }.Where(y => !string.IsNullOrWhiteSpace(y))))));

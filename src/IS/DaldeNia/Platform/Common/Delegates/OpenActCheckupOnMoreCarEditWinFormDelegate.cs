@@ -1,0 +1,5 @@
+namespace IS.DaldeNia.Platform.Common.Delegates
+{
+    /// <summary>Makes a new window of the group check-up act of registered cars.</summary>
+    public delegate object OpenActCheckupOnMoreCarEditWinFormDelegate();
+}

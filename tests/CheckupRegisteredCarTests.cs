@@ -1,0 +1,94 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows;
+using IS.DaldeNia.Core.Data;
+using IS.DaldeNia.Core.Data.Consts;
+using IS.DaldeNia.DAL.Common;
+using IS.DaldeNia.DAL.Registration;
+using IS.DaldeNia.Platform.Core.Data.Consts;
+using IS.DaldeNia.Platform.Core.Data.Enum;
+using IS.DaldeNia.UI.Common.ViewModels;
+using IS.DaldeNia.UI.Registration.Forms;
+using IS.DaldeNia.UI.Registration.WinForms;
+using Xunit;
+
+namespace IS.DaldeNia.UI.Registration.Tests
+{
+    /// <summary>The check-up dialog of a registered car as the owner's cars open it, its messages kept by the test.</summary>
+    public class CheckupRegisteredCarWindow : CheckupRegisteredCarOperationEditWinForm, IView
+    {
+        public List<string> Messages { get; } = new List<string>();
+
+        public CheckupRegisteredCarOperationEditViewModel Open(params object[] properties)
+        {
+            return (CheckupRegisteredCarOperationEditViewModel)CreateEditViewModel(ExecuteType.Add, null, properties);
+        }
+
+        public new MessageBoxResult ShowMessage(string message) => ShowMessage(message, "", MessageBoxButton.OK, MessageBoxImage.None);
+        public new MessageBoxResult ShowMessage(string message, MessageBoxButton button, MessageBoxImage image) => ShowMessage(message, "", button, image);
+        public new MessageBoxResult ShowMessage(string message, string caption, MessageBoxButton button, MessageBoxImage image)
+        {
+            Messages.Add(message);
+            return MessageBoxResult.OK;
+        }
+    }
+
+    [Collection("Database")]
+    public class CheckupRegisteredCarTests
+    {
+        /// <summary>
+        /// Opens the dialog as the checkups tab of the owner's cars does (check-up, owner,
+        /// registration, car), lets the test change it, presses OK (save), prints, presses OK again.
+        /// </summary>
+        private static (CheckupRegisteredCarOperation Saved, List<string> Messages, string[] Printed) Checkup(RegisteredCar car,
+            Action<CheckupRegisteredCarOperationEditViewModel> fill, Action<CheckupRegisteredCarOperationEditViewModel> print)
+        {
+            CheckupRegisteredCarWindow window = null;
+            CheckupRegisteredCarOperation saved = null;
+            var printed = Printing.Run(() =>
+            {
+                window = new CheckupRegisteredCarWindow();
+                var viewModel = window.Open(PlatformOperationTypeConsts.CheckupOperation, car.Person.Id, car.View.Id, car.View);
+                viewModel.ExecutionFinished += x => saved = x;
+                fill(viewModel);
+                viewModel.SaveAndExitCommand.Execute(null);
+                if (viewModel.AllowPrint)
+                    print(viewModel);
+                viewModel.SaveAndExitCommand.Execute(null);
+            });
+            return (saved, window.Messages, printed);
+        }
+
+        [Fact]
+        public void Checkup_OfARegisteredCar_IsSavedWithItsCertificateAndPrintsTheCoupon()
+        {
+            var car = new RegisteredCar("Осмотров", "ТО4001");
+            var result = Checkup(car, x => { }, x => x.PrintCheckupNew(PrintTicketCheckupType.Newest));
+            Assert.True(result.Saved != null, string.Join("; ", result.Messages));
+
+            var checkup = new UnitOfWork().Set<CheckupRegisteredCarOperation>().Include("OperationSpecialDocument.SpecialDocument")
+                .Single(x => x.Id == result.Saved.Id);
+            Assert.Equal(CheckupResultConsts.Passed, checkup.CheckupResult_Id);
+            Assert.Equal(car.Operation.Id, checkup.CarOperation_Id);
+            Assert.Equal(checkup.OperationDate.Value.Date.AddYears(1), checkup.NextCheckupDate.Value.Date);
+            Assert.Contains(checkup.OperationSpecialDocument, x => x.SpecialDocumentType_Id == PlatformSpecialDocumentTypeConsts.Checkup);
+
+            var coupon = Assert.Single(result.Printed);
+            Assert.Contains("ТО4001", coupon);
+        }
+
+        [Fact]
+        public void Checkup_NotPassed_IsRefusedWhileTheCertificateIsIssued()
+        {
+            var car = new RegisteredCar("Неосмотров", "ТО4002");
+            var result = Checkup(car, x =>
+            {
+                x.CheckupResult = new CheckupResultDAO(new UnitOfWork()).GetAll().First(r => r.Id != CheckupResultConsts.Passed);
+                x.CheckupSpecialDocument.HasSpecialDocument = true;
+            }, x => { });
+            Assert.Null(result.Saved);
+            Assert.Contains("Недопустима выдача талона при непрохождении ТО.", result.Messages);
+        }
+    }
+}
