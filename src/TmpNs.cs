@@ -38,4 +38,4 @@ namespace IS.DaldeNia.Core.Data.Domain.EPGU.Arguments { class TmpNsMarker_ {} }
 namespace IS.DaldeNia.Platform.Core.Data.Common.Excel { class TmpNsMarker_ {} }
 namespace IS.DaldeNia.Platform.Core.Data.Infrastructure.ParamQuery { class TmpNsMarker_ {} }
 namespace IS.DaldeNia.UI.Registration.WinForms.Checkup { public class PrintDeclarationOnMoreCarWinForm {} } // TMPD2: D8's window
-namespace IS.DaldeNia.UI.Registration.WinForms { public class CheckupOnGroupCarDataWinForm {} public class ActCheckupOnMoreCarEditWinForm {} public class CheckupOtherInspectorateEditWinForm {} public class RegisterCheckupOperationDataWinForm {} public class RegisterCheckupOtherInspectorateDataWinForm {} } // TMPD2: D3/D10 windows, the out-of-build other-inspectorate window, issue 15's registers
+namespace IS.DaldeNia.UI.Registration.WinForms { public class CheckupOtherInspectorateEditWinForm {} public class RegisterCheckupOperationDataWinForm {} public class RegisterCheckupOtherInspectorateDataWinForm {} } // TMPD2: D3/D10 windows, the out-of-build other-inspectorate window, issue 15's registers

@@ -214,9 +214,9 @@ namespace IS.DaldeNia.UI.Registration.Forms
 		/// </summary>
 		private Platform.Core.Data.SpecialDocument GetSpecialDocument(string serieNumber)
 		{
-			SpecialDocument specialDocument = null;
+			Platform.Core.Data.SpecialDocument specialDocument = null;
 
-			foreach (SpecialDocument specDoc in SpecialDocumentCollection)
+			foreach (Platform.Core.Data.SpecialDocument specDoc in SpecialDocumentCollection)
 			{
 				if (specDoc.SerieNumber == serieNumber)
 				{
@@ -246,14 +246,14 @@ namespace IS.DaldeNia.UI.Registration.Forms
 				_currentSubtype = value;
 
 				var subtypes = new List<Subtype> { value };
-				var specialDocuments = new List<SpecialDocument>();
+				var specialDocuments = new List<Platform.Core.Data.SpecialDocument>();
 				foreach (var subtype in subtypes)
 				{
 					specialDocuments.AddRange(
 						GetDAO<SpecialDocumentDAO>().Get(subtype, Model));
 				}
 
-				SpecialDocumentCollection = new RangeListCollectionView(new List<SpecialDocument>());
+				SpecialDocumentCollection = new RangeListCollectionView(new List<Platform.Core.Data.SpecialDocument>());
 				CollectionHelper.Refresh(SpecialDocumentCollection, specialDocuments, null);
 
 				OnPropertyChanged(() => CurrentSubtype);
@@ -292,10 +292,10 @@ namespace IS.DaldeNia.UI.Registration.Forms
 				var person = GetDAO<PersonDAO>()
 					.GetById(Model.Person_Id.Value);
 				_view.AddPaymentDocumentForm.Execute(
-					executeType: ExecuteType.Get,
-					initialItem: null,
-					afterExecuteAction: item => _paymentDocument_Id = item == null ? (long?)null : item.Id,
-					args: new object[]
+					executeType: Platform.Core.Data.Enum.ExecuteType.Get,
+					item: null,
+					afterExecute: item => _paymentDocument_Id = item == null ? (long?)null : item.Id,
+					properties: new object[]
 					{
 						new AllPersonView
 						{

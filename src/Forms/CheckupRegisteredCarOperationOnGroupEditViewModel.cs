@@ -86,7 +86,7 @@ namespace IS.DaldeNia.UI.Registration.Forms
 
             #endregion
 
-            listLamBag = new List<SpecialDocument>();
+            listLamBag = new List<Platform.Core.Data.SpecialDocument>();
 
             #region Заполнить платные operationы
 

@@ -4,7 +4,7 @@ using IS.DaldeNia.Platform.DAL.Common;
 
 namespace IS.DaldeNia.DAL.Registration
 {
-    public class CheckupRegisteredCarOperationDAO : AbstractDAO<CheckupRegisteredCarOperation>
+    public partial class CheckupRegisteredCarOperationDAO : AbstractDAO<CheckupRegisteredCarOperation>
     {
         public CheckupRegisteredCarOperationDAO(UnitOfWorkBase context)
             : base(context)

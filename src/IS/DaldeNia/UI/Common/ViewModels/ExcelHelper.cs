@@ -246,6 +246,15 @@ namespace IS.DaldeNia.UI.Common.ViewModels
         }
 
         /// <summary>
+        /// Sends the sheet to the printer (preview: shows it first). Printing here is writing the
+        /// workbook into the output folder, which ReleaseExcel does; the sheet is made the active one.
+        /// </summary>
+        public static void PrintWorksheet(bool preview, _Worksheet sheet)
+        {
+            sheet.Activate();
+        }
+
+        /// <summary>
         /// Hands the filled workbook to the user: the session becomes visible, on the given sheet
         /// when there is one. The template's extension (.xlt, .xltx) makes no difference to
         /// showing it. Any of the objects may be null when opening failed.

@@ -28,6 +28,12 @@ namespace IS.DaldeNia.UI.Common.ViewModels
             ListCollectionChanged?.Invoke();
         }
 
+        /// <summary>Replaces the list's items and makes current the one that stands for the given item (see CollectionHelper.Refresh).</summary>
+        public void Refresh(IEnumerable items, object selected)
+        {
+            CollectionHelper.Refresh(this, items, selected);
+        }
+
         /// <summary>Empties the list and refreshes the view.</summary>
         public void Clear()
         {
