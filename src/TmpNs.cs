@@ -1,5 +1,4 @@
 // TEMPORARY placeholder namespaces (deleted before commit)
-namespace IS.DaldeNia.BLL.Registration.Checkup { class TmpNsMarker_ {} }
 namespace IS.DaldeNia.Core.Converters { class TmpNsMarker_ {} }
 namespace IS.DaldeNia.Core.Data.Consts.DictionaryConstants { class TmpNsMarker_ {} }
 namespace IS.DaldeNia.Core.Data.Consts.Links { class TmpNsMarker_ {} }
@@ -34,8 +33,6 @@ namespace IS.DaldeNia.UI.Registration.WinForms.CarChange { class TmpNsMarker_ {}
 namespace IS.DaldeNia.UI.Registration.WorkTable { class TmpNsMarker_ {} }
 namespace IS.DaldeNia.UI.SpecialDocument.Forms { class TmpNsMarker_ {} }
 namespace IS.DaldeNia.UI.SpecialDocument.Views { class TmpNsMarker_ {} }
-namespace IS.DaldeNia.Core.Data.Domain.EPGU.Arguments { class TmpNsMarker_ {} }
 namespace IS.DaldeNia.Platform.Core.Data.Common.Excel { class TmpNsMarker_ {} }
 namespace IS.DaldeNia.Platform.Core.Data.Infrastructure.ParamQuery { class TmpNsMarker_ {} }
-namespace IS.DaldeNia.UI.Registration.WinForms.Checkup { public class PrintDeclarationOnMoreCarWinForm {} } // TMPD2: D8's window
 namespace IS.DaldeNia.UI.Registration.WinForms { public class CheckupOtherInspectorateEditWinForm {} public class RegisterCheckupOperationDataWinForm {} public class RegisterCheckupOtherInspectorateDataWinForm {} } // TMPD2: D3/D10 windows, the out-of-build other-inspectorate window, issue 15's registers

@@ -266,8 +266,8 @@ namespace IS.DaldeNia.UI.Registration.ViewModels.Checkup
                     cars[0].PersonName = person.Name;
                     person.EmpoweredFullName = _ePGUCarCheckupStatement.EmpoweredSurname + " " + (_ePGUCarCheckupStatement.EmpoweredFirstname != null ? _ePGUCarCheckupStatement.EmpoweredFirstname + " " : " ") + (_ePGUCarCheckupStatement.EmpoweredMiddlename != null ? _ePGUCarCheckupStatement.EmpoweredMiddlename : "");
                 }
-                UI.Registration.PrintBlank.RegistrationBlankWordManager.PrintStatementExecuteCheckup(
-                    TerminalDevices.ReportPrinter, cars, person, (Current.Inspector.InitialsName),
+                RegistrationBlankWordManager.PrintStatementExecuteCheckup(
+                    null, cars, person, (Current.Inspector.InitialsName),
                     String.IsNullOrWhiteSpace(Current.Inspectorate.AccusativePrintName) ? Current.Inspectorate.LongPrintName : Current.Inspectorate.AccusativePrintName
                 , ClientOptionManager.TemplatesType);
             }

@@ -16,5 +16,12 @@ namespace IS.DaldeNia.DAL.NSI
         {
             return Set.FirstOrDefault(x => x.Code == code);
         }
+
+        /// <summary>The name of the document type of the given federal classifier code, an empty string if none has it.</summary>
+        public string GetIdentityDocumentTypeNameByCode(int code)
+        {
+            var type = GetByCode(code);
+            return type == null ? string.Empty : type.Name;
+        }
     }
 }

@@ -24,5 +24,14 @@ namespace IS.DaldeNia.DAL.NSI
         {
             return GetById(id);
         }
+
+        /// <summary>
+        /// The person of the id for a printout. The person group told the old data layer which kind
+        /// of person to expect; the view holds physical and juridical persons alike, so it changes nothing.
+        /// </summary>
+        public PersonView GetById(long id, Platform.Core.Data.Enums.PersonGroup personGroup)
+        {
+            return GetById(id);
+        }
     }
 }

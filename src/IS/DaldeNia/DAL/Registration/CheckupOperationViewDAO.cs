@@ -50,6 +50,29 @@ namespace IS.DaldeNia.DAL.Registration
                 last.LastCertificate = documents.FirstOrDefault(x => x.SpecialDocumentType_Id == PlatformSpecialDocumentTypeConsts.Checkup);
             }
             return last;
+
+        }
+
+        /// <summary>
+        /// The check-up of a registered car made from the EPGU statement pguId for the car of the
+        /// statement epguCarId: the check-up of that statement whose car has the statement car's
+        /// VIN or works number; null if there is none.
+        /// </summary>
+        public CheckupOperationView GetEPGUCheckupDocument(string pguId, long epguCarId)
+        {
+            var epguCar = _context.DbSet<EPGUCheckupCar>().Find(epguCarId);
+            if (epguCar == null)
+            {
+                return null;
+            }
+            var checkups = _context.DbSet<CheckupRegisteredCarOperation>()
+                .Where(x => x.EPGUStatement_Id == pguId)
+                .Select(x => new { x.Id, Vin = x.CarOperation.Car.VIN, x.CarOperation.WorkNumber })
+                .ToList();
+            var checkup = checkups.FirstOrDefault(x =>
+                (!string.IsNullOrEmpty(epguCar.VIN) && x.Vin == epguCar.VIN) ||
+                (!string.IsNullOrEmpty(epguCar.WorkNumber) && x.WorkNumber == epguCar.WorkNumber));
+            return checkup == null ? null : GetById(checkup.Id);
         }
     }
 }

@@ -17,6 +17,9 @@ namespace IS.DaldeNia.Core.Configuration.Checkup
         /// <summary>The group check-up act in the regional form (Daldenor).</summary>
         public DisplayFormOption PrintCheckupForOneCarOperationCommandDaldenor { get; } = new DisplayFormOption();
 
+        /// <summary>The declaration of a group check-up in the form of the Belgorod region.</summary>
+        public DisplayFormOption PrintCheckupMoreCarOperationCommandBelgorod { get; } = new DisplayFormOption();
+
         /// <summary>The check-up statement of one machine in the form of the Belgorod region.</summary>
         public DisplayFormOption PrintCheckupForOneCarOperationCommandBelgorod { get; } = new DisplayFormOption();
     }

@@ -20,7 +20,12 @@ namespace IS.DaldeNia.Platform.DAL.Common
         /// <summary>The head office (code 0) of the current user's region, null if there is none.</summary>
         public Inspectorate GetZeroInspectorate()
         {
-            int regionCode = Current.RegionCode;
+            return GetZeroInspectorate(Current.RegionCode);
+        }
+
+        /// <summary>The head office (code 0) of the given region, null if there is none.</summary>
+        public Inspectorate GetZeroInspectorate(int regionCode)
+        {
             return Set.FirstOrDefault(x => x.Code == 0 && x.RegionCode == regionCode);
         }
 

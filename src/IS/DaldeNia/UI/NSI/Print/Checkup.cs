@@ -9,7 +9,7 @@ using IS.DaldeNia.UI.Common;
 namespace IS.DaldeNia.UI.NSI.Print
 {
     /// <summary>The printed checkup statements.</summary>
-    public static class Checkup
+    public static partial class Checkup
     {
         /// <summary>The blank statement for the check-up of one car (template path under the templates folder).</summary>
         public static void PrintDeclarationInspectionCheckupPersonOneCarEmpty(string templatePath)
