@@ -13,10 +13,8 @@ using IS.DaldeNia.DAL.Registration;
 using IS.DaldeNia.DAL.SpecialDocument;
 using IS.DaldeNia.Platform.Common;
 using IS.DaldeNia.Platform.Core.Data;
-using IS.DaldeNia.Platform.Core.Data.ExceptionEventArgs;
 using IS.DaldeNia.UI.Common;
 using IS.DaldeNia.UI.Common.ViewModels;
-using IS.DaldeNia.UI.Registration.Reports;
 using IS.DaldeNia.UI.Registration.Views;
 using IS.DaldeNia.Platform.DAL.Common;
 namespace IS.DaldeNia.UI.Registration.Forms

@@ -8,7 +8,6 @@ using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.Platform.Core.Data.Consts;
 using IS.DaldeNia.Platform.Core.Data.Enum;
 using IS.DaldeNia.Platform.DAL.Common;
-using IS.DaldeNia.Platform.DAL.Common.Fabric;
 using System.Linq;
 using System.Collections.Generic;
 using IS.DaldeNia.UI.Common.ViewModels;

@@ -9,26 +9,16 @@ namespace IS.DaldeNia.UI.Registration.Forms
     using Core;
     using Core.Data;
     using Core.Data.Consts;
-    using Core.Service;
     using DAL.Registration;
     using Platform.BLL;
     using Platform.Core.Data.Enum;
     using UI.Common;
     using UI.Common.ViewModels;
-    using UI.Payment.Forms;
     using UI.Registration.Views;
-    using UI.SpecialDocument.Forms;
-    using Reports;
     using Payment = Core.Data.Payment;
     using CarOperation = Core.Data.CarOperation;
-    using Core.Data.Consts.Links;
-    using Core.Data.Consts.SubTypes;
-    using Core.Data.Consts.DictionaryConstants;
-    using Core.Data.Consts.PaidActionType;
     using Platform.Core.Data;
     using Platform.DAL.Common;
-    using UI.NSI.Forms;
-    using UI.NSI.Views;
     #endregion
 
     public partial class CheckupRegisteredCarOperationOnGroupEditViewModel : AbstractOperationEditViewModel<CheckupRegisteredCarOperation, CheckupRegisteredCarOperationDAO, ICheckupOnGroupCarDataView>

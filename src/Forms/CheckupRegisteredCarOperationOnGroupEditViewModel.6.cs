@@ -19,12 +19,8 @@ using IS.DaldeNia.BLL.NSI;
 using IS.DaldeNia.BLL.Common;
 using IS.DaldeNia.UI.Registration.Views;
 using IS.DaldeNia.DAL.EPGU;
-using IS.DaldeNia.Core.Converters;
 using IS.DaldeNia.DAL.Stealing;
-using IS.DaldeNia.Platform.Core.Convertors;
-using IS.DaldeNia.Platform.Core.Data.Common.Excel;
 using IS.DaldeNia.Platform.DAL.Common;
-using IS.DaldeNia.UI.Common.LightUI;
 using IS.DaldeNia.DAL.Attraction;
 using IS.DaldeNia.Core.Configuration.Checkup;
 

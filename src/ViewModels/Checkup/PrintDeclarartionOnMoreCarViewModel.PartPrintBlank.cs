@@ -14,9 +14,7 @@ using IS.DaldeNia.DAL.Registration;
 using IS.DaldeNia.Platform.DAL.Common;
 using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.UI.Registration.Infrastructure;
-using IS.DaldeNia.UI.Registration.PrintBlank;
 using IS.DaldeNia.BLL.NSI;
-using IS.DaldeNia.Core.Data.Enums;
 using IS.DaldeNia.UI.Common;
 using IS.DaldeNia.UI.Common.ViewModels;
 

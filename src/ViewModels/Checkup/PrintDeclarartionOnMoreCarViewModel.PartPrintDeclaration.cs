@@ -9,12 +9,10 @@ using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.DAL.Common;
 using IS.DaldeNia.DAL.Registration;
 using IS.DaldeNia.Platform.BLL;
-using IS.DaldeNia.Platform.Core.Data.Infrastructure.ParamQuery;
 using IS.DaldeNia.Platform.DAL.Common;
 using IS.DaldeNia.UI.Common;
 using IS.DaldeNia.UI.Common.ViewModels;
 using IS.DaldeNia.UI.Registration.Infrastructure;
-using IS.DaldeNia.UI.Registration.PrintBlank;
 
 namespace IS.DaldeNia.UI.Registration.ViewModels.Checkup
 {

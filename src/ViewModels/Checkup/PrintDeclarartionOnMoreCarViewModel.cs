@@ -4,10 +4,8 @@ using System.Windows.Input;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.DAL.Registration;
 using IS.DaldeNia.UI.Common.ViewModels;
-using IS.DaldeNia.UI.Registration.WorkTable;
 using DevExpress.Data;
 using IS.DaldeNia.DAL.Common;
-using IS.DaldeNia.Core.Data.Enums;
 
 namespace IS.DaldeNia.UI.Registration.ViewModels.Checkup
 {
