@@ -24,6 +24,9 @@ using System.Windows;
 
 namespace IS.DaldeNia.UI.Registration.Forms
 {
+    using IS.DaldeNia.UI.Common;
+    using Stealing = IS.DaldeNia.Core.Data.Stealing;
+
     public class TransitIssuenceEditViewModel : AbstractOperationEditViewModel<TransitIssuance, TransitIssuanceDAO, ITransitDataView>
     {
         private CarView _carView;

@@ -1074,7 +1074,7 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
             {
                 if (_view.ShowMessage("Выдать знак \"Транзит\"?", System.Windows.MessageBoxButton.OKCancel, System.Windows.MessageBoxImage.Warning) == System.Windows.MessageBoxResult.OK)
                 {
-                    _view.TransitEditForm.Execute(ExecuteType.New, null, null, Model.Person_Id, GetDAO<CarViewDAO>().GetByCarId((long)Model.Car.Id));
+                    _view.TransitEditForm.Execute(ExecuteType.Update, null, null, Model.Person_Id, GetDAO<CarViewDAO>().GetByCarId((long)Model.Car.Id));
                 }
             }
         }

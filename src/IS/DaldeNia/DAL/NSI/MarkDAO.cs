@@ -32,5 +32,11 @@ namespace IS.DaldeNia.DAL.NSI
             int regionCode = Current.RegionCode;
             return Set.FirstOrDefault(x => x.Name == name && x.Inspectorate.Code == inspectorateCode && x.Inspectorate.RegionCode == regionCode);
         }
+
+        /// <summary>The name of the make's kind of machine (its CarName, "Трактор"), null when it has none.</summary>
+        public string GetNameByMark(long markId)
+        {
+            return Set.Where(x => x.Id == markId).Select(x => x.CarName.Name).FirstOrDefault();
+        }
     }
 }

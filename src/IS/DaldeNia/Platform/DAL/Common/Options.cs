@@ -8,25 +8,51 @@ namespace IS.DaldeNia.Platform.DAL.Common
         /// <summary>Number of the region option CheckRegistrationOrChange.</summary>
         private const long CheckRegistrationOrChangeOption = 293;
 
+        /// <summary>Number of the region option CheckTransit.</summary>
+        private const long CheckTransitOption = 294;
+
+        /// <summary>Number of the region option CentralizedMarkReference.</summary>
+        private const long CentralizedMarkReferenceOption = 295;
+
         /// <summary>
         /// A number found stolen or under a constraint at registration or change is cleared from
         /// the operation (region option 293 is "1"); otherwise the finding is only shown.
         /// </summary>
         public static bool CheckRegistrationOrChange
         {
-            get
-            {
-                using (var context = new UnitOfWork(false))
-                    return new RegionOptionDAO(context).Get(CheckRegistrationOrChangeOption)?.ValueData == "1";
-            }
+            get { return IsOn(CheckRegistrationOrChangeOption); }
+        }
+
+        /// <summary>
+        /// A number or PSM found stolen (or a PSM blank found wrong) at a transit plate issue is
+        /// cleared from the issue (region option 294 is "1"); otherwise the finding is only shown.
+        /// </summary>
+        public static bool CheckTransit
+        {
+            get { return IsOn(CheckTransitOption); }
+        }
+
+        /// <summary>
+        /// The makes are kept in one reference book for the region, by the office of code 0
+        /// (region option 295 is "1"), not by each inspectorate.
+        /// </summary>
+        public static bool CentralizedMarkReference
+        {
+            get { return IsOn(CentralizedMarkReferenceOption); }
+        }
+
+        private static bool IsOn(long option)
+        {
+            using (var context = new UnitOfWork(false))
+                return new RegionOptionDAO(context).Get(option)?.ValueData == "1";
         }
 
         /// <summary>Number of the region option CheckTempRegistration.</summary>
-        private const long CheckTempRegistrationOption = 294;
+        private const long CheckTempRegistrationOption = 296;
 
         /// <summary>
         /// A number found registered or stolen at temporary registration is cleared from the
-        /// operation (region option 294 is "1"); otherwise the finding is only shown.
+        /// operation (region option 296 is "1"); otherwise the finding is only shown.
         /// </summary>
         public static bool CheckTempRegistration
         {

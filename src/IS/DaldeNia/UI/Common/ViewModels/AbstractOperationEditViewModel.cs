@@ -272,7 +272,7 @@ namespace IS.DaldeNia.UI.Common.ViewModels
         /// switch its issue on and off, isPaid charges its fee. isCheckupTrailer tells a trailer's
         /// check-up certificate (the blanks of the car operations are none).
         /// </summary>
-        protected SpecialDocumentViewModel CreateSpecialDocumentViewModel(long specialDocumentTypeId, long? purposeId, bool isEnabled, bool isPaid, bool isCheckupTrailer)
+        protected SpecialDocumentViewModel CreateSpecialDocumentViewModel(long specialDocumentTypeId, long? purposeId = null, bool isEnabled = true, bool isPaid = true, bool isCheckupTrailer = false)
         {
             var viewModel = new SpecialDocumentViewModel(_context, Model, specialDocumentTypeId, purposeId, isEnabled && !IsReadOnly, isPaid);
             viewModel.IsCheckupTrailer = isCheckupTrailer;
