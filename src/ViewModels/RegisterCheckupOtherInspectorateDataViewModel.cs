@@ -12,7 +12,6 @@ using IS.DaldeNia.UI.Registration.Views;
 using System.Diagnostics;
 using System.ComponentModel;
 using IS.DaldeNia.Platform.Core.Data.Enum;
-using IS.DaldeNia.UI.Registration.Windows;
 using IS.DaldeNia.DAL.NSI;
 namespace IS.DaldeNia.UI.Registration.ViewModels
 {
@@ -94,7 +93,7 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
 
             // Open the form in update mode with only the Id, and reload the list once the form
             // reports completion.
-            _view.EditForm.Execute(ExecuteType.Update, new TempRegistrationOperation
+            ((IDataView<TempRegistrationOperation>)_view).EditForm.Execute(ExecuteType.Update, new TempRegistrationOperation
                 {
                     Id = this.SelectedItem.Id
                 },
@@ -109,7 +108,7 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
         {
             // Read-only view passes no callback, because nothing can change and no reload is
             // needed.
-            _view.EditForm.Execute(ExecuteType.Read, new TempRegistrationOperation
+            ((IDataView<TempRegistrationOperation>)_view).EditForm.Execute(ExecuteType.Read, new TempRegistrationOperation
             {
                 Id = this.SelectedItem.Id
             },

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using IS.DaldeNia.Core.Configuration;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.DAL.Registration;
-using IS.DaldeNia.DAL.Registration.Reports;
 using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.UI.Common.ViewModels;
 using IS.DaldeNia.UI.Common.WinControls;

@@ -5,7 +5,6 @@ using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.Platform.Common.Delegates;
 using IS.DaldeNia.Platform.Core.Data.Enum;
 using IS.DaldeNia.UI.Common;
-using IS.DaldeNia.UI.Common.Images;
 using IS.DaldeNia.UI.Common.ViewModels;
 using IS.DaldeNia.UI.Common.Views;
 using IS.DaldeNia.UI.Common.WinForms;
@@ -24,13 +23,6 @@ using System.Windows.Forms;
 using IS.DaldeNia.UI.EPGU.WinForms;
 using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.UI.Payment.ViewModels;
-using IS.DaldeNia.UI.Payment.Views;
-using IS.DaldeNia.UI.Payment.Forms;
-using IS.DaldeNia.UI.Common.Wrappers;
-using IS.DaldeNia.Core.Data.Services;
-using IS.DaldeNia.Core.Data.DocumentViews;
-using IS.DaldeNia.UI.Registration.WinForms.CarChange;
-using IS.DaldeNia.UI.EPGU.WinForms.Forms;
 
 namespace IS.DaldeNia.UI.Registration.WinForms
 {

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.Platform.Core.Data.Consts;
@@ -32,6 +33,15 @@ namespace IS.DaldeNia.DAL.SpecialDocument
         public void Delete(long id)
         {
             DeleteFromLocal(GetById(id));
+        }
+
+        /// <summary>
+        /// The blanks that the operation surrendered: with writtenOffOnly those already written off
+        /// (State "Списан"), which keep the operation from being deleted.
+        /// </summary>
+        public List<SurrenderedGrz> RetrieveDocumentsByOperation(long operationId, bool writtenOffOnly)
+        {
+            return Set.Where(x => x.Operation_Id == operationId && (!writtenOffOnly || x.State == "Списан")).ToList();
         }
     }
 }

@@ -37,5 +37,12 @@ namespace IS.DaldeNia.UI.SpecialDocument.Helpers
             }
             return true;
         }
+
+        /// <summary>Tells that the operation may not be deleted because the blanks it surrendered are written off.</summary>
+        public static string GetWrittenOffProductionMessage(List<SurrenderedGrz> documents)
+        {
+            return "Операцию нельзя удалить: сданная по ней спецпродукция списана ("
+                + string.Join(", ", documents.Select(x => (x.Serie + " " + x.Number).Trim())) + ").";
+        }
     }
 }

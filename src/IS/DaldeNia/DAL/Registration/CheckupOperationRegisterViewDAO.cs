@@ -1,0 +1,58 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using IS.DaldeNia.Core.Data;
+using IS.DaldeNia.Platform.Core.Data;
+using IS.DaldeNia.Platform.DAL.Common;
+
+namespace IS.DaldeNia.DAL.Registration
+{
+    /// <summary>The check-up and coupon register: the check-ups of an inspectorate for a period.</summary>
+    public class CheckupOperationRegisterViewDAO : AbstractDAO<CheckupOperationView>
+    {
+        public CheckupOperationRegisterViewDAO(UnitOfWorkBase context)
+            : base(context)
+        {
+        }
+
+        /// <summary>
+        /// The check-ups made by the inspectorate (all of them for null) from startDate to the end
+        /// of endDate (either open): with isAll those of temporarily registered cars and of other
+        /// inspectorates' cars too, else those of registered cars only.
+        /// </summary>
+        public List<CheckupOperationView> Get(Inspectorate inspectorate, DateTime? startDate, DateTime? endDate, bool isAll)
+        {
+            long? inspectorateId = inspectorate == null ? (long?)null : inspectorate.Id;
+            DateTime? start = startDate.HasValue ? startDate.Value.Date : (DateTime?)null;
+            DateTime? end = endDate.HasValue ? endDate.Value.Date.AddDays(1) : (DateTime?)null;
+            return Set.Where(x => (inspectorateId == null || x.Inspectorate_Id == inspectorateId)
+                    && (start == null || x.OperationDate >= start)
+                    && (end == null || x.OperationDate < end)
+                    && (isAll || !x.IsTempRegistration))
+                .OrderBy(x => x.OperationDate).ThenBy(x => x.Id).ToList();
+        }
+
+        /// <summary>
+        /// Deletes the check-up of the row, by its kind (of a registered or of a temporarily
+        /// registered car), with its fees and their payments (the payment documents stay), the
+        /// blanks it issued (back to stock) and its surrendered-blank records, and commits.
+        /// </summary>
+        public void DeleteAndCommitByType(CheckupOperationView item)
+        {
+            var id = item.Id;
+            var payments = _context.DbSet<Core.Data.Payment>();
+            payments.RemoveRange(payments.Where(x => x.PaidAction.Operation_Id == id).ToList());
+            var paidActions = _context.DbSet<PaidAction>();
+            paidActions.RemoveRange(paidActions.Where(x => x.Operation_Id == id).ToList());
+            var documents = _context.DbSet<OperationSpecialDocument>();
+            documents.RemoveRange(documents.Where(x => x.Operation_Id == id).ToList());
+            var surrendered = _context.DbSet<SurrenderedGrz>();
+            surrendered.RemoveRange(surrendered.Where(x => x.Operation_Id == id).ToList());
+            if (item.IsTempRegistration)
+                _context.DbSet<CheckupTempRegistrationCarOperation>().Remove(_context.DbSet<CheckupTempRegistrationCarOperation>().Find(id));
+            else
+                _context.DbSet<CheckupRegisteredCarOperation>().Remove(_context.DbSet<CheckupRegisteredCarOperation>().Find(id));
+            _context.SaveChanges();
+        }
+    }
+}

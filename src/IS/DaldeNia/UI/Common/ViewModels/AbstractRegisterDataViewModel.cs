@@ -1,0 +1,108 @@
+using System;
+using System.Linq;
+using System.Windows;
+using IS.DaldeNia.Core.Data.Consts;
+using IS.DaldeNia.Platform.Core.Data;
+using IS.DaldeNia.Platform.Core.Data.Enum;
+using IS.DaldeNia.Platform.DAL.Common;
+
+namespace IS.DaldeNia.UI.Common.ViewModels
+{
+    /// <summary>
+    /// Register (journal) of an inspectorate for a period: rows of TRow read through TDAO for
+    /// Inspectorate from StartDate to EndDate, the record T opened in the view's edit window, with
+    /// the register bar (the owner, show, edit, delete, print, refresh). The rows are read once
+    /// the register is initialized (the subclass's RefreshCollection checks _initialized), that
+    /// is when the window asks for them, after the subclass's constructor has set its filters.
+    /// </summary>
+    public abstract class AbstractRegisterDataViewModel<TRow, T, TDAO, TView> : AbstractDataViewModel<TRow, T, TDAO, TView>
+        where TRow : DomainObject
+        where T : DomainObject, new()
+        where TDAO : AbstractDAO<TRow>
+        where TView : IDataView<T>
+    {
+        /// <summary>Whether the filters are set, so that the rows may be read.</summary>
+        protected bool _initialized;
+
+        private MyCommand _showPersonCommand, _printCommand;
+
+        /// <summary>The register of the signed-in inspector's inspectorate for the current month.</summary>
+        protected AbstractRegisterDataViewModel(DataFormExecuteType executeType, TView view)
+            : base(executeType, view)
+        {
+            Inspectorate = Current.Inspectorate;
+            EndDate = DateTime.Today;
+            StartDate = new DateTime(EndDate.Value.Year, EndDate.Value.Month, 1);
+            _initialized = true;
+        }
+
+        /// <summary>The inspectorate whose records are listed.</summary>
+        public Inspectorate Inspectorate { get; set; }
+
+        /// <summary>The first day of the period (null: from the beginning).</summary>
+        public DateTime? StartDate { get; set; }
+
+        /// <summary>The last day of the period (null: up to now).</summary>
+        public DateTime? EndDate { get; set; }
+
+        /// <summary>The page of the person card that the owner of the selected record is shown on.</summary>
+        protected abstract PersonOperationPage OperationType { get; }
+
+        public MyCommand ShowPersonCommand
+        {
+            get { return _showPersonCommand ?? (_showPersonCommand = new MyCommand(ShowPerson, true) { Caption = "Лицо" }); }
+        }
+
+        public MyCommand PrintCommand
+        {
+            get
+            {
+                return _printCommand ?? (_printCommand = new MyCommand(Print, true)
+                {
+                    Caption = "Печать",
+                    LargeGlyph = BarIconHelper.GetGlyph("/Images/Icons32/printer_32.png"),
+                    SmallGlyph = BarIconHelper.GetGlyph("/Images/Icons16/printer_16.png")
+                });
+            }
+        }
+
+        /// <summary>The register bar: the owner and show always; edit and delete for an editable register; print and refresh.</summary>
+        protected override void CreateToolBar()
+        {
+            Bars.Clear();
+            var toolBar = new BarModel();
+            Bars.Add(toolBar);
+            toolBar.Commands.Add(ShowPersonCommand);
+            toolBar.Commands.Add(ShowCommand);
+            if (IsEditing)
+            {
+                toolBar.Commands.Add(EditCommand);
+                toolBar.Commands.Add(DeleteCommand);
+            }
+            toolBar.Commands.Add(PrintCommand);
+            toolBar.Commands.Add(RefreshCommand);
+        }
+
+        /// <summary>
+        /// Whether the selected operation may be deleted with its payments: when payment documents
+        /// pay its fees, the user confirms that they are left without the operation.
+        /// </summary>
+        protected bool CheckCanDeletePaymentDocument()
+        {
+            if (SelectedItem == null)
+                return false;
+            var id = SelectedItem.Id;
+            var count = _context.DbSet<Core.Data.Payment>().Count(x => x.PaidAction.Operation_Id == id && x.PaymentDocument_Id != null);
+            if (count == 0)
+                return true;
+            return _view.ShowMessage("Пошлины операции оплачены платёжными документами. Удалить операцию?",
+                MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes;
+        }
+
+        /// <summary>Shows the owner of the selected record on the person card.</summary>
+        protected abstract void ShowPerson();
+
+        /// <summary>Prints the register as listed.</summary>
+        protected abstract void Print();
+    }
+}

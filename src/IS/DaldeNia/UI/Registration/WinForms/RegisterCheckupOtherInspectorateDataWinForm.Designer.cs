@@ -1,0 +1,289 @@
+namespace IS.DaldeNia.UI.Registration.WinForms
+{
+    partial class RegisterCheckupOtherInspectorateDataWinForm
+    {
+        private System.ComponentModel.IContainer components;
+        private IS.DaldeNia.UI.Common.WinControls.DataGridControl gcData;
+        private IS.DaldeNia.UI.Common.WinControls.DataGridView gvData;
+        private DevExpress.XtraGrid.Columns.GridColumn colGRZNumber;
+        private DevExpress.XtraGrid.Columns.GridColumn colOperationDate;
+        private DevExpress.XtraGrid.Columns.GridColumn colMark;
+        private DevExpress.XtraGrid.Columns.GridColumn colCarName;
+        private DevExpress.XtraGrid.Columns.GridColumn colWorkNumber;
+        private DevExpress.XtraGrid.Columns.GridColumn colPersonName;
+        private DevExpress.XtraGrid.Columns.GridColumn colPersonAddress;
+        private DevExpress.XtraGrid.Columns.GridColumn colCheckupDate;
+        private DevExpress.XtraGrid.Columns.GridColumn colCheckupResult;
+        private DevExpress.XtraGrid.Columns.GridColumn colCheckupSerieWithNumber;
+        private DevExpress.XtraGrid.Columns.GridColumn colNextCheckupDate;
+        private IS.DaldeNia.UI.Common.WinControls.DataBarManager bmData;
+        private DevExpress.XtraBars.Bar bar1;
+        private DevExpress.XtraBars.BarDockControl barDockControlTop;
+        private System.Windows.Forms.Panel pnlFilter;
+        private DevExpress.XtraEditors.LabelControl lblStartDate;
+        private IS.DaldeNia.UI.Common.WinControls.CurrentDateEdit edStartDate;
+        private DevExpress.XtraEditors.LabelControl lblEndDate;
+        private IS.DaldeNia.UI.Common.WinControls.CurrentDateEdit edEndDate;
+        private DevExpress.XtraEditors.SimpleButton btnFind;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.gcData = new IS.DaldeNia.UI.Common.WinControls.DataGridControl();
+            this.gvData = new IS.DaldeNia.UI.Common.WinControls.DataGridView();
+            this.colGRZNumber = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colOperationDate = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colMark = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colCarName = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colWorkNumber = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colPersonName = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colPersonAddress = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colCheckupDate = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colCheckupResult = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colCheckupSerieWithNumber = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colNextCheckupDate = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.bmData = new IS.DaldeNia.UI.Common.WinControls.DataBarManager();
+            this.bar1 = new DevExpress.XtraBars.Bar();
+            this.barDockControlTop = new DevExpress.XtraBars.BarDockControl();
+            this.pnlFilter = new System.Windows.Forms.Panel();
+            this.lblStartDate = new DevExpress.XtraEditors.LabelControl();
+            this.edStartDate = new IS.DaldeNia.UI.Common.WinControls.CurrentDateEdit();
+            this.lblEndDate = new DevExpress.XtraEditors.LabelControl();
+            this.edEndDate = new IS.DaldeNia.UI.Common.WinControls.CurrentDateEdit();
+            this.btnFind = new DevExpress.XtraEditors.SimpleButton();
+            ((System.ComponentModel.ISupportInitialize)(this.gcData)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gvData)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.bmData)).BeginInit();
+            this.pnlFilter.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // gcData
+            // 
+            this.gcData.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gcData.MainView = this.gvData;
+            this.gcData.Name = "gcData";
+            this.gcData.TabIndex = 0;
+            this.gcData.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.gvData});
+            // 
+            // gvData
+            // 
+            this.gvData.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.colGRZNumber,
+            this.colOperationDate,
+            this.colMark,
+            this.colCarName,
+            this.colWorkNumber,
+            this.colPersonName,
+            this.colPersonAddress,
+            this.colCheckupDate,
+            this.colCheckupResult,
+            this.colCheckupSerieWithNumber,
+            this.colNextCheckupDate});
+            this.gvData.GridControl = this.gcData;
+            this.gvData.Name = "gvData";
+            this.gvData.OptionsView.ColumnAutoWidth = true;
+            // 
+            // colGRZNumber
+            // 
+            this.colGRZNumber.Caption = "ГРЗ";
+            this.colGRZNumber.FieldName = "GRZNumber";
+            this.colGRZNumber.Name = "colGRZNumber";
+            this.colGRZNumber.OptionsColumn.AllowEdit = false;
+            this.colGRZNumber.OptionsColumn.ReadOnly = true;
+            this.colGRZNumber.Visible = true;
+            this.colGRZNumber.VisibleIndex = 0;
+            // 
+            // colOperationDate
+            // 
+            this.colOperationDate.Caption = "Дата";
+            this.colOperationDate.FieldName = "OperationDate";
+            this.colOperationDate.Name = "colOperationDate";
+            this.colOperationDate.OptionsColumn.AllowEdit = false;
+            this.colOperationDate.OptionsColumn.ReadOnly = true;
+            this.colOperationDate.Visible = true;
+            this.colOperationDate.VisibleIndex = 1;
+            // 
+            // colMark
+            // 
+            this.colMark.Caption = "Марка";
+            this.colMark.FieldName = "Mark";
+            this.colMark.Name = "colMark";
+            this.colMark.OptionsColumn.AllowEdit = false;
+            this.colMark.OptionsColumn.ReadOnly = true;
+            this.colMark.Visible = true;
+            this.colMark.VisibleIndex = 2;
+            // 
+            // colCarName
+            // 
+            this.colCarName.Caption = "Наименование";
+            this.colCarName.FieldName = "CarName";
+            this.colCarName.Name = "colCarName";
+            this.colCarName.OptionsColumn.AllowEdit = false;
+            this.colCarName.OptionsColumn.ReadOnly = true;
+            this.colCarName.Visible = true;
+            this.colCarName.VisibleIndex = 3;
+            // 
+            // colWorkNumber
+            // 
+            this.colWorkNumber.Caption = "Заводской номер";
+            this.colWorkNumber.FieldName = "WorkNumber";
+            this.colWorkNumber.Name = "colWorkNumber";
+            this.colWorkNumber.OptionsColumn.AllowEdit = false;
+            this.colWorkNumber.OptionsColumn.ReadOnly = true;
+            this.colWorkNumber.Visible = true;
+            this.colWorkNumber.VisibleIndex = 4;
+            // 
+            // colPersonName
+            // 
+            this.colPersonName.Caption = "Владелец";
+            this.colPersonName.FieldName = "PersonName";
+            this.colPersonName.Name = "colPersonName";
+            this.colPersonName.OptionsColumn.AllowEdit = false;
+            this.colPersonName.OptionsColumn.ReadOnly = true;
+            this.colPersonName.Visible = true;
+            this.colPersonName.VisibleIndex = 5;
+            // 
+            // colPersonAddress
+            // 
+            this.colPersonAddress.Caption = "Адрес";
+            this.colPersonAddress.FieldName = "PersonAddress";
+            this.colPersonAddress.Name = "colPersonAddress";
+            this.colPersonAddress.OptionsColumn.AllowEdit = false;
+            this.colPersonAddress.OptionsColumn.ReadOnly = true;
+            this.colPersonAddress.Visible = true;
+            this.colPersonAddress.VisibleIndex = 6;
+            // 
+            // colCheckupDate
+            // 
+            this.colCheckupDate.Caption = "Дата ТО";
+            this.colCheckupDate.FieldName = "CheckupDate";
+            this.colCheckupDate.Name = "colCheckupDate";
+            this.colCheckupDate.OptionsColumn.AllowEdit = false;
+            this.colCheckupDate.OptionsColumn.ReadOnly = true;
+            this.colCheckupDate.Visible = true;
+            this.colCheckupDate.VisibleIndex = 7;
+            // 
+            // colCheckupResult
+            // 
+            this.colCheckupResult.Caption = "Результат";
+            this.colCheckupResult.FieldName = "CheckupResult";
+            this.colCheckupResult.Name = "colCheckupResult";
+            this.colCheckupResult.OptionsColumn.AllowEdit = false;
+            this.colCheckupResult.OptionsColumn.ReadOnly = true;
+            this.colCheckupResult.Visible = true;
+            this.colCheckupResult.VisibleIndex = 8;
+            // 
+            // colCheckupSerieWithNumber
+            // 
+            this.colCheckupSerieWithNumber.Caption = "Талон";
+            this.colCheckupSerieWithNumber.FieldName = "CheckupSerieWithNumber";
+            this.colCheckupSerieWithNumber.Name = "colCheckupSerieWithNumber";
+            this.colCheckupSerieWithNumber.OptionsColumn.AllowEdit = false;
+            this.colCheckupSerieWithNumber.OptionsColumn.ReadOnly = true;
+            this.colCheckupSerieWithNumber.Visible = true;
+            this.colCheckupSerieWithNumber.VisibleIndex = 9;
+            // 
+            // colNextCheckupDate
+            // 
+            this.colNextCheckupDate.Caption = "Следующий ТО";
+            this.colNextCheckupDate.FieldName = "NextCheckupDate";
+            this.colNextCheckupDate.Name = "colNextCheckupDate";
+            this.colNextCheckupDate.OptionsColumn.AllowEdit = false;
+            this.colNextCheckupDate.OptionsColumn.ReadOnly = true;
+            this.colNextCheckupDate.Visible = true;
+            this.colNextCheckupDate.VisibleIndex = 10;
+            // 
+            // bmData
+            // 
+            this.bmData.Bars.AddRange(new DevExpress.XtraBars.Bar[] {
+            this.bar1});
+            this.bmData.DockControls.Add(this.barDockControlTop);
+            this.bmData.Form = this;
+            // 
+            // bar1
+            // 
+            this.bar1.BarName = "Tools";
+            this.bar1.DockStyle = DevExpress.XtraBars.BarDockStyle.Top;
+            this.bar1.Text = "Tools";
+            // 
+            // barDockControlTop
+            // 
+            this.barDockControlTop.CausesValidation = false;
+            this.barDockControlTop.Dock = System.Windows.Forms.DockStyle.Top;
+            // 
+            // pnlFilter
+            // 
+            this.pnlFilter.Controls.Add(this.lblStartDate);
+            this.pnlFilter.Controls.Add(this.edStartDate);
+            this.pnlFilter.Controls.Add(this.lblEndDate);
+            this.pnlFilter.Controls.Add(this.edEndDate);
+            this.pnlFilter.Controls.Add(this.btnFind);
+            this.pnlFilter.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnlFilter.Name = "pnlFilter";
+            this.pnlFilter.Size = new System.Drawing.Size(884, 36);
+            this.pnlFilter.TabIndex = 1;
+            // 
+            // lblStartDate
+            // 
+            this.lblStartDate.Location = new System.Drawing.Point(8, 11);
+            this.lblStartDate.Name = "lblStartDate";
+            this.lblStartDate.Size = new System.Drawing.Size(56, 13);
+            this.lblStartDate.Text = "Период с";
+            // 
+            // edStartDate
+            // 
+            this.edStartDate.Location = new System.Drawing.Point(66, 8);
+            this.edStartDate.Name = "edStartDate";
+            this.edStartDate.Size = new System.Drawing.Size(100, 20);
+            this.edStartDate.TabIndex = 1;
+            // 
+            // lblEndDate
+            // 
+            this.lblEndDate.Location = new System.Drawing.Point(174, 11);
+            this.lblEndDate.Name = "lblEndDate";
+            this.lblEndDate.Size = new System.Drawing.Size(16, 13);
+            this.lblEndDate.Text = "по";
+            // 
+            // edEndDate
+            // 
+            this.edEndDate.Location = new System.Drawing.Point(194, 8);
+            this.edEndDate.Name = "edEndDate";
+            this.edEndDate.Size = new System.Drawing.Size(100, 20);
+            this.edEndDate.TabIndex = 3;
+            // 
+            // btnFind
+            // 
+            this.btnFind.Location = new System.Drawing.Point(304, 6);
+            this.btnFind.Name = "btnFind";
+            this.btnFind.Size = new System.Drawing.Size(100, 24);
+            this.btnFind.TabIndex = 4;
+            this.btnFind.Text = "Найти";
+            this.btnFind.Click += new System.EventHandler(this.btnFind_Click);
+            // 
+            // RegisterCheckupOtherInspectorateDataWinForm
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(884, 561);
+            this.Controls.Add(this.gcData);
+            this.Controls.Add(this.pnlFilter);
+            this.Controls.Add(this.barDockControlTop);
+            this.Name = "RegisterCheckupOtherInspectorateDataWinForm";
+            this.Text = "Реестр проверок техники других инспекций";
+            ((System.ComponentModel.ISupportInitialize)(this.gcData)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gvData)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.bmData)).EndInit();
+            this.pnlFilter.ResumeLayout(false);
+            this.ResumeLayout(false);
+        }
+    }
+}
