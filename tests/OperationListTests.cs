@@ -206,6 +206,12 @@ namespace IS.DaldeNia.UI.Registration.Tests
 
                 Command(viewModel, "Добавить").Execute(null);
                 Assert.Equal(new object[] { person.Id }, list.Form.Calls.Single().Item4);
+
+                // Editing hands the window the owner's id too, as its update mode requires.
+                viewModel.SelectedItem = viewModel.DataCollection.Cast<TransitIssuanceView>().First();
+                Command(viewModel, "Изменить").Execute(null);
+                Assert.Equal(ExecuteType.Update, list.Form.Calls.Last().Item1);
+                Assert.Equal(new object[] { person.Id }, list.Form.Calls.Last().Item4);
             });
         }
 

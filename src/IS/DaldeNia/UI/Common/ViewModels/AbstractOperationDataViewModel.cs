@@ -103,7 +103,7 @@ namespace IS.DaldeNia.UI.Common.ViewModels
             set { _isEditing = value; }
         }
 
-        /// <summary>Properties handed to the edit window when an operation is added.</summary>
+        /// <summary>Properties handed to the edit window when an operation is added or edited.</summary>
         protected virtual object[] EditFormProperties
         {
             get { return new object[] { _person_Id }; }
@@ -202,7 +202,7 @@ namespace IS.DaldeNia.UI.Common.ViewModels
 
         protected virtual void Edit()
         {
-            _view.EditForm.Execute(ExecuteType.Update, new T { Id = SelectedItem.Id }, AfterSave);
+            _view.EditForm.Execute(ExecuteType.Update, new T { Id = SelectedItem.Id }, AfterSave, EditFormProperties);
         }
 
         protected virtual void Show()
