@@ -153,5 +153,30 @@ namespace IS.DaldeNia.UI.Registration.Tests
             Assert.Contains("7741 АВ 31", text);
             Assert.Contains("7742 АВ 31", text);
         }
+
+        [Fact]
+        public void GroupAct_OfTheMachinesSelected_IsPrinted()
+        {
+            var car = new RegisteredCar("Актов", "ГТ1005");
+            var machines = TemporarilyRegistered(car, "775");
+            var text = string.Join("\n", Printing.Run(() =>
+            {
+                var window = new GroupActTempWindow();
+                var viewModel = window.Open(1L, car.Person.Id, machines, false);
+                viewModel.CheckAll = true;
+                viewModel.PrintActCommand.Execute(null);
+            }));
+            Assert.Contains("Актов", text);
+            Assert.Contains("ХТЗ", text);
+        }
+    }
+
+    /// <summary>The group act window of temporarily registered machines, as the lists open it.</summary>
+    public class GroupActTempWindow : ActCheckupOnMoreCarTempEditWinForm
+    {
+        public PrintActCheckupOnMoreCarTempEditViewModel Open(params object[] properties)
+        {
+            return (PrintActCheckupOnMoreCarTempEditViewModel)CreateEditViewModel(ExecuteType.Add, null, properties);
+        }
     }
 }
