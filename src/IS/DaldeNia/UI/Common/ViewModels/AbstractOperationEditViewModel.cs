@@ -22,7 +22,7 @@ namespace IS.DaldeNia.UI.Common.ViewModels
     /// saves it and allows printing its blanks, the next one closes the window). A new operation
     /// is in the unit of work from the start (made by the current inspector, today).
     /// </summary>
-    public abstract class AbstractOperationEditViewModel<T, TDAO, TView> : AbstractEditViewModel<T, TDAO, TView>
+    public abstract partial class AbstractOperationEditViewModel<T, TDAO, TView> : AbstractEditViewModel<T, TDAO, TView>
         where T : Operation, new()
         where TDAO : AbstractDAO<T>
         where TView : IEditView

@@ -2,23 +2,22 @@ using System.Collections.Generic;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.DAL.NSI;
 using IS.DaldeNia.DAL.Payment;
-using IS.DaldeNia.DAL.Registration;
 using IS.DaldeNia.Platform.Core.Data;
-using IS.DaldeNia.UI.Common.ViewModels;
 
-namespace IS.DaldeNia.UI.Registration.Forms
+namespace IS.DaldeNia.UI.Common.ViewModels
 {
     /// <summary>
-    /// The group check-up's running sums (state duty, service fees and the check-up fee of the
-    /// selected machines), its fee lists and the payment document that pays them.
+    /// The running sums of a group check-up (state duty, service fees and the check-up fee of the
+    /// selected machines), its fee lists and the payment document that pays them: the group
+    /// check-ups of registered and of temporarily registered machines share them.
     /// </summary>
-    public partial class CheckupTempRegistrationCarOperationOnGroupEditViewModel
+    public abstract partial class AbstractOperationEditViewModel<T, TDAO, TView>
     {
         private decimal _sumMoneyOperationGT;
         private decimal _sumMoneyOperationSB;
         private decimal _sumMoneyTax;
-        private bool isLoadResidueMoneyOnPersonGT;
-        private bool isLoadResidueMoneyOnPersonSB;
+        protected bool isLoadResidueMoneyOnPersonGT;
+        protected bool isLoadResidueMoneyOnPersonSB;
         private decimal _residueMoneyOnPersonGT;
         private decimal _residueMoneyOnPersonSB;
 
@@ -65,7 +64,7 @@ namespace IS.DaldeNia.UI.Registration.Forms
         public List<PaidAction> ListTaxPaidAction { get; set; }
 
         /// <summary>The owner pays no state duty (the person's flag).</summary>
-        private bool personHasNoGostax
+        protected bool personHasNoGostax
         {
             get { return Model.Person_Id != null && GetDAO<PersonDAO>().GetById(Model.Person_Id.Value)?.HasNoGostax == true; }
         }
