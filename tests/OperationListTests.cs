@@ -50,8 +50,9 @@ namespace IS.DaldeNia.UI.Registration.Tests
     public class TransitList : TransitIssuanceDataWinControl, IOperationDataView<TransitIssuance>
     {
         public RecordingForm<TransitIssuance> Form { get; } = new RecordingForm<TransitIssuance>();
+        public IExecutableForm<TransitIssuance> Window { get; set; }
 
-        IExecutableForm<TransitIssuance> IDataView<TransitIssuance>.EditForm => Form;
+        IExecutableForm<TransitIssuance> IDataView<TransitIssuance>.EditForm => Window ?? Form;
     }
 
     /// <summary>Other inspectorates' checkups of a person's cars (D7), its edit window recording.</summary>
@@ -110,7 +111,7 @@ namespace IS.DaldeNia.UI.Registration.Tests
             return group == null ? new[] { (MyCommand)command } : new[] { (MyCommand)command }.Concat(group.Commands.SelectMany(Flatten));
         }
 
-        private static MyCommand Command(IAbstractDataViewModel viewModel, string caption)
+        internal static MyCommand Command(IAbstractDataViewModel viewModel, string caption)
         {
             return Commands(viewModel).Single(x => x.Caption == caption);
         }
@@ -205,6 +206,7 @@ namespace IS.DaldeNia.UI.Registration.Tests
                 Assert.All(viewModel.DataCollection.Cast<TransitIssuanceView>(), x => Assert.Equal("ТР" + person.Id, x.WorkNumber));
 
                 Command(viewModel, "Добавить").Execute(null);
+                Assert.Equal(ExecuteType.Update, list.Form.Calls.Single().Item1);
                 Assert.Equal(new object[] { person.Id }, list.Form.Calls.Single().Item4);
 
                 // Editing hands the window the owner's id too, as its update mode requires.

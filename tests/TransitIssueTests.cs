@@ -89,6 +89,35 @@ namespace IS.DaldeNia.UI.Registration.Tests
             Assert.Equal("БЕЛАРУС-82.1", view.Mark);
         }
 
+        [Fact]
+        public void TransitPlateAddedFromThePersonsList_IsIssuedToThePersonAndPrinted()
+        {
+            var car = new RegisteredCar("Списков", "СП4040");
+            using (var context = new UnitOfWork())
+            {
+                context.Set<Person>().Find(car.Person.Id).Number = 800000 + car.Person.Id;
+                context.SaveChanges();
+            }
+            var window = new TransitWindow();
+            window.Fill = x =>
+            {
+                x.Mark = x.MarkList.Single(m => m.Id == 1);
+                x.Model.WorkNumber = "СП4040";
+                x.Model.Destination = "г. Тестов";
+                x.PrintTransit();
+            };
+            var text = Printing.One(() =>
+            {
+                var list = new TransitList { Window = window };
+                var viewModel = new TransitIssuanceDataViewModel(list, new PersonViewDAO(new UnitOfWork()).GetById(car.Person.Id));
+                list.ViewModel = viewModel;
+                OperationListTests.Command(viewModel, "Добавить").Execute(null);
+            });
+            Assert.True(window.Saved != null, string.Join("; ", window.Messages));
+            Assert.Equal(car.Person.Id, new UnitOfWork().Set<TransitIssuance>().Single(x => x.Id == window.Saved.Id).Person_Id);
+            Assert.Contains("СП4040", text);
+        }
+
         [Theory]
         [InlineData(false, "Не выбран завод-изготовитель!")]
         [InlineData(true, "Не выбрана марка!")]

@@ -1,6 +1,7 @@
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.DAL.Payment;
 using IS.DaldeNia.DAL.Registration;
+using IS.DaldeNia.Platform.Core.Data.Enum;
 using IS.DaldeNia.UI.Common;
 using IS.DaldeNia.UI.Common.ViewModels;
 using IS.DaldeNia.UI.Registration.ViewModels;
@@ -37,6 +38,12 @@ namespace IS.DaldeNia.UI.Registration.Forms
             {
                 return new object[] { _personId };
             }
+        }
+
+        protected override void Add()
+        {
+            // Окно выдачи принимает id владельца (и его машину) в режиме Update.
+            _view.EditForm.Execute(ExecuteType.Update, null, AfterSave, EditFormProperties);
         }
 
         protected override void EditWithCheck()

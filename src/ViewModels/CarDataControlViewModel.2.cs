@@ -414,7 +414,7 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
 
                 // The form opens in create mode, with the selected machine and its owner passed
                 // in.
-                _view.TransitEditForm.Execute(ExecuteType.Create, null, null, SelectedItem.Person_Id, SelectedItem);
+                _view.TransitEditForm.Execute(ExecuteType.Update, null, null, SelectedItem.Person_Id, SelectedItem);
             }
         }
 

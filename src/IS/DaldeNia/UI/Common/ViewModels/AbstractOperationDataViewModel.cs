@@ -240,7 +240,7 @@ namespace IS.DaldeNia.UI.Common.ViewModels
             RefreshCollection();
         }
 
-        private void AfterSave(T item)
+        protected void AfterSave(T item)
         {
             Client.Load();
             RefreshCollectionById(item);
