@@ -57,7 +57,7 @@ namespace IS.DaldeNia.UI.Registration.Tests
     [Collection("Database")]
     public class CheckupRegisterTests
     {
-        private static MyCommand Command(IAbstractDataViewModel viewModel, string caption)
+        private static MyCommand Command(IEditableDataViewModel viewModel, string caption)
         {
             return viewModel.Bars.SelectMany(x => x.Commands).Cast<MyCommand>().Single(x => x.Caption == caption);
         }

@@ -100,7 +100,7 @@ namespace IS.DaldeNia.UI.Registration.Tests
             }
         }
 
-        private static IEnumerable<MyCommand> Commands(IAbstractDataViewModel viewModel)
+        private static IEnumerable<MyCommand> Commands(IEditableDataViewModel viewModel)
         {
             return viewModel.Bars.SelectMany(x => x.Commands).SelectMany(Flatten);
         }
@@ -111,7 +111,7 @@ namespace IS.DaldeNia.UI.Registration.Tests
             return group == null ? new[] { (MyCommand)command } : new[] { (MyCommand)command }.Concat(group.Commands.SelectMany(Flatten));
         }
 
-        internal static MyCommand Command(IAbstractDataViewModel viewModel, string caption)
+        internal static MyCommand Command(IEditableDataViewModel viewModel, string caption)
         {
             return Commands(viewModel).Single(x => x.Caption == caption);
         }

@@ -102,7 +102,6 @@ namespace IS.DaldeNia.UI.Registration.Tests
             window.Fill = x =>
             {
                 x.Mark = x.MarkList.Single(m => m.Id == 1);
-                x.Model.WorkNumber = "СП4040";
                 x.Model.Destination = "г. Тестов";
                 x.PrintTransit();
             };
@@ -115,7 +114,7 @@ namespace IS.DaldeNia.UI.Registration.Tests
             });
             Assert.True(window.Saved != null, string.Join("; ", window.Messages));
             Assert.Equal(car.Person.Id, new UnitOfWork().Set<TransitIssuance>().Single(x => x.Id == window.Saved.Id).Person_Id);
-            Assert.Contains("СП4040", text);
+            Assert.Contains("Списков", text);
         }
 
         [Theory]

@@ -244,16 +244,16 @@ namespace IS.DaldeNia.UI.Registration.Forms
                         var paidActionTypes =
                             GetDAO<PaidActionTypeDAO>().Get(
                                 PlatformActionTypeConsts.MortgageOneCarOperation);
-                        foreach (var item in paidActionTypes)
-                            AddPaidAction(new PaidAction { Price = item.Price, PaidActionType_Id = item.Id, KBK = item.KBK }, false);
+                        foreach (var paidActionType in paidActionTypes)
+                            AddPaidAction(new PaidAction { Price = paidActionType.Price, PaidActionType_Id = paidActionType.Id, KBK = paidActionType.KBK }, false);
                     }
                     else if (Model.OperationType.Id == 34L && !_isContinue)
                     {
                         var paidActionTypes =
                             GetDAO<PaidActionTypeDAO>().Get(
                                 PlatformActionTypeConsts.MortgageGroupOperation);
-                        foreach (var item in paidActionTypes)
-                            AddPaidAction(new PaidAction { Price = item.Price, PaidActionType_Id = item.Id, KBK = item.KBK }, false);
+                        foreach (var paidActionType in paidActionTypes)
+                            AddPaidAction(new PaidAction { Price = paidActionType.Price, PaidActionType_Id = paidActionType.Id, KBK = paidActionType.KBK }, false);
                     }
                     
                     //добвление машин при вкладке из ПГУ

@@ -18,7 +18,7 @@ using System;
 
 namespace IS.DaldeNia.UI.Registration.WinForms
 {
-    public class MortgageOperationEditWinForm : FakeMortgageOperationEditWinForm, IMortgageOperation
+    public class MortgageOperationEditWinForm : FakeMortgageOperationEditWinForm, IMortgageOperation, IEditOperationView
     {
         private MortgageOperationEditViewModel _viewModel;
 

@@ -1,11 +1,39 @@
 // Stand-in for DevExpress.XtraLayout.Utils (DevExpress WinForms, not served here): the item visibility,
 // the paddings of layout items and groups, and the collection that holds a group's items.
+using System;
 using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Globalization;
 
 namespace DevExpress.XtraLayout.Utils
 {
-    /// <summary>Whether a layout item takes part in the layout: Never hides it and frees its space.</summary>
+    /// <summary>
+    /// Whether a layout item takes part in the layout: Never hides it and frees its space. A bound
+    /// bool gives Always (true) or Never (false).
+    /// </summary>
+    [TypeConverter(typeof(LayoutVisibilityConverter))]
     public enum LayoutVisibility { Always, Never }
+
+    /// <summary>Reads a LayoutVisibility from its name or from a bool (a Visibility bound to a flag).</summary>
+    public class LayoutVisibilityConverter : EnumConverter
+    {
+        public LayoutVisibilityConverter()
+            : base(typeof(LayoutVisibility))
+        {
+        }
+
+        public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType)
+        {
+            return sourceType == typeof(bool) || base.CanConvertFrom(context, sourceType);
+        }
+
+        public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value)
+        {
+            if (value is bool flag)
+                return flag ? LayoutVisibility.Always : LayoutVisibility.Never;
+            return base.ConvertFrom(context, culture, value);
+        }
+    }
 
     /// <summary>Space around the content of a layout item or group, in pixels.</summary>
     public struct Padding

@@ -9,5 +9,11 @@ namespace IS.DaldeNia.DAL.Common
             : base(context)
         {
         }
+
+        /// <summary>A new photocopy, added to the unit of work (the next SaveChanges stores it).</summary>
+        public Photocopy Create()
+        {
+            return Set.Add(Set.Create());
+        }
     }
 }

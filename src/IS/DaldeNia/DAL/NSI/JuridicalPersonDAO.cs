@@ -1,3 +1,4 @@
+using System;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.Platform.DAL.Common;
 
@@ -8,6 +9,18 @@ namespace IS.DaldeNia.DAL.NSI
         public JuridicalPersonDAO(UnitOfWorkBase context)
             : base(context)
         {
+        }
+
+        /// <summary>The representative stated in the organisation's card: name and identity document.</summary>
+        public void GetForEmpowered(long id, ref string name, ref string identityDocumentNumber, ref DateTime? identityDocumentIssueDate,
+                                    ref string identityDocumentIssued, ref IdentityDocumentType identityDocumentType)
+        {
+            var person = GetById(id);
+            name = person.FullEmpoweredName;
+            identityDocumentNumber = person.EmpoweredIdentityDocumentNumber;
+            identityDocumentIssueDate = person.EmpoweredIdentityDocumentIssueDate;
+            identityDocumentIssued = person.EmpoweredIdentityDocumentIssued;
+            identityDocumentType = person.EmpoweredIdentityDocumentType;
         }
     }
 }

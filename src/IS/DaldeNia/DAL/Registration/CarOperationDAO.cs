@@ -20,6 +20,15 @@ namespace IS.DaldeNia.DAL.Registration
         }
 
         /// <summary>
+        /// The car operation itself, kept in the unit of work (so that a record referring to it is
+        /// saved with it), without reading its lists.
+        /// </summary>
+        public CarOperation GetByIdWithoutItems(long id)
+        {
+            return GetById(id);
+        }
+
+        /// <summary>
         /// The number plate last recorded for the car ("0001 АА 31"): that of its latest operation
         /// that issued a plate blank, reissued a plate or holds one; null when none did.
         /// </summary>

@@ -1,3 +1,4 @@
+using System.Drawing;
 using IS.DaldeNia.DAL.Common;
 
 namespace IS.DaldeNia.Platform.DAL.Common
@@ -39,6 +40,12 @@ namespace IS.DaldeNia.Platform.DAL.Common
         public static bool CentralizedMarkReference
         {
             get { return IsOn(CentralizedMarkReferenceOption); }
+        }
+
+        /// <summary>The colour that pledged cars are shown in, in car lists and their legends.</summary>
+        public static Color MortgageColor
+        {
+            get { return Color.LightSkyBlue; }
         }
 
         private static bool IsOn(long option)

@@ -12,16 +12,24 @@ using IS.DaldeNia.Platform.DAL.Common;
 
 namespace IS.DaldeNia.UI.Common.ViewModels
 {
-    /// <summary>What a list window and its grid and toolbar see of a list view model.</summary>
+    /// <summary>What every list view model has: its rows (a picker list has no more).</summary>
     public interface IAbstractDataViewModel
     {
         RangeListCollectionView DataCollection { get; }
+    }
+
+    /// <summary>
+    /// What a list window and its grid and toolbar see of a list view model whose rows are edited:
+    /// its toolbars, the selected row and the edit command.
+    /// </summary>
+    public interface IEditableDataViewModel : IAbstractDataViewModel
+    {
         ObservableCollection<BarModel> Bars { get; }
         object SelectedObject { get; }
         ICommand EditCommand { get; }
     }
 
-    public interface IAbstractDataViewModel<T> : IAbstractDataViewModel
+    public interface IAbstractDataViewModel<T> : IEditableDataViewModel
     {
     }
 
@@ -114,7 +122,7 @@ namespace IS.DaldeNia.UI.Common.ViewModels
             }
         }
 
-        object IAbstractDataViewModel.SelectedObject
+        object IEditableDataViewModel.SelectedObject
         {
             get { return SelectedItem; }
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows;
 using System.Windows.Input;
@@ -33,7 +34,8 @@ namespace IS.DaldeNia.UI.Common.ViewModels
         where TView : IEditView
     {
         protected TView _view;
-        protected readonly ExecuteType _executeType;
+        /// <summary>The mode the window was opened in (a derived constructor may set it again).</summary>
+        protected ExecuteType _executeType;
         private TDAO _client;
         private T _model;
 
@@ -89,6 +91,15 @@ namespace IS.DaldeNia.UI.Common.ViewModels
         }
 
         public bool IsReadOnly { get; protected set; }
+
+        /// <summary>The toolbars of the window's own lists (for example the cars of a pledge), empty by default.</summary>
+        public ObservableCollection<BarModel> Bars { get; } = new ObservableCollection<BarModel>();
+
+        /// <summary>The mode the window was opened in.</summary>
+        public ExecuteType ExecuteType
+        {
+            get { return _executeType; }
+        }
 
         public ICommand SaveAndExitCommand
         {

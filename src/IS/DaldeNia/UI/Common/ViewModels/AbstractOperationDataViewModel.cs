@@ -121,7 +121,7 @@ namespace IS.DaldeNia.UI.Common.ViewModels
             }
         }
 
-        object IAbstractDataViewModel.SelectedObject
+        object IEditableDataViewModel.SelectedObject
         {
             get { return SelectedItem; }
         }

@@ -52,12 +52,6 @@ namespace IS.DaldeNia.UI.Common.ViewModels
             PaidActionCollection = new RangeListCollectionView(Model.PaidAction.ToList());
         }
 
-        /// <summary>The mode the window was opened in.</summary>
-        public ExecuteType ExecuteType
-        {
-            get { return _executeType; }
-        }
-
         /// <summary>Runs work on the window's thread from the checks that run on other threads.</summary>
         protected ViewModelDispatcher Dispatcher { get; private set; }
 

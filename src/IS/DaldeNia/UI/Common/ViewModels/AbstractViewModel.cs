@@ -15,6 +15,9 @@ namespace IS.DaldeNia.UI.Common.ViewModels
     {
         protected UnitOfWork _context = new UnitOfWork();
 
+        private readonly System.Collections.Generic.Dictionary<DependencyProperty, object> _values =
+            new System.Collections.Generic.Dictionary<DependencyProperty, object>();
+
         public event PropertyChangedEventHandler PropertyChanged;
 
         /// <summary>The view model's own view, for messages.</summary>
@@ -27,6 +30,20 @@ namespace IS.DaldeNia.UI.Common.ViewModels
         protected virtual string TableName
         {
             get { return null; }
+        }
+
+        /// <summary>The value of a property registered as a DependencyProperty (its default until set).</summary>
+        protected object GetValue(DependencyProperty property)
+        {
+            object value;
+            return _values.TryGetValue(property, out value) ? value : property.DefaultMetadata?.DefaultValue;
+        }
+
+        /// <summary>Sets the value of a property registered as a DependencyProperty and tells the bindings of it.</summary>
+        protected void SetValue(DependencyProperty property, object value)
+        {
+            _values[property] = value;
+            OnPropertyChanged(property.Name);
         }
 
         protected void OnPropertyChanged(string propertyName)

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 
 namespace IS.DaldeNia.UI.Common.ViewModels
 {
@@ -12,7 +13,13 @@ namespace IS.DaldeNia.UI.Common.ViewModels
         Add,
 
         /// <summary>A command that prints a document.</summary>
-        Print
+        Print,
+
+        /// <summary>A legend entry of the window's own list: its caption tells what its colour marks.</summary>
+        Local,
+
+        /// <summary>A command that changes the selected record.</summary>
+        Edit
     }
 
     /// <summary>A command shown under a parent (group) command of the bar or menu.</summary>
@@ -29,6 +36,16 @@ namespace IS.DaldeNia.UI.Common.ViewModels
         {
             Type = type;
         }
+
+        /// <summary>A legend entry: the colour that rows of its caption's kind are shown in (enabled when it has an action).</summary>
+        public MyParentCommand(MyParentCommandType type, Action execute, Color color)
+            : this(type, execute, execute != null)
+        {
+            Color = color;
+        }
+
+        /// <summary>The colour of a legend entry, null for other commands.</summary>
+        public Color? Color { get; private set; }
 
         /// <summary>The kind of the command.</summary>
         public MyParentCommandType Type { get; private set; }

@@ -31,5 +31,12 @@ namespace IS.DaldeNia.UI.Common.WinControls
         }
 
         public event EventHandler EditValueWithTimeChanged;
+
+        /// <summary>The date cannot be changed (the editor's Properties.ReadOnly).</summary>
+        public bool ReadOnly
+        {
+            get { return Properties.ReadOnly; }
+            set { Properties.ReadOnly = value; }
+        }
     }
 }

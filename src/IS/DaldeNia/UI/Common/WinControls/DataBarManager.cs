@@ -14,7 +14,7 @@ namespace IS.DaldeNia.UI.Common.WinControls
     public class DataBarManager : BarManager
     {
         private ObservableCollection<BarModel> _barsCollection;
-        private IAbstractDataViewModel _viewModel;
+        private IEditableDataViewModel _viewModel;
 
         public DataBarManager()
         {
@@ -26,7 +26,7 @@ namespace IS.DaldeNia.UI.Common.WinControls
         {
         }
 
-        public IAbstractDataViewModel ViewModel
+        public IEditableDataViewModel ViewModel
         {
             get { return _viewModel; }
             set

@@ -11,7 +11,7 @@ namespace IS.DaldeNia.UI.Common.WinControls
     /// </summary>
     public class DataGridControl : GridControl
     {
-        private IAbstractDataViewModel _viewModel;
+        private IEditableDataViewModel _viewModel;
 
         public RangeListCollectionView DataCollection
         {
@@ -19,7 +19,7 @@ namespace IS.DaldeNia.UI.Common.WinControls
             set { if (value != null) DataSource = value; }
         }
 
-        public IAbstractDataViewModel ViewModel
+        public IEditableDataViewModel ViewModel
         {
             get { return _viewModel; }
             set

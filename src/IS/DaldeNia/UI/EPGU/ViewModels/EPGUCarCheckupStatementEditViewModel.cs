@@ -6,7 +6,7 @@ using IS.DaldeNia.UI.Common.ViewModels;
 namespace IS.DaldeNia.UI.EPGU.ViewModels
 {
     /// <summary>A statement asking for a technical check-up, received from the public services portal.</summary>
-    public class EPGUCarCheckupStatementEditViewModel : AbstractEditViewModel<EPGUCarCheckupStatement, EPGUCarCheckupStatementDAO, IEditView>
+    public class EPGUCarCheckupStatementEditViewModel : EPGUStatementEditViewModel<EPGUCarCheckupStatement, EPGUCarCheckupStatementDAO>
     {
         public EPGUCarCheckupStatementEditViewModel(ExecuteType executeType, EPGUCarCheckupStatement item, IEditView view)
             : base(executeType, item, view)

@@ -7,7 +7,7 @@ using IS.DaldeNia.UI.Common.ViewModels;
 namespace IS.DaldeNia.UI.EPGU.ViewModels
 {
     /// <summary>A statement asking for a car's registration, received from the public services portal.</summary>
-    public class EPGUCarRegistrationStatementEditViewModel : AbstractEditViewModel<EPGUCarRegistrationStatement, EPGUCarRegistrationStatementDAO, IEditView>
+    public class EPGUCarRegistrationStatementEditViewModel : EPGUStatementEditViewModel<EPGUCarRegistrationStatement, EPGUCarRegistrationStatementDAO>
     {
         public EPGUCarRegistrationStatementEditViewModel(ExecuteType executeType, EPGUCarRegistrationStatement item, IEditView view)
             : base(executeType, item, view)

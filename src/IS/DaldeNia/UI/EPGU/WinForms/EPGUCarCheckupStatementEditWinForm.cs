@@ -30,11 +30,7 @@ namespace IS.DaldeNia.UI.EPGU.WinForms
         protected override IAbstractEditViewModel<EPGUCarCheckupStatement> CreateEditViewModel(ExecuteType executeType, EPGUCarCheckupStatement item, object[] properties)
         {
             var viewModel = new EPGUCarCheckupStatementEditViewModel(executeType, item, this);
-            layoutControl1.OptionsView.IsReadOnly = viewModel.IsReadOnly ? DevExpress.Utils.DefaultBoolean.True : DevExpress.Utils.DefaultBoolean.False;
-            editFormButtonsControl1.ViewModel = viewModel;
-            modelBindingSource.DataSource = viewModel.Model;
-            viewModelBindingSource.DataSource = viewModel;
-            return viewModel;
+            return EPGUStatementEditWinForms.Bind(viewModel, layoutControl1, editFormButtonsControl1, modelBindingSource, viewModelBindingSource);
         }
     }
 }

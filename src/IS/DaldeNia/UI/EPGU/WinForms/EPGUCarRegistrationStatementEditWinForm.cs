@@ -25,11 +25,7 @@ namespace IS.DaldeNia.UI.EPGU.WinForms
         protected override IAbstractEditViewModel<EPGUCarRegistrationStatement> CreateEditViewModel(ExecuteType executeType, EPGUCarRegistrationStatement item, object[] properties)
         {
             var viewModel = new EPGUCarRegistrationStatementEditViewModel(executeType, item, this);
-            layoutControl1.OptionsView.IsReadOnly = viewModel.IsReadOnly ? DevExpress.Utils.DefaultBoolean.True : DevExpress.Utils.DefaultBoolean.False;
-            editFormButtonsControl1.ViewModel = viewModel;
-            modelBindingSource.DataSource = viewModel.Model;
-            viewModelBindingSource.DataSource = viewModel;
-            return viewModel;
+            return EPGUStatementEditWinForms.Bind(viewModel, layoutControl1, editFormButtonsControl1, modelBindingSource, viewModelBindingSource);
         }
     }
 }

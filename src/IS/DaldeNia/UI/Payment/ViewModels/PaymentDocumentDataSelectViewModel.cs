@@ -20,7 +20,7 @@ namespace IS.DaldeNia.UI.Payment.ViewModels
             Load();
         }
 
-        object IAbstractDataViewModel.SelectedObject
+        object IEditableDataViewModel.SelectedObject
         {
             get { return SelectedItem == null ? null : new PersonPaymentView { Id = SelectedItem.Id }; }
         }

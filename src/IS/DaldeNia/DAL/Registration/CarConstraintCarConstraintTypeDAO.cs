@@ -1,0 +1,27 @@
+using System.Collections.Generic;
+using System.Linq;
+using IS.DaldeNia.Core.Data;
+using IS.DaldeNia.Platform.DAL.Common;
+
+namespace IS.DaldeNia.DAL.Registration
+{
+    public class CarConstraintCarConstraintTypeDAO : AbstractDAO<CarConstraintCarConstraintType>
+    {
+        public CarConstraintCarConstraintTypeDAO(UnitOfWorkBase context)
+            : base(context)
+        {
+        }
+
+        /// <summary>A new constraint type of a constraint, added to the unit of work (the next SaveChanges stores it).</summary>
+        public CarConstraintCarConstraintType Create()
+        {
+            return Set.Add(Set.Create());
+        }
+
+        /// <summary>The constraint types of the constraint, by id.</summary>
+        public List<CarConstraintCarConstraintType> Get(long carConstraintId)
+        {
+            return Set.Where(x => x.CarConstraint_Id == carConstraintId).OrderBy(x => x.Id).ToList();
+        }
+    }
+}

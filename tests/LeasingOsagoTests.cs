@@ -1,0 +1,225 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows;
+using System.Windows.Forms;
+using IS.DaldeNia.Core.Data;
+using IS.DaldeNia.DAL.Common;
+using IS.DaldeNia.DAL.Registration;
+using IS.DaldeNia.Platform.Core.Data.Enum;
+using IS.DaldeNia.Platform.DAL.Common;
+using IS.DaldeNia.UI.Common.ViewModels;
+using IS.DaldeNia.UI.NSI.WinForms;
+using IS.DaldeNia.UI.Registration.Forms;
+using Xunit;
+
+namespace IS.DaldeNia.UI.Registration.Tests
+{
+    /// <summary>The leasing removal window as the car's leasing tab opens it, its messages answered by the test.</summary>
+    public class LeasingRemovalWindow : LeasingRemovalEditWinForm, IView
+    {
+        public List<string> Messages { get; } = new List<string>();
+
+        public LeasingRemovalEditViewModel Open(ExecuteType executeType, LeasingRemoval item, params object[] properties)
+        {
+            return (LeasingRemovalEditViewModel)CreateEditViewModel(executeType, item, properties);
+        }
+
+        public new MessageBoxResult ShowMessage(string message) => ShowMessage(message, "", MessageBoxButton.OK, MessageBoxImage.None);
+        public new MessageBoxResult ShowMessage(string message, MessageBoxButton button, MessageBoxImage image) => ShowMessage(message, "", button, image);
+        public new MessageBoxResult ShowMessage(string message, string caption, MessageBoxButton button, MessageBoxImage image)
+        {
+            Messages.Add(message);
+            return MessageBoxResult.OK;
+        }
+    }
+
+    /// <summary>The OSAGO policy window as the car's OSAGO tab opens it, its messages answered by the test.</summary>
+    public class OsagoWindow : OsagoEditWinForm, IView
+    {
+        public List<string> Messages { get; } = new List<string>();
+
+        public OsagoEditViewModel Open(ExecuteType executeType, Osago item, params object[] properties)
+        {
+            return (OsagoEditViewModel)CreateEditViewModel(executeType, item, properties);
+        }
+
+        /// <summary>Whether the editor of the name is enabled.</summary>
+        public bool Editable(string name) => Controls.Find(name, true).Single().Enabled;
+
+        public new MessageBoxResult ShowMessage(string message) => ShowMessage(message, "", MessageBoxButton.OK, MessageBoxImage.None);
+        public new MessageBoxResult ShowMessage(string message, MessageBoxButton button, MessageBoxImage image) => ShowMessage(message, "", button, image);
+        public new MessageBoxResult ShowMessage(string message, string caption, MessageBoxButton button, MessageBoxImage image)
+        {
+            Messages.Add(message);
+            return MessageBoxResult.OK;
+        }
+    }
+
+    [Collection("Database")]
+    public class LeasingOsagoTests
+    {
+        /// <summary>A registered car under a leasing contract; returns the leasing.</summary>
+        private static Leasing Leased(RegisteredCar car)
+        {
+            using (var context = new UnitOfWork())
+            {
+                var leasing = new Leasing { ContractNumber = "Л-" + car.View.Car_Id, StartDate = new DateTime(2025, 6, 1), EndDate = new DateTime(2028, 6, 1) };
+                context.Set<Leasing>().Add(leasing);
+                context.SaveChanges();
+                context.Set<Car>().Find(car.View.Car_Id).Leasing_Id = leasing.Id;
+                context.SaveChanges();
+                return leasing;
+            }
+        }
+
+        /// <summary>Opens the leasing removal of the car's leasing, fills it and presses OK.</summary>
+        private static LeasingRemovalWindow RemoveLeasing(Leasing leasing, Action<LeasingRemoval> fill, Action<LeasingRemoval> saved)
+        {
+            var window = new LeasingRemovalWindow();
+            Printing.Run(() =>
+            {
+                var viewModel = window.Open(ExecuteType.Add, null, leasing);
+                viewModel.ExecutionFinished += x => saved(x);
+                fill(viewModel.Model);
+                viewModel.SaveAndExitCommand.Execute(null);
+            });
+            return window;
+        }
+
+        /// <summary>Opens a new policy of the car, fills it and presses OK; returns the window and its saved policy.</summary>
+        private static Tuple<OsagoWindow, Osago> AddPolicy(long carId, Action<OsagoEditViewModel> fill)
+        {
+            var window = new OsagoWindow();
+            Osago saved = null;
+            Printing.Run(() =>
+            {
+                var viewModel = window.Open(ExecuteType.Add, null, carId);
+                viewModel.ExecutionFinished += x => saved = x;
+                fill(viewModel);
+                viewModel.SaveAndExitCommand.Execute(null);
+            });
+            return Tuple.Create(window, saved);
+        }
+
+        [Fact]
+        public void LeasingRemoved_ThroughItsWindow_EndsTheCarsLeasing()
+        {
+            var car = new RegisteredCar("Лизингов", "ЛЗ1010");
+            var leasing = Leased(car);
+            LeasingRemoval saved = null;
+            var window = RemoveLeasing(leasing, x =>
+            {
+                x.RemovalDate = new DateTime(2026, 4, 10);
+                x.RemovalReason = "Договор исполнен";
+            }, x => saved = x);
+            Assert.True(saved != null, string.Join("; ", window.Messages));
+            using (var context = new UnitOfWork())
+            {
+                var removal = new LeasingRemovalDAO(context).GetByLeasingId(leasing.Id);
+                Assert.Equal(new object[] { new DateTime(2026, 4, 10), "Договор исполнен", Current.Inspectorate_Id },
+                    new object[] { removal.RemovalDate, removal.RemovalReason, removal.Inspectorate_Id });
+                var carLeasing = new LeasingDAO(context).Get(car.View.Car_Id.Value).Single();
+                Assert.Equal(removal.Id, carLeasing.LeasingRemoval.Single().Id);
+            }
+        }
+
+        [Fact]
+        public void PolicyAdded_WithAPhotocopy_IsStoredWithTheCarAndKeepsThePhotocopy()
+        {
+            var car = new RegisteredCar("Страхов", "СТ2020");
+            var scan = new byte[] { 0x89, 0x50, 0x4E, 0x47, 1, 2, 3 };
+            var added = AddPolicy(car.View.Car_Id.Value, x =>
+            {
+                x.Serie = "ХХХ";
+                x.OsagoNumber = "12345";
+                x.StartDate = new DateTime(2026, 3, 15);
+                x.Model.InsuranceCompany_Id = new UnitOfWork().Set<InsuranceCompany>().Select(c => c.Id).First();
+                x.ImageControlModelOsago.Images.Add(new Photocopy { Image = scan, Type = "png", Path = "scan.png" });
+            });
+            Assert.True(added.Item2 != null, string.Join("; ", added.Item1.Messages));
+            var policy = new OsagoDAO(new UnitOfWork()).Get(car.View.Car_Id.Value).Single();
+            Assert.Equal(new object[] { "ХХХ", "0000012345", null, new DateTime(2026, 3, 15), new DateTime(2027, 3, 14), Current.Inspectorate_Id },
+                new object[] { policy.Serie, policy.Number, policy.NotStandardNumber, policy.StartDate, policy.EndDate, policy.Inspectorate_Id });
+            Assert.NotNull(policy.InsuranceCompany_Id);
+            // Opened again, the policy's window shows the photocopy stored with it.
+            OsagoEditViewModel reopened = null;
+            Printing.Run(() => reopened = new OsagoWindow().Open(ExecuteType.Edit, policy));
+            Assert.Equal(scan, reopened.ImageControlModelOsago.Images.Single().Image);
+            var stored = new UnitOfWork().Set<Photocopy>().Single(x => x.ObjectType == "Osago" && x.Object_Id == policy.Id);
+            Assert.Equal(1, stored.Number);
+        }
+
+        [Theory]
+        [InlineData(false, null, "Не заполнены следующие поля: Дата снятия, Основание снятия.")]
+        [InlineData(true, null, "Не заполнены следующие поля: Основание снятия.")]
+        [InlineData(false, "Договор расторгнут", "Не заполнены следующие поля: Дата снятия.")]
+        public void LeasingRemoval_WithoutDateOrReason_IsRefused(bool withDate, string reason, string message)
+        {
+            var car = new RegisteredCar("Неснятов" + withDate + reason, "НС" + withDate + reason);
+            var leasing = Leased(car);
+            LeasingRemoval saved = null;
+            var window = RemoveLeasing(leasing, x =>
+            {
+                x.RemovalDate = withDate ? new DateTime(2026, 4, 10) : (DateTime?)null;
+                x.RemovalReason = reason;
+            }, x => saved = x);
+            Assert.Null(saved);
+            Assert.Equal(new[] { message }, window.Messages);
+            Assert.Null(new LeasingRemovalDAO(new UnitOfWork()).GetByLeasingId(leasing.Id));
+        }
+
+        [Theory]
+        [InlineData(false, null, "12345", null, 0, "Не заполнено поле серия ОСАГО.")]
+        [InlineData(false, "ХХХ", null, null, 0, "Не заполнено поле номер ОСАГО.")]
+        [InlineData(true, null, null, null, 0, "Не заполнено поле номер ОСАГО.")]
+        [InlineData(false, "ХХХ", "12345", null, -1, "Дата окончания ОСАГО не может быть меньше даты начала.")]
+        [InlineData(true, null, null, "Н-77", -1, "Дата окончания ОСАГО не может быть меньше даты начала.")]
+        public void Policy_WithoutItsNumberOrEndingBeforeItStarts_IsRefused(bool notStandard, string serie, string number, string notStandardNumber, int endDays, string message)
+        {
+            var car = new RegisteredCar("Неполисов" + message.Length + notStandard, "НП" + message.Length + notStandard);
+            var added = AddPolicy(car.View.Car_Id.Value, x =>
+            {
+                x.NotStandardPolicy = notStandard;
+                x.Serie = serie;
+                if (number != null)
+                    x.OsagoNumber = number;
+                x.NotStandardNumber = notStandardNumber;
+                x.StartDate = new DateTime(2026, 3, 15);
+                if (endDays != 0)
+                    x.EndDate = x.StartDate.Value.AddDays(endDays);
+            });
+            Assert.Null(added.Item2);
+            Assert.Equal(new[] { message }, added.Item1.Messages);
+            Assert.Empty(new OsagoDAO(new UnitOfWork()).Get(car.View.Car_Id.Value));
+        }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void PolicyType_KeepsOnlyItsOwnNumber_AndIsReadBackFromTheStoredPolicy(bool notStandard)
+        {
+            var car = new RegisteredCar("Типов" + notStandard, "ТП" + notStandard);
+            var added = AddPolicy(car.View.Car_Id.Value, x =>
+            {
+                // Both kinds of number are typed first; the type then picked clears the other kind.
+                x.Serie = "ААА";
+                x.OsagoNumber = "777";
+                x.NotStandardNumber = "СТР-42";
+                x.NotStandardPolicy = notStandard;
+            });
+            var window = added.Item1;
+            Assert.True(added.Item2 != null, string.Join("; ", window.Messages));
+            Assert.Equal(new[] { !notStandard, !notStandard, notStandard },
+                new[] { window.Editable("edSerie"), window.Editable("edNumber"), window.Editable("edNotStandardNumber") });
+            var policy = new OsagoDAO(new UnitOfWork()).Get(car.View.Car_Id.Value).Single();
+            Assert.Equal(notStandard ? new[] { null, null, "СТР-42" } : new[] { "ААА", "0000000777", null },
+                new[] { policy.Serie, policy.Number, policy.NotStandardNumber });
+            OsagoWindow again = new OsagoWindow();
+            OsagoEditViewModel reopened = null;
+            Printing.Run(() => reopened = again.Open(ExecuteType.Edit, policy));
+            Assert.Equal(notStandard, reopened.NotStandardPolicy);
+            Assert.Equal(notStandard, again.Editable("edNotStandardNumber"));
+        }
+    }
+}
