@@ -7,14 +7,9 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraReports.UI;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.Core.Data.Domain.SpecialDocument.Views;
-using IS.DaldeNia.Core.Data.Domain.Stealing;
-using IS.DaldeNia.Core.Data.Domain.Stealing.Views;
-using IS.DaldeNia.Core.Data.Domain.Stealing.Xml;
 using IS.DaldeNia.Core.Data.Enum;
-using IS.DaldeNia.Core.Data.Views;
 using IS.DaldeNia.DAL.Attraction;
 using IS.DaldeNia.DAL.Common;
-using IS.DaldeNia.DAL.EPGU.Xml;
 using IS.DaldeNia.DAL.GISGMP;
 using IS.DaldeNia.DAL.NSI;
 using IS.DaldeNia.DAL.Operation;
@@ -23,17 +18,12 @@ using IS.DaldeNia.DAL.SpecialDocument;
 using IS.DaldeNia.DAL.Stealing;
 using IS.DaldeNia.DAL.EPGU;
 using IS.DaldeNia.Platform.Common;
-using IS.DaldeNia.Platform.Common.Enum;
 using IS.DaldeNia.Platform.Core.Data.Enum;
 using IS.DaldeNia.Platform.DAL.Common;
-using IS.DaldeNia.UI.AdministrativeViolation.Report;
 using IS.DaldeNia.UI.Common;
 using IS.DaldeNia.UI.Common.ViewModels;
 using IS.DaldeNia.UI.Common.WinForms;
-using IS.DaldeNia.UI.Registration.Edit;
-using IS.DaldeNia.UI.Registration.Grid;
 using IS.DaldeNia.UI.Registration.Views;
-using IS.DaldeNia.UI.SpecialDocument.Common.Forms;
 
 namespace IS.DaldeNia.UI.Registration.ViewModels
 {

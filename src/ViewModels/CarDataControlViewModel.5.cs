@@ -6,40 +6,23 @@ using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.BLL.Registration;
 using IS.DaldeNia.BLL.NSI;
 using IS.DaldeNia.DAL.Registration;
-using IS.DaldeNia.Core.Data.Domain.NSI.Address.Views;
 using IS.DaldeNia.UI.Common.ViewModels;
 using IS.DaldeNia.UI.Common.ViewModels.Controls;
-using IS.DaldeNia.DAL.NSI.AddressVersion;
-using IS.DaldeNia.DAL.NSI.RegAccount;
 using IS.DaldeNia.Platform.Core.Data;
-using IS.DaldeNia.UI.NSI.ViewModels.RegAccount;
 using IS.DaldeNia.DAL.Operation;
 using IS.DaldeNia.UI.Registration.Views;
 using IS.DaldeNia.DAL.NSI;
-using IS.DaldeNia.Platform.Core.Data.Attributes;
 using IS.DaldeNia.Core.Data.Domain.NSI.Person.Views;
 using IS.DaldeNia.DAL.Payment;
-using IS.DaldeNia.Core.Data.Domain.Registration.Permissions;
-using IS.DaldeNia.UI.SpecialDocument.Views.Print;
 using IS.DaldeNia.Platform.Core.Data.Enum;
 using System.Windows.Input;
 using IS.DaldeNia.UI.Common;
-using IS.DaldeNia.DAL.Registration.Permissions;
-using IS.DaldeNia.UI.NSI.ViewModels.Person;
 using IS.DaldeNia.UI.AdministrativeViolation.ViewModels;
 using IS.DaldeNia.Core.Data.Consts;
-using IS.DaldeNia.Core.Data.Domain.NSI.Mark_Model.Models;
-using IS.DaldeNia.Core.Data.Domain.AdministrativeViolation;
-using IS.DaldeNia.Core.Data.Domain.Registration.Constraint;
 using IS.DaldeNia.UI.Payment.ViewModels;
 using System.Windows;
 using IS.DaldeNia.Core.Data.Domain.EPGU;
-using IS.DaldeNia.UI.EPGU.ViewModels.Registration;
-using IS.DaldeNia.DAL.NSI.ChangeReason;
-using IS.DaldeNia.UI.EPGU.Views.CarRegistration.PrintReport;
 using DevExpress.XtraPrinting;
-using SortOrder = IS.DaldeNia.Platform.Core.Data.Attributes.SortOrder;
-using IS.DaldeNia.DAL.Payment.Print;
 
 namespace IS.DaldeNia.UI.Registration.ViewModels
 {
@@ -465,7 +448,7 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
             RefreshCollection();
         }
 
-        private void AfterStealing(Stealing item)
+        private void AfterStealing(Core.Data.Stealing item)
         {
             // Passing null refreshes without reselecting a particular row.
             RefreshCollection(null);

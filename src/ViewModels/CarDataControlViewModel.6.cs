@@ -74,10 +74,10 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
                         Where(
                             x =>
                             (x.CarConstraintType != null) &&
-                            (x.CarConstraintType.Id == Consts.CarConstrainTypeConsts.Checkup) &&
+                            (x.CarConstraintType.Id == CarConstrainTypeConsts.Checkup) &&
                              (x.CarConstraintRemoval.Count == 0) ||
                              x.CarConstraintCarConstraintType.
-                                 Where(p => p.CarConstraintType.Id == Consts.CarConstrainTypeConsts.Checkup && !p.IsRemoved).
+                                 Where(p => p.CarConstraintType.Id == CarConstrainTypeConsts.Checkup && !p.IsRemoved).
                                  ToList().Count > 0).ToList().Count > 0)
                     {
                         _view.ShowMessage("Запрещено проведение ТО.\nНа машину наложено ограничение", "Внимание", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Exclamation);
@@ -190,7 +190,7 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
                                 || ((List<CheckupOperationView>)DataCollection.SourceCollection).Where(x => x.OperationDate.Value.Year == DateTime.Now.Year && x.CheckupResultId == Consts.CheckupResultConsts.Passed).Count() == 0)
                                 )
                             {
-                                _view.EditForm.Execute(ExecuteType.Add, null, item => OnRefreshParent(), Consts.PlatformOperationTypeConsts.CheckupOperation, _carView.Person_Id.Value, _carView.Id, _carView);
+                                ((IDataView<CheckupRegisteredCarOperation>)_view).EditForm.Execute(ExecuteType.Add, null, item => OnRefreshParent(), Consts.PlatformOperationTypeConsts.CheckupOperation, _carView.Person_Id.Value, _carView.Id, _carView);
                             }
                         }
                     }
@@ -271,7 +271,7 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
                                 || ((List<CheckupOperationView>)DataCollection.SourceCollection).Where(x => x.OperationDate.Value.Year == DateTime.Now.Year && x.CheckupResultId == Consts.CheckupResultConsts.Passed).Count() == 0)
                                 )
                         {
-                            _view.EditForm.Execute(ExecuteType.Add, null, item => OnRefreshParent(), Consts.PlatformOperationTypeConsts.CheckupDuplicateOperation,
+                            ((IDataView<CheckupRegisteredCarOperation>)_view).EditForm.Execute(ExecuteType.Add, null, item => OnRefreshParent(), Consts.PlatformOperationTypeConsts.CheckupDuplicateOperation,
                                 _carView.Person_Id.Value,
                                 _carView.Id,
                                 _carView);

@@ -1,18 +1,15 @@
 using IS.DaldeNia.UI.Common;
 using IS.DaldeNia.UI.Common.ViewModels;
 using IS.DaldeNia.Core.Data;
-using IS.DaldeNia.UI.Registration.Reports.Cars;
 using IS.DaldeNia.BLL.Common;
 using IS.DaldeNia.DAL.Common;
 using IS.DaldeNia.UI.Registration.Views;
 using IS.DaldeNia.UI.Common.ViewModels.Controls;
-using IS.DaldeNia.Core.Data.ObjectAttributes;
 using IS.DaldeNia.DAL.Registration;
 using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.Platform.DAL.Common;
 using IS.DaldeNia.Core.Data.Consts;
 using IS.DaldeNia.DAL.Operation;
-using IS.DaldeNia.Core.Data.NSI;
 using IS.DaldeNia.Platform.Core.Data.Enum;
 using IS.DaldeNia.DAL.SpecialDocument;
 using System.Windows;
@@ -291,7 +288,7 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
                             return;
                     // The insert form gets the operation type, the owner id and the car id.
                     // Person_Id is read with .Value, so the car view has to carry an owner.
-                    _view.EditForm.Execute(ExecuteType.Insert, null,
+                    ((IDataView<MortgageOperation>)_view).EditForm.Execute(ExecuteType.Insert, null,
                                            (item) => OnRefreshParent(),
                                            new object[] { PlatformOperationTypeConsts.MortgageOperation,
                                                _carView.Person_Id.Value, _carView.Id });
@@ -308,7 +305,7 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
                     // Continuing works only from a selected record of type 34. The record itself
                     // is passed rather than its id, and the call is skipped silently otherwise.
                     if (SelectedItem != null && SelectedItem.OperationType_Id == 34)
-                    _view.EditForm.Execute(ExecuteType.Insert, null,
+                    ((IDataView<MortgageOperation>)_view).EditForm.Execute(ExecuteType.Insert, null,
                                            (item) => OnRefreshParent(),
                                            new object[] { 34L, _carView.Person_Id.Value, SelectedItem } );
                 }
@@ -327,7 +324,7 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
                     if (SelectedItem != null && 
                         (SelectedItem.OperationType_Id == PlatformOperationTypeConsts.MortgageOperation ||
                          SelectedItem.OperationType_Id == 33))
-                        _view.EditForm.Execute(ExecuteType.Insert, null,
+                        ((IDataView<MortgageOperation>)_view).EditForm.Execute(ExecuteType.Insert, null,
                                                (item) => OnRefreshParent(),
                                                new object[] { 33L, _carView.Person_Id.Value, _carView.Id, SelectedItem.Id });
                 }
@@ -348,7 +345,7 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
                 {
                     // A group certificate is opened with type 34 and only the owner. No car is
                     // passed, since the group is chosen in the form.
-                    _view.EditForm.Execute(ExecuteType.Insert, null,
+                    ((IDataView<MortgageOperation>)_view).EditForm.Execute(ExecuteType.Insert, null,
                                            (item) => OnRefreshParent(),
                                            new object[] { 34L, _carView.Person_Id.Value });
                 }
@@ -365,7 +362,7 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
                     // duplicate (5). Any other selection does nothing and shows no message.
                     if (SelectedItem != null && (SelectedItem.OperationType_Id == 34 ||
                         SelectedItem.OperationType_Id == 5))
-                        _view.EditForm.Execute(ExecuteType.Insert, null,
+                        ((IDataView<MortgageOperation>)_view).EditForm.Execute(ExecuteType.Insert, null,
                                                (item) => OnRefreshParent(),
                                                new object[] { 5L, _carView.Person_Id.Value, _carView.Id, SelectedItem.Id });
                 }

@@ -292,19 +292,6 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
 
         #endregion
 
-        /// <summary>
-        /// Both handlers reload the list while keeping the current selection. The operation passed
-        /// in is not used.
-        /// </summary>
-        private void RefreshAfterCarOperation(CarOperation item)
-        {
-            this.RefreshCollection(this.SelectedItem);
-        }
-
-        private void RefreshAfterCarDeregistration(CarDeregistrationOperation item)
-        {
-            this.RefreshCollection(this.SelectedItem);
-        }
 
         #region CheckupRegisteredCarOperationDataViewModel
 

@@ -33,7 +33,6 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
     using System.Linq;
     using System.Linq.Expressions;
     using System.Windows.Forms;
-    using Operations = IS.DaldeNia.BLL.Registration.Operations;
 
     public partial class CarDataControlViewModel : AbstractOperationDataViewModel<CarView, CarViewDAO, ICarDataControlView>
     {
@@ -344,7 +343,7 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
         {
             if (SelectedItem != null)
             {
-                var editForm = _view.EditForm;
+                var editForm = ((IDataView<CarView>)_view).EditForm;
                 // The card is opened with a new object that carries only the Id. The edit form
                 // loads the full record by itself, in view-only mode, and never edits the row
                 // shown in the list.

@@ -7,28 +7,20 @@ using IS.DaldeNia.UI.Common.ViewModels;
 using IS.DaldeNia.UI.Registration.Views;
 using IS.DaldeNia.DAL.Registration;
 using IS.DaldeNia.BLL.Registration.Checkup;
-using IS.DaldeNia.BLL.Common.CarWorkingOperationWay;
 using IS.DaldeNia.BLL.Common;
 using IS.DaldeNia.BLL.NSI;
 using IS.DaldeNia.Platform.Core.Data;
 using System.Windows;
-using IS.DaldeNia.UI.Registration.Loggers;
 using IS.DaldeNia.Platform.Core.Data.Enum;
 using IS.DaldeNia.Platform.Core.Data.Infrastructure.ParamQuery;
-using IS.DaldeNia.Platform.DAL.Infrastructure.Criteria;
 using IS.DaldeNia.UI.Registration.Infrastructure;
 using IS.DaldeNia.DAL.NSI;
-using IS.DaldeNia.UI.NSI.Infrastructure.Checkup;
 using IS.DaldeNia.DAL.Payment;
 using IS.DaldeNia.Platform.DAL.Common;
-using IS.DaldeNia.UI.NSI.Print.Checkup;
 using IS.DaldeNia.UI.Common;
 using IS.DaldeNia.DAL.Common;
 using IS.DaldeNia.Platform.BLL;
 using IS.DaldeNia.BLL.Registration;
-using IS.DaldeNia.BLL.Registration.CarWorkingOperationWay;
-using IS.DaldeNia.UI.NSI.BarcodePrint;
-using PersonType = IS.DaldeNia.Core.Data.Enum.PersonType;
 
 namespace IS.DaldeNia.UI.Registration.ViewModels {
     public partial class CarDataControlViewModel : AbstractOperationDataViewModel<CarView, CarViewDAO, ICarDataControlView>{

@@ -17,7 +17,7 @@ namespace IS.DaldeNia.UI.Registration.Views
 
         IExecutableForm<LeasingRemoval> LeasingRemovalEditForm { get; }
 
-        IExecutableForm<Stealing> StealingEditForm { get; }
+        IExecutableForm<Core.Data.Stealing> StealingEditForm { get; }
 
         IExecutableForm<CheckupRegisteredCarOperation> CheckupOnGroupEditForm { get; }
 
@@ -53,6 +53,6 @@ namespace IS.DaldeNia.UI.Registration.Views
 
         IExecutableForm<TempRegistrationOperation> CheckupForOtherInspectorate { get; }
 
-        IExecutableForm<AdministrativeViolation> AdministrativeViolationEditForm { get; }
+        IExecutableForm<Core.Data.AdministrativeViolation> AdministrativeViolationEditForm { get; }
     }
 }

@@ -25,6 +25,32 @@ namespace IS.DaldeNia.BLL.Registration
         }
 
         /// <summary>The car's latest operation (up to the date, all when null) with its type: its current data; null when none.</summary>
+        /// <summary>The car operation of the id, null if there is none.</summary>
+        public CarOperation GetById(long id)
+        {
+            return _context.DbSet<CarOperation>().Find(id);
+        }
+
+        /// <summary>The car's last operation that issued a PSM (passport of the machine); null if none did.</summary>
+        public CarOperation GetLastCarOperationWithPsmIssue(long carId)
+        {
+            return GetLastCarOperationWithIssue(carId, Platform.Core.Data.Consts.PlatformSpecialDocumentTypeConsts.Psm);
+        }
+
+        /// <summary>The car's last operation that issued an SVR (registration certificate); null if none did.</summary>
+        public CarOperation GetLastCarOperationWithSvrIssue(long carId)
+        {
+            return GetLastCarOperationWithIssue(carId, Platform.Core.Data.Consts.PlatformSpecialDocumentTypeConsts.Svr);
+        }
+
+        private CarOperation GetLastCarOperationWithIssue(long carId, long specialDocumentTypeId)
+        {
+            var documents = _context.DbSet<OperationSpecialDocument>();
+            return _context.DbSet<CarOperation>()
+                .Where(x => x.Car_Id == carId && documents.Any(d => d.Operation_Id == x.Id && d.SpecialDocumentType_Id == specialDocumentTypeId))
+                .OrderByDescending(x => x.Id).FirstOrDefault();
+        }
+
         public CarOperation GetActiveOperation(Car car, DateTime? date)
         {
             return _context.DbSet<CarOperation>().Include(x => x.OperationType).Where(x => x.Car_Id == car.Id && (date == null || x.OperationDate <= date))

@@ -33,5 +33,12 @@ namespace IS.DaldeNia.DAL.NSI
         {
             return GetById(id);
         }
-    }
+    
+
+        /// <summary>The person of the id as the common person list shows them (as GetByIdFromPersonCommon).</summary>
+        public PersonView GetCommonByIdFromPersonCommon(long id)
+        {
+            return GetById(id);
+        }
+}
 }

@@ -23,5 +23,19 @@ namespace IS.DaldeNia.DAL.Registration
         {
             return Set.Where(x => x.CarConstraint_Id == carConstraintId).OrderBy(x => x.Id).ToList();
         }
+
+        /// <summary>The entries of the type in the constraint.</summary>
+        public List<CarConstraintCarConstraintType> GetByConstraintAndType(long constraintId, long constraintTypeId)
+        {
+            return Set.Where(x => x.CarConstraint_Id == constraintId && x.CarConstraintType_Id == constraintTypeId).ToList();
+        }
+
+        /// <summary>The types of the constraint that its removal took off (removed on the removal's date).</summary>
+        public List<CarConstraintCarConstraintType> GetAllRemovedByConstraintRmoval(CarConstraintRemoval removal)
+        {
+            var constraintId = removal.CarConstraint_Id;
+            var date = removal.RemovalDate;
+            return Set.Where(x => x.CarConstraint_Id == constraintId && x.IsRemoved && x.RemovalDate == date).ToList();
+        }
     }
 }

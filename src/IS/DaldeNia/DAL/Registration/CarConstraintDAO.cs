@@ -32,5 +32,32 @@ namespace IS.DaldeNia.DAL.Registration
                                   && x.CarConstraintType_Id == typeId)
                       .OrderBy(x => x.Id).ToList();
         }
+
+        /// <summary>The car's constraints, by id.</summary>
+        public List<CarConstraint> Get(long carId)
+        {
+            return Set.Where(x => x.Car_Id == carId).OrderBy(x => x.Id).ToList();
+        }
+
+        /// <summary>The car's constraints laid by the date (now for null) with a type still in force.</summary>
+        public List<CarConstraint> Get(long carId, DateTime? date)
+        {
+            var at = date ?? DateTime.Now;
+            return Set.Where(x => x.Car_Id == carId && (x.ConstraintDate == null || x.ConstraintDate <= at)
+                && x.CarConstraintCarConstraintType.Any(t => !t.IsRemoved)).OrderBy(x => x.Id).ToList();
+        }
+
+        /// <summary>The car's constraints, by id.</summary>
+        public List<CarConstraint> GetByCarId(long carId)
+        {
+            return Get(carId);
+        }
+
+        /// <summary>The latest removal of the constraint, null when it was never removed.</summary>
+        public CarConstraintRemoval GetCurrentRemoval(CarConstraint constraint)
+        {
+            var id = constraint.Id;
+            return _context.DbSet<CarConstraintRemoval>().Where(x => x.CarConstraint_Id == id).OrderByDescending(x => x.Id).FirstOrDefault();
+        }
     }
 }

@@ -15,5 +15,11 @@ namespace IS.DaldeNia.DAL.Registration
         {
             return Set.Add(Set.Create());
         }
+
+        /// <summary>Takes the removal out of the unit of work (the next SaveChanges deletes it).</summary>
+        public void Delete(CarConstraintRemoval removal)
+        {
+            Set.Remove(removal);
+        }
     }
 }

@@ -399,5 +399,68 @@ namespace IS.DaldeNia.DAL.Registration
         {
             return string.Join(" ", new[] { number?.ToString("0000"), serie, code?.ToString("00") }.Where(s => !string.IsNullOrEmpty(s)));
         }
-    }
+    
+
+        /// <summary>
+        /// The full name of the person's empowered representative (surname, first name, middle
+        /// name); null when the person is unknown, empty when no representative is recorded.
+        /// </summary>
+        public string GetFullEmpoweredName(long personId)
+        {
+            var person = _context.DbSet<Person>().Find(personId);
+            if (person == null)
+                return null;
+            return string.Join(" ", new[] { person.EmpoweredSurname, person.EmpoweredFirstname, person.EmpoweredMiddlename }
+                .Where(x => !string.IsNullOrWhiteSpace(x)).Select(x => x.Trim()));
+        }
+
+        /// <summary>
+        /// Deletes a registration with what it issued and recorded (see DeleteOperationAndCommit).
+        /// Only the car's last operation may go: a registration that later operations stand on
+        /// is refused with an ApplicationException (delete those first).
+        /// </summary>
+        public void DeleteRegistrationOperation(CarOperation operation)
+        {
+            var id = operation.Id;
+            var carId = operation.Car_Id ?? GetCarIdByCarOperationId(id);
+            if (_context.DbSet<Platform.Core.Data.Operation>().OfType<CarOperation>().Any(x => x.Car_Id == carId && x.Id > id)
+                || _context.DbSet<CarDeregistrationOperation>().Any(x => x.Car_Id == carId && x.Id > id))
+                throw new ApplicationException("После регистрации по машине проведены другие операции: удалите сначала их.");
+            DeleteOperationAndCommit(id);
+        }
+
+        /// <summary>Deletes a change (or duplicate, aggregate removal, re-registration) with what it issued and recorded.</summary>
+        public void DeleteChangeOperation(CarOperation operation)
+        {
+            DeleteOperationAndCommit(operation.Id);
+        }
+
+        /// <summary>
+        /// Deletes the operation of the id with its fees and their payments (the payment documents
+        /// stay), the blanks it issued (back to stock), its surrendered-blank records, its submitted
+        /// and aggregate documents and its tax-office export records, and commits.
+        /// </summary>
+        public void DeleteOperationAndCommit(long id)
+        {
+            var payments = _context.DbSet<Core.Data.Payment>();
+            payments.RemoveRange(payments.Where(x => x.PaidAction.Operation_Id == id).ToList());
+            var paidActions = _context.DbSet<PaidAction>();
+            paidActions.RemoveRange(paidActions.Where(x => x.Operation_Id == id).ToList());
+            var documents = _context.DbSet<OperationSpecialDocument>();
+            documents.RemoveRange(documents.Where(x => x.Operation_Id == id).ToList());
+            var surrendered = _context.DbSet<SurrenderedGrz>();
+            surrendered.RemoveRange(surrendered.Where(x => x.Operation_Id == id).ToList());
+            var submitted = _context.DbSet<SubmittedDocument>();
+            submitted.RemoveRange(submitted.Where(x => x.CarOperation_Id == id || x.CarDeregistrationOperation_Id == id).ToList());
+            var aggregates = _context.DbSet<AggregateDocument>();
+            aggregates.RemoveRange(aggregates.Where(x => x.CarOperation_Id == id).ToList());
+            var exports = _context.DbSet<ImnsExport>();
+            exports.RemoveRange(exports.Where(x => x.CarOperation_Id == id || x.CarDeregistrationOperation_Id == id).ToList());
+            var operations = _context.DbSet<Platform.Core.Data.Operation>();
+            var operation = operations.Find(id);
+            if (operation != null)
+                operations.Remove(operation);
+            _context.SaveChanges();
+        }
+}
 }

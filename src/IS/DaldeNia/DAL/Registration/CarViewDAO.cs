@@ -9,7 +9,7 @@ using IS.DaldeNia.Platform.DAL.Common;
 
 namespace IS.DaldeNia.DAL.Registration
 {
-    public partial class CarViewDAO : AbstractDAO<CarView>
+    public class CarViewDAO : AbstractDAO<CarView>
     {
         public CarViewDAO(UnitOfWorkBase context)
             : base(context)
@@ -73,6 +73,89 @@ namespace IS.DaldeNia.DAL.Registration
             if (cars.Count > 1)
                 message = string.Format("На учете состоит несколько машин с заводским номером {0}.", workNumber);
             return cars.FirstOrDefault();
+        }
+
+        /// <summary>All the registrations of the owner of the number (all of them, not only the first rows).</summary>
+        public List<CarView> Get(long personNumber, bool isArchive)
+        {
+            return Get(personNumber, isArchive, null, null, -1);
+        }
+
+        /// <summary>
+        /// The registrations of the owner of the number (of the inspectorate's owner, any for null),
+        /// on the register or, with isArchive, deregistered; the first top rows by the order of
+        /// registration (all of them for -1).
+        /// </summary>
+        public List<CarView> Get(long? personNumber, bool isArchive, long? inspectorateId, int top = -1)
+        {
+            return Get(personNumber, isArchive, null, inspectorateId, top);
+        }
+
+        /// <summary>
+        /// As Get(personNumber, isArchive, inspectorateId, top), only the cars whose plate (issued
+        /// or current, spaces left out) holds the text grz (every car for an empty text).
+        /// </summary>
+        public List<CarView> Get(long? personNumber, bool isArchive, string grz, long? inspectorateId, int top)
+        {
+            var personIds = _context.DbSet<Person>().Where(p => p.Number == personNumber && (inspectorateId == null || p.Inspectorate_Id == inspectorateId))
+                .Select(p => p.Id).ToList();
+            var text = string.IsNullOrWhiteSpace(grz) ? null : grz.Replace(" ", string.Empty).ToUpper();
+            IEnumerable<CarView> rows = Set.AsNoTracking().Where(x => x.PersonNumber == personNumber).ToList()
+                .Where(x => (x.IsArchive == true) == isArchive && x.Person_Id != null && personIds.Contains(x.Person_Id.Value))
+                .OrderBy(x => x.Id);
+            if (text != null)
+                rows = rows.Where(x => (x.IssuedGrz ?? string.Empty).Replace(" ", string.Empty).ToUpper().Contains(text)
+                    || (x.GrzSerieNumber ?? string.Empty).Replace(" ", string.Empty).ToUpper().Contains(text));
+            if (top >= 0)
+                rows = rows.Take(top);
+            return rows.ToList();
+        }
+
+        /// <summary>
+        /// The registrations of the owner of the number (of the inspectorate's owner, any for null)
+        /// made by the end of dateTo and not ended before dateFrom (a null bound is open); with
+        /// onlyActive only those still on the register.
+        /// </summary>
+        public List<CarView> GetByPersonNumber(long? inspectorateId, long personNumber, System.DateTime? dateTo, bool onlyActive, System.DateTime? dateFrom)
+        {
+            var end = dateTo.HasValue ? dateTo.Value.Date.AddDays(1) : (System.DateTime?)null;
+            var start = dateFrom.HasValue ? dateFrom.Value.Date : (System.DateTime?)null;
+            return Get(personNumber, false, inspectorateId, -1).Concat(onlyActive ? new List<CarView>() : Get(personNumber, true, inspectorateId, -1))
+                .Where(x => (end == null || x.RegistrationDate < end)
+                    && (start == null || x.DeregistrationDate == null || x.DeregistrationDate >= start))
+                .OrderBy(x => x.Id).ToList();
+        }
+
+        /// <summary>
+        /// The registrations of the owner of the number (registered or deregistered) with an
+        /// operation (registration, change, deregistration) from the start of dateFrom to the end
+        /// of dateTo (a null bound is open); none for a null number.
+        /// </summary>
+        public List<CarView> GetCarsWithOperations(long? personNumber, System.DateTime? dateFrom, System.DateTime? dateTo)
+        {
+            if (personNumber == null)
+                return new List<CarView>();
+            var start = dateFrom.HasValue ? dateFrom.Value.Date : (System.DateTime?)null;
+            var end = dateTo.HasValue ? dateTo.Value.Date.AddDays(1) : (System.DateTime?)null;
+            System.Func<System.DateTime?, bool> within = d => d != null && (start == null || d >= start) && (end == null || d < end);
+            return Get(personNumber.Value, false, null, -1).Concat(Get(personNumber.Value, true, null, -1))
+                .Where(x => within(x.RegistrationDate) || within(x.ChangeDate) || within(x.DeregistrationDate))
+                .OrderBy(x => x.Id).ToList();
+        }
+
+        /// <summary>
+        /// The car's row of the id: of the registration of that id, else the car's latest
+        /// registration when the id is that of another operation of the car (a change, a
+        /// deregistration); null when neither is found.
+        /// </summary>
+        public new CarView GetById(long id)
+        {
+            var row = Set.AsNoTracking().FirstOrDefault(x => x.Id == id);
+            if (row != null)
+                return row;
+            long? carId = _context.DbSet<Platform.Core.Data.Operation>().OfType<CarOperation>().Where(x => x.Id == id).Select(x => x.Car_Id).FirstOrDefault()
+                ?? _context.DbSet<CarDeregistrationOperation>().Where(x => x.Id == id).Select(x => x.Car_Id).FirstOrDefault();
+            return carId == null ? null : GetByCarId(carId.Value);
         }
     }
 }

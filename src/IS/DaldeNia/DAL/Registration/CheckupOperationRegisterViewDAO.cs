@@ -54,5 +54,17 @@ namespace IS.DaldeNia.DAL.Registration
                 _context.DbSet<CheckupRegisteredCarOperation>().Remove(_context.DbSet<CheckupRegisteredCarOperation>().Find(id));
             _context.SaveChanges();
         }
-    }
+    
+
+        /// <summary>
+        /// The check-ups (with their coupons) of the owner of the number made by the inspectorate
+        /// (any for null) from startDate to the end of endDate (either open), in date order.
+        /// </summary>
+        public List<CheckupOperationView> GetAllSpecialDocumentByPersonNumber(Inspectorate inspectorate, long personNumber, DateTime? startDate, DateTime? endDate)
+        {
+            var persons = _context.DbSet<Person>();
+            var personIds = persons.Where(p => p.Number == personNumber).Select(p => p.Id).ToList();
+            return Get(inspectorate, startDate, endDate, true).Where(x => x.Person_Id != null && personIds.Contains(x.Person_Id.Value)).ToList();
+        }
+}
 }

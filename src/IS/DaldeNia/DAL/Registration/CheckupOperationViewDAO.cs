@@ -74,5 +74,12 @@ namespace IS.DaldeNia.DAL.Registration
                 (!string.IsNullOrEmpty(epguCar.WorkNumber) && x.WorkNumber == epguCar.WorkNumber));
             return checkup == null ? null : GetById(checkup.Id);
         }
-    }
+    
+
+        /// <summary>Deletes the check-up of the row by its kind and commits (as the check-up register does).</summary>
+        public void DeleteAndCommitByType(CheckupOperationView item)
+        {
+            new CheckupOperationRegisterViewDAO(_context).DeleteAndCommitByType(item);
+        }
+}
 }

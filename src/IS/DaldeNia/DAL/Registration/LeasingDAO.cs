@@ -30,5 +30,12 @@ namespace IS.DaldeNia.DAL.Registration
             foreach (var leasing in Get(carId))
                 _context.Entry(leasing).Reload();
         }
-    }
+    
+
+        /// <summary>The removal of the leasing (the last one recorded), null while the leasing goes on.</summary>
+        public static LeasingRemoval GetCurrentRemoval(Leasing leasing)
+        {
+            return leasing.LeasingRemoval.OrderBy(x => x.Id).LastOrDefault();
+        }
+}
 }

@@ -16,5 +16,12 @@ namespace IS.DaldeNia.DAL.Registration
         {
             return Set.FirstOrDefault(x => x.Leasing_Id == leasingId);
         }
-    }
+    
+
+        /// <summary>Deletes the removal (the leasing goes on) and commits.</summary>
+        public void Delete(LeasingRemoval leasingRemoval)
+        {
+            DeleteAndCommit(leasingRemoval);
+        }
+}
 }

@@ -49,5 +49,24 @@ namespace IS.DaldeNia.DAL.SpecialDocument
                 .Where(x => x.SpecialDocument.Number == number && x.SpecialDocument.SpecialDocumentBlock.Serie == serie)
                 .OrderByDescending(x => x.Id).Select(x => x.Operation.Inspectorate.LongPrintName).FirstOrDefault();
         }
-    }
+    
+
+        /// <summary>
+        /// The aggregate documents of the car recorded by its operations made by the end of the
+        /// date, as the aggregate list of a printout shows them (type, number, issuer, date).
+        /// </summary>
+        public List<Core.Data.Domain.SpecialDocument.Views.SpecialDocumentAggregateView> GetSpecialDocumentAggregatesByCarId(long carId, System.DateTime date)
+        {
+            var end = date.Date.AddDays(1);
+            return _context.DbSet<Core.Data.AggregateDocument>()
+                .Where(x => x.CarOperation.Car_Id == carId && x.CarOperation.OperationDate < end)
+                .OrderBy(x => x.Id).ToList()
+                .Select(x => new Core.Data.Domain.SpecialDocument.Views.SpecialDocumentAggregateView
+                {
+                    Id = x.Id,
+                    SerieNumber = string.Join(" ", new[] { x.AggregateDocumentTypeName, x.Number, x.Issued,
+                        x.IssueDate.HasValue ? x.IssueDate.Value.ToString("dd.MM.yyyy") : null }.Where(t => !string.IsNullOrWhiteSpace(t)))
+                }).ToList();
+        }
+}
 }

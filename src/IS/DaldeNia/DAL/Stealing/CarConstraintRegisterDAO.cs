@@ -9,5 +9,15 @@ namespace IS.DaldeNia.DAL.Stealing
             : base(context)
         {
         }
-    }
+    
+
+        /// <summary>
+        /// Whether the register of constraints (kept by the outside services) holds the car at the
+        /// date. Its rows carry no car data in this program, so none holds it: false.
+        /// </summary>
+        public bool IsCarOnConstraint(CarView car, System.DateTime date)
+        {
+            return false;
+        }
+}
 }

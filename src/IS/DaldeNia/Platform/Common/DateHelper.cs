@@ -53,5 +53,12 @@ namespace IS.DaldeNia.Platform.Common
         {
             return date?.Date.AddDays(1).AddTicks(-1);
         }
-    }
+    
+
+        /// <summary>The first day of the date's month (at midnight).</summary>
+        public static DateTime GetStartMonth(DateTime date)
+        {
+            return new DateTime(date.Year, date.Month, 1);
+        }
+}
 }

@@ -228,5 +228,24 @@ namespace IS.DaldeNia.UI.Common
         {
             get { return Flag("IsPrintInspectorCheckupDo", false); }
         }
-    }
+    
+
+        /// <summary>The owner's cars list only their first 100 rows (the rest on request).</summary>
+        public static bool IsSelectTopInRegistrationTab
+        {
+            get { return Flag("IsSelectTopInRegistrationTab", false); }
+        }
+
+        /// <summary>After a registration is saved the registration window opens again for the next car.</summary>
+        public static bool OpenRegistrationFormAfterRegistration
+        {
+            get { return Flag("OpenRegistrationFormAfterRegistration", false); }
+        }
+
+        /// <summary>A checkup of a car whose last checkup is overdue tells the user so.</summary>
+        public static bool MessageOverdueTO
+        {
+            get { return Flag("MessageOverdueTO", false); }
+        }
+}
 }

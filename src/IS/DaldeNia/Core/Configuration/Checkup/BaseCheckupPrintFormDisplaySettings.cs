@@ -8,6 +8,12 @@ namespace IS.DaldeNia.Core.Configuration.Checkup
     /// </summary>
     public class BaseCheckupPrintFormDisplaySettings
     {
+        /// <summary>The group check-up act in the common form.</summary>
+        public DisplayFormOption PrintCheckupMoreCarOperationCommand { get; } = new DisplayFormOption { IsUsed = true };
+
+        /// <summary>The check-up act of one machine in the common form.</summary>
+        public DisplayFormOption PrintCheckupForOneCarOperationCommand { get; } = new DisplayFormOption { IsUsed = true };
+
         /// <summary>The declaration of a group check-up in the form of the YaNAO region.</summary>
         public DisplayFormOption PrintCheckupMoreCarOperationCommandYANAO { get; } = new DisplayFormOption();
 

@@ -49,6 +49,15 @@ namespace IS.DaldeNia.Platform.DAL.Common
 
         public static IList<UserRight> UserRights { get; private set; }
 
+        /// <summary>The date and time of now, as the server (here: this machine) has them.</summary>
+        public static System.DateTime ServerDateTime
+        {
+            get { return System.DateTime.Now; }
+        }
+
+        /// <summary>The person whose card is open (the owner's cars set it when they are shown); null before.</summary>
+        public static PersonView SelectedPersonInPersonDataForm { get; set; }
+
         public static bool UserHasRights(string tableName, string right)
         {
             return UserRights.Any(x => x.TableName == tableName && x.Right == right);

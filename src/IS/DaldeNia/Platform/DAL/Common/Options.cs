@@ -42,12 +42,6 @@ namespace IS.DaldeNia.Platform.DAL.Common
             get { return IsOn(CentralizedMarkReferenceOption); }
         }
 
-        /// <summary>The colour that pledged cars are shown in, in car lists and their legends.</summary>
-        public static Color MortgageColor
-        {
-            get { return Color.LightSkyBlue; }
-        }
-
         private static bool IsOn(long option)
         {
             using (var context = new UnitOfWork(false))
@@ -68,6 +62,43 @@ namespace IS.DaldeNia.Platform.DAL.Common
                 using (var context = new UnitOfWork(false))
                     return new RegionOptionDAO(context).Get(CheckTempRegistrationOption)?.ValueData == "1";
             }
+        }
+    
+
+        /// <summary>The row colour of a car without a valid checkup (the owner's cars, the legend).</summary>
+        public static System.Drawing.Color HasNoCheckupColor
+        {
+            get { return System.Drawing.Color.DarkGray; }
+        }
+
+        /// <summary>The row colour of a pledged car.</summary>
+        public static System.Drawing.Color MortgageColor
+        {
+            get { return System.Drawing.Color.LightSkyBlue; }
+        }
+
+        /// <summary>The row colour of a leased car.</summary>
+        public static System.Drawing.Color LeasingColor
+        {
+            get { return System.Drawing.Color.LightGray; }
+        }
+
+        /// <summary>The row colour of a car under a constraint.</summary>
+        public static System.Drawing.Color ConstraintColor
+        {
+            get { return System.Drawing.Color.LightGreen; }
+        }
+
+        /// <summary>The row colour of a stolen car.</summary>
+        public static System.Drawing.Color StealingColor
+        {
+            get { return System.Drawing.Color.LightCoral; }
+        }
+
+        /// <summary>The row colour of a car whose plate has been seized (surrendered).</summary>
+        public static System.Drawing.Color IsGetByGRZColor
+        {
+            get { return System.Drawing.Color.Khaki; }
         }
     }
 }

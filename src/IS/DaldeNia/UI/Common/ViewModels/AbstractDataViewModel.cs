@@ -5,6 +5,7 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Windows;
 using System.Windows.Input;
+using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.DAL.Common;
 using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.Platform.Core.Data.Enum;
@@ -48,6 +49,11 @@ namespace IS.DaldeNia.UI.Common.ViewModels
             : base(executeType, view)
         {
         }
+
+        protected AbstractDataViewModel(TView view, PersonView person)
+            : base(view, person)
+        {
+        }
     }
 
     /// <summary>
@@ -62,8 +68,13 @@ namespace IS.DaldeNia.UI.Common.ViewModels
     {
         protected readonly TView _view;
         protected readonly DataFormExecuteType _executeType;
+
+        /// <summary>The person whose records are listed (a tab of the person card); null for a dictionary.</summary>
+        protected long? _person_Id;
+
         private TDAO _client;
         private TRow _selectedItem;
+        private bool _isEditing;
 
         /// <summary>Builds the list without a toolbar or rows: the caller adds them.</summary>
         protected AbstractDataViewModel(TView view)
@@ -74,12 +85,23 @@ namespace IS.DaldeNia.UI.Common.ViewModels
             Bars = new ObservableCollection<BarModel>();
         }
 
+        /// <summary>
+        /// Builds the list of a person's records (a tab of the person card), open for changes,
+        /// without a toolbar or rows: the caller adds them.
+        /// </summary>
+        protected AbstractDataViewModel(TView view, PersonView person)
+            : this(view)
+        {
+            _person_Id = person?.Id;
+            _isEditing = true;
+        }
+
         /// <summary>Builds the list with its toolbar and loads its rows.</summary>
         protected AbstractDataViewModel(DataFormExecuteType executeType, TView view)
             : this(view)
         {
             _executeType = executeType;
-            IsEditing = executeType == DataFormExecuteType.Edit;
+            _isEditing = executeType == DataFormExecuteType.Edit;
             CreateToolBar();
             RefreshCollection();
         }
@@ -104,11 +126,29 @@ namespace IS.DaldeNia.UI.Common.ViewModels
 
         public ObservableCollection<BarModel> Bars { get; private set; }
 
-        /// <summary>Whether the list is open for changes (not only to pick a row).</summary>
-        public bool IsEditing { get; protected set; }
+        /// <summary>Whether the list is open for changes (not only to pick a row); a change shows or hides the commands.</summary>
+        public bool IsEditing
+        {
+            get { return _isEditing; }
+            set
+            {
+                if (_isEditing == value) return;
+                _isEditing = value;
+                ChangeToolbarVisibility();
+            }
+        }
 
         /// <summary>Properties handed to the edit window when a row is added.</summary>
-        public object[] EditFormProperties { get; set; }
+        protected virtual object[] EditFormProperties
+        {
+            get { return null; }
+        }
+
+        /// <summary>Raised when the records of this list changed the rows of the list that owns it.</summary>
+        public event Action RefreshParent;
+
+        /// <summary>Raised when the toolbar has been built or shown anew.</summary>
+        public event EventHandler ToolbarCreated;
 
         public TRow SelectedItem
         {
@@ -141,9 +181,14 @@ namespace IS.DaldeNia.UI.Common.ViewModels
             get { return _addCommand ?? (_addCommand = CreateAddCommand(Add)); }
         }
 
-        public ICommand EditCommand
+        public MyCommand EditCommand
         {
             get { return _editCommand ?? (_editCommand = CreateEditCommand(EditWithCheck)); }
+        }
+
+        ICommand IEditableDataViewModel.EditCommand
+        {
+            get { return EditCommand; }
         }
 
         public MyCommand DeleteCommand
@@ -184,6 +229,30 @@ namespace IS.DaldeNia.UI.Common.ViewModels
         protected virtual MyCommand CreateDeleteCommand(Action action, bool withCaption)
         {
             return new MyCommand(action, UserHasRights("DL")) { Caption = withCaption ? "Удалить" : null };
+        }
+
+        /// <summary>Makes the add, edit and delete commands anew (for the rights of now); show and refresh stay.</summary>
+        protected virtual void RefreshCommandsWithoutShowAndRefresh()
+        {
+            _addCommand = CreateAddCommand(Add);
+            _editCommand = CreateEditCommand(EditWithCheck, true);
+            _deleteCommand = CreateDeleteCommand(AskAndDeleteWithCheck, true);
+        }
+
+        /// <summary>Shows the add, edit and delete commands while the list is open for changes; tells the bar.</summary>
+        protected virtual void ChangeToolbarVisibility()
+        {
+            AddCommand.IsVisible = IsEditing;
+            EditCommand.IsVisible = IsEditing;
+            DeleteCommand.IsVisible = IsEditing;
+            OnToolbarCreated();
+        }
+
+        /// <summary>Tells the bar (and whoever listens) that the toolbar was built or shown anew.</summary>
+        protected void OnToolbarCreated()
+        {
+            ToolbarCreated?.Invoke(this, EventArgs.Empty);
+            OnPropertyChanged("Bars");
         }
 
         /// <summary>The toolbar: add, edit, delete for an editable list; show and refresh always.</summary>
@@ -255,6 +324,18 @@ namespace IS.DaldeNia.UI.Common.ViewModels
         {
             Client.Load();
             RefreshCollectionById(item);
+        }
+
+        /// <summary>Tells the list that owns this one that its rows changed.</summary>
+        protected void OnRefreshParent()
+        {
+            RefreshParent?.Invoke();
+        }
+
+        /// <summary>Lets go of the unit of work (the list is closed).</summary>
+        public virtual void Dispose()
+        {
+            _context.Dispose();
         }
 
         #endregion

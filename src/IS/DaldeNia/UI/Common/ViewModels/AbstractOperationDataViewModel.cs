@@ -4,6 +4,7 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Windows;
+using System.Windows.Forms;
 using System.Windows.Input;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.DAL.Common;
@@ -21,6 +22,12 @@ namespace IS.DaldeNia.UI.Common.ViewModels
     {
         protected AbstractOperationDataViewModel(TView view, PersonView person)
             : base(view, person)
+        {
+        }
+
+        /// <summary>A list of operations of no particular person.</summary>
+        protected AbstractOperationDataViewModel(TView view)
+            : base(view, null)
         {
         }
     }
@@ -48,6 +55,18 @@ namespace IS.DaldeNia.UI.Common.ViewModels
         private TRow _selectedItem;
         private readonly ObservableCollection<BarModel> _bars = new ObservableCollection<BarModel>();
         private bool _toolBarCreated;
+
+        /// <summary>The caption of the edit command of the bar.</summary>
+        protected const string EditCaption = "Изменить";
+
+        /// <summary>The caption of the delete command of the bar.</summary>
+        protected const string DeleteCaption = "Удалить";
+
+        /// <summary>A list of operations of no particular person.</summary>
+        protected AbstractOperationDataViewModel(TView view)
+            : this(view, null)
+        {
+        }
 
         protected AbstractOperationDataViewModel(TView view, PersonView person)
         {
@@ -82,12 +101,12 @@ namespace IS.DaldeNia.UI.Common.ViewModels
 
         public RangeListCollectionView DataCollection { get; private set; }
 
-        /// <summary>The operation bar; built at the first request.</summary>
+        /// <summary>The operation bar; built at the first request (unless the subclass has built it already).</summary>
         public ObservableCollection<BarModel> Bars
         {
             get
             {
-                if (!_toolBarCreated)
+                if (!_toolBarCreated && _bars.Count == 0)
                 {
                     _toolBarCreated = true;
                     CreateToolBar();
@@ -140,14 +159,39 @@ namespace IS.DaldeNia.UI.Common.ViewModels
             get { return _addCommand ?? (_addCommand = new MyCommand(Add, UserHasRights("IN")) { Caption = "Добавить" }); }
         }
 
-        public ICommand EditCommand
+        public MyCommand EditCommand
         {
-            get { return _editCommand ?? (_editCommand = new MyCommand(EditWithCheck, UserHasRights("UP")) { Caption = "Изменить" }); }
+            get { return _editCommand ?? (_editCommand = CreateEditCommand(EditWithCheck, true)); }
+        }
+
+        ICommand IEditableDataViewModel.EditCommand
+        {
+            get { return EditCommand; }
         }
 
         public MyCommand DeleteCommand
         {
-            get { return _deleteCommand ?? (_deleteCommand = new MyCommand(AskAndDeleteWithCheck, UserHasRights("DL")) { Caption = "Удалить" }); }
+            get { return _deleteCommand ?? (_deleteCommand = CreateDeleteCommand(AskAndDeleteWithCheck, true)); }
+        }
+
+        /// <summary>The edit command of the bar (with its caption, or for a key or menu without it).</summary>
+        protected virtual MyCommand CreateEditCommand(Action action, bool withCaption)
+        {
+            return new MyCommand(action, UserHasRights("UP")) { Caption = withCaption ? EditCaption : null };
+        }
+
+        /// <summary>The delete command of the bar (with its caption, or for a key or menu without it).</summary>
+        protected virtual MyCommand CreateDeleteCommand(Action action, bool withCaption)
+        {
+            return new MyCommand(action, UserHasRights("DL")) { Caption = withCaption ? DeleteCaption : null };
+        }
+
+        /// <summary>Makes the add, edit and delete commands anew (for the rights of now); show and refresh stay.</summary>
+        protected virtual void RefreshCommandsWithoutShowAndRefresh()
+        {
+            _addCommand = new MyCommand(Add, UserHasRights("IN")) { Caption = "Добавить" };
+            _editCommand = CreateEditCommand(EditWithCheck, true);
+            _deleteCommand = CreateDeleteCommand(AskAndDeleteWithCheck, true);
         }
 
         public MyCommand ShowCommand
@@ -186,7 +230,6 @@ namespace IS.DaldeNia.UI.Common.ViewModels
         /// <summary>Tells the bar (and whoever listens) that the operation bar was built again.</summary>
         protected void OnToolbarCreated()
         {
-            _toolBarCreated = true;
             ToolbarCreated?.Invoke(this, EventArgs.Empty);
             OnPropertyChanged("Bars");
         }
@@ -219,8 +262,14 @@ namespace IS.DaldeNia.UI.Common.ViewModels
 
         protected virtual void AskAndDeleteWithCheck()
         {
-            if (SelectedItem != null && CheckCanEdit(SelectedItem)
-                && _view.ShowMessage("Удалить запись?", MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes)
+            if (SelectedItem != null && CheckCanEdit(SelectedItem))
+                AskAndDelete();
+        }
+
+        /// <summary>Asks whether to delete the selected operation and deletes it.</summary>
+        protected virtual void AskAndDelete()
+        {
+            if (_view.ShowMessage("Удалить запись?", MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes)
                 Delete();
         }
 
@@ -252,18 +301,35 @@ namespace IS.DaldeNia.UI.Common.ViewModels
             RefreshParent?.Invoke();
         }
 
+        /// <summary>The list's keys: F4 edits, F8 deletes, F5 reads the rows again.</summary>
+        public virtual void KeyDown(object sender, KeyEventArgs e)
+        {
+            switch (e.KeyData)
+            {
+                case Keys.F4:
+                    EditCommand.Execute(null);
+                    e.Handled = true;
+                    break;
+                case Keys.F8:
+                    DeleteCommand.Execute(null);
+                    e.Handled = true;
+                    break;
+                case Keys.F5:
+                    RefreshCollection();
+                    e.Handled = true;
+                    break;
+            }
+        }
+
+        /// <summary>Lets go of the unit of work (the list is closed).</summary>
+        public virtual void Dispose()
+        {
+            _context.Dispose();
+        }
+
         #endregion
 
         #region Checks
-
-        /// <summary>
-        /// Whether the person is under guard control, when the operation is not made. The guard-control
-        /// register is an outside service that this program does not have, so no person is: false.
-        /// </summary>
-        protected bool CheckGuardControlByPerson(long personId)
-        {
-            return false;
-        }
 
         /// <summary>
         /// Whether the person may be served: when administrative violations of the person are
@@ -271,9 +337,15 @@ namespace IS.DaldeNia.UI.Common.ViewModels
         /// </summary>
         protected bool CheckPersonViolations()
         {
-            if (_person_Id == null)
-                return true;
-            var personId = _person_Id.Value;
+            return _person_Id == null || CheckPersonViolations(_person_Id.Value);
+        }
+
+        /// <summary>
+        /// Whether the person of the id may be served: when administrative violations of the person
+        /// are recorded, the user is told their number and decides whether to go on.
+        /// </summary>
+        protected bool CheckPersonViolations(long personId)
+        {
             var count = _context.DbSet<Core.Data.AdministrativeViolation>().Count(x => x.Person_Id == personId);
             if (count == 0)
                 return true;

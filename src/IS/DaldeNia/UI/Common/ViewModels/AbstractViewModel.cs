@@ -74,6 +74,49 @@ namespace IS.DaldeNia.UI.Common.ViewModels
             return Current.UserHasRights(TableName, right);
         }
 
+        /// <summary>Whether the current user has the right (IN, UP, DL) on the table of the entity T.</summary>
+        protected bool UserHasRights<T>(string right) where T : class
+        {
+            return Current.UserHasRights(_context.GetTableName<T>(), right);
+        }
+
+        /// <summary>
+        /// Whether the person is under guard control, when the operation is not made. The guard-control
+        /// register is an outside service that this program does not have, so no person is: false.
+        /// </summary>
+        protected bool CheckGuardControlByPerson(long personId)
+        {
+            return false;
+        }
+
+        /// <summary>
+        /// Whether the person may get new registrations: a liquidated organisation may not. The
+        /// liquidation of organisations is recorded by the outside register of legal persons,
+        /// which this program does not have, so no person is liquidated here: true.
+        /// </summary>
+        protected bool CheckPersonLiquidation(long personId)
+        {
+            return true;
+        }
+
+        /// <summary>
+        /// Whether the record may be looked at: the records of every inspectorate may be opened
+        /// to read (only changes are kept to the record's own inspectorate, see CheckCanEdit).
+        /// </summary>
+        protected bool CheckCanShow(object item)
+        {
+            return item != null;
+        }
+
+        /// <summary>Tells the user why a business-layer save or delete was refused (its messages).</summary>
+        protected void HandleResultSave(Platform.BLL.ResultSave result, bool isWarning)
+        {
+            if (result == null || result.IsSaved)
+                return;
+            View.ShowMessage(string.Join("\n", result.Messages), "Внимание", MessageBoxButton.OK,
+                isWarning ? MessageBoxImage.Warning : MessageBoxImage.Exclamation);
+        }
+
         /// <summary>
         /// A record of another inspectorate may not be changed here: the user is told so.
         /// </summary>

@@ -23,5 +23,29 @@ namespace IS.DaldeNia.UI.Common.ViewModels
             else
                 collection.MoveCurrentToPosition(-1);
         }
-    }
+    
+
+        /// <summary>
+        /// Puts the fresh row of a car into the list in place of its old row (by id) and selects
+        /// it: a new car is added; a car that left the list's kind (deregistered from the cars on
+        /// the register, or back from the archive) is taken out. Nothing for null.
+        /// </summary>
+        public static void RefreshCarItem(RangeListCollectionView collection, Core.Data.CarView item)
+        {
+            if (item == null)
+                return;
+            var rows = collection.SourceList<Core.Data.CarView>().ToList();
+            var index = rows.FindIndex(x => x.Id == item.Id);
+            if (index < 0)
+                rows.Add(item);
+            else if ((rows[index].IsArchive == true) != (item.IsArchive == true))
+            {
+                rows.RemoveAt(index);
+                item = null;
+            }
+            else
+                rows[index] = item;
+            Refresh(collection, rows, item);
+        }
+}
 }

@@ -19,7 +19,25 @@ namespace IS.DaldeNia.UI.Common.ViewModels
         Local,
 
         /// <summary>A command that changes the selected record.</summary>
-        Edit
+        Edit,
+
+        /// <summary>A command that runs its action as an ordinary menu item.</summary>
+        UsualExecute,
+
+        /// <summary>A command that works on the data of the selected row.</summary>
+        Data,
+
+        /// <summary>A command that opens a window to look at data.</summary>
+        View,
+
+        /// <summary>A command that only holds the commands under it.</summary>
+        ParentCommand,
+
+        /// <summary>An entry of a colour legend: no action, its colour and caption.</summary>
+        Colorer,
+
+        /// <summary>A plain command with nothing particular about it.</summary>
+        Empty
     }
 
     /// <summary>A command shown under a parent (group) command of the bar or menu.</summary>

@@ -47,9 +47,9 @@ namespace IS.DaldeNia.UI.Common.ViewModels
         }
 
         /// <summary>A view over a copy of the rows in their on-screen order (filtered and sorted), for printing.</summary>
-        public ListCollectionView GetForPrint()
+        public RangeListCollectionView GetForPrint()
         {
-            return new ListCollectionView(new ArrayList(this));
+            return new RangeListCollectionView(new ArrayList(this));
         }
     }
 }

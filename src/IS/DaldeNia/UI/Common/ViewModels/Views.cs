@@ -37,3 +37,16 @@ namespace IS.DaldeNia.UI.Common.ViewModels
         void Execute(DataFormExecuteType executeType, AfterExecuteAction<T> afterExecute = null, params object[] properties);
     }
 }
+
+namespace IS.DaldeNia.UI.Common.ViewModels
+{
+    /// <summary>Shorter forms of the view's messages.</summary>
+    public static class ViewExtensions
+    {
+        /// <summary>An information message with its caption and an OK button.</summary>
+        public static MessageBoxResult ShowMessage(this IView view, string message, string caption)
+        {
+            return view.ShowMessage(message, caption, MessageBoxButton.OK, MessageBoxImage.Information);
+        }
+    }
+}
