@@ -6,8 +6,8 @@ namespace IS.DaldeNia.UI.Common
 {
     /// <summary>
     /// How the registers show the owner of a record: the person card on the page of the record's
-    /// operations. The person card belongs to the persons module, which sets the handler when it
-    /// is there; until then the owner is named in a message.
+    /// operations. The program's start (Program.CreateMainForm) sets the handler to open the
+    /// person card; without it the owner is named in a message.
     /// </summary>
     public static class ShowPersonCallback
     {

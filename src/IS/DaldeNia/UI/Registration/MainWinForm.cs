@@ -32,6 +32,9 @@ namespace IS.DaldeNia.UI.Registration
             file.DropDownItems.Add(new ToolStripMenuItem("Выход", null, (s, e) => Close()));
             MainMenu.Items.Add(file);
 
+            var persons = new ToolStripMenuItem("Владельцы", null, (s, e) => new PersonDataWinForm().Execute(DataFormExecuteType.Edit));
+            MainMenu.Items.Add(persons);
+
             var dictionaries = new ToolStripMenuItem("Справочники");
             AddDataForm(dictionaries, "Типы техники и налоговые ставки", () => new CarTypeDataWinForm());
             AddDataForm(dictionaries, "Виды оборудования", () => new EquipmentTypeDataWinForm());

@@ -26,6 +26,8 @@ namespace IS.DaldeNia.UI.Registration
             var form = new MainWinForm();
             UI.Common.MdiManager.MainForm = form;
             UI.Common.MdiManager.ProgressBar = form.ProgressBar;
+            // The registers show a record's owner on the person card.
+            UI.Common.ShowPersonCallback.CallbackEventHandler = (person, page) => WinForms.PersonCardWinForm.Open(person, page);
             return form;
         }
     }

@@ -14,6 +14,7 @@ namespace IS.DaldeNia.UI.Common.ViewModels
     public abstract class AbstractViewModel : INotifyPropertyChanged
     {
         protected UnitOfWork _context = new UnitOfWork();
+        private readonly int _contextThreadId = System.Threading.Thread.CurrentThread.ManagedThreadId;
 
         private readonly System.Collections.Generic.Dictionary<DependencyProperty, object> _values =
             new System.Collections.Generic.Dictionary<DependencyProperty, object>();
@@ -65,6 +66,10 @@ namespace IS.DaldeNia.UI.Common.ViewModels
         /// <summary>A DAO of the given type on the view model's unit of work.</summary>
         public TDAO GetDAO<TDAO>()
         {
+            // A unit of work serves one thread: the number checks that the windows run on pool
+            // threads while the user goes on get a unit of work of their own.
+            if (System.Threading.Thread.CurrentThread.ManagedThreadId != _contextThreadId)
+                return (TDAO)Activator.CreateInstance(typeof(TDAO), new UnitOfWork());
             return (TDAO)Activator.CreateInstance(typeof(TDAO), _context);
         }
 

@@ -125,12 +125,12 @@ namespace IS.DaldeNia.UI.Registration.WinControls
 
         public virtual IExecutableForm<PersonView> PersonOperationEditForm
         {
-            get { return new PersonOperationEditWinForm(); }
+            get { return new PersonEditWinForm(); }
         }
 
         public virtual IExecutableDataForm<PersonView> SelectPersonDataForm
         {
-            get { return new SelectPersonDataWinForm(); }
+            get { return new PersonDataWinForm(); }
         }
 
         public virtual IExecutableForm<Core.Data.Car> GetByGRZEditForm
