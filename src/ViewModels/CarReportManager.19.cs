@@ -304,7 +304,7 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
                 // The restore runs only on the normal path. An exception or the early template
                 // return leaves the style as the template set it.
                 if(objValue != null)
-                    doc.ReferenceStyle = objValue;
+                    doc.ReferenceStyle = (Microsoft.Office.Interop.Excel.XlReferenceStyle)objValue;
             }
             finally
             {

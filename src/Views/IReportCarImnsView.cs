@@ -17,5 +17,9 @@ namespace IS.DaldeNia.UI.Registration.Views
         /// Returns a two-dimensional array, the shape a Range value accepts in one assignment.
         /// </summary>
         object[,] GetGridColumns();
+
+        void VisibleLoadForm(bool visible);
+
+        void SetLoadTexttWithNewLine(string text);
     }
 }

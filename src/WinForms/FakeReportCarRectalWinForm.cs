@@ -1,17 +1,11 @@
-using IS.DaldeNia.UI.Common.Classes;
 using IS.DaldeNia.UI.Common.WinForms;
 using IS.DaldeNia.Core.Data;
 using System.Windows.Forms;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraEditors;
 using System.Drawing.Printing;
-using IS.DaldeNia.Core.Classes;
-using IS.DaldeNia.Platform.Core.Classes;
 using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.DAL.Operation;
-using IS.DaldeNia.UI.Common.Reports;
-using IS.DaldeNia.Platform.Core.Data.Operation;
-using IS.DaldeNia.UI.Common.Reports.RegistrationNoticeForm;
 
 namespace IS.DaldeNia.UI.Registration.WinForms
 {

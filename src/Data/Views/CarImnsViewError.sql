@@ -1,6 +1,9 @@
 CREATE VIEW CarImnsViewError AS
 SELECT v.Id,
-       ie.Id AS ImnsExport_Id
+       ie.Id AS ImnsExport_Id,
+       ie.Error,
+       ie.FileName,
+       ie.ExportDate
 FROM CarImnsView v
 JOIN ImnsExport ie ON ie.Id = (SELECT MAX(x.Id)
                                FROM ImnsExport x

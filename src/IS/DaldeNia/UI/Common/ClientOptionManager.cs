@@ -11,7 +11,7 @@ namespace IS.DaldeNia.UI.Common
     /// program changes are kept in the user settings file beside the program (one "key=value" a
     /// line, written by Save), which goes before the config file.
     /// </summary>
-    public static class ClientOptionManager
+    public static partial class ClientOptionManager
     {
         private static Dictionary<string, string> _userSettings;
 

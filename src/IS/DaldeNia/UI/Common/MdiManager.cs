@@ -36,8 +36,13 @@ namespace IS.DaldeNia.UI.Common
             return ShowMessage(message + Environment.NewLine + ex.Message, "Ошибка", MessageBoxButton.OK, MessageBoxImage.Error);
         }
 
+        /// <summary>When set, answers the messages in place of the message box (the tests set it).</summary>
+        public static Func<string, MessageBoxButton, MessageBoxResult> Answer { get; set; }
+
         public static MessageBoxResult ShowMessage(string message, string caption, MessageBoxButton button, MessageBoxImage image)
         {
+            if (Answer != null)
+                return Answer(message, button);
             var owner = MainForm != null && !MainForm.IsDisposed ? MainForm : null;
             var result = System.Windows.Forms.MessageBox.Show(owner, message, caption, (MessageBoxButtons)(int)button, (MessageBoxIcon)(int)image);
             return (MessageBoxResult)(int)result;

@@ -49,6 +49,17 @@ namespace IS.DaldeNia.UI.Registration
             AddDataForm(dictionaries, "Владельцы для временной регистрации", () => new TempRegistrationOwnerDataWinForm());
             AddDataForm(dictionaries, "Типы ограничений", () => new CarConstraintTypeDataWinForm());
             MainMenu.Items.Add(dictionaries);
+
+            var reports = new ToolStripMenuItem("Отчеты");
+            AddDataForm(reports, "Выгрузка сведений для налоговой инспекции", () => new ReportCarImnsWinForm());
+            AddDataForm(reports, "Выгрузка сведений для военкомата", () => new ReportCarRectalWinForm());
+            reports.DropDownItems.Add(new ToolStripSeparator());
+            foreach (var report in CarReports.All)
+            {
+                var entry = report;
+                reports.DropDownItems.Add(new ToolStripMenuItem(entry.Caption, null, (s, e) => new ReportParametersWinForm(entry).Execute()));
+            }
+            MainMenu.Items.Add(reports);
             MainMenuStrip = MainMenu;
 
             var status = new StatusStrip();

@@ -39,7 +39,13 @@ namespace IS.DaldeNia.Platform.DAL.Common
         /// <summary>The offices of the current user's region other than the head office, by code.</summary>
         public List<Inspectorate> GetAllWithoutZeroInspectorate()
         {
-            int regionCode = Current.RegionCode;
+            return GetAllWithoutZeroInspectorate(null);
+        }
+
+        /// <summary>The offices of the region given (the current user's when null) other than the head office, by code.</summary>
+        public List<Inspectorate> GetAllWithoutZeroInspectorate(byte? region)
+        {
+            int regionCode = region ?? Current.RegionCode;
             return Set.Where(x => x.Code != 0 && x.RegionCode == regionCode).OrderBy(x => x.Code).ToList();
         }
     }

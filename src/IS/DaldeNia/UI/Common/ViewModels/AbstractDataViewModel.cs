@@ -34,6 +34,16 @@ namespace IS.DaldeNia.UI.Common.ViewModels
     {
     }
 
+    /// <summary>
+    /// A list view model whose toolbar its window builds once the view model is made (a view model
+    /// made with the constructor that takes only the view has none until then).
+    /// </summary>
+    public interface IToolBarOnOpenViewModel
+    {
+        /// <summary>Builds the toolbar unless the view model has one.</summary>
+        void EnsureToolBar();
+    }
+
     /// <summary>List view model whose rows are the edited entities themselves.</summary>
     public abstract class AbstractDataViewModel<T, TDAO, TView> : AbstractDataViewModel<T, T, TDAO, TView>
         where T : DomainObject, new()
@@ -60,7 +70,7 @@ namespace IS.DaldeNia.UI.Common.ViewModels
     /// List view model: rows of TRow read through TDAO, edited as T in the view's edit window,
     /// with the toolbar's add, edit, delete, show and refresh commands.
     /// </summary>
-    public abstract class AbstractDataViewModel<TRow, T, TDAO, TView> : AbstractViewModel, IAbstractDataViewModel<TRow>
+    public abstract class AbstractDataViewModel<TRow, T, TDAO, TView> : AbstractViewModel, IAbstractDataViewModel<TRow>, IToolBarOnOpenViewModel
         where TRow : DomainObject
         where T : DomainObject, new()
         where TDAO : AbstractDAO<TRow>
@@ -253,6 +263,13 @@ namespace IS.DaldeNia.UI.Common.ViewModels
         {
             ToolbarCreated?.Invoke(this, EventArgs.Empty);
             OnPropertyChanged("Bars");
+        }
+
+        /// <summary>Builds the toolbar of a list made without one (by its window), unless it has one.</summary>
+        public void EnsureToolBar()
+        {
+            if (Bars.Count == 0)
+                CreateToolBar();
         }
 
         /// <summary>The toolbar: add, edit, delete for an editable list; show and refresh always.</summary>

@@ -37,7 +37,16 @@ namespace IS.DaldeNia.UI.Common.ViewModels
         Colorer,
 
         /// <summary>A plain command with nothing particular about it.</summary>
-        Empty
+        Empty,
+
+        /// <summary>A command of no particular kind (as Нет).</summary>
+        None,
+
+        /// <summary>A legend entry: its caption tells what rows of its colour are.</summary>
+        Colored,
+
+        /// <summary>A command that starts a new group of its bar or menu.</summary>
+        BeginGroup
     }
 
     /// <summary>A command shown under a parent (group) command of the bar or menu.</summary>

@@ -46,10 +46,19 @@ namespace IS.DaldeNia.UI.Common.ViewModels
             return ((IList)SourceCollection).Cast<TItem>();
         }
 
-        /// <summary>A view over a copy of the rows in their on-screen order (filtered and sorted), for printing.</summary>
+        /// <summary>
+        /// A view over a copy of the rows in their on-screen order (filtered and sorted), for printing;
+        /// the copy is a list of the same type as the source list where that type can be made empty.
+        /// </summary>
         public RangeListCollectionView GetForPrint()
         {
-            return new RangeListCollectionView(new ArrayList(this));
+            var type = SourceCollection.GetType();
+            var copy = type.GetConstructor(System.Type.EmptyTypes) != null && typeof(IList).IsAssignableFrom(type)
+                ? (IList)System.Activator.CreateInstance(type)
+                : new ArrayList();
+            foreach (var item in this)
+                copy.Add(item);
+            return new RangeListCollectionView(copy);
         }
     }
 }

@@ -35,6 +35,7 @@ namespace IS.DaldeNia.UI.Common.WinForms
             IsSelecting = executeType != DataFormExecuteType.Edit;
             _afterSelect = afterExecute;
             ViewModel = CreateDataViewModel(executeType, properties);
+            (ViewModel as IToolBarOnOpenViewModel)?.EnsureToolBar();
             if (IsSelecting)
             {
                 KeyPreview = true;

@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.Globalization;
+using IS.DaldeNia.Core.Data;
 
 namespace IS.DaldeNia.UI.Registration.ViewModels
 {
@@ -14,6 +17,32 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
             if (!isLogTxt)
                 throw new ApplicationException(message);
             filePart += Environment.NewLine + message;
+        }
+
+        /// <summary>Horse powers in one kilowatt.</summary>
+        private const decimal LsInKw = 1.35962m;
+
+        /// <summary>
+        /// With calculate set, fills the engine power that a row lacks from the other unit (one
+        /// kilowatt is 1.35962 horse powers), with its text; rows that have both or neither stay.
+        /// </summary>
+        public static void CalculateEnginePower(bool calculate, ref List<CarImnsView> records)
+        {
+            if (!calculate || records == null)
+                return;
+            foreach (var row in records)
+            {
+                if ((row.EnginePowerKW ?? 0) == 0 && (row.EnginePowerLS ?? 0) > 0)
+                {
+                    row.EnginePowerKW = Math.Round(row.EnginePowerLS.Value / LsInKw, 2);
+                    row.EnginePowerKWText = row.EnginePowerKW.Value.ToString("0.00", CultureInfo.InvariantCulture);
+                }
+                else if ((row.EnginePowerLS ?? 0) == 0 && (row.EnginePowerKW ?? 0) > 0)
+                {
+                    row.EnginePowerLS = Math.Round(row.EnginePowerKW.Value * LsInKw, 2);
+                    row.EnginePowerLSText = row.EnginePowerLS.Value.ToString("0.00", CultureInfo.InvariantCulture);
+                }
+            }
         }
     }
 }

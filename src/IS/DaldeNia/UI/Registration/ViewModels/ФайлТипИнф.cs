@@ -4,6 +4,15 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
     public enum ФайлТипИнф
     {
         /// <summary>Information for the reporting year.</summary>
-        _0
+        _0,
+
+        /// <summary>The regular information on the operations (of one year).</summary>
+        ОбычныеСведения,
+
+        /// <summary>The information sent before is to be deleted.</summary>
+        Удалить,
+
+        /// <summary>Information for a past period (corrections).</summary>
+        СведенияЗа
     }
 }

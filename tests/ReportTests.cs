@@ -1,0 +1,365 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using IS.DaldeNia.Core.Data;
+using IS.DaldeNia.DAL.Common;
+using IS.DaldeNia.Platform.Core.Data;
+using IS.DaldeNia.Platform.Core.Data.Enum;
+using IS.DaldeNia.UI.Common.ViewModels;
+using IS.DaldeNia.UI.Registration.ViewModels;
+using IS.DaldeNia.UI.Registration.WinForms;
+using Xunit;
+
+namespace IS.DaldeNia.UI.Registration.Tests
+{
+    /// <summary>
+    /// The reports of the "Отчеты" menu run through their parameter window (or the export window)
+    /// on cars of an inspectorate of the tests' own, so that other tests' cars don't change the figures.
+    /// </summary>
+    [Collection("Database")]
+    public class ReportTests
+    {
+        private static int nextCode = 70;
+
+        /// <summary>An inspectorate of the current region of its own.</summary>
+        private static Inspectorate NewInspectorate()
+        {
+            using (var context = new UnitOfWork())
+            {
+                var code = ++nextCode;
+                var inspectorate = new Inspectorate
+                {
+                    Name = "Инспекция отчетов " + code, Code = code, RegionCode = Platform.DAL.Common.Current.RegionCode,
+                    ShortPrintName = "Инспекция отчетов " + code, LongPrintName = "Инспекция отчетов " + code
+                };
+                context.Set<Inspectorate>().Add(inspectorate);
+                context.SaveChanges();
+                return inspectorate;
+            }
+        }
+
+        /// <summary>A car registered on the date by the inspectorate, with an 80 hp engine.</summary>
+        private static RegisteredCar Car(string surname, string workNumber, Inspectorate inspectorate, DateTime date)
+        {
+            var car = new RegisteredCar(surname, workNumber);
+            using (var context = new UnitOfWork())
+            {
+                var operation = context.Set<CarOperation>().Find(car.Operation.Id);
+                operation.Inspectorate_Id = inspectorate.Id;
+                operation.OperationDate = date;
+                operation.EnginePowerLS = 80;
+                context.Set<PhysicalPerson>().Find(car.Person.Id).Inspectorate_Id = inspectorate.Id;
+                context.SaveChanges();
+            }
+            return car;
+        }
+
+        private static CarReport Report(string caption)
+        {
+            return CarReports.All.Single(x => x.Caption == caption);
+        }
+
+        /// <summary>The texts the report wrote, run from its parameter window with the values set.</summary>
+        private static string Print(string caption, Action<ReportParameters> set)
+        {
+            return string.Join("\n", Printing.Run(() =>
+            {
+                using (var window = new ReportParametersWinForm(Report(caption)))
+                {
+                    set(window.Parameters);
+                    Assert.True(window.Print());
+                }
+            }));
+        }
+
+        /// <summary>The cells of the line that starts with the given text.</summary>
+        private static string[] Row(string text, string start)
+        {
+            var lines = text.Split('\n').Where(x => x.TrimStart('\t').StartsWith(start)).ToList();
+            Assert.True(lines.Count > 0, "no line " + start + " in:\n" + text);
+            return lines[0].TrimEnd('\r').Split('\t');
+        }
+
+        [Fact]
+        public void Menu_HasAnEntryPerReport_AndAnEntryOpensItsParameterWindowWithItsFieldsOnly()
+        {
+            Printing.Run(() =>
+            {
+                using (var form = Program.CreateMainForm())
+                {
+                    form.Show();
+                    var reports = form.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(x => x.Text == "Отчеты");
+                    var entries = reports.DropDownItems.OfType<ToolStripMenuItem>().Select(x => x.Text).ToList();
+                    Assert.Contains("Выгрузка сведений для налоговой инспекции", entries);
+                    Assert.Contains("Выгрузка сведений для военкомата", entries);
+                    Assert.Equal(CarReports.All.Select(x => x.Caption), entries.Skip(2));
+
+                    reports.DropDownItems.OfType<ToolStripMenuItem>().Single(x => x.Text == "Выгрузка сведений для военкомата").PerformClick();
+                    reports.DropDownItems.OfType<ToolStripMenuItem>().Single(x => x.Text == "Машины за период").PerformClick();
+                    Assert.Contains(form.MdiChildren, x => x is ReportCarRectalWinForm);
+                    var window = form.MdiChildren.OfType<ReportParametersWinForm>().Single();
+                    Assert.Equal("Машины за период", window.Text);
+                    Func<string, bool> shown = name => window.Controls.Find(name, true).Single().Visible;
+                    Assert.True(shown("pnlPeriod"));
+                    Assert.True(shown("pnlInspectorate"));
+                    Assert.False(shown("pnlReportDate"));
+                    Assert.False(shown("pnlYear"));
+                    Assert.False(shown("pnlOkato"));
+                    Assert.Equal(Platform.DAL.Common.Current.Inspectorate_Id, window.Parameters.Inspectorate_Id);
+                    foreach (var child in form.MdiChildren) child.Close();
+                }
+            });
+        }
+
+        [Fact]
+        public void MilitaryOfficeExport_WritesTheTickedCarsOfTheInspectorateInThePeriod()
+        {
+            var office = NewInspectorate();
+            Car("Военкоматов", "ВК7001", office, new DateTime(2026, 2, 10));
+            Car("Прошлогодний", "ВК7002", office, new DateTime(2025, 2, 10));
+            string text = null;
+            var files = Printing.Run(() =>
+            {
+                // As the menu opens it: a child of the main window.
+                using (var main = Program.CreateMainForm())
+                {
+                var window = new ReportCarRectalWinForm();
+                window.Execute(DataFormExecuteType.Edit);
+                var viewModel = (ReportCarRectalViewModel)window.ViewModel;
+                viewModel.Inspectorate = viewModel.InspectorateList.SourceCollection.OfType<Inspectorate>().Single(x => x.Id == office.Id);
+                viewModel.BeginDate = new DateTime(2026, 1, 1);
+                viewModel.EndDate = new DateTime(2026, 12, 31);
+                viewModel.Refresh();
+                viewModel.Bars.SelectMany(x => x.Commands).Cast<MyCommand>().Single(x => x.Caption == "Выгрузить сведения для военкомата").Execute(null);
+                window.Close();
+                }
+            });
+            text = string.Join("\n", files);
+            var row = Row(text, "1\t10.02.2026");
+            Assert.Contains("ВК7001", row);
+            Assert.Contains(row, x => x.StartsWith("Военкоматов Иван Петрович, 123456789012"));
+            Assert.Equal(office.Code.ToString(), row.Last().Trim());
+            Assert.DoesNotContain("ВК7002", text);
+        }
+
+        [Fact]
+        public void CarsInPeriod_CountsTheRegistrationsOfThePeriod_AndThoseBeforeAsRegisteredAtItsStart()
+        {
+            var office = NewInspectorate();
+            Car("Периодов", "ПР7101", office, new DateTime(2026, 3, 1));
+            Car("Ранний", "ПР7102", office, new DateTime(2025, 6, 1));
+            var text = Print("Машины за период", p =>
+            {
+                p.Inspectorate = office;
+                p.BeginDate = new DateTime(2026, 1, 1);
+                p.EndDate = new DateTime(2026, 12, 31);
+            });
+            Assert.Contains("Инспекция отчетов", text);
+            Assert.Equal("1", Row(text, "Состоит на учете на начало периода")[1]);
+            Assert.Equal("1", Row(text, "Зарегистрировано за период")[1]);
+            Assert.Equal("1", Row(text, "Зарегистрировано за период")[4]);
+        }
+
+        [Fact]
+        public void Kch1_CountsTheRegisteredTractorsOfTheInspectorate()
+        {
+            var office = NewInspectorate();
+            Car("Кэчеев", "КЧ7201", office, new DateTime(2026, 4, 1));
+            Car("Кэчеева", "КЧ7202", office, new DateTime(2026, 5, 1));
+            var text = Print("Отчет КЧ-1", p =>
+            {
+                p.Inspectorate = office;
+                p.BeginDate = new DateTime(2026, 1, 1);
+                p.EndDate = new DateTime(2026, 12, 31);
+            });
+            var row = Row(text, "Зарегистрировано машин");
+            Assert.Equal("2", row[2]);
+            Assert.Equal("2", row[5]);
+            Assert.Equal("0", Row(text, "Проведено технических осмотров")[2]);
+        }
+
+        [Fact]
+        public void RegistrationDiagram_CountsTheRegistrationsByMonth()
+        {
+            var office = NewInspectorate();
+            Car("Диаграммов", "ДГ7301", office, new DateTime(2026, 2, 3));
+            Car("Диаграммова", "ДГ7302", office, new DateTime(2026, 2, 20));
+            Car("Мартовский", "ДГ7303", office, new DateTime(2026, 3, 5));
+            var text = Print("Диаграмма регистрации", p =>
+            {
+                p.Inspectorate = office;
+                p.BeginDate = new DateTime(2026, 1, 1);
+                p.EndDate = new DateTime(2026, 6, 30);
+            });
+            Assert.Equal("2", Row(text, "2026/2")[1]);
+            Assert.Equal("1", Row(text, "2026/3")[1]);
+            Assert.Equal("0", Row(text, "2026/1")[1]);
+        }
+
+        [Fact]
+        public void ConsolidatedReportOfTheInspectorates_ShowsTheChosenInspectorateWithItsCars()
+        {
+            var office = NewInspectorate();
+            Car("Сводов", "СВ7401", office, new DateTime(2026, 2, 3));
+            var text = Print("Сводный отчет по инспекциям (МО)", p =>
+            {
+                p.Inspectorate = office;
+                p.BeginDate = new DateTime(2026, 1, 1);
+                p.EndDate = new DateTime(2026, 12, 31);
+            });
+            var row = Row(text, office.Name);
+            Assert.Equal("1", row[7]);
+        }
+
+        [Fact]
+        public void OverdueCheckups_ListTheCarsWithNoCheckupInThePeriod()
+        {
+            var office = NewInspectorate();
+            Car("Просрочкин", "ПС7501", office, new DateTime(2026, 2, 3));
+            var text = Print("Машины с просроченным техосмотром по ОКТМО", p =>
+            {
+                p.Inspectorate = office;
+                p.BeginDate = new DateTime(2026, 1, 1);
+                p.EndDate = new DateTime(2026, 12, 31);
+            });
+            Assert.Contains("Просрочкин", text);
+            Assert.Contains("ПС7501", text);
+        }
+
+        [Fact]
+        public void TransportTax_ListsTheCarWithItsRateAndMonths()
+        {
+            var office = NewInspectorate();
+            Car("Налогов", "НЛ7601", office, new DateTime(2026, 3, 10));
+            var text = Print("Транспортный налог", p =>
+            {
+                p.Inspectorate = office;
+                p.BeginDate = new DateTime(2026, 1, 1);
+                p.EndDate = new DateTime(2026, 12, 31);
+            });
+            var row = text.Split('\n').Single(x => x.Contains("НЛ7601")).TrimEnd('\r').Split('\t');
+            Assert.Contains(row, x => x.StartsWith("Налогов"));
+            // 80 hp at 25 a hp a year (the rate of up to 100 hp), owned from March: 10 months.
+            Assert.Equal(new[] { "25.00", "80.00", "10", "1666.67" }, row.Skip(row.Length - 4));
+        }
+
+        [Fact]
+        public void PledgeRegister_ListsThePledgesOfThePeriodWithTheirContract()
+        {
+            var office = NewInspectorate();
+            var car = Car("Залогов", "ЗЛ7801", office, new DateTime(2026, 2, 3));
+            Action<DateTime, string> pledge = (date, contract) =>
+            {
+                using (var context = new UnitOfWork())
+                {
+                    var operation = new MortgageOperation
+                    {
+                        OperationType_Id = Core.Data.Consts.PlatformOperationTypeConsts.MortgageOperation, OperationDate = date, Person_Id = car.Person.Id, Inspectorate_Id = office.Id,
+                        Inspector_Id = 1, MortgageContractNumber = contract, AgreementDate = date, AgreementEndDate = date.AddYears(2)
+                    };
+                    context.Set<MortgageOperation>().Add(operation);
+                    context.SaveChanges();
+                    context.Set<MortgagedCar>().Add(new MortgagedCar { MortgageOperation_Id = operation.Id, CarOperation_Id = car.Operation.Id });
+                    context.SaveChanges();
+                }
+            };
+            pledge(new DateTime(2026, 3, 1), "ДЗ-7801");
+            pledge(new DateTime(2025, 3, 1), "ДЗ-7802");
+            var text = Print("Реестр залогов", p =>
+            {
+                p.Inspectorate = office;
+                p.BeginDate = new DateTime(2026, 1, 1);
+                p.EndDate = new DateTime(2026, 12, 31);
+            });
+            var row = Row(text, "1\t01.03.2026");
+            Assert.Contains(row, x => x.Contains("ДЗ-7801"));
+            Assert.DoesNotContain("ДЗ-7802", text);
+        }
+
+        [Fact]
+        public void Kch1Declaration_CountsACarRegisteredInThePeriodOnce()
+        {
+            var layouts = Application.StartupPath + UI.Common.Helpers.ReportingHelper.PathReportingTemplates;
+            Directory.CreateDirectory(layouts);
+            File.Copy(AppDomain.CurrentDomain.BaseDirectory + UI.Common.Helpers.ReportingHelper.PathReportingTemplates + CarReports.DeclarationTemplate,
+                layouts + CarReports.DeclarationTemplate, true);
+            Action<ReportParameters> period = p => { p.BeginDate = new DateTime(2026, 1, 1); p.EndDate = new DateTime(2026, 12, 31); };
+            var before = Print("Декларация КЧ-1", period);
+            Car("Декларантов", "ДК7901", NewInspectorate(), new DateTime(2026, 2, 3));
+            var after = Print("Декларация КЧ-1", period);
+            Func<string, int> records = text => int.Parse(Row(text, "NUMBER1_RECORDS: ")[0].Substring("NUMBER1_RECORDS: ".Length));
+            Assert.Equal(records(before) + 1, records(after));
+            Assert.DoesNotContain("{", after);
+            Assert.Contains("за период с 01.01.2026 по 31.12.2026", after);
+        }
+
+        [Fact]
+        public void PeriodsAndInspectorates_ACarOutsideThePeriodOrOfAnotherInspectorateIsNotCounted()
+        {
+            var office = NewInspectorate();
+            var other = NewInspectorate();
+            Car("Свойский", "СВ7701", office, new DateTime(2026, 2, 1));
+            Car("Чужаков", "СВ7702", other, new DateTime(2026, 2, 1));
+            Car("Будущев", "СВ7703", office, new DateTime(2026, 11, 1));
+
+            // On a date: the owners of the cars registered by then, of the chosen inspectorate or of all.
+            Action<ReportParameters> own = p => { p.Inspectorate = office; p.ReportDate = new DateTime(2026, 6, 30); };
+            var ownOwners = Print("Машины по владельцам", own);
+            Assert.Contains("Свойский", ownOwners);
+            Assert.DoesNotContain("Чужаков", ownOwners);
+            Assert.DoesNotContain("Будущев", ownOwners);
+            var allOwners = Print("Машины по владельцам", p => { p.Inspectorate = null; p.ReportDate = new DateTime(2026, 6, 30); });
+            Assert.Contains("Свойский", allOwners);
+            Assert.Contains("Чужаков", allOwners);
+
+            // In a period: only the registrations from its first to its last day (both whole).
+            var text = Print("Машины за период", p =>
+            {
+                p.Inspectorate = office;
+                p.BeginDate = new DateTime(2026, 2, 1);
+                p.EndDate = new DateTime(2026, 10, 31);
+            });
+            Assert.Equal("1", Row(text, "Зарегистрировано за период")[1]);
+
+            // The year's checkups by owner: only the owners whose cars were registered by the year's end.
+            var year = Print("Техосмотры по владельцам за год", p => { p.Inspectorate = office; p.Year = 2025; });
+            Assert.DoesNotContain("Свойский", year);
+            year = Print("Техосмотры по владельцам за год", p => { p.Inspectorate = office; p.Year = 2026; });
+            Assert.Contains("Свойский", year);
+            Assert.Contains("Будущев", year);
+
+            // A period that ends before it starts prints nothing.
+            var window = Printing.Run(() =>
+            {
+                using (var form = new ReportParametersWinFormTest(Report("Машины за период")))
+                {
+                    form.Parameters.BeginDate = new DateTime(2026, 5, 1);
+                    form.Parameters.EndDate = new DateTime(2026, 4, 1);
+                    Assert.False(form.Print());
+                    Assert.Single(form.Messages);
+                }
+            });
+            Assert.Empty(window);
+        }
+    }
+
+    /// <summary>The parameter window with its messages answered by the test.</summary>
+    public class ReportParametersWinFormTest : ReportParametersWinForm, UI.Common.ViewModels.IView
+    {
+        public ReportParametersWinFormTest(CarReport report) : base(report)
+        {
+        }
+
+        public List<string> Messages { get; } = new List<string>();
+
+        public new System.Windows.MessageBoxResult ShowMessage(string message) => ShowMessage(message, "", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.None);
+        public new System.Windows.MessageBoxResult ShowMessage(string message, System.Windows.MessageBoxButton button, System.Windows.MessageBoxImage image) => ShowMessage(message, "", button, image);
+        public new System.Windows.MessageBoxResult ShowMessage(string message, string caption, System.Windows.MessageBoxButton button, System.Windows.MessageBoxImage image)
+        {
+            Messages.Add(message);
+            return System.Windows.MessageBoxResult.Yes;
+        }
+    }
+}
