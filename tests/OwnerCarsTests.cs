@@ -58,10 +58,12 @@ namespace IS.DaldeNia.UI.Registration.Tests
     {
         public List<string> Messages { get; } = new List<string>();
 
+        public IExecutableForm<CarOperation> RegistrationForm { get; set; }
         public IExecutableForm<CarOperation> ChangeForm { get; set; }
         public IExecutableForm<CarDeregistrationOperation> DeregistrationForm { get; set; }
         public IExecutableForm<Car> GrzForm { get; set; }
 
+        public override IExecutableForm<CarOperation> CarRegistrationOperationEditForm => RegistrationForm;
         public override IExecutableForm<CarOperation> CarChangeOperationEditForm => ChangeForm;
         public override IExecutableForm<CarDeregistrationOperation> CarDeregistrationOperationEditForm => DeregistrationForm;
         public override IExecutableForm<Car> GetByGRZEditForm => GrzForm;
@@ -164,6 +166,30 @@ namespace IS.DaldeNia.UI.Registration.Tests
                 Assert.Equal(0, summary.Count);
                 viewModel.IsArchive = true;
                 Assert.Equal(DateTime.Today, Row(viewModel).DeregistrationDate);
+            });
+        }
+
+        [Fact]
+        public void CarRegisteredFromTheCarPage_IsListedThere()
+        {
+            PersonView owner;
+            Car("Новоселов", out owner);
+            var summary = new PersonSummuryView();
+            Printing.Run(() =>
+            {
+                var control = new OwnerCarsControl();
+                var viewModel = Open(control, owner, () => summary, x => summary = x);
+                control.RegistrationForm = new ScriptedForm<CarOperation>((type, item, after, properties) =>
+                {
+                    var dialog = new RegistrationWindow().Open(type, item, properties);
+                    dialog.ExecutionFinished += x => after(x);
+                    CarOperationTests.FillNewCar(dialog, "НС4545");
+                    dialog.SaveAndExitCommand.Execute(null);
+                    dialog.SaveAndExitCommand.Execute(null);
+                });
+                OperationListTests.Command(viewModel, "Регистрация самоходной машины").Execute(null);
+                Assert.Equal(new[] { 2, 2 }, new[] { viewModel.DataCollection.Count, summary.Count });
+                Assert.Contains(viewModel.DataCollection.Cast<CarView>(), x => x.WorkNumber == "НС4545");
             });
         }
 

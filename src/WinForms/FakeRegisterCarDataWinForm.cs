@@ -1,7 +1,5 @@
 using System.Windows.Forms;
 using IS.DaldeNia.UI.Common.WinForms;
-using IS.DaldeNia.Core.Data.Common;
-using IS.DaldeNia.UI.Registration.UserControls;
 using IS.DaldeNia.Core.Data;
 
 namespace IS.DaldeNia.UI.Registration.WinForms

@@ -33,6 +33,12 @@ namespace IS.DaldeNia.DAL.NSI
             return Set.FirstOrDefault(x => x.Name == name && x.Inspectorate.Code == inspectorateCode && x.Inspectorate.RegionCode == regionCode);
         }
 
+        /// <summary>The names of the makes, each once, in alphabetical order.</summary>
+        public System.Collections.Generic.List<string> GetDistinct()
+        {
+            return Set.Where(x => x.Name != null && x.Name != "").Select(x => x.Name).Distinct().OrderBy(x => x).ToList();
+        }
+
         /// <summary>The name of the make's kind of machine (its CarName, "Трактор"), null when it has none.</summary>
         public string GetNameByMark(long markId)
         {

@@ -25,5 +25,11 @@ namespace IS.DaldeNia.DAL.NSI
         {
             return Set.AsNoTracking().Single(x => x.Id == id);
         }
+
+        /// <summary>The groups of owners (physical persons, juridical persons, ...).</summary>
+        public System.Collections.Generic.List<PersonGroup> GetPersonGroupList()
+        {
+            return _context.DbSet<PersonGroup>().ToList();
+        }
     }
 }

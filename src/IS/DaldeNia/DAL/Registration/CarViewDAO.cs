@@ -157,5 +157,134 @@ namespace IS.DaldeNia.DAL.Registration
                 ?? _context.DbSet<CarDeregistrationOperation>().Where(x => x.Id == id).Select(x => x.Car_Id).FirstOrDefault();
             return carId == null ? null : GetByCarId(carId.Value);
         }
+    
+
+        /// <summary>
+        /// The car register: the registrations of the inspectorate (every one for null) that the
+        /// filter selects, the first top rows (all of them for a negative top).
+        /// selectType: 1 the cars on the register, 2 the archive (deregistered), any other both; the
+        /// state is that at the end of searchOnDate where one is given, else the present one; the
+        /// archive holds only the latest registration of each car unless loadFullArchive.
+        /// Registrations made after reportDate are left out. The texts (an empty one selects all)
+        /// are looked for inside the values, spaces and case left aside; the person number is
+        /// matched whole; the lists (makes, persons by id, activity types, person groups) select
+        /// their rows where not empty; the ranges (dates by day, power in h.p., issue year) are
+        /// open at a null bound. The addresses here carry no OKATO code, so okatoCode selects no
+        /// narrower list.
+        /// </summary>
+        public List<CarView> Get(long? inspectorateId, System.DateTime? reportDate, string mark, List<long> markList, List<long> personList,
+            List<long> activityTypeIds, List<long> personGroupIds, int selectType,
+            System.DateTime? registrationDateFrom, System.DateTime? registrationDateTo,
+            System.DateTime? deregistrationDateFrom, System.DateTime? deregistrationDateTo,
+            System.DateTime? svrDateFrom, System.DateTime? svrDateTo, System.DateTime? checkupDateFrom, System.DateTime? checkupDateTo,
+            string grz, string svr, string psm, string color, string engineModel, string vin, string engineNumber, string workNumber,
+            string transmissionNumber, string mainAxleNumber, string personName, string personNumber, string inn, string ogrn,
+            int? enginePowerFrom, int? enginePowerTo, int? issueYearFrom, int? issueYearTo, bool loadFullArchive,
+            string kpp, string okatoCode, string activityTypeName, System.DateTime? searchOnDate, int top)
+        {
+            IQueryable<CarView> query = Set.AsNoTracking();
+            if (inspectorateId != null)
+            {
+                var code = _context.DbSet<Inspectorate>().Where(x => x.Id == inspectorateId).Select(x => x.Code).FirstOrDefault();
+                var codeText = code.HasValue ? code.Value.ToString() : string.Empty;
+                query = query.Where(x => x.InspectorateCode == codeText);
+            }
+            if (searchOnDate == null)
+            {
+                if (selectType == 1)
+                    query = query.Where(x => x.IsArchive != true);
+                else if (selectType == 2)
+                    query = query.Where(x => x.IsArchive == true);
+            }
+            var rows = query.ToList().AsEnumerable();
+
+            var onDate = searchOnDate.HasValue ? searchOnDate.Value.Date.AddDays(1) : (System.DateTime?)null;
+            System.Func<CarView, bool> isArchive = x => onDate == null ? x.IsArchive == true : x.DeregistrationDate != null && x.DeregistrationDate < onDate;
+            if (onDate != null)
+            {
+                rows = rows.Where(x => x.RegistrationDate < onDate);
+                if (selectType == 1)
+                    rows = rows.Where(x => !isArchive(x));
+                else if (selectType == 2)
+                    rows = rows.Where(x => isArchive(x));
+            }
+            if (!loadFullArchive)
+            {
+                var all = rows.ToList();
+                var carIds = all.Where(isArchive).Select(x => x.Car_Id).Distinct().ToList();
+                var latest = new HashSet<long>(Set.Where(x => carIds.Contains(x.Car_Id) && (onDate == null || x.RegistrationDate < onDate))
+                    .GroupBy(x => x.Car_Id).Select(g => g.Max(x => x.Id)).ToList());
+                rows = all.Where(x => !isArchive(x) || latest.Contains(x.Id));
+            }
+            if (reportDate != null)
+            {
+                var end = reportDate.Value.Date.AddDays(1);
+                rows = rows.Where(x => x.RegistrationDate == null || x.RegistrationDate < end);
+            }
+
+            if (markList != null && markList.Count > 0)
+            {
+                var names = _context.DbSet<Mark>().Where(x => markList.Contains(x.Id)).Select(x => x.Name).ToList();
+                rows = rows.Where(x => names.Contains(x.Mark));
+            }
+            if (personList != null && personList.Count > 0)
+                rows = rows.Where(x => x.Person_Id != null && personList.Contains(x.Person_Id.Value));
+            if (activityTypeIds != null && activityTypeIds.Count > 0)
+            {
+                var names = _context.DbSet<ActivityType>().Where(x => activityTypeIds.Contains(x.Id)).Select(x => x.Name).ToList();
+                rows = rows.Where(x => names.Contains(x.ActivityTypeName));
+            }
+            if (personGroupIds != null && personGroupIds.Count > 0)
+                rows = rows.Where(x => x.PersonGroup_Id != null && personGroupIds.Contains(x.PersonGroup_Id.Value));
+
+            rows = rows.Where(x => Within(x.RegistrationDate, registrationDateFrom, registrationDateTo)
+                && Within(x.DeregistrationDate, deregistrationDateFrom, deregistrationDateTo)
+                && Within(x.SvrIssueDate, svrDateFrom, svrDateTo)
+                && Within(x.CheckupDate, checkupDateFrom, checkupDateTo)
+                && (enginePowerFrom == null || x.EnginePowerLS >= enginePowerFrom)
+                && (enginePowerTo == null || x.EnginePowerLS <= enginePowerTo)
+                && (issueYearFrom == null || x.IssueYear >= issueYearFrom)
+                && (issueYearTo == null || x.IssueYear <= issueYearTo));
+
+            rows = rows.Where(x => Has(mark, x.Mark)
+                && Has(grz, x.IssuedGrz, x.GrzSerieNumber)
+                && Has(svr, x.IssuedSvr, x.CurrentSvr)
+                && Has(psm, x.IssuedPsm, x.CurrentPsm, x.PSMSerieNumber)
+                && Has(color, x.Color)
+                && Has(engineModel, x.EngineModel)
+                && Has(vin, x.VIN)
+                && Has(engineNumber, x.EngineNumber)
+                && Has(workNumber, x.WorkNumber)
+                && Has(transmissionNumber, x.TransmissionNumber)
+                && Has(mainAxleNumber, x.MainAxleNumber, x.OtherAxleNumbers)
+                && Has(personName, x.PersonName)
+                && Has(inn, x.Inn)
+                && Has(ogrn, x.Ogrn)
+                && Has(kpp, x.Kpp)
+                && Has(activityTypeName, x.ActivityTypeName)
+                && (string.IsNullOrWhiteSpace(personNumber) || (x.PersonNumber.HasValue && x.PersonNumber.Value.ToString() == personNumber.Trim())));
+
+            rows = rows.OrderBy(x => x.Id);
+            if (top >= 0)
+                rows = rows.Take(top);
+            return rows.ToList();
+        }
+
+        /// <summary>Whether the date is within the days from and to (a null bound is open; a null date is within open bounds only).</summary>
+        private static bool Within(System.DateTime? date, System.DateTime? from, System.DateTime? to)
+        {
+            if (from == null && to == null)
+                return true;
+            return date != null && (from == null || date >= from.Value.Date) && (to == null || date < to.Value.Date.AddDays(1));
+        }
+
+        /// <summary>Whether one of the values holds the text (an empty text is in every value), spaces and case left aside.</summary>
+        private static bool Has(string text, params string[] values)
+        {
+            if (string.IsNullOrWhiteSpace(text))
+                return true;
+            var part = text.Replace(" ", string.Empty).ToUpper();
+            return values.Any(v => v != null && v.Replace(" ", string.Empty).ToUpper().Contains(part));
+        }
     }
 }

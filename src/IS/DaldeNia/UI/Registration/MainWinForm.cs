@@ -50,6 +50,11 @@ namespace IS.DaldeNia.UI.Registration
             AddDataForm(dictionaries, "Типы ограничений", () => new CarConstraintTypeDataWinForm());
             MainMenu.Items.Add(dictionaries);
 
+            var registers = new ToolStripMenuItem("Реестры");
+            AddDataForm(registers, "Реестр машин", () => new RegisterCarDataWinForm());
+            MainMenu.Items.Add(registers);
+            CarHistoryViewDataWinForm.Register();
+
             var reports = new ToolStripMenuItem("Отчеты");
             AddDataForm(reports, "Выгрузка сведений для налоговой инспекции", () => new ReportCarImnsWinForm());
             AddDataForm(reports, "Выгрузка сведений для военкомата", () => new ReportCarRectalWinForm());

@@ -91,7 +91,6 @@ namespace IS.DaldeNia.UI.Common.ViewModels
         {
             _view = view;
             DataCollection = new RangeListCollectionView(new List<TRow>());
-            DataCollection.CurrentChanged += (s, e) => SelectedItem = DataCollection.CurrentItem as TRow;
             Bars = new ObservableCollection<BarModel>();
         }
 
@@ -132,7 +131,35 @@ namespace IS.DaldeNia.UI.Common.ViewModels
             get { return _client ?? (_client = GetDAO<TDAO>()); }
         }
 
-        public RangeListCollectionView DataCollection { get; private set; }
+        private RangeListCollectionView _dataCollection;
+
+        /// <summary>The rows; a list that reads its rows into a new collection sets it anew (and calls OnCollectionRefreshed).</summary>
+        public RangeListCollectionView DataCollection
+        {
+            get { return _dataCollection; }
+            protected set
+            {
+                if (_dataCollection != null) _dataCollection.CurrentChanged -= OnDataCollectionCurrentChanged;
+                _dataCollection = value;
+                if (_dataCollection != null) _dataCollection.CurrentChanged += OnDataCollectionCurrentChanged;
+            }
+        }
+
+        private void OnDataCollectionCurrentChanged(object sender, EventArgs e)
+        {
+            SelectedItem = DataCollection.CurrentItem as TRow;
+        }
+
+        /// <summary>Raised when the rows were read into a new collection (DataCollection set anew).</summary>
+        public event EventHandler CollectionRefreshed;
+
+        /// <summary>Tells the grid (and whoever listens) that DataCollection is a new collection of rows.</summary>
+        protected void OnCollectionRefreshed()
+        {
+            SelectedItem = DataCollection.CurrentItem as TRow;
+            CollectionRefreshed?.Invoke(this, EventArgs.Empty);
+            OnPropertyChanged("DataCollection");
+        }
 
         public ObservableCollection<BarModel> Bars { get; private set; }
 

@@ -46,7 +46,13 @@ namespace IS.DaldeNia.UI.Common.ViewModels
         Colored,
 
         /// <summary>A command that starts a new group of its bar or menu.</summary>
-        BeginGroup
+        BeginGroup,
+
+        /// <summary>A command that runs its action (shows, prints, loads or saves).</summary>
+        Act,
+
+        /// <summary>An entry of a colour legend: no action, its colour and caption.</summary>
+        Memento
     }
 
     /// <summary>A command shown under a parent (group) command of the bar or menu.</summary>

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
+using System.Linq;
 using System.Windows.Input;
 using DevExpress.XtraBars;
 using IS.DaldeNia.UI.Common.ViewModels;
@@ -46,21 +47,51 @@ namespace IS.DaldeNia.UI.Common.WinControls
             {
                 if (_barsCollection != null) _barsCollection.CollectionChanged -= OnBarsChanged;
                 _barsCollection = value;
+                WatchCommands();
                 if (_barsCollection == null) return;
                 _barsCollection.CollectionChanged += OnBarsChanged;
                 FillToolBar(this, _barsCollection);
             }
         }
 
+        private readonly List<ObservableCollection<ICommand>> _watchedCommands = new List<ObservableCollection<ICommand>>();
+
+        /// <summary>
+        /// Listens to the commands of the toolbars and of their groups, so that commands added
+        /// after a toolbar (or group) was shown are shown too.
+        /// </summary>
+        private void WatchCommands()
+        {
+            foreach (var commands in _watchedCommands)
+                commands.CollectionChanged -= OnBarsChanged;
+            _watchedCommands.Clear();
+            if (_barsCollection == null) return;
+            foreach (var bar in _barsCollection)
+                WatchCommands(bar.Commands);
+        }
+
+        private void WatchCommands(ObservableCollection<ICommand> commands)
+        {
+            if (_watchedCommands.Contains(commands)) return;
+            commands.CollectionChanged += OnBarsChanged;
+            _watchedCommands.Add(commands);
+            foreach (var group in commands.OfType<MyGroupCommand>())
+                WatchCommands(group.Commands);
+        }
+
         /// <summary>A view model that built its bars again (property "Bars") gets them shown anew.</summary>
         private void OnViewModelPropertyChanged(object sender, PropertyChangedEventArgs e)
         {
             if (e.PropertyName == "Bars" && _barsCollection != null)
+            {
+                WatchCommands();
                 FillToolBar(this, _barsCollection);
+            }
         }
 
         private void OnBarsChanged(object sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs e)
         {
+            WatchCommands();
             FillToolBar(this, _barsCollection);
         }
 

@@ -26,9 +26,20 @@ namespace IS.DaldeNia.UI.Common.WinControls
             {
                 if (_viewModel == null)
                     ((DevExpress.XtraGrid.Views.Grid.GridView)MainView).DoubleClick += OnRowDoubleClick;
+                if (_viewModel is System.ComponentModel.INotifyPropertyChanged oldModel)
+                    oldModel.PropertyChanged -= OnViewModelPropertyChanged;
                 _viewModel = value;
                 DataCollection = value.DataCollection;
+                if (_viewModel is System.ComponentModel.INotifyPropertyChanged newModel)
+                    newModel.PropertyChanged += OnViewModelPropertyChanged;
             }
+        }
+
+        /// <summary>A view model that read its rows into a new collection (property "DataCollection") gets it shown.</summary>
+        private void OnViewModelPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            if (e.PropertyName == "DataCollection")
+                DataCollection = _viewModel.DataCollection;
         }
 
         private void OnRowDoubleClick(object sender, EventArgs e)

@@ -3,6 +3,7 @@ using IS.DaldeNia.UI.Common.WinForms;
 using IS.DaldeNia.UI.Common.WinControls;
 using IS.DaldeNia.UI.Registration.Forms;
 using System.Windows.Forms;
+using DataGridView = IS.DaldeNia.UI.Common.WinControls.DataGridView;
 using System;
 using System.Collections.Generic;
 
@@ -153,7 +154,6 @@ namespace IS.DaldeNia.UI.NSI.WinForms
             // 
             // btnDelete
             // 
-            btnDelete.DialogResult = DialogResult.OK;
             btnDelete.Location = new System.Drawing.Point(5, 6);
             btnDelete.Name = "btnDelete";
             btnDelete.Size = new System.Drawing.Size(75, 23);

@@ -108,139 +108,38 @@ namespace IS.DaldeNia.UI.Registration.WinControls
             set { tcDetails.SelectedIndex = value; }
         }
 
-        public virtual IExecutableForm<CarOperation> CarRegistrationOperationEditForm
-        {
-            get { return new CarRegistrationOperationEditWinForm(); }
-        }
-
-        public virtual IExecutableForm<CarOperation> CarChangeOperationEditForm
-        {
-            get { return new CarChangeOperationEditWinForm(); }
-        }
-
-        public virtual IExecutableForm<CarDeregistrationOperation> CarDeregistrationOperationEditForm
-        {
-            get { return new CarDeregistrationOperationEditWinForm(); }
-        }
-
-        public virtual IExecutableForm<PersonView> PersonOperationEditForm
-        {
-            get { return new PersonEditWinForm(); }
-        }
-
-        public virtual IExecutableDataForm<PersonView> SelectPersonDataForm
-        {
-            get { return new PersonDataWinForm(); }
-        }
-
-        public virtual IExecutableForm<Core.Data.Car> GetByGRZEditForm
-        {
-            get { return new WinForms.Car.GetByGRZEditWinForm(); }
-        }
-
-        public virtual IExecutableForm<Core.Data.Stealing> StealingEditForm
-        {
-            get { return new Stealing.WinForms.StealingEditWinForm(() => new CarInfoWinForm()); }
-        }
-
-        public IExecutableForm<CarConstraintRemoval> CarConstraintRemovalEditForm
-        {
-            get { return new NSI.WinForms.CarConstraintRemovalEditWinForm(); }
-        }
-
-        public IExecutableForm<CarConstraint> CarConstraintEditForm
-        {
-            get { return new NSI.WinForms.CarConstraintEditWinForm(); }
-        }
-
-        public IExecutableForm<MortgageRemoval> MortgageRemovalEditForm
-        {
-            get { return new NSI.WinForms.MortgageRemovalEditWinForm(); }
-        }
-
-        public IExecutableForm<LeasingRemoval> LeasingRemovalEditForm
-        {
-            get { return new NSI.WinForms.LeasingRemovalEditWinForm(); }
-        }
-
-        public IExecutableForm<CheckupRegisteredCarOperation> CheckupOnGroupEditForm
-        {
-            get { return new CheckupOnGroupCarDataWinForm(); }
-        }
-
-        public IExecutableForm<CheckupTempRegistrationCarOperation> CheckupTempRegistrationEditForm
-        {
-            get { return new CheckupTempRegistrationCarOperationEditWinForm(); }
-        }
-
-        public IExecutableForm<CheckupRegisteredCarOperation> PrintActOnMoreCarEditForm
-        {
-            get { return new ActCheckupOnMoreCarEditWinForm(); }
-        }
-
-        /// <summary>The group declarations window: it prints the Belgorod form where the region's settings ask for it.</summary>
-        public IExecutableForm<CheckupRegisteredCarOperation> PrintCheckupOnMoreCarOperationBelgorodEditForm
-        {
-            get { return new WinForms.Checkup.PrintDeclarationOnMoreCarWinForm(); }
-        }
-
-        /// <summary>The group declarations window: it prints the YaNAO form where the region's settings ask for it.</summary>
-        public IExecutableForm<CheckupRegisteredCarOperation> PrintCheckupOnMoreCarOperationYANAOEditForm
-        {
-            get { return new WinForms.Checkup.PrintDeclarationOnMoreCarWinForm(); }
-        }
-
-        public IExecutableForm<CheckupRegisteredCarOperation> PrintDeclarationCheckupOnMoreCarEditForm
-        {
-            get { return new WinForms.Checkup.PrintDeclarationOnMoreCarWinForm(); }
-        }
-
-        public IExecutableForm<TransitIssuance> TransitEditForm
-        {
-            get { return new TransitIssuanceEditWinForm(); }
-        }
-
-        public IExecutableForm<TempRegistrationOperation> CheckupForOtherInspectorate
-        {
-            get { return new CheckupOtherInspectorateEditWinForm(); }
-        }
-
-        public IExecutableForm<Core.Data.AdministrativeViolation> AdministrativeViolationEditForm
-        {
-            get { return new AdministrativeViolation.WinForms.AdministrativeViolationEditWinForm(); }
-        }
+        public virtual IExecutableForm<CarOperation> CarRegistrationOperationEditForm => CarDataForms.CarRegistrationOperationEditForm;
+        public virtual IExecutableForm<CarOperation> CarChangeOperationEditForm => CarDataForms.CarChangeOperationEditForm;
+        public virtual IExecutableForm<CarDeregistrationOperation> CarDeregistrationOperationEditForm => CarDataForms.CarDeregistrationOperationEditForm;
+        public virtual IExecutableForm<PersonView> PersonOperationEditForm => CarDataForms.PersonOperationEditForm;
+        public virtual IExecutableDataForm<PersonView> SelectPersonDataForm => CarDataForms.SelectPersonDataForm;
+        public virtual IExecutableForm<Core.Data.Car> GetByGRZEditForm => CarDataForms.GetByGRZEditForm;
+        public virtual IExecutableForm<Core.Data.Stealing> StealingEditForm => CarDataForms.StealingEditForm;
+        public IExecutableForm<CarConstraintRemoval> CarConstraintRemovalEditForm => CarDataForms.CarConstraintRemovalEditForm;
+        public IExecutableForm<CarConstraint> CarConstraintEditForm => CarDataForms.CarConstraintEditForm;
+        public IExecutableForm<MortgageRemoval> MortgageRemovalEditForm => CarDataForms.MortgageRemovalEditForm;
+        public IExecutableForm<LeasingRemoval> LeasingRemovalEditForm => CarDataForms.LeasingRemovalEditForm;
+        public IExecutableForm<CheckupRegisteredCarOperation> CheckupOnGroupEditForm => CarDataForms.CheckupOnGroupEditForm;
+        public IExecutableForm<CheckupTempRegistrationCarOperation> CheckupTempRegistrationEditForm => CarDataForms.CheckupTempRegistrationEditForm;
+        public IExecutableForm<CheckupRegisteredCarOperation> PrintActOnMoreCarEditForm => CarDataForms.PrintActOnMoreCarEditForm;
+        public IExecutableForm<CheckupRegisteredCarOperation> PrintCheckupOnMoreCarOperationBelgorodEditForm => CarDataForms.PrintCheckupOnMoreCarOperationBelgorodEditForm;
+        public IExecutableForm<CheckupRegisteredCarOperation> PrintCheckupOnMoreCarOperationYANAOEditForm => CarDataForms.PrintCheckupOnMoreCarOperationYANAOEditForm;
+        public IExecutableForm<CheckupRegisteredCarOperation> PrintDeclarationCheckupOnMoreCarEditForm => CarDataForms.PrintDeclarationCheckupOnMoreCarEditForm;
+        public IExecutableForm<TransitIssuance> TransitEditForm => CarDataForms.TransitEditForm;
+        public IExecutableForm<TempRegistrationOperation> CheckupForOtherInspectorate => CarDataForms.CheckupForOtherInspectorate;
+        public IExecutableForm<Core.Data.AdministrativeViolation> AdministrativeViolationEditForm => CarDataForms.AdministrativeViolationEditForm;
 
         /// <summary>Opens the car history window on the work number (see ShowCarHistoryCallback).</summary>
         public void OpenCarHistory(string workNumber, int? issueYear)
         {
-            ShowCarHistoryCallback.CallbackEventHandler(workNumber, issueYear);
+            CarDataForms.OpenCarHistory(workNumber, issueYear);
         }
 
-        /// <summary>The car card, read-only.</summary>
-        IExecutableForm<CarView> IDataView<CarView>.EditForm
-        {
-            get { return new CarInfoWinForm(); }
-        }
-
-        IExecutableForm<CheckupRegisteredCarOperation> IDataView<CheckupRegisteredCarOperation>.EditForm
-        {
-            get { return new CheckupRegisteredCarOperationEditWinForm(); }
-        }
-
-        IExecutableForm<CarConstraint> IDataView<CarConstraint>.EditForm
-        {
-            get { return CarConstraintEditForm; }
-        }
-
-        IExecutableForm<MortgageOperation> IDataView<MortgageOperation>.EditForm
-        {
-            get { return new MortgageOperationEditWinForm(); }
-        }
-
-        IExecutableForm<Osago> IDataView<Osago>.EditForm
-        {
-            get { return new NSI.WinForms.OsagoEditWinForm(); }
-        }
+        IExecutableForm<CarView> IDataView<CarView>.EditForm => CarDataForms.CarEditForm;
+        IExecutableForm<CheckupRegisteredCarOperation> IDataView<CheckupRegisteredCarOperation>.EditForm => CarDataForms.CheckupEditForm;
+        IExecutableForm<CarConstraint> IDataView<CarConstraint>.EditForm => CarDataForms.CarConstraintEditForm;
+        IExecutableForm<MortgageOperation> IDataView<MortgageOperation>.EditForm => CarDataForms.MortgageEditForm;
+        IExecutableForm<Osago> IDataView<Osago>.EditForm => CarDataForms.OsagoEditForm;
 
         /// <summary>The leasing tab edits no leasing (its only command is the leasing removal): none.</summary>
         IExecutableForm<Leasing> IDataView<Leasing>.EditForm
