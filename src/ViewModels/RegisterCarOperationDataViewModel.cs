@@ -79,8 +79,7 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
         {
             // The operation is reloaded through its own context without persons rather than taken
             // from the view row, so the form receives a full CarOperation.
-            var context = new DbEntityContext(DbEntityContextOptions.WithoutPersons());
-            var unit = new UnitOfWorkBase(context, true);
+            var unit = new IS.DaldeNia.DAL.Common.UnitOfWork();
             var op = (new CarOperationDAO(unit))
                 .GetById(SelectedItem.Id);
 

@@ -211,7 +211,7 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
             {
                 if (_tempRegistrationId != 0)
                 {
-                    _view.EditForm.Execute(ExecuteType.None, null, new AfterExecuteAction<CheckupTempRegistrationCarOperation>(
+                    ((IDataView<CheckupTempRegistrationCarOperation>)_view).EditForm.Execute(ExecuteType.None, null, new AfterExecuteAction<CheckupTempRegistrationCarOperation>(
                         (CheckupTempRegistrationCarOperation item) =>
                         {
                             OnRefreshParent();
@@ -223,7 +223,7 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
             {
                 if (_tempRegistrationId != 0)
                 {
-                    _view.EditForm.Execute(ExecuteType.None, null, new AfterExecuteAction<CheckupTempRegistrationCarOperation>(
+                    ((IDataView<CheckupTempRegistrationCarOperation>)_view).EditForm.Execute(ExecuteType.None, null, new AfterExecuteAction<CheckupTempRegistrationCarOperation>(
                         (CheckupTempRegistrationCarOperation item) =>
                         {
                             OnRefreshParent();
@@ -239,7 +239,7 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
                 // duplicates on each rebuild.
                 OperationGroupCommand.Commands.Clear();
 
-                var bars = new Common.ViewModels.Controls.BarModel();
+                var bars = new Common.ViewModels.BarModel();
                 Bars.Add(bars);
 
                 if (IsEditing)

@@ -1,5 +1,7 @@
 CREATE VIEW AggregateDocumentRegisterView AS
 SELECT o.Id,
+       o.Person_Id,
+       o.Inspectorate_Id,
        o.OperationDate,
        (SELECT GROUP_CONCAT(CONCAT_WS(' ', NULLIF(ab.Serie, ''), LPAD(asd.Number, 6, '0')) ORDER BY aosd.Id SEPARATOR '; ')
         FROM OperationSpecialDocument aosd

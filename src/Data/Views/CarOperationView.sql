@@ -1,5 +1,7 @@
 CREATE VIEW CarOperationView AS
 SELECT co.Id,
+       o.Person_Id,
+       o.Inspectorate_Id,
        o.OperationDate,
        ot.Name AS OperationName,
        CASE WHEN pp.Id IS NOT NULL

@@ -1,5 +1,7 @@
 CREATE VIEW ShownAggregateDocumentRegisterView AS
 SELECT o.Id,
+       o.Person_Id,
+       o.Inspectorate_Id,
        o.OperationDate,
        (SELECT GROUP_CONCAT(ad.AggregateDocumentTypeName ORDER BY ad.Id SEPARATOR '; ')
         FROM AggregateDocument ad WHERE ad.CarOperation_Id = co.Id) AS DocumentName,

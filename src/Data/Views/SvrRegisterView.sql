@@ -1,5 +1,7 @@
 CREATE VIEW SvrRegisterView AS
 SELECT o.Id,
+       o.Person_Id,
+       o.Inspectorate_Id,
        o.OperationDate,
        COALESCE(NULLIF(c.Name, ''), cn.Name) AS CarName,
        m.Name AS Mark,

@@ -9,6 +9,19 @@ namespace IS.DaldeNia.Core.Data
     /// </summary>
     public class CarDeregistrationOperationView : DomainObject
     {
+        /// <summary>The owner of the car taken off the register.</summary>
+        public long? Person_Id { get; set; }
+        /// <summary>The inspectorate that took the car off the register.</summary>
+        public long? Inspectorate_Id { get; set; }
         public DateTime? OperationDate { get; set; }
+        public string PersonName { get; set; }
+        public string CarName { get; set; }
+        public string Mark { get; set; }
+        public int? IssueYear { get; set; }
+        public string VIN { get; set; }
+        /// <summary>The plate the car had (taken off with it).</summary>
+        public string DiscardGRZ { get; set; }
+        public string DeregistrationReason { get; set; }
+        public string Note { get; set; }
     }
 }

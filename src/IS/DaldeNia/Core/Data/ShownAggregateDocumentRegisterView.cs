@@ -9,6 +9,10 @@ namespace IS.DaldeNia.Core.Data
     /// </summary>
     public class ShownAggregateDocumentRegisterView : DomainObject
     {
+        /// <summary>The owner of the operation.</summary>
+        public long? Person_Id { get; set; }
+        /// <summary>The inspectorate that made the operation.</summary>
+        public long? Inspectorate_Id { get; set; }
         public DateTime? OperationDate { get; set; }
         public string DocumentName { get; set; }
         public string IssuedAggregateDocument { get; set; }

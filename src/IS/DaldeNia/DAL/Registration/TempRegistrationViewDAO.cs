@@ -2,11 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using IS.DaldeNia.Core.Data;
+using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.Platform.DAL.Common;
 
 namespace IS.DaldeNia.DAL.Registration
 {
-    public class TempRegistrationViewDAO : AbstractDAO<TempRegistrationView>
+    public class TempRegistrationViewDAO : AbstractDAO<TempRegistrationView>, IRegisterViewDAO<TempRegistrationView>
     {
         public TempRegistrationViewDAO(UnitOfWorkBase context)
             : base(context)
@@ -26,6 +27,22 @@ namespace IS.DaldeNia.DAL.Registration
                 ? query.Where(x => x.DeregistrationDate != null && x.DeregistrationDate <= date)
                 : query.Where(x => x.DeregistrationDate == null || x.DeregistrationDate > date);
             return query.OrderBy(x => x.GRZNumber).ThenBy(x => x.Id).ToList();
+        }
+
+        /// <summary>
+        /// The temporary registrations (not other inspectorates' checkups) made by the inspectorate
+        /// (by all for null) from startDate to the end of endDate (either open).
+        /// </summary>
+        public List<TempRegistrationView> Get(Inspectorate inspectorate, DateTime? startDate, DateTime? endDate)
+        {
+            long? inspectorateId = inspectorate == null ? (long?)null : inspectorate.Id;
+            DateTime? start = startDate.HasValue ? startDate.Value.Date : (DateTime?)null;
+            DateTime? end = endDate.HasValue ? endDate.Value.Date.AddDays(1) : (DateTime?)null;
+            return Set.Where(x => x.IsCheckup != true
+                    && (inspectorateId == null || x.Inspectorate_Id == inspectorateId)
+                    && (start == null || x.OperationDate >= start)
+                    && (end == null || x.OperationDate < end))
+                .OrderBy(x => x.GRZNumber).ThenBy(x => x.Id).ToList();
         }
     }
 }

@@ -52,6 +52,13 @@ namespace IS.DaldeNia.UI.Registration
 
             var registers = new ToolStripMenuItem("Реестры");
             AddDataForm(registers, "Реестр машин", () => new RegisterCarDataWinForm());
+            AddDataForm(registers, "Реестр выданных ПСМ", () => new RegisterPsmDataWinForm());
+            AddDataForm(registers, "Реестр выданных свидетельств о регистрации", () => new RegisterSvrDataWinForm());
+            AddDataForm(registers, "Реестр выданных документов на номерные агрегаты", () => new RegisterAggregateDocumentDataWinForm());
+            AddDataForm(registers, "Реестр предъявленных документов на номерные агрегаты", () => new RegisterShownAggregateDocumentDataWinForm());
+            AddDataForm(registers, "Реестр операций с самоходными машинами", () => new RegisterCarOperationDataWinForm());
+            AddDataForm(registers, "Реестр снятых с учёта самоходных машин", () => new RegisterCarDeregistrationOperationDataWinForm());
+            AddDataForm(registers, "Реестр временной регистрации", () => new RegisterCarTempRegistrationOperationDataWinForm());
             MainMenu.Items.Add(registers);
             CarHistoryViewDataWinForm.Register();
 

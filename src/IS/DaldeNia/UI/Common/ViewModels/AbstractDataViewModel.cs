@@ -84,7 +84,7 @@ namespace IS.DaldeNia.UI.Common.ViewModels
 
         private TDAO _client;
         private TRow _selectedItem;
-        private bool _isEditing;
+        protected bool _isEditing;
 
         /// <summary>Builds the list without a toolbar or rows: the caller adds them.</summary>
         protected AbstractDataViewModel(TView view)
@@ -164,7 +164,7 @@ namespace IS.DaldeNia.UI.Common.ViewModels
         public ObservableCollection<BarModel> Bars { get; private set; }
 
         /// <summary>Whether the list is open for changes (not only to pick a row); a change shows or hides the commands.</summary>
-        public bool IsEditing
+        public virtual bool IsEditing
         {
             get { return _isEditing; }
             set
@@ -182,7 +182,7 @@ namespace IS.DaldeNia.UI.Common.ViewModels
         }
 
         /// <summary>Raised when the records of this list changed the rows of the list that owns it.</summary>
-        public event Action RefreshParent;
+        public event IS.DaldeNia.Platform.Common.Delegates.SimpleEventHandler RefreshParent;
 
         /// <summary>Raised when the toolbar has been built or shown anew.</summary>
         public event EventHandler ToolbarCreated;

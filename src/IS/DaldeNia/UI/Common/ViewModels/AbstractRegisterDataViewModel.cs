@@ -2,6 +2,8 @@ using System;
 using System.Linq;
 using System.Windows;
 using IS.DaldeNia.Core.Data.Consts;
+using IS.DaldeNia.DAL.NSI;
+using IS.DaldeNia.DAL.Registration;
 using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.Platform.Core.Data.Enum;
 using IS.DaldeNia.Platform.DAL.Common;
@@ -29,6 +31,19 @@ namespace IS.DaldeNia.UI.Common.ViewModels
         /// <summary>The register of the signed-in inspector's inspectorate for the current month.</summary>
         protected AbstractRegisterDataViewModel(DataFormExecuteType executeType, TView view)
             : base(executeType, view)
+        {
+            Inspectorate = Current.Inspectorate;
+            EndDate = DateTime.Today;
+            StartDate = new DateTime(EndDate.Value.Year, EndDate.Value.Month, 1);
+            _initialized = true;
+        }
+
+        /// <summary>
+        /// The register of the signed-in inspector's inspectorate for the current month, without a
+        /// toolbar or rows: its window builds the toolbar and reads the rows when it opens.
+        /// </summary>
+        protected AbstractRegisterDataViewModel(TView view)
+            : base(view)
         {
             Inspectorate = Current.Inspectorate;
             EndDate = DateTime.Today;
@@ -99,10 +114,43 @@ namespace IS.DaldeNia.UI.Common.ViewModels
                 MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes;
         }
 
-        /// <summary>Shows the owner of the selected record on the person card.</summary>
-        protected abstract void ShowPerson();
+        /// <summary>
+        /// Reads the rows of the inspectorate and the period (a DAO of register rows), keeping the
+        /// given row selected, or the first; nothing before the filters are set.
+        /// </summary>
+        protected override void RefreshCollection(TRow item)
+        {
+            if (!_initialized)
+                return;
+            var dao = Client as IRegisterViewDAO<TRow>;
+            if (dao == null)
+            {
+                base.RefreshCollection(item);
+                return;
+            }
+            CollectionHelper.Refresh(DataCollection, dao.Get(Inspectorate, StartDate, EndDate), item);
+            if (SelectedItem == null && DataCollection.Count > 0)
+                DataCollection.MoveCurrentToPosition(0);
+        }
 
-        /// <summary>Prints the register as listed.</summary>
-        protected abstract void Print();
+        /// <summary>
+        /// Shows the owner of the selected record on the person card at the register's page (a
+        /// register row's id is its operation's), then reads the rows again.
+        /// </summary>
+        protected virtual void ShowPerson()
+        {
+            if (SelectedItem == null)
+                return;
+            var id = SelectedItem.Id;
+            var personId = _context.DbSet<Platform.Core.Data.Operation>().Where(x => x.Id == id).Select(x => x.Person_Id).FirstOrDefault();
+            if (personId != null)
+                ShowPersonCallback.CallbackEventHandler(GetDAO<PersonViewDAO>().GetById(personId.Value), OperationType);
+            RefreshCollection();
+        }
+
+        /// <summary>Prints the register as listed (a register without a print prints nothing).</summary>
+        protected virtual void Print()
+        {
+        }
     }
 }

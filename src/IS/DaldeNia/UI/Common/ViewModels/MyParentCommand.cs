@@ -52,7 +52,10 @@ namespace IS.DaldeNia.UI.Common.ViewModels
         Act,
 
         /// <summary>An entry of a colour legend: no action, its colour and caption.</summary>
-        Memento
+        Memento,
+
+        /// <summary>A command that makes a record for the selected row (offered while the list is open for changes).</summary>
+        IsReadOnly
     }
 
     /// <summary>A command shown under a parent (group) command of the bar or menu.</summary>
