@@ -174,8 +174,10 @@ namespace IS.DaldeNia.UI.Registration.Tests
             {
                 viewModel.SelectedItem = row;
                 Command(viewModel, "Просмотр").Execute(null);
+                viewModel.EditCommand.Execute(null); // a double click on the row
             });
-            var call = Assert.Single(window.Registration.Calls);
+            Assert.Equal(2, window.Registration.Calls.Count);
+            var call = window.Registration.Calls[0];
             Assert.Equal(car.Operation.Id, call.Item2.Id);
             Assert.Empty(window.Change.Calls);
             // The registration dialog opened so shows the operation.

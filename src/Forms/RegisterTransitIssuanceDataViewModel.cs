@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Windows;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.Core.Data.Consts;
-using IS.DaldeNia.Platform.Common.Extension;
 using IS.DaldeNia.Platform.Core.Data.Enum;
 using IS.DaldeNia.UI.Common;
 using IS.DaldeNia.UI.Common.ViewModels;

@@ -1,5 +1,7 @@
 CREATE VIEW LeasingView AS
 SELECT o.Id,
+       o.Person_Id,
+       o.Inspectorate_Id,
        o.OperationDate,
        l.ContractNumber,
        l.StartDate,

@@ -3,6 +3,7 @@ SELECT ti.Id,
        o.OperationDate,
        ti.EndDate,
        o.Inspectorate_Id,
+       o.Person_Id,
        i.LongPrintName AS InspectorateName,
        CASE WHEN NULLIF(TRIM(ins.Surname), '') IS NULL THEN ins.FullName
             ELSE TRIM(CONCAT(TRIM(ins.Surname), ' ',

@@ -4,7 +4,6 @@ using IS.DaldeNia.Platform.Core.Data.Enum;
 using IS.DaldeNia.UI.Registration.Views;
 using IS.DaldeNia.UI.Common.ViewModels;
 using IS.DaldeNia.UI.Registration.ViewModels;
-using IS.DaldeNia.UI.Common.ViewModels.Interfaces;
 using IS.DaldeNia.UI.Common.WinForms;
 using DevExpress.XtraEditors.Controls;
 using IS.DaldeNia.Core.Data;

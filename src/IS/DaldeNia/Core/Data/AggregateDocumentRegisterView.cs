@@ -7,7 +7,7 @@ namespace IS.DaldeNia.Core.Data
     /// Row of the register of documents issued for freed numbered aggregates: one row per car
     /// operation (Id = CarOperation.Id) that issued an aggregate document.
     /// </summary>
-    public class AggregateDocumentRegisterView : DomainObject
+    public class AggregateDocumentRegisterView : DomainObject, IRegisterRow
     {
         /// <summary>The owner of the operation.</summary>
         public long? Person_Id { get; set; }

@@ -7,7 +7,7 @@ namespace IS.DaldeNia.Core.Data
     /// One row per deregistration (Id = CarDeregistrationOperation.Id) for the register of
     /// deregistrations. Read model of Data/Views/CarDeregistrationOperationView.sql.
     /// </summary>
-    public class CarDeregistrationOperationView : DomainObject
+    public class CarDeregistrationOperationView : DomainObject, IRegisterRow
     {
         /// <summary>The owner of the car taken off the register.</summary>
         public long? Person_Id { get; set; }

@@ -7,7 +7,7 @@ namespace IS.DaldeNia.Core.Data
     /// One row per car operation (Id = CarOperation.Id) for the register of car operations. Read model
     /// of Data/Views/CarOperationView.sql.
     /// </summary>
-    public class CarOperationView : DomainObject
+    public class CarOperationView : DomainObject, IRegisterRow
     {
         /// <summary>The owner of the operation.</summary>
         public long? Person_Id { get; set; }

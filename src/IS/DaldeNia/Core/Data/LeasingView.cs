@@ -10,6 +10,12 @@ namespace IS.DaldeNia.Core.Data
     /// </summary>
     public class LeasingView : DomainObject
     {
+        /// <summary>The owner of the car (the operation's person).</summary>
+        public long? Person_Id { get; set; }
+
+        /// <summary>The inspectorate of the operation.</summary>
+        public long? Inspectorate_Id { get; set; }
+
         public DateTime? OperationDate { get; set; }
 
         public string ContractNumber { get; set; }

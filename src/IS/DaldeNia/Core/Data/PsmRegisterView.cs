@@ -7,7 +7,7 @@ namespace IS.DaldeNia.Core.Data
     /// Row of the register of issued passports of self-propelled machines (PSM):
     /// one row per car operation (Id = CarOperation.Id) that issued one.
     /// </summary>
-    public class PsmRegisterView : DomainObject
+    public class PsmRegisterView : DomainObject, IRegisterRow
     {
         /// <summary>The owner of the operation.</summary>
         public long? Person_Id { get; set; }

@@ -7,7 +7,7 @@ namespace IS.DaldeNia.Core.Data
     /// Row of the register of aggregate documents shown at a car operation: one row per car
     /// operation (Id = CarOperation.Id) with the document that was presented.
     /// </summary>
-    public class ShownAggregateDocumentRegisterView : DomainObject
+    public class ShownAggregateDocumentRegisterView : DomainObject, IRegisterRow
     {
         /// <summary>The owner of the operation.</summary>
         public long? Person_Id { get; set; }

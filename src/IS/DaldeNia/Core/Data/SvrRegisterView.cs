@@ -7,7 +7,7 @@ namespace IS.DaldeNia.Core.Data
     /// Row of the register of issued registration certificates (SVR):
     /// one row per car operation (Id = CarOperation.Id) that issued one.
     /// </summary>
-    public class SvrRegisterView : DomainObject
+    public class SvrRegisterView : DomainObject, IRegisterRow
     {
         /// <summary>The owner of the operation.</summary>
         public long? Person_Id { get; set; }

@@ -17,6 +17,9 @@ namespace IS.DaldeNia.Core.Data
 
         public long? Inspectorate_Id { get; set; }
 
+        /// <summary>The owner the transit plate was issued to (the operation's person).</summary>
+        public long? Person_Id { get; set; }
+
         public string InspectorateName { get; set; }
 
         public string InspectorName { get; set; }

@@ -9,7 +9,7 @@ using IS.DaldeNia.Platform.DAL.Common;
 
 namespace IS.DaldeNia.DAL.Registration
 {
-    public class CarViewDAO : AbstractDAO<CarView>
+    public partial class CarViewDAO : AbstractDAO<CarView>
     {
         public CarViewDAO(UnitOfWorkBase context)
             : base(context)

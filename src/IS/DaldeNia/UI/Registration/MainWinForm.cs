@@ -56,9 +56,17 @@ namespace IS.DaldeNia.UI.Registration
             AddDataForm(registers, "Реестр выданных свидетельств о регистрации", () => new RegisterSvrDataWinForm());
             AddDataForm(registers, "Реестр выданных документов на номерные агрегаты", () => new RegisterAggregateDocumentDataWinForm());
             AddDataForm(registers, "Реестр предъявленных документов на номерные агрегаты", () => new RegisterShownAggregateDocumentDataWinForm());
+            AddDataForm(registers, "Реестр изъятых ГРЗ", () => new RegisterGetByGZRDataWinFrom());
             AddDataForm(registers, "Реестр операций с самоходными машинами", () => new RegisterCarOperationDataWinForm());
             AddDataForm(registers, "Реестр снятых с учёта самоходных машин", () => new RegisterCarDeregistrationOperationDataWinForm());
+            AddDataForm(registers, "Книга регистрации", () => new RegisterCarJournalDataWinForm());
+            AddDataForm(registers, "Реестр аттестации оборудования", () => new RegisterCertificationDataWinForm());
             AddDataForm(registers, "Реестр временной регистрации", () => new RegisterCarTempRegistrationOperationDataWinForm());
+            AddDataForm(registers, "Реестр техосмотров и талонов", () => new RegisterCheckupOperationDataWinForm());
+            AddDataForm(registers, "Реестр проверок техники других инспекций", () => new RegisterCheckupOtherInspectorateDataWinForm());
+            AddDataForm(registers, "Реестр залогов", () => new RegisterMortgageOperationDataWinForm());
+            AddDataForm(registers, "Реестр учета лизинга", () => new RegisterLeasingDataWinForm());
+            AddDataForm(registers, "Реестр выдачи транзитных номеров", () => new RegisterTransitIssuanceDataWinForm());
             MainMenu.Items.Add(registers);
             CarHistoryViewDataWinForm.Register();
 

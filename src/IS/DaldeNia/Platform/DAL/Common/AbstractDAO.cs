@@ -48,7 +48,7 @@ namespace IS.DaldeNia.Platform.DAL.Common
                 _context.Entry(item).State = EntityState.Detached;
         }
 
-        public void Add(T item)
+        public virtual void Add(T item)
         {
             Set.Add(item);
         }

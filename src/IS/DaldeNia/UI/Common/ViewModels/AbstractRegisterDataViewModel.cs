@@ -1,8 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
-using IS.DaldeNia.Core.Data.Consts;
+using System.Windows.Input;
+using IS.DaldeNia.Core.Data;
+using IS.DaldeNia.DAL.Common;
 using IS.DaldeNia.DAL.NSI;
+using IS.DaldeNia.Core.Data.Consts;
 using IS.DaldeNia.DAL.Registration;
 using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.Platform.Core.Data.Enum;
@@ -17,7 +21,7 @@ namespace IS.DaldeNia.UI.Common.ViewModels
     /// the register is initialized (the subclass's RefreshCollection checks _initialized), that
     /// is when the window asks for them, after the subclass's constructor has set its filters.
     /// </summary>
-    public abstract class AbstractRegisterDataViewModel<TRow, T, TDAO, TView> : AbstractDataViewModel<TRow, T, TDAO, TView>
+    public abstract class AbstractRegisterDataViewModel<TRow, T, TDAO, TView> : AbstractDataViewModel<TRow, T, TDAO, TView>, IToolBarOnOpenViewModel
         where TRow : DomainObject
         where T : DomainObject, new()
         where TDAO : AbstractDAO<TRow>
@@ -27,6 +31,21 @@ namespace IS.DaldeNia.UI.Common.ViewModels
         protected bool _initialized;
 
         private MyCommand _showPersonCommand, _printCommand;
+        private Inspectorate _inspectorate;
+        private List<Inspectorate> _inspectorateList;
+
+        /// <summary>
+        /// The register of the signed-in inspector's inspectorate for the current month, made by its
+        /// window: without a toolbar or rows until the window asks for them.
+        /// </summary>
+        protected AbstractRegisterDataViewModel(TView view)
+            : base(view)
+        {
+            Inspectorate = InspectorateList.FirstOrDefault(x => x.Id == Current.Inspectorate_Id) ?? Current.Inspectorate;
+            EndDate = DateTime.Today;
+            StartDate = new DateTime(EndDate.Value.Year, EndDate.Value.Month, 1);
+            _initialized = true;
+        }
 
         /// <summary>The register of the signed-in inspector's inspectorate for the current month.</summary>
         protected AbstractRegisterDataViewModel(DataFormExecuteType executeType, TView view)
@@ -38,21 +57,42 @@ namespace IS.DaldeNia.UI.Common.ViewModels
             _initialized = true;
         }
 
-        /// <summary>
-        /// The register of the signed-in inspector's inspectorate for the current month, without a
-        /// toolbar or rows: its window builds the toolbar and reads the rows when it opens.
-        /// </summary>
-        protected AbstractRegisterDataViewModel(TView view)
-            : base(view)
+        /// <summary>The inspectorate whose records are listed (null: all inspectorates).</summary>
+        public Inspectorate Inspectorate
         {
-            Inspectorate = Current.Inspectorate;
-            EndDate = DateTime.Today;
-            StartDate = new DateTime(EndDate.Value.Year, EndDate.Value.Month, 1);
-            _initialized = true;
+            get { return _inspectorate; }
+            set
+            {
+                if (_inspectorate == value) return;
+                _inspectorate = value;
+                OnPropertyChanged("Inspectorate");
+            }
         }
 
-        /// <summary>The inspectorate whose records are listed.</summary>
-        public Inspectorate Inspectorate { get; set; }
+        /// <summary>The inspectorates to pick from (the inspectorate with code 0 stands for all of them).</summary>
+        public List<Inspectorate> InspectorateList
+        {
+            get { return _inspectorateList ?? (_inspectorateList = GetDAO<InspectorateDAO>().GetAll().OrderBy(x => x.Code).ToList()); }
+        }
+
+        /// <summary>Lists the records of all inspectorates.</summary>
+        public virtual ICommand AllInspectorateCommand
+        {
+            get
+            {
+                return new RelayCommand(() =>
+                {
+                    Inspectorate = null;
+                    RefreshCollection();
+                });
+            }
+        }
+
+        /// <summary>Lists the records for the filters as they are set.</summary>
+        public ICommand FindCommand
+        {
+            get { return new RelayCommand(RefreshCollection); }
+        }
 
         /// <summary>The first day of the period (null: from the beginning).</summary>
         public DateTime? StartDate { get; set; }
@@ -98,6 +138,15 @@ namespace IS.DaldeNia.UI.Common.ViewModels
             toolBar.Commands.Add(RefreshCommand);
         }
 
+        /// <summary>A row opened (double click) in a register whose bar offers no edit is shown.</summary>
+        protected override void EditWithCheck()
+        {
+            if (Bars.Any(x => x.Commands.Contains(EditCommand)))
+                base.EditWithCheck();
+            else if (SelectedItem != null)
+                Show();
+        }
+
         /// <summary>
         /// Whether the selected operation may be deleted with its payments: when payment documents
         /// pay its fees, the user confirms that they are left without the operation.
@@ -112,6 +161,17 @@ namespace IS.DaldeNia.UI.Common.ViewModels
                 return true;
             return _view.ShowMessage("Пошлины операции оплачены платёжными документами. Удалить операцию?",
                 MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes;
+        }
+
+        /// <summary>
+        /// Builds the toolbar of a register made by its window, and reads its rows unless the
+        /// window has read them: the register shows its rows when it opens.
+        /// </summary>
+        public new void EnsureToolBar()
+        {
+            base.EnsureToolBar();
+            if (!DataCollection.SourceCollection.Cast<object>().Any())
+                RefreshCollection();
         }
 
         /// <summary>
@@ -134,18 +194,21 @@ namespace IS.DaldeNia.UI.Common.ViewModels
         }
 
         /// <summary>
-        /// Shows the owner of the selected record on the person card at the register's page (a
-        /// register row's id is its operation's), then reads the rows again.
+        /// Shows the owner of the selected record (its Person_Id) on the person card, at the
+        /// register's page.
         /// </summary>
         protected virtual void ShowPerson()
         {
             if (SelectedItem == null)
                 return;
-            var id = SelectedItem.Id;
-            var personId = _context.DbSet<Platform.Core.Data.Operation>().Where(x => x.Id == id).Select(x => x.Person_Id).FirstOrDefault();
-            if (personId != null)
-                ShowPersonCallback.CallbackEventHandler(GetDAO<PersonViewDAO>().GetById(personId.Value), OperationType);
-            RefreshCollection();
+            var property = SelectedItem.GetType().GetProperty("Person_Id");
+            var personId = property == null ? null : property.GetValue(SelectedItem) as long?;
+            if (personId == null)
+            {
+                _view.ShowMessage("У записи не указан владелец.");
+                return;
+            }
+            ShowPersonCallback.CallbackEventHandler(GetDAO<PersonViewDAO>().GetById(personId.Value), OperationType);
         }
 
         /// <summary>Prints the register as listed (a register without a print prints nothing).</summary>

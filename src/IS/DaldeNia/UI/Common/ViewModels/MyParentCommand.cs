@@ -55,7 +55,10 @@ namespace IS.DaldeNia.UI.Common.ViewModels
         Memento,
 
         /// <summary>A command that makes a record for the selected row (offered while the list is open for changes).</summary>
-        IsReadOnly
+        IsReadOnly,
+
+        /// <summary>A plain entry of its parent (group) command's list.</summary>
+        Parent
     }
 
     /// <summary>A command shown under a parent (group) command of the bar or menu.</summary>
