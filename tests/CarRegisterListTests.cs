@@ -79,11 +79,14 @@ namespace IS.DaldeNia.UI.Registration.Tests
     }
 
     /// <summary>The temporary-registration register as the menu opens it, its checkup dialog recorded.</summary>
-    public class TempRegistrationRegisterWindow : RegisterCarTempRegistrationOperationDataWinForm, ITempRegistrationOperationDataView
+    public class TempRegistrationRegisterWindow : RegisterCarTempRegistrationOperationDataWinForm, ITempRegistrationOperationDataView, IView
     {
         public RecordedDialog<CheckupTempRegistrationCarOperation> CheckupDialog { get; } = new RecordedDialog<CheckupTempRegistrationCarOperation>();
         IExecutableForm<CheckupTempRegistrationCarOperation> IDataView<CheckupTempRegistrationCarOperation>.EditForm => CheckupDialog;
         public RegisterCarTempRegistrationOperationDataViewModel Open() => (RegisterCarTempRegistrationOperationDataViewModel)CreateDataViewModel(DataFormExecuteType.Edit, null);
+        public new MessageBoxResult ShowMessage(string message) => MessageBoxResult.Yes;
+        public new MessageBoxResult ShowMessage(string message, MessageBoxButton button, MessageBoxImage image) => MessageBoxResult.Yes;
+        public new MessageBoxResult ShowMessage(string message, string caption, MessageBoxButton button, MessageBoxImage image) => MessageBoxResult.Yes;
     }
 
     /// <summary>
@@ -360,6 +363,15 @@ namespace IS.DaldeNia.UI.Registration.Tests
             Assert.Empty(viewModel.CheckupTempRegistrationCarOperationDataModel.DataCollection.Cast<object>());
 
             AssertShowsPerson(viewModel, () => viewModel.SelectedItem = row, owner.Id, PersonOperationPage.TemporaryRegistration);
+
+            // Deleting the row deletes the registration.
+            Printing.Run(() =>
+            {
+                viewModel.SelectedItem = Row(viewModel, registration.Id);
+                Command(viewModel, "Удалить").Execute(null);
+            });
+            Assert.Null(Row(viewModel, registration.Id));
+            Assert.Null(new UnitOfWork().Set<TempRegistrationOperation>().Find(registration.Id));
         }
 
         [Fact]

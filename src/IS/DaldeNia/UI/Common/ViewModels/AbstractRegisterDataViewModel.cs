@@ -147,6 +147,22 @@ namespace IS.DaldeNia.UI.Common.ViewModels
                 Show();
         }
 
+        /// <summary>Deletes the record of the selected row (a register row shows its record, under its id).</summary>
+        protected override void Delete()
+        {
+            try
+            {
+                var records = _context.DbSet<T>();
+                records.Remove(records.Find(SelectedItem.Id));
+                _context.SaveChanges();
+            }
+            catch (Exception e)
+            {
+                _view.ShowMessage(e.Message, MessageBoxButton.OK, MessageBoxImage.Warning);
+            }
+            RefreshCollection();
+        }
+
         /// <summary>
         /// Whether the selected operation may be deleted with its payments: when payment documents
         /// pay its fees, the user confirms that they are left without the operation.
