@@ -29,7 +29,6 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             bmData.ViewModel = _viewModel;
             edStartDate.EditValue = _viewModel.StartDate;
             edEndDate.EditValue = _viewModel.EndDate;
-            _viewModel.RefreshCollection();
             return _viewModel;
         }
 
