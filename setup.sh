@@ -1,9 +1,9 @@
 #!/bin/bash
-# Installs what the program and its tests need and is missing (Mono, Xvfb, MariaDB),
+# Installs what the program and its tests need and is missing (Mono, Xvfb, MariaDB, arj),
 # starts MariaDB and creates the program's database user. Safe to run again.
 set -e
 missing=""
-for p in mono-complete xvfb xauth mariadb-server; do
+for p in mono-complete xvfb xauth mariadb-server arj; do
     dpkg -s "$p" >/dev/null 2>&1 || missing="$missing $p"
 done
 if [ -n "$missing" ]; then

@@ -6,4 +6,6 @@ bash setup.sh
 dotnet build tests/Tests.csproj -c Release -v q -nologo
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 export MONO_IOMAP=all
+# A Russian program: Mono takes its culture (dates day first) from LANG.
+export LANG=ru_RU.UTF-8
 xvfb-run -a mono "$runner" tests/bin/Release/net48/Tests.dll -noshadow

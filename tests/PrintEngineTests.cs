@@ -2,6 +2,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using IS.DaldeNia.Core.Data;
+using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.UI.Registration.Infrastructure;
 using IS.DaldeNia.UI.Registration.ViewModels;
 using Xunit;
@@ -127,6 +128,23 @@ namespace IS.DaldeNia.UI.Registration.Tests
             Assert.Contains("Новиков Иван Петрович", text);
             Assert.Contains("Тестовская область", text);
             Assert.DoesNotContain("{", text);
+        }
+
+        [Fact]
+        public void GroupConclusion_KeepsADocumentLineInItsCarsRow()
+        {
+            var first = new RegisteredCar("Заключин", "ЗН1101");
+            var second = new RegisteredCar("Заключин", "ЗН1102");
+            var owner = new IS.DaldeNia.DAL.NSI.PersonViewDAO(new IS.DaldeNia.DAL.Common.UnitOfWork()).GetById(first.Person.Id);
+            // A document of an operation other than a checkup goes into every row, each ending with a line break.
+            var document = new OperationSpecialDocument { Operation = new CarOperation(), SpecialDocument = new IS.DaldeNia.Platform.Core.Data.SpecialDocument
+                { Number = 5, SpecialDocumentBlock = new SpecialDocumentBlock { Serie = "ТО", Subtype = new Subtype { Name = "Талон" } } } };
+            var text = Printing.One(() => RegistrationBlankWordManager.PrintConclusionCheckup(null, new List<CarView> { first.View, second.View }, owner,
+                new List<OperationSpecialDocument> { document }, "Иванов И. И.", "Инспекция", "1"));
+            var rows = text.Split('\n').Where(x => x.StartsWith("|")).ToArray();
+            Assert.Equal(3, rows.Length);
+            Assert.Contains("|2|", rows[2].Replace(" ", ""));
+            Assert.Contains("Талон ТО 000005", rows[2]);
         }
     }
 }

@@ -15,6 +15,8 @@ namespace IS.DaldeNia.UI.Registration
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // An exception in a window handler is shown and the program goes on (Mono would end it).
+            Application.ThreadException += (sender, e) => UI.Common.MdiManager.ShowMessage(e.Exception.Message, "Ошибка", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Error);
             // Sign-in stand-in: the inspector named in the config file is the current user.
             Current.SignIn(new UnitOfWork(), long.Parse(ConfigurationManager.AppSettings["Inspector_Id"]));
             Application.Run(CreateMainForm());

@@ -92,13 +92,20 @@ namespace Microsoft.Office.Interop.Word
             this.end = end;
         }
 
+        /// <summary>A table cell's range: a line break in it stays in the cell ('\v') and does not end the row.</summary>
+        internal bool InCell { get; set; }
+
         /// <summary>The text of the range; set, it replaces it ("\r\n" taken as a line break).</summary>
         public string Text
         {
-            get { return document.Text.Substring(start, end - start); }
+            get { return document.Text.Substring(start, end - start).Replace('\v', '\n'); }
             set
             {
                 value = (value ?? string.Empty).Replace("\r\n", "\n");
+                if (InCell)
+                {
+                    value = value.Replace('\n', '\v');
+                }
                 document.Text = document.Text.Remove(start, end - start).Insert(start, value);
                 end = start + value.Length;
             }
@@ -121,12 +128,13 @@ namespace Microsoft.Office.Interop.Word
             Text = string.Empty;
         }
 
-        /// <summary>Replaces the range with what the clipboard holds: a picture, else its text.</summary>
+        /// <summary>Replaces the range with what the clipboard holds: a picture, else its text (nothing when it holds neither).</summary>
         public void Paste()
         {
-            if (Clipboard.ContainsImage())
+            Image image = Clipboard.ContainsImage() ? Clipboard.GetImage() : null;
+            if (image != null)
             {
-                using (var image = Clipboard.GetImage())
+                using (image)
                 {
                     Text = InlineShapes.PictureText(image);
                 }

@@ -1,6 +1,6 @@
 // Stand-in for Microsoft Word's tables (Microsoft.Office.Interop.Word; Office is not available here), on the
 // text of a Document: a table is a run of consecutive lines starting with '|', each line a row, its cells
-// separated by '|' and the line ending with '|'. Tables are numbered 1, 2, ... in order of appearance,
+// separated by '|' and the line ending with '|'; a line break in a cell is kept as Word's in-cell break '\v'. Tables are numbered 1, 2, ... in order of appearance,
 // rows and cells from 1.
 using System;
 using System.Collections.Generic;
@@ -76,7 +76,7 @@ namespace Microsoft.Office.Interop.Word
                 throw new ArgumentOutOfRangeException(nameof(Column), Column, "Запрашиваемый элемент коллекции не существует.");
             }
             int lineStart = document.LineStart(first + Row - 1);
-            return new Cell(new Range(document, lineStart + bars[Column - 1] + 1, lineStart + bars[Column]));
+            return new Cell(new Range(document, lineStart + bars[Column - 1] + 1, lineStart + bars[Column]) { InCell = true });
         }
 
         /// <summary>Removes the table's lines from the document.</summary>

@@ -41,7 +41,8 @@ namespace IS.DaldeNia.UI.Common.WinForms
                 KeyPreview = true;
                 KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) SelectCurrent(); };
                 StartPosition = FormStartPosition.CenterParent;
-                ShowDialog(MdiManager.MainForm);
+                using (this)
+                    ShowDialog(MdiManager.MainForm);
             }
             else
             {

@@ -35,7 +35,9 @@ namespace IS.DaldeNia.UI.Common.WinForms
             };
             ViewModel.Cancelled += Close;
             StartPosition = FormStartPosition.CenterParent;
-            ShowDialog(MdiManager.MainForm);
+            // Disposed on closing, on the UI thread (not later by the garbage collector's thread).
+            using (this)
+                ShowDialog(MdiManager.MainForm);
         }
     }
 }
