@@ -97,10 +97,10 @@ namespace IS.DaldeNia.UI.Common.ViewModels
             get { return new RelayCommand(() => PaymentView.PaymentDocumentDataSelectForm.Execute(DataFormExecuteType.Select, SetPaymentDocument, Model.Person_Id)); }
         }
 
-        /// <summary>Shows the operation's fees and their payments.</summary>
+        /// <summary>Shows the operation's fees and their payments, as a dialog over the operation's (the list takes the operation's id).</summary>
         public ICommand ShowPaidActionsCommand
         {
-            get { return new RelayCommand(() => PaymentView.ShowPaidActionsForm.Execute(DataFormExecuteType.Edit, x => RefreshPaidActionCollection(), Model)); }
+            get { return new RelayCommand(() => PaymentView.ShowPaidActionsForm.Execute(DataFormExecuteType.Select, x => RefreshPaidActionCollection(), Model.Id)); }
         }
 
         /// <summary>Picks the state payment charge of the operation.</summary>

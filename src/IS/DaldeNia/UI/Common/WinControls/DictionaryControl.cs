@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using IS.DaldeNia.DAL.Common;
@@ -28,10 +29,12 @@ namespace IS.DaldeNia.UI.Common.WinControls
             {
                 if (Properties.ReadOnly || !Enabled) return;
                 if (e.Button.Kind == ButtonPredefines.Delete)
-                    Value = null;
+                    Pick(null);
                 else
-                    new TForm().Execute(DataFormExecuteType.Select, item => Value = ToValue(item));
+                    new TForm().Execute(DataFormExecuteType.Select, item => Pick(ToValue(item)));
             };
+            // Mono's binding hands an empty value to Value as DBNull and writes an empty Value back as DBNull, which no row or key property takes.
+            DataBindings.CollectionChanged += (s, e) => { foreach (Binding binding in DataBindings) binding.DataSourceNullValue = null; };
         }
 
         public event EventHandler ValueChanged;
@@ -42,11 +45,19 @@ namespace IS.DaldeNia.UI.Common.WinControls
             get { return _value; }
             set
             {
-                _value = value;
+                _value = value is DBNull ? null : value;
                 var item = ToItem(value);
                 Text = item == null ? "" : Convert.ToString(typeof(T).GetProperty("Name")?.GetValue(item) ?? item);
                 ValueChanged?.Invoke(this, EventArgs.Empty);
             }
+        }
+
+        /// <summary>The user's pick reaches the bound property at once: Mono's binding writes only as the picker is validated, which its buttons do not cause.</summary>
+        private void Pick(object value)
+        {
+            Value = value;
+            foreach (Binding binding in DataBindings)
+                binding.WriteValue();
         }
 
         protected virtual object ToValue(T item)

@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using System.Windows.Input;
 using IS.DaldeNia.UI.Common.ViewModels;
 
 namespace IS.DaldeNia.UI.Common.WinControls
@@ -8,7 +9,16 @@ namespace IS.DaldeNia.UI.Common.WinControls
     {
         private readonly Button _ok = new Button { Text = "OK", Width = 90 };
         private readonly Button _cancel = new Button { Text = "Отмена", Width = 90 };
+        private readonly FlowLayoutPanel _payments = new FlowLayoutPanel { Dock = DockStyle.Left, AutoSize = true, WrapContents = false, Padding = new Padding(4) };
         private IAbstractEditViewModel _viewModel;
+
+        /// <summary>The fee and payment-document commands of an operation's view model (the operation edit base), with their buttons' captions.</summary>
+        private static readonly string[][] PaymentCommands =
+        {
+            new[] { "ShowPaidActionsCommand", "Платежи..." },
+            new[] { "SelectPaymentDocumentCommand", "Платёжный документ..." },
+            new[] { "AddPaymentDocumentCommand", "Новый платёжный документ" }
+        };
 
         public EditFormButtonsControl()
         {
@@ -16,6 +26,7 @@ namespace IS.DaldeNia.UI.Common.WinControls
             panel.Controls.Add(_cancel);
             panel.Controls.Add(_ok);
             Controls.Add(panel);
+            Controls.Add(_payments);
             _ok.Click += (s, e) =>
             {
                 ViewModelBindingSource?.EndEdit();
@@ -34,6 +45,15 @@ namespace IS.DaldeNia.UI.Common.WinControls
             {
                 _viewModel = value;
                 _ok.Enabled = value.SaveAndExitCommand.CanExecute(null);
+                // An operation's dialog offers its fees and payment documents at the left (the window's own buttons stand left of OK).
+                foreach (var command in _payments.Controls.Count == 0 ? PaymentCommands : new string[0][])
+                {
+                    var property = value.GetType().GetProperty(command[0]);
+                    if (property == null) continue;
+                    var button = new Button { Text = command[1], AutoSize = true, Enabled = !value.IsReadOnly };
+                    button.Click += (s, e) => ((ICommand)property.GetValue(_viewModel)).Execute(null);
+                    _payments.Controls.Add(button);
+                }
                 var form = FindForm();
                 if (form != null)
                 {

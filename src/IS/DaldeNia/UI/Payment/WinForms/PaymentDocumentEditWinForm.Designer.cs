@@ -75,6 +75,8 @@ namespace IS.DaldeNia.UI.Payment.WinForms
             // 
             this.lePaymentDocumentType.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.modelBindingSource, "PaymentDocumentType_Id", true));
             this.lePaymentDocumentType.Name = "lePaymentDocumentType";
+            this.lePaymentDocumentType.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.lePaymentDocumentType.StyleController = this.layoutControl1;
             this.lePaymentDocumentType.TabIndex = 0;
             // 

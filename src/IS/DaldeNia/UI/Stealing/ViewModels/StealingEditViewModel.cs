@@ -9,9 +9,28 @@ namespace IS.DaldeNia.UI.Stealing.ViewModels
     /// <summary>A car in the wanted list: its numbers and documents, the dates it was stolen and returned.</summary>
     public class StealingEditViewModel : AbstractEditViewModel<Core.Data.Stealing, StealingDAO, IEditView>
     {
-        public StealingEditViewModel(ExecuteType executeType, Core.Data.Stealing item, IEditView view)
+        /// <summary>
+        /// A new entry from the owner's cars is filled from the car that properties hand: its operation, then the PSM
+        /// number and series (1, 2), the SVR number and series (4, 5) and the plate's number, series and region (10-12).
+        /// </summary>
+        public StealingEditViewModel(ExecuteType executeType, Core.Data.Stealing item, IEditView view, object[] properties = null)
             : base(executeType, item, view)
         {
+            if (executeType != ExecuteType.Create || !(properties?.FirstOrDefault() is CarOperation car))
+                return;
+            var row = _context.DbSet<CarView>().First(x => x.Id == car.Id);
+            Model.OwnerName = row.PersonName;
+            Model.Mark = row.Mark;
+            Model.VIN = row.VIN;
+            Model.WorkNumber = car.WorkNumber;
+            Model.EngineNumber = car.EngineNumber;
+            Model.TransmissionNumber = car.TransmissionNumber;
+            Model.MainAxleNumber = car.MainAxleNumber;
+            Model.PsmNumber = (int?)properties[1];
+            Model.PsmSerie = (string)properties[2];
+            Model.SvrNumber = (int?)properties[4];
+            Model.SvrSerie = (string)properties[5];
+            Model.GrzNumber = properties[10] == null ? null : string.Format("{0:0000} {1} {2:00}", properties[10], properties[11], properties[12]);
         }
 
         /// <summary>The last registration of the car with the wanted car's work number; null when there is none.</summary>

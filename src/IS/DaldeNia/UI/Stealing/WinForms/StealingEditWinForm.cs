@@ -21,7 +21,7 @@ namespace IS.DaldeNia.UI.Stealing.WinForms
         /// <summary>Builds the edit view model and binds the editors to its model.</summary>
         protected override IAbstractEditViewModel<Core.Data.Stealing> CreateEditViewModel(ExecuteType executeType, Core.Data.Stealing item, object[] properties)
         {
-            var viewModel = new StealingEditViewModel(executeType, item, this);
+            var viewModel = new StealingEditViewModel(executeType, item, this, properties);
             layoutControl1.OptionsView.IsReadOnly = viewModel.IsReadOnly ? DevExpress.Utils.DefaultBoolean.True : DevExpress.Utils.DefaultBoolean.False;
             editFormButtonsControl1.ViewModel = viewModel;
             modelBindingSource.DataSource = viewModel.Model;

@@ -68,6 +68,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms.EquipmentCertification
             // 
             this.cbEquipmentType.Location = new System.Drawing.Point(170, 64);
             this.cbEquipmentType.Name = "cbEquipmentType";
+            this.cbEquipmentType.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.cbEquipmentType.Properties.DisplayMember = "Name";
             this.cbEquipmentType.Properties.ValueMember = "Id";
             this.cbEquipmentType.Properties.NullText = "";
