@@ -9,7 +9,7 @@ namespace IS.DaldeNia.UI.Common.WinControls
     {
         private readonly Button _ok = new Button { Text = "OK", Width = 90 };
         private readonly Button _cancel = new Button { Text = "Отмена", Width = 90 };
-        private readonly FlowLayoutPanel _payments = new FlowLayoutPanel { Dock = DockStyle.Left, AutoSize = true, WrapContents = false, Padding = new Padding(4) };
+        private readonly FlowLayoutPanel _payments = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false, Padding = new Padding(4) };
         private IAbstractEditViewModel _viewModel;
 
         /// <summary>The fee and payment-document commands of an operation's view model (the operation edit base), with their buttons' captions.</summary>
@@ -22,11 +22,11 @@ namespace IS.DaldeNia.UI.Common.WinControls
 
         public EditFormButtonsControl()
         {
-            var panel = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.RightToLeft, Padding = new Padding(4) };
+            var panel = new FlowLayoutPanel { Dock = DockStyle.Right, AutoSize = true, WrapContents = false, FlowDirection = FlowDirection.RightToLeft, Padding = new Padding(4) };
             panel.Controls.Add(_cancel);
             panel.Controls.Add(_ok);
-            Controls.Add(panel);
             Controls.Add(_payments);
+            Controls.Add(panel);
             _ok.Click += (s, e) =>
             {
                 ViewModelBindingSource?.EndEdit();
@@ -45,7 +45,7 @@ namespace IS.DaldeNia.UI.Common.WinControls
             {
                 _viewModel = value;
                 _ok.Enabled = value.SaveAndExitCommand.CanExecute(null);
-                // An operation's dialog offers its fees and payment documents at the left (the window's own buttons stand left of OK).
+                // An operation's dialog offers its fees and payment documents at the left (the window's own buttons stand left of OK, which keeps its room).
                 foreach (var command in _payments.Controls.Count == 0 ? PaymentCommands : new string[0][])
                 {
                     var property = value.GetType().GetProperty(command[0]);
