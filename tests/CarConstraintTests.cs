@@ -231,6 +231,30 @@ namespace IS.DaldeNia.UI.Registration.Tests
         }
 
         [Fact]
+        public void KindDeletedFromANewConstraint_IsNotStored()
+        {
+            var car = new RegisteredCar("Видов", "ВД4001");
+            var window = new ConstraintWindow();
+            Printing.Run(() =>
+            {
+                var viewModel = window.Open(ExecuteType.Add, null, car.View.Car_Id.Value, Owner(car));
+                viewModel.IsManyConstraintsOnCar = true;
+                viewModel.Model.ConstraintReason = "ПОСТАНОВЛЕНИЕ СУДА";
+                foreach (var type in new[] { 1L, 4L })
+                {
+                    window.PickedTypeId = type;
+                    TypeCommand(viewModel, "Добавить").Execute(null);
+                }
+                viewModel.CarConstraintCarConstraintTypeList.MoveCurrentToFirst();
+                TypeCommand(viewModel, "Удалить").Execute(null);
+                viewModel.SaveAndExitCommand.Execute(null);
+            });
+            Assert.Empty(window.Messages);
+            var stored = new UnitOfWork().Set<CarConstraint>().Include("CarConstraintCarConstraintType").Single(x => x.Car_Id == car.View.Car_Id);
+            Assert.Equal(new long?[] { 4 }, stored.CarConstraintCarConstraintType.Select(x => x.CarConstraintType_Id));
+        }
+
+        [Fact]
         public void TheConstraintDialogs_RefuseBeforeSaving()
         {
             var car = new RegisteredCar("Отказов", "ОТ3001");

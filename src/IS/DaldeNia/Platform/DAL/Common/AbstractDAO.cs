@@ -64,12 +64,16 @@ namespace IS.DaldeNia.Platform.DAL.Common
             _context.SaveChanges();
         }
 
-        /// <summary>Marks the item deleted in the unit of work; the next SaveChanges removes it.</summary>
+        /// <summary>
+        /// Marks the item deleted in the unit of work; the next SaveChanges removes it. A new item
+        /// that the unit of work does not hold (of a new model not added yet) is not stored: nothing.
+        /// </summary>
         public void DeleteFromLocal(T item)
         {
             if (_context.Entry(item).State == EntityState.Detached)
                 item = GetById(item.Id);
-            Set.Remove(item);
+            if (item != null)
+                Set.Remove(item);
         }
     }
 }
