@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Forms;
 using IS.DaldeNia.Core.Data;
+using IS.DaldeNia.Core.Data.Domain.NSI.Person.Views;
 using IS.DaldeNia.DAL.Common;
 using IS.DaldeNia.DAL.NSI;
 using IS.DaldeNia.DAL.Registration;
@@ -100,6 +101,20 @@ namespace IS.DaldeNia.UI.Registration.Tests
         {
             Messages.Add(message);
             return MessageBoxResult.OK;
+        }
+    }
+
+    /// <summary>The owner's cars with the constraint removal dialog driven by the test; every question answered Yes.</summary>
+    public class ConstraintTabControl : OwnerCarsControl, ICarDataControlView
+    {
+        public IExecutableForm<CarConstraintRemoval> RemovalForm { get; set; }
+
+        public new IExecutableForm<CarConstraintRemoval> CarConstraintRemovalEditForm => RemovalForm;
+
+        public new MessageBoxResult ShowMessage(string message, MessageBoxButton button, MessageBoxImage image)
+        {
+            Messages.Add(message);
+            return MessageBoxResult.Yes;
         }
     }
 
@@ -252,6 +267,36 @@ namespace IS.DaldeNia.UI.Registration.Tests
             Assert.Empty(window.Messages);
             var stored = new UnitOfWork().Set<CarConstraint>().Include("CarConstraintCarConstraintType").Single(x => x.Car_Id == car.View.Car_Id);
             Assert.Equal(new long?[] { 4 }, stored.CarConstraintCarConstraintType.Select(x => x.CarConstraintType_Id));
+        }
+
+        [Fact]
+        public void RemovalCancelledRightAfterIt_PutsTheKindsBackInForce()
+        {
+            var car = new RegisteredCar("Отменов", "ОМ5001");
+            OwnerWithTwoCars(car, "ОМ5002");
+            var constraintId = ConstraintWithTwoTypes(car);
+            var control = new ConstraintTabControl { SelectedTabIndex = 3 };
+            control.RemovalForm = new ScriptedForm<CarConstraintRemoval>((type, item, after, properties) =>
+            {
+                var dialog = new ConstraintRemovalWindow().Open(type, item, properties);
+                dialog.ExecutionFinished += x => after(x);
+                dialog.Model.RemovalReason = "ОТМЕНА АРЕСТА";
+                dialog.SaveAndExitCommand.Execute(null);
+            });
+            Printing.Run(() =>
+            {
+                var cars = new CarDataControlViewModel(control, Owner(car), x => { }, () => new PersonSummuryView());
+                cars.SelectedItem = cars.DataCollection.Cast<CarView>().Single(x => x.Car_Id == car.View.Car_Id);
+                var tab = cars.CarConstraintDataModel;
+                tab.SelectedItem = tab.DataCollection.Cast<CarConstraint>().Single();
+                var removal = tab.Bars.SelectMany(x => x.Commands).OfType<MyCommand>().Single(x => x.Caption == "Снятие ограничения");
+                removal.Execute(null);
+                removal.Execute(null);
+            });
+            Assert.Equal(new[] { "Отменить снятие ограничения?" }, control.Messages);
+            Assert.False(new UnitOfWork().Set<CarConstraintRemoval>().Any(x => x.CarConstraint_Id == constraintId));
+            Assert.All(new UnitOfWork().Set<CarConstraintCarConstraintType>().Where(x => x.CarConstraint_Id == constraintId).ToList(),
+                       x => Assert.Equal(new object[] { false, null }, new object[] { x.IsRemoved, x.RemovalReason }));
         }
 
         [Fact]

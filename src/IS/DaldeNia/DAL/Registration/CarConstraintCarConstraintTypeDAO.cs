@@ -30,10 +30,13 @@ namespace IS.DaldeNia.DAL.Registration
             return Set.Where(x => x.CarConstraint_Id == constraintId && x.CarConstraintType_Id == constraintTypeId).ToList();
         }
 
-        /// <summary>The types of the constraint that its removal took off (removed on the removal's date).</summary>
+        /// <summary>
+        /// The types of the constraint that its removal took off (removed on the removal's date);
+        /// the removal's constraint as stored (a removal marked deleted has lost its CarConstraint_Id).
+        /// </summary>
         public List<CarConstraintCarConstraintType> GetAllRemovedByConstraintRmoval(CarConstraintRemoval removal)
         {
-            var constraintId = removal.CarConstraint_Id;
+            var constraintId = _context.Entry(removal).Property(x => x.CarConstraint_Id).OriginalValue;
             var date = removal.RemovalDate;
             return Set.Where(x => x.CarConstraint_Id == constraintId && x.IsRemoved && x.RemovalDate == date).ToList();
         }

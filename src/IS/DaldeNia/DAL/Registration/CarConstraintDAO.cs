@@ -33,9 +33,10 @@ namespace IS.DaldeNia.DAL.Registration
                       .OrderBy(x => x.Id).ToList();
         }
 
-        /// <summary>The car's constraints, by id.</summary>
+        /// <summary>The car's constraints as stored now (saved by other windows too), by id.</summary>
         public List<CarConstraint> Get(long carId)
         {
+            Load();
             return Set.Where(x => x.Car_Id == carId).OrderBy(x => x.Id).ToList();
         }
 
