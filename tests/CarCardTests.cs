@@ -135,7 +135,7 @@ namespace IS.DaldeNia.UI.Registration.Tests
                 x.PrintPsm();
             }));
             Assert.Contains("Заводской номер машины (рамы): ПС2021", psm);
-            Assert.Contains("Мощность двигателя, кВт (л. с.): 60.00", psm);
+            Assert.Contains("Мощность двигателя, кВт (л. с.): 60,00", psm);
             Assert.Contains("Габаритные размеры, мм: 4120x1970x2800", psm);
             Assert.Contains("Цвет: СЕРЫЙ", psm);
         }

@@ -242,7 +242,7 @@ namespace IS.DaldeNia.UI.Registration.Tests
             var row = text.Split('\n').Single(x => x.Contains("НЛ7601")).TrimEnd('\r').Split('\t');
             Assert.Contains(row, x => x.StartsWith("Налогов"));
             // 80 hp at 25 a hp a year (the rate of up to 100 hp), owned from March: 10 months.
-            Assert.Equal(new[] { "25.00", "80.00", "10", "1666.67" }, row.Skip(row.Length - 4));
+            Assert.Equal(new[] { "25,00", "80,00", "10", "1666,67" }, row.Skip(row.Length - 4));
         }
 
         [Fact]

@@ -1,6 +1,6 @@
 // Stand-in for DevExpress.XtraBars bar items (DevExpress WinForms, not served here): BarItem, BarButtonItem,
 // BarSubItem, BarListItem, BarToolbarsListItem, LinkPersistInfo and the ItemClick event. Each item shows as
-// Windows Forms tool strip items (a button on a bar, a menu entry in a drop-down) and raises ItemClick.
+// Windows Forms tool strip items (a button on a bar, a menu entry in a drop-down), with its caption and picture, and raises ItemClick.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -86,6 +86,7 @@ namespace DevExpress.XtraBars
         private readonly List<ToolStripItem> views = new List<ToolStripItem>();
         private string caption = "";
         private bool enabled = true;
+        private System.Drawing.Image glyph;
         private BarItemVisibility visibility = BarItemVisibility.Always;
 
         public string Name { get; set; } = "";
@@ -102,6 +103,13 @@ namespace DevExpress.XtraBars
         {
             get { return enabled; }
             set { enabled = value; UpdateViews(); }
+        }
+
+        /// <summary>The item's picture, shown beside its caption.</summary>
+        public System.Drawing.Image Glyph
+        {
+            get { return glyph; }
+            set { glyph = value; UpdateViews(); }
         }
 
         public BarItemVisibility Visibility
@@ -161,6 +169,7 @@ namespace DevExpress.XtraBars
         private void UpdateView(ToolStripItem view)
         {
             view.Text = caption;
+            view.Image = glyph;
             view.Enabled = enabled;
             view.Available = visibility != BarItemVisibility.Never;
         }

@@ -126,6 +126,7 @@ namespace IS.DaldeNia.UI.Common.WinControls
                 item.ItemClick += (s, e) => command.Execute(null);
             }
             item.Caption = (command as MyCommand)?.Caption ?? "";
+            item.Glyph = (command as MyCommand)?.SmallGlyph ?? (command as MyCommand)?.LargeGlyph;
             item.Enabled = command.CanExecute(null);
             command.CanExecuteChanged += (s, e) => item.Enabled = command.CanExecute(null);
             var myCommand = command as MyCommand;
