@@ -104,12 +104,21 @@ namespace IS.DaldeNia.UI.Registration.Tests
         }
     }
 
-    /// <summary>The owner's cars with the constraint removal dialog driven by the test; every question answered Yes.</summary>
+    /// <summary>The owner's cars on the constraints tab, its removal dialog filled and saved by the test; every question answered Yes.</summary>
     public class ConstraintTabControl : OwnerCarsControl, ICarDataControlView
     {
-        public IExecutableForm<CarConstraintRemoval> RemovalForm { get; set; }
+        public ConstraintTabControl()
+        {
+            SelectedTabIndex = 3;
+        }
 
-        public new IExecutableForm<CarConstraintRemoval> CarConstraintRemovalEditForm => RemovalForm;
+        public new IExecutableForm<CarConstraintRemoval> CarConstraintRemovalEditForm => new ScriptedForm<CarConstraintRemoval>((type, item, after, properties) =>
+        {
+            var dialog = new ConstraintRemovalWindow().Open(type, item, properties);
+            dialog.ExecutionFinished += x => after(x);
+            dialog.Model.RemovalReason = "ОТМЕНА АРЕСТА";
+            dialog.SaveAndExitCommand.Execute(null);
+        });
 
         public new MessageBoxResult ShowMessage(string message, MessageBoxButton button, MessageBoxImage image)
         {
@@ -269,27 +278,29 @@ namespace IS.DaldeNia.UI.Registration.Tests
             Assert.Equal(new long?[] { 4 }, stored.CarConstraintCarConstraintType.Select(x => x.CarConstraintType_Id));
         }
 
+        /// <summary>The constraints tab of the owner's cars on the car, its only constraint selected.</summary>
+        private static CarDataControlViewModel.CarConstraintDataViewModel ConstraintTab(ConstraintTabControl control, RegisteredCar car)
+        {
+            var cars = new CarDataControlViewModel(control, Owner(car), x => { }, () => new PersonSummuryView());
+            cars.SelectedItem = cars.DataCollection.Cast<CarView>().Single(x => x.Car_Id == car.View.Car_Id);
+            var tab = cars.CarConstraintDataModel;
+            tab.SelectedItem = tab.DataCollection.Cast<CarConstraint>().Single();
+            return tab;
+        }
+
+        private static MyCommand RemovalCommand(CarDataControlViewModel.CarConstraintDataViewModel tab) =>
+            tab.Bars.SelectMany(x => x.Commands).OfType<MyCommand>().Single(x => x.Caption == "Снятие ограничения");
+
         [Fact]
         public void RemovalCancelledRightAfterIt_PutsTheKindsBackInForce()
         {
             var car = new RegisteredCar("Отменов", "ОМ5001");
             OwnerWithTwoCars(car, "ОМ5002");
             var constraintId = ConstraintWithTwoTypes(car);
-            var control = new ConstraintTabControl { SelectedTabIndex = 3 };
-            control.RemovalForm = new ScriptedForm<CarConstraintRemoval>((type, item, after, properties) =>
-            {
-                var dialog = new ConstraintRemovalWindow().Open(type, item, properties);
-                dialog.ExecutionFinished += x => after(x);
-                dialog.Model.RemovalReason = "ОТМЕНА АРЕСТА";
-                dialog.SaveAndExitCommand.Execute(null);
-            });
+            var control = new ConstraintTabControl();
             Printing.Run(() =>
             {
-                var cars = new CarDataControlViewModel(control, Owner(car), x => { }, () => new PersonSummuryView());
-                cars.SelectedItem = cars.DataCollection.Cast<CarView>().Single(x => x.Car_Id == car.View.Car_Id);
-                var tab = cars.CarConstraintDataModel;
-                tab.SelectedItem = tab.DataCollection.Cast<CarConstraint>().Single();
-                var removal = tab.Bars.SelectMany(x => x.Commands).OfType<MyCommand>().Single(x => x.Caption == "Снятие ограничения");
+                var removal = RemovalCommand(ConstraintTab(control, car));
                 removal.Execute(null);
                 removal.Execute(null);
             });
@@ -297,6 +308,32 @@ namespace IS.DaldeNia.UI.Registration.Tests
             Assert.False(new UnitOfWork().Set<CarConstraintRemoval>().Any(x => x.CarConstraint_Id == constraintId));
             Assert.All(new UnitOfWork().Set<CarConstraintCarConstraintType>().Where(x => x.CarConstraint_Id == constraintId).ToList(),
                        x => Assert.Equal(new object[] { false, null }, new object[] { x.IsRemoved, x.RemovalReason }));
+        }
+
+        [Fact]
+        public void ConstraintWhoseRemovalWasCancelledAndMadeAgain_IsDeletedWithItsKindsAndRemovals()
+        {
+            var car = new RegisteredCar("Удалов", "УД6001");
+            OwnerWithTwoCars(car, "УД6002");
+            var constraintId = ConstraintWithTwoTypes(car);
+            var control = new ConstraintTabControl();
+            var before = new UnitOfWork().Set<CarConstraintRemoval>().Count();
+            CarDataControlViewModel.CarConstraintDataViewModel tab = null;
+            Printing.Run(() =>
+            {
+                tab = ConstraintTab(control, car);
+                var removal = RemovalCommand(tab);
+                removal.Execute(null);
+                removal.Execute(null);
+                removal.Execute(null);
+                tab.DeleteCommand.Execute(null);
+            });
+            Assert.Equal(new[] { "Отменить снятие ограничения?", "Удалить запись?" }, control.Messages);
+            Assert.Equal(0, tab.DataCollection.Count);
+            var stored = new UnitOfWork();
+            Assert.False(stored.Set<CarConstraint>().Any(x => x.Id == constraintId));
+            Assert.False(stored.Set<CarConstraintCarConstraintType>().Any(x => x.CarConstraint_Id == constraintId || x.CarConstraint_Id == null));
+            Assert.Equal(before, stored.Set<CarConstraintRemoval>().Count());
         }
 
         [Fact]

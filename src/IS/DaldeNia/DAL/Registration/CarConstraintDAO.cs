@@ -36,8 +36,27 @@ namespace IS.DaldeNia.DAL.Registration
         /// <summary>The car's constraints as stored now (saved by other windows too), by id.</summary>
         public List<CarConstraint> Get(long carId)
         {
-            Load();
+            LoadWithParts();
             return Set.Where(x => x.Car_Id == carId).OrderBy(x => x.Id).ToList();
+        }
+
+        /// <summary>Deletes the constraint with its types and removals as stored now, and commits.</summary>
+        public new void DeleteAndCommit(long id)
+        {
+            LoadWithParts();
+            var types = _context.DbSet<CarConstraintCarConstraintType>();
+            types.RemoveRange(types.Where(x => x.CarConstraint_Id == id).ToList());
+            var removals = _context.DbSet<CarConstraintRemoval>();
+            removals.RemoveRange(removals.Where(x => x.CarConstraint_Id == id).ToList());
+            base.DeleteAndCommit(id);
+        }
+
+        /// <summary>Forgets the constraints read so far with their types and removals (other windows change and delete them).</summary>
+        private void LoadWithParts()
+        {
+            Load();
+            new CarConstraintCarConstraintTypeDAO(_context).Load();
+            new CarConstraintRemovalDAO(_context).Load();
         }
 
         /// <summary>The car's constraints laid by the date (now for null) with a type still in force.</summary>
