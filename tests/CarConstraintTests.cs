@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Forms;
 using IS.DaldeNia.Core.Data;
+using IS.DaldeNia.Core.Data.Domain.NSI.Person.Views;
 using IS.DaldeNia.DAL.Common;
 using IS.DaldeNia.DAL.NSI;
 using IS.DaldeNia.DAL.Registration;
@@ -100,6 +101,29 @@ namespace IS.DaldeNia.UI.Registration.Tests
         {
             Messages.Add(message);
             return MessageBoxResult.OK;
+        }
+    }
+
+    /// <summary>The owner's cars on the constraints tab, its removal dialog filled and saved by the test; every question answered Yes.</summary>
+    public class ConstraintTabControl : OwnerCarsControl, ICarDataControlView
+    {
+        public ConstraintTabControl()
+        {
+            SelectedTabIndex = 3;
+        }
+
+        public new IExecutableForm<CarConstraintRemoval> CarConstraintRemovalEditForm => new ScriptedForm<CarConstraintRemoval>((type, item, after, properties) =>
+        {
+            var dialog = new ConstraintRemovalWindow().Open(type, item, properties);
+            dialog.ExecutionFinished += x => after(x);
+            dialog.Model.RemovalReason = "ОТМЕНА АРЕСТА";
+            dialog.SaveAndExitCommand.Execute(null);
+        });
+
+        public new MessageBoxResult ShowMessage(string message, MessageBoxButton button, MessageBoxImage image)
+        {
+            Messages.Add(message);
+            return MessageBoxResult.Yes;
         }
     }
 
@@ -228,6 +252,88 @@ namespace IS.DaldeNia.UI.Registration.Tests
             Assert.False(types.Single(x => x.CarConstraintType_Id == 4).IsRemoved);
             var view = new UnitOfWork().Set<CarView>().AsNoTracking().Where(x => x.Car_Id == car.View.Car_Id).OrderByDescending(x => x.Id).First();
             Assert.Equal(new object[] { true, "Запрет регистрационных действий" }, new object[] { view.IsInConstraint, view.ConstraintTypeName });
+        }
+
+        [Fact]
+        public void KindDeletedFromANewConstraint_IsNotStored()
+        {
+            var car = new RegisteredCar("Видов", "ВД4001");
+            var window = new ConstraintWindow();
+            Printing.Run(() =>
+            {
+                var viewModel = window.Open(ExecuteType.Add, null, car.View.Car_Id.Value, Owner(car));
+                viewModel.IsManyConstraintsOnCar = true;
+                viewModel.Model.ConstraintReason = "ПОСТАНОВЛЕНИЕ СУДА";
+                foreach (var type in new[] { 1L, 4L })
+                {
+                    window.PickedTypeId = type;
+                    TypeCommand(viewModel, "Добавить").Execute(null);
+                }
+                viewModel.CarConstraintCarConstraintTypeList.MoveCurrentToFirst();
+                TypeCommand(viewModel, "Удалить").Execute(null);
+                viewModel.SaveAndExitCommand.Execute(null);
+            });
+            Assert.Empty(window.Messages);
+            var stored = new UnitOfWork().Set<CarConstraint>().Include("CarConstraintCarConstraintType").Single(x => x.Car_Id == car.View.Car_Id);
+            Assert.Equal(new long?[] { 4 }, stored.CarConstraintCarConstraintType.Select(x => x.CarConstraintType_Id));
+        }
+
+        /// <summary>The constraints tab of the owner's cars on the car, its only constraint selected.</summary>
+        private static CarDataControlViewModel.CarConstraintDataViewModel ConstraintTab(ConstraintTabControl control, RegisteredCar car)
+        {
+            var cars = new CarDataControlViewModel(control, Owner(car), x => { }, () => new PersonSummuryView());
+            cars.SelectedItem = cars.DataCollection.Cast<CarView>().Single(x => x.Car_Id == car.View.Car_Id);
+            var tab = cars.CarConstraintDataModel;
+            tab.SelectedItem = tab.DataCollection.Cast<CarConstraint>().Single();
+            return tab;
+        }
+
+        private static MyCommand RemovalCommand(CarDataControlViewModel.CarConstraintDataViewModel tab) =>
+            tab.Bars.SelectMany(x => x.Commands).OfType<MyCommand>().Single(x => x.Caption == "Снятие ограничения");
+
+        [Fact]
+        public void RemovalCancelledRightAfterIt_PutsTheKindsBackInForce()
+        {
+            var car = new RegisteredCar("Отменов", "ОМ5001");
+            OwnerWithTwoCars(car, "ОМ5002");
+            var constraintId = ConstraintWithTwoTypes(car);
+            var control = new ConstraintTabControl();
+            Printing.Run(() =>
+            {
+                var removal = RemovalCommand(ConstraintTab(control, car));
+                removal.Execute(null);
+                removal.Execute(null);
+            });
+            Assert.Equal(new[] { "Отменить снятие ограничения?" }, control.Messages);
+            Assert.False(new UnitOfWork().Set<CarConstraintRemoval>().Any(x => x.CarConstraint_Id == constraintId));
+            Assert.All(new UnitOfWork().Set<CarConstraintCarConstraintType>().Where(x => x.CarConstraint_Id == constraintId).ToList(),
+                       x => Assert.Equal(new object[] { false, null }, new object[] { x.IsRemoved, x.RemovalReason }));
+        }
+
+        [Fact]
+        public void ConstraintWhoseRemovalWasCancelledAndMadeAgain_IsDeletedWithItsKindsAndRemovals()
+        {
+            var car = new RegisteredCar("Удалов", "УД6001");
+            OwnerWithTwoCars(car, "УД6002");
+            var constraintId = ConstraintWithTwoTypes(car);
+            var control = new ConstraintTabControl();
+            var before = new UnitOfWork().Set<CarConstraintRemoval>().Count();
+            CarDataControlViewModel.CarConstraintDataViewModel tab = null;
+            Printing.Run(() =>
+            {
+                tab = ConstraintTab(control, car);
+                var removal = RemovalCommand(tab);
+                removal.Execute(null);
+                removal.Execute(null);
+                removal.Execute(null);
+                tab.DeleteCommand.Execute(null);
+            });
+            Assert.Equal(new[] { "Отменить снятие ограничения?", "Удалить запись?" }, control.Messages);
+            Assert.Equal(0, tab.DataCollection.Count);
+            var stored = new UnitOfWork();
+            Assert.False(stored.Set<CarConstraint>().Any(x => x.Id == constraintId));
+            Assert.False(stored.Set<CarConstraintCarConstraintType>().Any(x => x.CarConstraint_Id == constraintId || x.CarConstraint_Id == null));
+            Assert.Equal(before, stored.Set<CarConstraintRemoval>().Count());
         }
 
         [Fact]
