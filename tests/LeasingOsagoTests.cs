@@ -150,6 +150,27 @@ namespace IS.DaldeNia.UI.Registration.Tests
             Assert.Equal(1, stored.Number);
         }
 
+        [Fact]
+        public void PolicyInsurer_PickedWithThePickersButton_IsStored()
+        {
+            var car = new RegisteredCar("Выборов", "СТ3030");
+            var window = new OsagoWindow();
+            string picked = null;
+            Printing.Run(() =>
+            {
+                var viewModel = window.Open(ExecuteType.Add, null, car.View.Car_Id.Value);
+                window.Show();
+                viewModel.Serie = "ХХХ";
+                viewModel.OsagoNumber = "54321";
+                picked = Picker.PickFirst(window, "edInsuranceCompany");
+                viewModel.SaveAndExitCommand.Execute(null);
+                window.Close();
+            });
+            Assert.Empty(window.Messages);
+            var policy = new OsagoDAO(new UnitOfWork()).Get(car.View.Car_Id.Value).Single();
+            Assert.Equal(picked, new UnitOfWork().Set<InsuranceCompany>().Find(policy.InsuranceCompany_Id)?.Name);
+        }
+
         [Theory]
         [InlineData(false, null, "Не заполнены следующие поля: Дата снятия, Основание снятия.")]
         [InlineData(true, null, "Не заполнены следующие поля: Основание снятия.")]

@@ -14,6 +14,7 @@ using IS.DaldeNia.UI.Registration.ViewModels;
 using IS.DaldeNia.UI.Registration.Views;
 using IS.DaldeNia.UI.Registration.WinControls;
 using IS.DaldeNia.UI.Registration.WinForms.Car;
+using IS.DaldeNia.UI.Stealing.WinForms;
 using Xunit;
 
 namespace IS.DaldeNia.UI.Registration.Tests
@@ -53,6 +54,14 @@ namespace IS.DaldeNia.UI.Registration.Tests
         }
     }
 
+    /// <summary>The wanted-list window as the owner's cars open it.</summary>
+    public class StealingWindow : StealingEditWinForm
+    {
+        public StealingWindow() : base(() => null) { }
+
+        public IAbstractEditViewModel<Core.Data.Stealing> Open(ExecuteType executeType, Core.Data.Stealing item, object[] properties) => CreateEditViewModel(executeType, item, properties);
+    }
+
     /// <summary>The owner's cars as the person card shows them, the dialogs driven by the test and the messages recorded.</summary>
     public class OwnerCarsControl : CarDataWinControl, IView
     {
@@ -62,11 +71,13 @@ namespace IS.DaldeNia.UI.Registration.Tests
         public IExecutableForm<CarOperation> ChangeForm { get; set; }
         public IExecutableForm<CarDeregistrationOperation> DeregistrationForm { get; set; }
         public IExecutableForm<Car> GrzForm { get; set; }
+        public IExecutableForm<Core.Data.Stealing> StealingForm { get; set; }
 
         public override IExecutableForm<CarOperation> CarRegistrationOperationEditForm => RegistrationForm;
         public override IExecutableForm<CarOperation> CarChangeOperationEditForm => ChangeForm;
         public override IExecutableForm<CarDeregistrationOperation> CarDeregistrationOperationEditForm => DeregistrationForm;
         public override IExecutableForm<Car> GetByGRZEditForm => GrzForm;
+        public override IExecutableForm<Core.Data.Stealing> StealingEditForm => StealingForm;
 
         public new MessageBoxResult ShowMessage(string message) => ShowMessage(message, "", MessageBoxButton.OK, MessageBoxImage.None);
         public new MessageBoxResult ShowMessage(string message, MessageBoxButton button, MessageBoxImage image) => ShowMessage(message, "", button, image);
@@ -250,6 +261,32 @@ namespace IS.DaldeNia.UI.Registration.Tests
                 viewModel.IsArchive = true;
                 Assert.Equal(new[] { false, false, true, true }, new[] { Change, Deregistration, Reregistration, Transit }.Select(visible));
             });
+        }
+
+        [Fact]
+        public void StealingCommand_PutsTheCarOnTheWantedListWithItsData()
+        {
+            PersonView owner;
+            var car = Car("Угонов", out owner);
+            var summary = new PersonSummuryView();
+            Core.Data.Stealing saved = null;
+            Printing.Run(() =>
+            {
+                var control = new OwnerCarsControl();
+                var viewModel = Open(control, owner, () => summary, x => summary = x);
+                viewModel.SelectedItem = Row(viewModel);
+                control.StealingForm = new ScriptedForm<Core.Data.Stealing>((type, item, after, properties) =>
+                {
+                    var dialog = new StealingWindow().Open(type, item, properties);
+                    dialog.ExecutionFinished += x => saved = x;
+                    dialog.Model.StealingDate = DateTime.Today;
+                    dialog.SaveAndExitCommand.Execute(null);
+                });
+                OperationListTests.Command(viewModel, "Добавить в угон").Execute(null);
+            });
+            var view = new UnitOfWork().Set<CarView>().Single(x => x.Id == car.Operation.Id);
+            Assert.Equal(new object[] { view.PersonName, view.Mark, view.GrzSerieNumber, view.VIN, view.WorkNumber, view.PsmSerie, view.PsmNumber, view.SvrSerie, view.SvrNumber },
+                new object[] { saved.OwnerName, saved.Mark, saved.GrzNumber, saved.VIN, saved.WorkNumber, saved.PsmSerie, saved.PsmNumber, saved.SvrSerie, saved.SvrNumber });
         }
 
         [Fact]

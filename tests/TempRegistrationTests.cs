@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Data.Entity;
 using System.Linq;
+using System.Threading;
 using System.Windows;
+using System.Windows.Forms;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.Core.Data.Consts;
 using IS.DaldeNia.DAL.Common;
@@ -133,6 +136,42 @@ namespace IS.DaldeNia.UI.Registration.Tests
                 viewModel => viewModel.Model.DeregistrationDate = DateTime.Today);
             Assert.True(off != null, string.Join("; ", offMessages));
             Assert.Equal(DateTime.Today, View(saved.Id).DeregistrationDate);
+        }
+
+        [Fact]
+        public void TempRegistration_ShownWithItsBindings_StoresTheOwnerPickedInItsPicker()
+        {
+            var owner = Owner("Арендов");
+            using (var context = new UnitOfWork())
+            {
+                var id = (context.Set<TempRegistrationOwner>().Max(x => (long?)x.Id) ?? 0) + 1;
+                context.Set<TempRegistrationOwner>().Add(new TempRegistrationOwner { Id = id, Name = "ООО «Аренда-" + id + "»", IsActive = true, Inspectorate_Id = 1 });
+                context.SaveChanges();
+            }
+            var window = new TempRegistrationWindow();
+            TempRegistrationOperation saved = null;
+            string picked = null;
+            var errors = new List<string>();
+            ThreadExceptionEventHandler onError = (s, e) => errors.Add(e.Exception.Message);
+            Printing.Run(() =>
+            {
+                Application.ThreadException += onError;
+                var viewModel = window.Open(ExecuteType.Add, null, owner, false, null);
+                viewModel.ExecutionFinished += x => saved = x;
+                // The empty owner reaches the picker through its binding as the window shows.
+                window.Show();
+                picked = Picker.PickFirst(window, "tempRegistrationOwnerControl1");
+                viewModel.Mark = new MarkDAO(new UnitOfWork()).GetById(1);
+                viewModel.Model.IssueYear = 2018;
+                viewModel.Model.GRZNumber = "5678 ТМ 77";
+                viewModel.SaveAndExitCommand.Execute(null);
+                viewModel.SaveAndExitCommand.Execute(null);
+                window.Close();
+                Application.ThreadException -= onError;
+            });
+            Assert.Empty(errors);
+            Assert.True(saved != null, string.Join("; ", window.Messages));
+            Assert.Equal(picked, new UnitOfWork().Set<TempRegistrationOperation>().Include(x => x.TempRegistrationOwner).Single(x => x.Id == saved.Id).TempRegistrationOwner?.Name);
         }
 
         [Theory]

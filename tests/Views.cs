@@ -1,8 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
 using System.Windows;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using IS.DaldeNia.Platform.Core.Data.Enum;
 using IS.DaldeNia.UI.Common.ViewModels;
+using IS.DaldeNia.UI.Common.WinForms;
 
 namespace IS.DaldeNia.UI.Registration.Tests
 {
@@ -42,6 +47,19 @@ namespace IS.DaldeNia.UI.Registration.Tests
             viewModel.ExecutionFinished += saved => afterExecute?.Invoke(saved);
             Fill?.Invoke(viewModel.Model);
             viewModel.SaveAndExitCommand.Execute(null);
+        }
+    }
+
+    /// <summary>A dictionary picker of a shown window, used as the user uses it.</summary>
+    public static class Picker
+    {
+        /// <summary>Presses the "..." button of the window's picker of the name and picks the first row of the list it opens; returns the row's text shown.</summary>
+        public static string PickFirst(Control window, string name)
+        {
+            var picker = (ButtonEdit)window.Controls.Find(name, true).Single();
+            window.BeginInvoke((Action)(() => Application.OpenForms.OfType<IDataWinForm>().Single().SelectCurrent()));
+            typeof(ButtonEdit).GetMethod("PerformButtonClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(picker, new object[] { picker.Properties.Buttons[0] });
+            return picker.Text;
         }
     }
 }
