@@ -115,14 +115,19 @@ namespace IS.DaldeNia.UI.Common.ViewModels
             }
         }
 
-        /// <summary>Whether the operations may be changed here (not only looked at).</summary>
+        /// <summary>Whether the operations may be changed here (not only looked at); a change shows or hides the commands.</summary>
         public virtual bool IsEditing
         {
             get { return _isEditing; }
-            set { _isEditing = value; }
+            set
+            {
+                if (_isEditing == value) return;
+                _isEditing = value;
+                ChangeToolbarVisibility();
+            }
         }
 
-        /// <summary>Properties handed to the edit window when an operation is added or edited.</summary>
+        /// <summary>Properties handed to the edit window when an operation is added, edited or shown.</summary>
         protected virtual object[] EditFormProperties
         {
             get { return new object[] { _person_Id }; }
@@ -250,7 +255,7 @@ namespace IS.DaldeNia.UI.Common.ViewModels
 
         protected virtual void Show()
         {
-            _view.EditForm.Execute(ExecuteType.ReadOnly, new T { Id = SelectedItem.Id });
+            _view.EditForm.Execute(ExecuteType.ReadOnly, new T { Id = SelectedItem.Id }, null, EditFormProperties);
         }
 
         /// <summary>Edits the selected operation when it is one of this inspectorate's.</summary>

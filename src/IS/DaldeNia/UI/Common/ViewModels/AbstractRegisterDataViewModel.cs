@@ -147,6 +147,12 @@ namespace IS.DaldeNia.UI.Common.ViewModels
                 Show();
         }
 
+        /// <summary>Shows the record of the selected row, handing its window the properties that it takes.</summary>
+        protected override void Show()
+        {
+            _view.EditForm.Execute(ExecuteType.ReadOnly, new T { Id = SelectedItem.Id }, null, EditFormProperties);
+        }
+
         /// <summary>Deletes the record of the selected row (a register row shows its record, under its id).</summary>
         protected override void Delete()
         {
