@@ -58,6 +58,12 @@ namespace IS.DaldeNia.UI.Common.ViewModels
                 Model = item ?? new T();
             else
                 ReloadAndFill(item);
+            // A clone is a new record made of the stored item's values.
+            if (executeType == ExecuteType.Clone)
+            {
+                Model = (T)_context.Entry(Model).CurrentValues.ToObject();
+                Model.Id = 0;
+            }
             LoadData();
         }
 
@@ -130,7 +136,7 @@ namespace IS.DaldeNia.UI.Common.ViewModels
         /// <summary>Checks and saves the model; on exit the window is told the work is done.</summary>
         protected virtual bool Save(bool exit)
         {
-            if (_executeType == ExecuteType.Create && _context.Entry(Model).State == System.Data.Entity.EntityState.Detached)
+            if ((_executeType == ExecuteType.Create || _executeType == ExecuteType.Clone) && _context.Entry(Model).State == System.Data.Entity.EntityState.Detached)
                 Client.Add(Model);
             if (!IsValidate())
                 return false;
