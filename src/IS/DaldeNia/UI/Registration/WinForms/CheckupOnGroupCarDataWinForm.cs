@@ -48,6 +48,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             clbCars.Items.Clear();
             foreach (var item in _viewModel.CarListBox)
                 clbCars.Items.Add(string.Format("{0} {1} {2}", item.Car.Mark, item.Car.IssuedGrz, item.Car.WorkNumberText), item.IsSelected);
+            // Mono paints the last car added to a shown list without its tick: the list is painted anew.
+            clbCars.Invalidate();
             _filling = false;
         }
 

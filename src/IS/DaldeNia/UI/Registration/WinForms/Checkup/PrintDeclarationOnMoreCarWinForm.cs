@@ -36,6 +36,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms.Checkup
             if (_viewModel.CarListBox != null)
                 foreach (var machine in _viewModel.CarListBox)
                     clbMachines.Items.Add(string.Format("{0} {1} {2}", machine.Car.Mark, machine.Car.IssuedGrz, machine.Car.WorkNumberText), machine.IsSelected);
+            // Mono paints the last machine added to a shown list without its tick: the list is painted anew.
+            clbMachines.Invalidate();
             _filling = false;
         }
 
