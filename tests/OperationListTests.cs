@@ -183,6 +183,24 @@ namespace IS.DaldeNia.UI.Registration.Tests
         }
 
         [Fact]
+        public void ShowOpensTheDialogOnTheRegistrationWithTheListsProperties()
+        {
+            var person = Person("Смотров");
+            TempRegistration(person, "1004");
+            Printing.Run(() =>
+            {
+                var list = new TempRegistrationList();
+                var viewModel = new CarTempRegistrationOperationDataViewModel(list, person, x => { }, () => new PersonSummuryView());
+                list.ViewModel = viewModel;
+                viewModel.SelectedItem = viewModel.DataCollection.Cast<TempRegistrationView>().Single();
+                Command(viewModel, "Просмотр").Execute(null);
+                var show = list.Form.Calls.Single();
+                var dialog = new TempRegistrationWindow().Open(show.Item1, show.Item2, show.Item4);
+                Assert.Equal(new object[] { true, "1004" }, new object[] { dialog.IsReadOnly, dialog.Model.GRZNumber });
+            });
+        }
+
+        [Fact]
         public void TransitPlatesOfThePersonListed()
         {
             var person = Person("Транзитов");

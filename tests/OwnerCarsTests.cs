@@ -249,6 +249,9 @@ namespace IS.DaldeNia.UI.Registration.Tests
                 // Archive: re-registration and the transit plate, no change.
                 viewModel.IsArchive = true;
                 Assert.Equal(new[] { false, false, true, true }, new[] { Change, Deregistration, Reregistration, Transit }.Select(visible));
+                // Nor do the checkups' and pledges' tabs offer changes there.
+                Assert.Equal(new[] { false, false }, new IEditableDataViewModel[] { viewModel.CheckupRegisteredCarOperationDataModel, viewModel.MortgageOperationDataModel }
+                    .Select(x => OperationListTests.Command(x, "Изменить").IsVisible));
             });
         }
 

@@ -135,6 +135,22 @@ namespace IS.DaldeNia.UI.Registration.Tests
             Assert.Equal(DateTime.Today, View(saved.Id).DeregistrationDate);
         }
 
+        [Fact]
+        public void ReRegistration_AsC1Does_MakesANewRegistration_AndKeepsTheArchivedOne()
+        {
+            var owner = Owner("Перерегистров");
+            var (saved, _) = RegisterNew(owner, "5678 ТА 77");
+            Register(ExecuteType.Update, new TempRegistrationOperation { Id = saved.Id }, new object[] { owner, true },
+                viewModel => viewModel.Model.DeregistrationDate = DateTime.Today);
+
+            // C1's TempReRegistrationCommand: the dialog cloning the registration, with the list's properties.
+            var (again, messages) = Register(ExecuteType.Clone, new TempRegistrationOperation { Id = saved.Id }, new object[] { owner, false, null },
+                viewModel => viewModel.Model.EndDate = DateTime.Today.AddYears(2));
+            Assert.True(again != null && again.Id != saved.Id, string.Join("; ", messages));
+            Assert.Equal(new object[] { DateTime.Today, "5678 ТА 77", DateTime.Today.AddYears(2) },
+                new object[] { View(saved.Id).DeregistrationDate, View(again.Id).GRZNumber, View(again.Id).DeregistrationDate });
+        }
+
         [Theory]
         [InlineData(null, "Отсутствует дата снятия с учёта")]
         [InlineData(1, "Дата снятия с учёта не должна быть больше текущей даты")]
