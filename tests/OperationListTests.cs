@@ -183,6 +183,18 @@ namespace IS.DaldeNia.UI.Registration.Tests
         }
 
         [Fact]
+        public void CheckupBar_IsShownInTheDockThatTheListsOtherBarManagerHolds()
+        {
+            var person = Person("Полосов");
+            Printing.Run(() =>
+            {
+                var list = new TempRegistrationList();
+                list.ViewModel = new CarTempRegistrationOperationDataViewModel(list, person, x => { }, () => new PersonSummuryView());
+                Assert.True(list.Controls.Find("standaloneBarDockControl3", true).Single().Height > 0);
+            });
+        }
+
+        [Fact]
         public void TransitPlatesOfThePersonListed()
         {
             var person = Person("Транзитов");

@@ -93,7 +93,7 @@ namespace DevExpress.XtraBars
         {
             if (Strip == null)
             {
-                Strip = new ToolStrip { Dock = System.Windows.Forms.DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden };
+                Strip = new ToolStrip { Dock = System.Windows.Forms.DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden, Tag = this };
             }
             Strip.Name = BarName;
             Strip.Text = text;
@@ -126,10 +126,10 @@ namespace DevExpress.XtraBars
     {
         internal BarManager Manager { get; set; }
 
-        /// <summary>Stacks the bars' strips by DockRow, then DockCol, and fits the height to them.</summary>
+        /// <summary>Stacks the bars' strips (of whichever manager) by DockRow, then DockCol, and fits the height to them.</summary>
         internal void FitBars()
         {
-            Bar[] bars = Manager == null ? new Bar[0] : Manager.Bars.Where(b => b.Strip != null && b.Strip.Parent == this)
+            Bar[] bars = Controls.OfType<ToolStrip>().Select(s => s.Tag).OfType<Bar>()
                 .OrderBy(b => b.DockRow).ThenBy(b => b.DockCol).ToArray();
             for (int i = 0; i < bars.Length; i++)
             {
