@@ -304,6 +304,25 @@ namespace IS.DaldeNia.UI.Registration.Tests
         }
 
         [Fact]
+        public void CarsGrid_ShowsTheListsCurrentCar_AndTellsItTheClickedOne()
+        {
+            PersonView owner;
+            Car("Кликов", out owner);
+            var summary = new PersonSummuryView();
+            Printing.Run(() =>
+            {
+                var control = new OwnerCarsControl();
+                var viewModel = Open(control, owner, () => summary, x => summary = x);
+                var table = control.Controls.Find("gcData", true).Single().Controls.OfType<System.Windows.Forms.DataGridView>().Single();
+                viewModel.SelectedItem = null;
+                viewModel.RefreshCommand.Execute(null);
+                Assert.Null(table.CurrentCell);
+                table.CurrentCell = table.Rows[0].Cells[0];
+                Assert.Same(Row(viewModel), viewModel.SelectedItem);
+            });
+        }
+
+        [Fact]
         public void RowColour_IsThatOfTheCarsMostSeriousState()
         {
             Assert.Equal(Color.Empty, CarDataWinControl.GetRowColor(new CarView { HasNoCheckup = false }));

@@ -178,6 +178,13 @@ namespace DevExpress.XtraGrid
             }
         }
 
+        /// <summary>Whether the source keeps a current item (BindingSource, ICollectionView); current is null where it has none.</summary>
+        internal bool HasSourceCurrent(out object current)
+        {
+            current = dataSource is BindingSource bindingSource ? bindingSource.Current : (dataSource as ICollectionView)?.CurrentItem;
+            return dataSource is BindingSource || dataSource is ICollectionView;
+        }
+
         /// <summary>Moves the source's current item (BindingSource, ICollectionView) to the focused row.</summary>
         internal void SetSourceCurrent(int rowHandle, object row)
         {
@@ -281,7 +288,7 @@ namespace DevExpress.XtraGrid
             {
                 mainView.SourceCurrentChanged(bindingSource.Position, null);
             }
-            else if (dataSource is ICollectionView view && view.CurrentItem != null)
+            else if (dataSource is ICollectionView view)
             {
                 mainView.SourceCurrentChanged(-1, view.CurrentItem);
             }

@@ -227,7 +227,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             table.CellMouseClick += OnCellMouseClick;
             table.MouseDoubleClick += OnMouseDoubleClick;
             table.ColumnHeaderMouseClick += OnColumnHeaderMouseClick;
-            table.CurrentCellDirtyStateChanged += OnCurrentCellDirtyStateChanged;
+            table.CellContentClick += OnCellContentClick;
             table.EditingControlShowing += OnEditingControlShowing;
             table.CellEndEdit += OnCellEndEdit;
             table.CellValueChanged += OnCellValueChanged;
@@ -251,7 +251,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             table.CellMouseClick -= OnCellMouseClick;
             table.MouseDoubleClick -= OnMouseDoubleClick;
             table.ColumnHeaderMouseClick -= OnColumnHeaderMouseClick;
-            table.CurrentCellDirtyStateChanged -= OnCurrentCellDirtyStateChanged;
+            table.CellContentClick -= OnCellContentClick;
             table.EditingControlShowing -= OnEditingControlShowing;
             table.CellEndEdit -= OnCellEndEdit;
             table.CellValueChanged -= OnCellValueChanged;
@@ -329,7 +329,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             control.Footer.Invalidate();
 
             int handle = focusedRow == null ? -1 : IndexOfRow(focusedRow);
-            if (handle < 0 && order.Length > 0)
+            if (control.HasSourceCurrent(out object current))
+            {
+                handle = current == null ? -1 : IndexOfRow(current);
+            }
+            else if (handle < 0 && order.Length > 0)
             {
                 handle = order[Math.Min(Math.Max(focusedPosition, 0), order.Length - 1)];
             }
@@ -339,7 +343,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
             else
             {
-                ChangeFocus(InvalidRowHandle, focusedRow != null);
+                ClearFocus(focusedRow != null);
             }
         }
 
@@ -383,6 +387,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (IsDataRow(handle) && handle != focusedRowHandle)
             {
                 FocusRow(handle);
+            }
+            else if (!IsDataRow(handle))
+            {
+                ClearFocus(false);
             }
         }
 
@@ -579,6 +587,26 @@ namespace DevExpress.XtraGrid.Views.Grid
             ChangeFocus(rowHandle, rowReplaced);
         }
 
+        /// <summary>Shows no row focused (the source has no current item) and reports the change.</summary>
+        private void ClearFocus(bool rowReplaced)
+        {
+            DataGridView table = control?.Table;
+            if (table != null)
+            {
+                filling = true;
+                try
+                {
+                    table.CurrentCell = null;
+                    table.ClearSelection();
+                }
+                finally
+                {
+                    filling = false;
+                }
+            }
+            ChangeFocus(InvalidRowHandle, rowReplaced);
+        }
+
         private void ChangeFocus(int rowHandle, bool rowReplaced)
         {
             int previous = focusedRowHandle;
@@ -664,11 +692,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             SortInfo.Set(new GridColumnSortInfo(column, next));
         }
 
-        private void OnCurrentCellDirtyStateChanged(object sender, EventArgs e)
+        private void OnCellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            // A check box changes at the click, so it is committed at once.
+            // A check box changes at the click, so it is committed at once (Mono marks no cell dirty for it).
             DataGridView table = control.Table;
-            if (table.IsCurrentCellDirty && table.CurrentCell is DataGridViewCheckBoxCell)
+            if (table.IsCurrentCellInEditMode && table.CurrentCell is DataGridViewCheckBoxCell)
             {
                 table.CommitEdit(DataGridViewDataErrorContexts.Commit);
             }
