@@ -80,7 +80,7 @@ namespace DevExpress.XtraBars
         }
     }
 
-    /// <summary>A command shown on bars and menus: caption, enabled state and visibility follow onto every view.</summary>
+    /// <summary>A command shown on bars and menus: caption, enabled state, visibility and back colour follow onto every view.</summary>
     public class BarItem : Component
     {
         private readonly List<ToolStripItem> views = new List<ToolStripItem>();
@@ -109,6 +109,9 @@ namespace DevExpress.XtraBars
             get { return visibility; }
             set { visibility = value; UpdateViews(); }
         }
+
+        /// <summary>The item's colours (set before it is shown).</summary>
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
 
         public event ItemClickEventHandler ItemClick;
 
@@ -163,6 +166,10 @@ namespace DevExpress.XtraBars
             view.Text = caption;
             view.Enabled = enabled;
             view.Available = visibility != BarItemVisibility.Never;
+            if (Appearance.Options.UseBackColor)
+            {
+                view.BackColor = Appearance.BackColor;
+            }
         }
     }
 

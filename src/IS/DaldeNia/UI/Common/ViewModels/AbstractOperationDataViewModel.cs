@@ -115,11 +115,16 @@ namespace IS.DaldeNia.UI.Common.ViewModels
             }
         }
 
-        /// <summary>Whether the operations may be changed here (not only looked at).</summary>
+        /// <summary>Whether the operations may be changed here (not only looked at); a change shows or hides the commands.</summary>
         public virtual bool IsEditing
         {
             get { return _isEditing; }
-            set { _isEditing = value; }
+            set
+            {
+                if (_isEditing == value) return;
+                _isEditing = value;
+                ChangeToolbarVisibility();
+            }
         }
 
         /// <summary>Properties handed to the edit window when an operation is added or edited.</summary>

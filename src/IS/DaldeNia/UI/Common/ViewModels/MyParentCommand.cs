@@ -76,9 +76,9 @@ namespace IS.DaldeNia.UI.Common.ViewModels
             Type = type;
         }
 
-        /// <summary>A legend entry: the colour that rows of its caption's kind are shown in (enabled when it has an action).</summary>
+        /// <summary>A legend entry: the colour that rows of its caption's kind are shown in (enabled, so that its caption reads plainly).</summary>
         public MyParentCommand(MyParentCommandType type, Action execute, Color color)
-            : this(type, execute, execute != null)
+            : this(type, execute)
         {
             Color = color;
         }

@@ -10,7 +10,7 @@ namespace IS.DaldeNia.UI.Common.WinControls
 {
     /// <summary>
     /// Bar manager whose bars show the toolbars (BarModel) of a view model: one item a command,
-    /// enabled while the command can run, running it when clicked.
+    /// enabled while the command can run, running it when clicked, in the colour of a legend entry.
     /// </summary>
     public class DataBarManager : BarManager
     {
@@ -126,6 +126,9 @@ namespace IS.DaldeNia.UI.Common.WinControls
                 item.ItemClick += (s, e) => command.Execute(null);
             }
             item.Caption = (command as MyCommand)?.Caption ?? "";
+            var color = (command as MyParentCommand)?.Color;
+            if (color != null)
+                item.Appearance.BackColor = color.Value;
             item.Enabled = command.CanExecute(null);
             command.CanExecuteChanged += (s, e) => item.Enabled = command.CanExecute(null);
             var myCommand = command as MyCommand;
