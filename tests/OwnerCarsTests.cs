@@ -319,6 +319,7 @@ namespace IS.DaldeNia.UI.Registration.Tests
                 Assert.Null(table.CurrentCell);
                 table.CurrentCell = table.Rows[0].Cells[0];
                 Assert.Same(Row(viewModel), viewModel.SelectedItem);
+                Assert.True(OperationListTests.Command(viewModel.CheckupRegisteredCarOperationDataModel, "Изменить").IsVisible);
             });
         }
 
