@@ -17,7 +17,8 @@ namespace DevExpress.XtraGrid
     /// Shows the rows of DataSource (an IList, IListSource, BindingSource, collection view or any
     /// IEnumerable) through MainView. A source that notifies changes (IBindingList,
     /// INotifyCollectionChanged) is followed; RefreshDataSource re-reads any source. When the source is a
-    /// BindingSource or an ICollectionView, the focused row and the source's current item follow each other.
+    /// BindingSource or an ICollectionView, the focused row and the source's current item follow each other
+    /// (no row is focused while the source has no current item).
     /// </summary>
     public class GridControl : UserControl, ISupportInitialize
     {
