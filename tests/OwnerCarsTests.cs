@@ -260,6 +260,9 @@ namespace IS.DaldeNia.UI.Registration.Tests
                 // Archive: re-registration and the transit plate, no change.
                 viewModel.IsArchive = true;
                 Assert.Equal(new[] { false, false, true, true }, new[] { Change, Deregistration, Reregistration, Transit }.Select(visible));
+                // Nor do the checkups' and pledges' tabs offer changes there.
+                Assert.Equal(new[] { false, false }, new IEditableDataViewModel[] { viewModel.CheckupRegisteredCarOperationDataModel, viewModel.MortgageOperationDataModel }
+                    .Select(x => OperationListTests.Command(x, "Изменить").IsVisible));
             });
         }
 
@@ -337,6 +340,26 @@ namespace IS.DaldeNia.UI.Registration.Tests
                 Assert.False(Row(viewModel).IsGetByGRZ);
                 Assert.Null(Row(viewModel).GetByGRZReason);
                 Assert.Equal(0, summary.WithoutGRZ);
+            });
+        }
+
+        [Fact]
+        public void CarsGrid_ShowsTheListsCurrentCar_AndTellsItTheClickedOne()
+        {
+            PersonView owner;
+            Car("Кликов", out owner);
+            var summary = new PersonSummuryView();
+            Printing.Run(() =>
+            {
+                var control = new OwnerCarsControl();
+                var viewModel = Open(control, owner, () => summary, x => summary = x);
+                var table = control.Controls.Find("gcData", true).Single().Controls.OfType<System.Windows.Forms.DataGridView>().Single();
+                viewModel.SelectedItem = null;
+                viewModel.RefreshCommand.Execute(null);
+                Assert.Null(table.CurrentCell);
+                table.CurrentCell = table.Rows[0].Cells[0];
+                Assert.Same(Row(viewModel), viewModel.SelectedItem);
+                Assert.True(OperationListTests.Command(viewModel.CheckupRegisteredCarOperationDataModel, "Изменить").IsVisible);
             });
         }
 

@@ -163,7 +163,7 @@ namespace IS.DaldeNia.UI.Registration.Tests
                 picked = Picker.PickFirst(window, "tempRegistrationOwnerControl1");
                 viewModel.Mark = new MarkDAO(new UnitOfWork()).GetById(1);
                 viewModel.Model.IssueYear = 2018;
-                viewModel.Model.GRZNumber = "5678 ТМ 77";
+                viewModel.Model.GRZNumber = "6789 ТМ 77";
                 viewModel.SaveAndExitCommand.Execute(null);
                 viewModel.SaveAndExitCommand.Execute(null);
                 window.Close();
@@ -172,6 +172,22 @@ namespace IS.DaldeNia.UI.Registration.Tests
             Assert.Empty(errors);
             Assert.True(saved != null, string.Join("; ", window.Messages));
             Assert.Equal(picked, new UnitOfWork().Set<TempRegistrationOperation>().Include(x => x.TempRegistrationOwner).Single(x => x.Id == saved.Id).TempRegistrationOwner?.Name);
+        }
+
+        [Fact]
+        public void ReRegistration_AsC1Does_MakesANewRegistration_AndKeepsTheArchivedOne()
+        {
+            var owner = Owner("Перерегистров");
+            var (saved, _) = RegisterNew(owner, "5678 ТА 77");
+            Register(ExecuteType.Update, new TempRegistrationOperation { Id = saved.Id }, new object[] { owner, true },
+                viewModel => viewModel.Model.DeregistrationDate = DateTime.Today);
+
+            // C1's TempReRegistrationCommand: the dialog cloning the registration, with the list's properties.
+            var (again, messages) = Register(ExecuteType.Clone, new TempRegistrationOperation { Id = saved.Id }, new object[] { owner, false, null },
+                viewModel => viewModel.Model.EndDate = DateTime.Today.AddYears(2));
+            Assert.True(again != null && again.Id != saved.Id, string.Join("; ", messages));
+            Assert.Equal(new object[] { DateTime.Today, "5678 ТА 77", DateTime.Today.AddYears(2) },
+                new object[] { View(saved.Id).DeregistrationDate, View(again.Id).GRZNumber, View(again.Id).DeregistrationDate });
         }
 
         [Theory]
@@ -239,7 +255,7 @@ namespace IS.DaldeNia.UI.Registration.Tests
         public void Checkup_OfATemporarilyRegisteredCar_IsSaved_AndItsActAndCouponArePrinted()
         {
             var owner = Owner("Осмотров");
-            var registration = RegisterNew(owner, "5678 ТМ 77").Saved;
+            var registration = RegisterNew(owner, "6789 ТМ 77").Saved;
             var (saved, messages, printed) = Checkup(owner, registration.Id, viewModel => viewModel.Model.SpecialMarks = "ТО на выезде",
                 viewModel =>
                 {
@@ -252,7 +268,7 @@ namespace IS.DaldeNia.UI.Registration.Tests
                 new object[] { stored.TempRegistrationOperation_Id, stored.CheckupResult_Id, stored.NextCheckupDate?.Date });
             Assert.Equal(DateTime.Today.AddYears(1), View(registration.Id).NextCheckupDate?.Date);
             Assert.True(printed.Length >= 2, printed.Length.ToString());
-            Assert.Contains(printed, x => x.Contains("5678 ТМ 77"));
+            Assert.Contains(printed, x => x.Contains("6789 ТМ 77"));
         }
 
         [Fact]
