@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
+using DevExpress.XtraEditors;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.DAL.Common;
 using IS.DaldeNia.DAL.NSI;
@@ -103,6 +104,20 @@ namespace IS.DaldeNia.UI.Registration.Tests
             var result = Register(ExecuteType.Insert, null, Owner("Белов"), x => FillNewCar(x, "БЛ3131"), print: x => x.PrintRegStatementBelgorod());
             Assert.StartsWith("Заявление на регистрацию для физ. лиц (Белгород)", Assert.Single(result.Printed));
             Assert.Contains("Белов Иван Петрович", result.Printed[0]);
+        }
+
+        [Fact]
+        public void IssueYear_TypedInTheDialog_ReachesTheCar()
+        {
+            using (var window = new RegistrationWindow())
+            {
+                var viewModel = window.Open(ExecuteType.Insert, null, 8L, Owner("Годов"), null);
+                window.Show();
+                var edit = (SpinEdit)window.Controls.Find("seCarIssueYear", true).Single();
+                edit.Text = "2015";
+                edit.DataBindings["EditValue"].WriteValue();
+                Assert.Equal(2015, viewModel.Model.Car.IssueYear);
+            }
         }
 
         [Theory]

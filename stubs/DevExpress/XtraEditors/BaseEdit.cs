@@ -127,12 +127,28 @@ namespace DevExpress.XtraEditors
                 {
                     continue;
                 }
-                Type type = binding.BindingManagerBase?.GetItemProperties()
-                    .Find(binding.BindingMemberInfo.BindingField, true)?.PropertyType;
+                Type type = BoundType;
                 if (type != null && (!type.IsValueType || Nullable.GetUnderlyingType(type) != null))
                 {
                     binding.DataSourceNullValue = null;
                 }
+            }
+        }
+
+        /// <summary>The type of the property that EditValue is bound to (null where it is not bound).</summary>
+        internal Type BoundType
+        {
+            get
+            {
+                foreach (Binding binding in DataBindings)
+                {
+                    if (binding.PropertyName == nameof(EditValue))
+                    {
+                        return binding.BindingManagerBase?.GetItemProperties()
+                            .Find(binding.BindingMemberInfo.BindingField, true)?.PropertyType;
+                    }
+                }
+                return null;
             }
         }
 

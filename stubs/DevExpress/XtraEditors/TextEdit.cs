@@ -156,13 +156,19 @@ namespace DevExpress.XtraEditors
                 return false;
             }
             value = number;
-            // A value that came as another number type (int, double ...) keeps its type.
+            // The number takes the type of the bound property (Mono's Binding turns no decimal into
+            // an int?), else a value that came as another number type (int, double ...) keeps its type.
+            Type type = BoundType == null ? null : Nullable.GetUnderlyingType(BoundType) ?? BoundType;
             object current = EditValue;
-            if (current != null && !(current is decimal) && IsNumber(current))
+            if (type == null || Type.GetTypeCode(type) < TypeCode.SByte || Type.GetTypeCode(type) > TypeCode.Decimal)
+            {
+                type = current != null && IsNumber(current) ? current.GetType() : typeof(decimal);
+            }
+            if (type != typeof(decimal))
             {
                 try
                 {
-                    value = Convert.ChangeType(number, current.GetType(), CultureInfo.InvariantCulture);
+                    value = Convert.ChangeType(number, type, CultureInfo.InvariantCulture);
                 }
                 catch (OverflowException)
                 {
