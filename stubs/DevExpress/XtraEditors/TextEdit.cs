@@ -541,7 +541,12 @@ namespace DevExpress.XtraEditors
                     : Math.Max(18, TextRenderer.MeasureText(ButtonText(editorButton), button.Font).Width + 6);
                 editorButton.Appearance?.ApplyTo(button);
                 EditorButton clicked = editorButton;
-                button.Click += (sender, e) => PerformButtonClick(clicked);
+                // A click puts the focus into the editor, so that leaving it writes what the button set.
+                button.Click += (sender, e) =>
+                {
+                    Box.Focus();
+                    PerformButtonClick(clicked);
+                };
                 if (!string.IsNullOrEmpty(editorButton.ToolTip))
                 {
                     toolTip = toolTip ?? new ToolTip();
