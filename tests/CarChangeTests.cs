@@ -140,6 +140,17 @@ namespace IS.DaldeNia.UI.Registration.Tests
         }
 
         [Fact]
+        public void Change_OfATractor_KeepsItsEngineNumber()
+        {
+            PersonView owner;
+            var car = Car("Тракторов", out owner);
+            CarOperation saved;
+            var window = Change(car, owner, (w, x) => x.Model.Color = "ЖЕЛТЫЙ", out saved);
+            Assert.True(saved != null, string.Join("; ", window.Messages));
+            Assert.Equal(car.Operation.EngineNumber, View(car).EngineNumber);
+        }
+
+        [Fact]
         public void ReissueOfThePlate_ReplacesTheCarsPlate_AndChargesItsFeeWhenTicked()
         {
             PersonView owner;

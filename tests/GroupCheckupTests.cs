@@ -65,7 +65,7 @@ namespace IS.DaldeNia.UI.Registration.Tests
                 {
                     var temp = new TempRegistrationOperation
                     {
-                        OperationType_Id = 40, OperationDate = new DateTime(2026, 2, 1), Person_Id = car.Person.Id, MarkGroup_Id = 3,
+                        OperationType_Id = 40, OperationDate = new DateTime(2026, 2, 1), Person_Id = car.Person.Id, MarkGroup_Id = 5,
                         Inspectorate_Id = 1, Inspector_Id = 1, Name = "Т-150", MarkName = "ХТЗ", GRZNumber = plate + i + " АВ 31",
                         WorkNumber = "ГР" + car.Person.Id + "-" + i, Color = "СИНИЙ"
                     };

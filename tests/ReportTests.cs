@@ -176,7 +176,7 @@ namespace IS.DaldeNia.UI.Registration.Tests
             });
             var row = Row(text, "Зарегистрировано машин");
             Assert.Equal("2", row[2]);
-            Assert.Equal("2", row[5]);
+            Assert.Equal("2", row[7]);
             Assert.Equal("0", Row(text, "Проведено технических осмотров")[2]);
         }
 

@@ -21,7 +21,7 @@ LEFT JOIN (SELECT ck.Inspectorate_Id,
                   CAST(COUNT(DISTINCT CASE WHEN NOT ck.IsJuridical THEN ck.Person_Id END) AS SIGNED) AS PhysicalPersonCount,
                   CAST(COUNT(DISTINCT CASE WHEN ck.IsJuridical THEN ck.Person_Id END) AS SIGNED) AS JuridicalPersonCount
            FROM (SELECT a.Registration_Id, a.Car_Id, a.Person_Id, a.Inspectorate_Id,
-             CASE WHEN COALESCE(kmg.ParentMarkGroup_Id, kmg.Id) IN (4, 5) THEN 'Trailer' WHEN COALESCE(kmg.ParentMarkGroup_Id, kmg.Id) = 3 THEN 'Tractor' WHEN kcat.Code = 'F' THEN 'Agricultural' WHEN COALESCE(kmg.ParentMarkGroup_Id, kmg.Id) = 2 THEN 'Car' ELSE 'Other' END AS Kind,
+             CASE WHEN COALESCE(kmg.ParentMarkGroup_Id, kmg.Id) IN (3, 4) THEN 'Trailer' WHEN COALESCE(kmg.ParentMarkGroup_Id, kmg.Id) = 5 THEN 'Tractor' WHEN kcat.Code = 'F' THEN 'Agricultural' WHEN COALESCE(kmg.ParentMarkGroup_Id, kmg.Id) = 2 THEN 'Car' ELSE 'Other' END AS Kind,
              COALESCE(kmg.ParentMarkGroup_Id, kmg.Id) AS MarkGroup_Id,
              km.MoverTypeName,
              kcat.Id AS Category_Id,

@@ -9,7 +9,7 @@ SELECT YEAR(x.CurrentMonth) * 100 + MONTH(x.CurrentMonth) AS Id,
        CAST(SUM(x.Kind = 'Other') AS SIGNED) AS OtherCount,
        CAST(SUM(x.Kind = 'Agricultural') AS SIGNED) AS AgriculturalCount
 FROM (SELECT CAST(DATE_FORMAT(o.OperationDate, '%Y-%m-01') AS DATE) AS CurrentMonth,
-             CASE WHEN COALESCE(kmg.ParentMarkGroup_Id, kmg.Id) IN (4, 5) THEN 'Trailer' WHEN COALESCE(kmg.ParentMarkGroup_Id, kmg.Id) = 3 THEN 'Tractor' WHEN kcat.Code = 'F' THEN 'Agricultural' WHEN COALESCE(kmg.ParentMarkGroup_Id, kmg.Id) = 2 THEN 'Car' ELSE 'Other' END AS Kind
+             CASE WHEN COALESCE(kmg.ParentMarkGroup_Id, kmg.Id) IN (3, 4) THEN 'Trailer' WHEN COALESCE(kmg.ParentMarkGroup_Id, kmg.Id) = 5 THEN 'Tractor' WHEN kcat.Code = 'F' THEN 'Agricultural' WHEN COALESCE(kmg.ParentMarkGroup_Id, kmg.Id) = 2 THEN 'Car' ELSE 'Other' END AS Kind
       FROM CarOperation co
       JOIN Operation o ON o.Id = co.Id AND o.OperationType_Id = 8
       LEFT JOIN Car kc ON kc.Id = co.Car_Id

@@ -55,7 +55,7 @@ LEFT JOIN (SELECT c.Inspectorate_Id,
              CAST(SUM((c.Category_Id = 9) AND (c.CheckupResult_Id = 1)) AS SIGNED) AS Row92,
              CAST(SUM((c.Category_Id = 9) AND (COALESCE(c.CheckupResult_Id, 0) <> 1)) AS SIGNED) AS Row93,
              CAST(SUM((c.Category_Id = 9) AND (c.HasCertificate)) AS SIGNED) AS Row94
-      FROM (SELECT c0.*, COALESCE(c0.MarkGroup_Id IN (4, 5), FALSE) AS IsTrailer
+      FROM (SELECT c0.*, COALESCE(c0.MarkGroup_Id IN (3, 4), FALSE) AS IsTrailer
             FROM (SELECT o.Id, o.OperationDate, o.Inspectorate_Id, o.Inspector_Id, o.Person_Id,
                    ch.CheckupResult_Id, ch.IsCheckupInOtherRegion AS IsOtherRegion,
                    COALESCE(kmg.ParentMarkGroup_Id, kmg.Id) AS MarkGroup_Id, kcat.Id AS Category_Id,
@@ -138,7 +138,7 @@ FROM (SELECT c.Inspector_Id,
              CAST(SUM((c.Category_Id = 9) AND (c.CheckupResult_Id = 1)) AS SIGNED) AS Row92,
              CAST(SUM((c.Category_Id = 9) AND (COALESCE(c.CheckupResult_Id, 0) <> 1)) AS SIGNED) AS Row93,
              CAST(SUM((c.Category_Id = 9) AND (c.HasCertificate)) AS SIGNED) AS Row94
-      FROM (SELECT c0.*, COALESCE(c0.MarkGroup_Id IN (4, 5), FALSE) AS IsTrailer
+      FROM (SELECT c0.*, COALESCE(c0.MarkGroup_Id IN (3, 4), FALSE) AS IsTrailer
             FROM (SELECT o.Id, o.OperationDate, o.Inspectorate_Id, o.Inspector_Id, o.Person_Id,
                    ch.CheckupResult_Id, ch.IsCheckupInOtherRegion AS IsOtherRegion,
                    COALESCE(kmg.ParentMarkGroup_Id, kmg.Id) AS MarkGroup_Id, kcat.Id AS Category_Id,

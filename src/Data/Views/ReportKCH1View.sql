@@ -19,7 +19,7 @@ LEFT JOIN (SELECT g.Id AS Group_Id,
                   CAST(SUM(NOT ck.IsNotCheckUp) AS SIGNED) AS SubjectToCheckup
            FROM (SELECT 0 AS Id UNION ALL SELECT mg.Id FROM MarkGroup mg WHERE mg.ParentMarkGroup_Id IS NULL) g
            JOIN (SELECT a.Registration_Id, a.Car_Id, a.Person_Id, a.Inspectorate_Id,
-                        CASE WHEN COALESCE(kmg.ParentMarkGroup_Id, kmg.Id) IN (4, 5) THEN 'Trailer' WHEN COALESCE(kmg.ParentMarkGroup_Id, kmg.Id) = 3 THEN 'Tractor' WHEN kcat.Code = 'F' THEN 'Agricultural' WHEN COALESCE(kmg.ParentMarkGroup_Id, kmg.Id) = 2 THEN 'Car' ELSE 'Other' END AS Kind,
+                        CASE WHEN COALESCE(kmg.ParentMarkGroup_Id, kmg.Id) IN (3, 4) THEN 'Trailer' WHEN COALESCE(kmg.ParentMarkGroup_Id, kmg.Id) = 5 THEN 'Tractor' WHEN kcat.Code = 'F' THEN 'Agricultural' WHEN COALESCE(kmg.ParentMarkGroup_Id, kmg.Id) = 2 THEN 'Car' ELSE 'Other' END AS Kind,
                         COALESCE(kmg.ParentMarkGroup_Id, kmg.Id) AS MarkGroup_Id,
                         km.MoverTypeName,
                         kcat.Id AS Category_Id,

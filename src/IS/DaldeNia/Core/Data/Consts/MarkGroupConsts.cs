@@ -7,10 +7,10 @@ namespace IS.DaldeNia.Core.Data.Consts
 
         public const long SelfPropelled = 2;
 
-        public const long Tractor = 3;
+        public const long Trailer = 3;
 
-        public const long Trailer = 4;
+        public const long SemiTrailer = 4;
 
-        public const long SemiTrailer = 5;
+        public const long Tractor = 5;
     }
 }
