@@ -5,7 +5,7 @@ namespace IS.DaldeNia.Core.Data
 {
     /// <summary>
     /// Row of the car reports by owner: one row per owner (Id = Person.Id) with the numbers of the
-    /// owner's registered machines by kind (trailers: mark groups 4 and 5, tractors: 3, agricultural:
+    /// owner's registered machines by kind (trailers: mark groups 3 and 4, tractors: 5, agricultural:
     /// category F, cars: group 2, other: the rest). The reports by address, by inspectorate and by
     /// owner group add these rows up.
     /// </summary>

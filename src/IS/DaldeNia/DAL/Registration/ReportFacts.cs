@@ -36,7 +36,7 @@ namespace IS.DaldeNia.DAL.Registration
             get { return MarkGroup_Id == MarkGroupConsts.Trailer || MarkGroup_Id == MarkGroupConsts.SemiTrailer; }
         }
 
-        /// <summary>"Trailer" (mark groups 4 and 5), "Tractor" (3), "Agricultural" (category F), "Car" (2) or "Other".</summary>
+        /// <summary>"Trailer" (mark groups 3 and 4), "Tractor" (5), "Agricultural" (category F), "Car" (2) or "Other".</summary>
         public string Kind
         {
             get
