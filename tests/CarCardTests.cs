@@ -80,13 +80,8 @@ namespace IS.DaldeNia.UI.Registration.Tests
                 window = new TWindow();
                 var viewModel = window.Open(ExecuteType.Insert, null, 8L, owner, null);
                 viewModel.ExecutionFinished += x => saved = x;
-                viewModel.Mark = new MarkDAO(new UnitOfWork()).GetById(1);
+                CarOperationTests.FillNewCar(viewModel, workNumber);
                 viewModel.EnginePowerKW = 60;
-                viewModel.Model.Car.IssueYear = 2021;
-                viewModel.Model.WorkNumber = workNumber;
-                viewModel.Model.Color = "ЗЕЛЕНЫЙ";
-                viewModel.OsagoSerie = "ХХХ";
-                viewModel.OsagoNumber = "0123456789";
                 viewModel.SaveAndExitCommand.Execute(null);
                 Assert.True(viewModel.AllowPrint, string.Join("; ", window.Messages));
                 print(viewModel);

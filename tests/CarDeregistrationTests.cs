@@ -133,11 +133,7 @@ namespace IS.DaldeNia.UI.Registration.Tests
                 var registration = new RegistrationWindow();
                 var viewModel = registration.Open(ExecuteType.Insert, null, 8L, owner, null);
                 viewModel.ExecutionFinished += x => registered = new CarViewDAO(new UnitOfWork()).GetByCarId(x.Car_Id.Value);
-                viewModel.Mark = new MarkDAO(new UnitOfWork()).GetById(1);
-                viewModel.Model.Car.IssueYear = 2020;
-                viewModel.Model.WorkNumber = "ЗВ2020";
-                viewModel.OsagoSerie = "ХХХ";
-                viewModel.OsagoNumber = "0123456789";
+                CarOperationTests.FillNewCar(viewModel, "ЗВ2020");
                 viewModel.SaveAndExitCommand.Execute(null);
                 viewModel.SaveAndExitCommand.Execute(null);
             });

@@ -69,6 +69,8 @@ namespace IS.DaldeNia.UI.Registration.Tests
             viewModel.Model.Car.IssueYear = 2020;
             viewModel.Model.WorkNumber = workNumber;
             viewModel.Model.Color = "СИНИЙ";
+            viewModel.Model.Car.OwnershipDocument.First().Issued = "Петров Петр Петрович";
+            viewModel.Model.Car.OwnershipDocument.First().IssueDate = DateTime.Today;
             if (!osago)
                 return;
             viewModel.OsagoSerie = "ХХХ";
@@ -92,7 +94,7 @@ namespace IS.DaldeNia.UI.Registration.Tests
         {
             var car = new RegisteredCar("Жуков", "РР3030");
             var newOwner = Owner("Зайцев");
-            var result = Register(ExecuteType.Reregistration, new CarOperationDAO(new UnitOfWork()).GetById(car.Operation.Id), newOwner, x => { x.OsagoSerie = "ХХХ"; x.OsagoNumber = "1"; }, MessageBoxResult.No);
+            var result = Register(ExecuteType.Reregistration, new CarOperationDAO(new UnitOfWork()).GetById(car.Operation.Id), newOwner, x => { x.OsagoSerie = "ХХХ"; x.OsagoNumber = "1"; x.Model.Car.OwnershipDocument.First().IssueDate = DateTime.Today; }, MessageBoxResult.No);
             Assert.True(result.Saved != null, string.Join("; ", result.Messages));
             Assert.Contains(new UnitOfWork().Set<CarView>().Where(x => x.WorkNumber == "РР3030").ToList(), x => x.Person_Id == newOwner.Id);
         }
@@ -121,6 +123,16 @@ namespace IS.DaldeNia.UI.Registration.Tests
             Assert.Null(result.Saved);
             Assert.Contains(message, result.Messages);
             Assert.False(new UnitOfWork().Set<CarView>().Any(x => x.WorkNumber == "ОТК" + fault));
+        }
+
+        [Fact]
+        public void Registration_OfAnEmptyDialog_IsRefusedWithTheMissingFields()
+        {
+            var owner = Owner("Пустов");
+            var result = Register(ExecuteType.Insert, null, owner, x => { });
+            Assert.Null(result.Saved);
+            Assert.Contains(result.Messages, x => x.Contains("Не указана марка машины.") && x.Contains("Не указан год выпуска машины."));
+            Assert.Single(new UnitOfWork().Set<CarView>().Where(x => x.Person_Id == owner.Id));
         }
     }
 }

@@ -38,7 +38,7 @@ namespace IS.DaldeNia.UI.Registration.Tests
         {
             using (var context = new UnitOfWork())
             {
-                var change = new CarOperation { OperationDate = DateTime.Today, Inspectorate_Id = 1 };
+                var change = new CarOperation { OperationDate = DateTime.Today, Inspectorate_Id = 1, WorkNumber = "ИД1", Color = "СИНИЙ" };
                 var checkup = new CheckupRegisteredCarOperation { OperationDate = DateTime.Today, Inspectorate_Id = 1 };
                 context.Set<CarOperation>().Add(change);
                 context.Set<CheckupRegisteredCarOperation>().Add(checkup);

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Linq;
 using System.Runtime.CompilerServices;
@@ -54,6 +55,7 @@ namespace IS.DaldeNia.Core.Data
         /// </summary>
         public const string GrzMask = @"^\d{4}\s?[А-ЯA-Z]{2}\s?\d{2,3}$";
 
+        [Required(ErrorMessage = "Не указана марка машины.")]
         public long? Mark_Id
         {
             get { return _markId; }
@@ -109,6 +111,7 @@ namespace IS.DaldeNia.Core.Data
             set { SetProperty(ref _vin, value); }
         }
 
+        [Required(ErrorMessage = "Не указан год выпуска машины.")]
         public int? IssueYear
         {
             get { return _issueYear; }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Linq;
 using IS.DaldeNia.Platform.Core.Data;
@@ -105,12 +106,14 @@ namespace IS.DaldeNia.Core.Data
             set { SetProperty(ref _engineType, value); }
         }
 
+        [Required(ErrorMessage = "Не указан цвет машины.")]
         public string Color
         {
             get { return _color; }
             set { SetProperty(ref _color, value); }
         }
 
+        [Required(ErrorMessage = "Не указан заводской номер машины (рамы).")]
         public string WorkNumber
         {
             get { return _workNumber; }

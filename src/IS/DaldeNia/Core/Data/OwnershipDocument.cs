@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.ComponentModel.DataAnnotations;
 using System.Runtime.CompilerServices;
 using IS.DaldeNia.Platform.Core.Data;
 
@@ -25,6 +26,7 @@ namespace IS.DaldeNia.Core.Data
         public event PropertyChangedEventHandler PropertyChanged;
 
         /// <summary>Name of the document's type (a name of OwnershipDocumentType).</summary>
+        [Required(ErrorMessage = "Не указан тип документа на право собственности.")]
         public string OwnershipDocumentTypeName
         {
             get { return _ownershipDocumentTypeName; }
@@ -38,12 +40,14 @@ namespace IS.DaldeNia.Core.Data
         }
 
         /// <summary>Who issued (concluded) the document.</summary>
+        [Required(ErrorMessage = "Не указано, кем выдан документ на право собственности.")]
         public string Issued
         {
             get { return _issued; }
             set { SetProperty(ref _issued, value); }
         }
 
+        [Required(ErrorMessage = "Не указана дата выдачи документа на право собственности.")]
         public DateTime? IssueDate
         {
             get { return _issueDate; }

@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel.DataAnnotations;
 using IS.DaldeNia.Core.Data;
 
 namespace IS.DaldeNia.Platform.Core.Data
@@ -6,6 +7,7 @@ namespace IS.DaldeNia.Platform.Core.Data
     /// <summary>A document submitted by the owner for a car operation or deregistration.</summary>
     public class SubmittedDocument : DomainObject
     {
+        [Required(ErrorMessage = "Не указан тип предъявленного документа.")]
         public string SubmittedDocumentTypeName { get; set; }
 
         public string Number { get; set; }
