@@ -16,5 +16,11 @@ namespace IS.DaldeNia.Core.Data
         public string Name { get; set; }
 
         public bool IsDefault { get; set; }
+
+        /// <summary>The name, as the registration dialog lists the model.</summary>
+        public override string ToString()
+        {
+            return Name;
+        }
     }
 }
