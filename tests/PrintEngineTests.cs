@@ -52,6 +52,17 @@ namespace IS.DaldeNia.UI.Registration.Tests
         }
 
         [Fact]
+        public void OperationsOfAnOwner_NameTheOperation()
+        {
+            var car = new RegisteredCar("Операционов", "ЗН1010");
+            var owner = new DAL.Common.UnitOfWork().Set<PersonView>().Find(car.Person.Id);
+            var text = string.Join("\n", Printing.Run(() => RegistrationBlankExcelManager.PrintOperationCarByPerson(
+                new Dictionary<long?, List<CarView>> { { car.View.Car_Id, new List<CarView> { car.View } } }, owner, "Инспектор", "Иванов И. И.", DateTime.Today, null, "1")));
+            var row = text.Split('\n').Single(x => x.Contains("ЗН1010")).Split('\t');
+            Assert.Equal(new[] { "15.01.2026", "Регистрация" }, row.Skip(1).Take(2));
+        }
+
+        [Fact]
         public void SeizedPlatesRegister_OfCarReportManager_ListsTheCar()
         {
             var car = new RegisteredCar("Волков", "ЗН1004");

@@ -260,6 +260,38 @@ namespace IS.DaldeNia.UI.Registration.Tests
             }
         }
 
+        [Fact]
+        public void Error_OfAnOperationSentAgain_KeepsItsMark_AndIsMarkedCorrected()
+        {
+            var car = Car("Переотправкин", "НФ7006");
+            using (var context = new UnitOfWork())
+            {
+                context.Set<ImnsExport>().Add(new ImnsExport { CarOperation_Id = car.Operation.Id, ImnsExportType_Id = ImnsExportTypeConsts.File, Error = "Неверный ИНН", IsErrorCorrected = false });
+                context.SaveChanges();
+                context.Set<ImnsExport>().Add(new ImnsExport { CarOperation_Id = car.Operation.Id, ImnsExportType_Id = ImnsExportTypeConsts.File });
+                context.SaveChanges();
+            }
+            try
+            {
+                var viewModel = Open();
+                Func<CarImnsViewError> row = () => viewModel.DataCollectionError.SourceCollection.Cast<CarImnsViewError>().Single(x => x.Id == car.Operation.Id);
+                Printing.Run(() =>
+                {
+                    viewModel.BeginDateError = Day;
+                    viewModel.EndDateError = Day;
+                    viewModel.RefreshCollectionErrors();
+                    Assert.False(row().IsErrorCorrected);
+                    viewModel.DataCollectionError.SourceCollection.Cast<CarImnsViewError>().ToList().ForEach(x => x.IsChecked = x.Id == car.Operation.Id);
+                    Command(viewModel.BarsError, "Исправлено/не исправлено").Execute(null);
+                });
+                Assert.True(row().IsErrorCorrected);
+            }
+            finally
+            {
+                MdiManager.Answer = null;
+            }
+        }
+
         /// <summary>
         /// The tax office's protocol marks its error on the sent operation: the errors' tab lists it
         /// as new, the XML export refuses it until it is marked corrected, the error print gives

@@ -26,7 +26,11 @@ SELECT o.Id,
        CAST(NULL AS DATETIME) AS ReturnDate,
        CAST(NULL AS CHAR) AS ReturnDateText,
        (ie.Id IS NOT NULL) AS IsExported,
-       ie.IsErrorCorrected,
+       (SELECT x.IsErrorCorrected
+        FROM ImnsExport x
+        WHERE (x.CarOperation_Id = o.Id OR x.CarDeregistrationOperation_Id = o.Id) AND NULLIF(x.Error, '') IS NOT NULL
+        ORDER BY x.Id DESC
+        LIMIT 1) AS IsErrorCorrected,
        ie.Document_Id,
        CAST(ins.Code AS CHAR) AS InspectorateCode,
        c.VIN,

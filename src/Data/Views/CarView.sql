@@ -15,7 +15,7 @@ SELECT r.Id,
        p.Inn,
        jp.Kpp,
        COALESCE(jp.Ogrn, pp.Ogrnip) AS Ogrn,
-       CAST(NULL AS CHAR) AS ActivityTypeName,
+       lot.Name AS ActivityTypeName,
        m.Name AS Mark,
        c.Name AS CarName,
        NULLIF(CONCAT_WS(' ', NULLIF(c.Name, ''), NULLIF(m.Name, '')), '') AS CarNameAndMark,
@@ -242,6 +242,7 @@ JOIN CarOperation l ON l.Id = (SELECT MAX(x.Id)
                                                  WHERE n.Car_Id = r.Car_Id AND nop.OperationType_Id = 8
                                                    AND n.Id > r.Id AND n.Id <= x.Id))
 JOIN Operation lo ON lo.Id = l.Id
+LEFT JOIN OperationType lot ON lot.Id = lo.OperationType_Id
 LEFT JOIN CarOperation gop ON gop.Id = (SELECT MAX(x.Id)
                                         FROM CarOperation x
                                         WHERE x.Car_Id = r.Car_Id AND x.Id BETWEEN r.Id AND l.Id

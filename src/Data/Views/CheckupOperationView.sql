@@ -17,10 +17,10 @@ SELECT o.Id,
        0 AS IsCheckupForOtherInsp,
        co.Car_Id,
        m.Name AS Mark,
-       NULLIF(CONCAT_WS(' ', LPAD(co.GrzNumber, 4, '0'), NULLIF(co.GrzSerie, ''), LPAD(co.GrzCode, 2, '0')), '') AS Grz,
-       co.GrzSerie,
-       co.GrzNumber,
-       co.GrzCode,
+       cv.GrzSerieNumber AS Grz,
+       cv.GrzSerie,
+       cv.GrzNumber,
+       cv.GrzRegion AS GrzCode,
        o.Person_Id,
        CASE WHEN ph.Id IS NOT NULL
             THEN CONCAT_WS(' ', NULLIF(ph.Surname, ''), NULLIF(ph.Firstname, ''), NULLIF(ph.Middlename, ''))
@@ -36,6 +36,7 @@ JOIN Operation o ON o.Id = c.Id
 LEFT JOIN CheckupResult cr ON cr.Id = c.CheckupResult_Id
 LEFT JOIN Inspectorate i ON i.Id = o.Inspectorate_Id
 LEFT JOIN CarOperation co ON co.Id = c.CarOperation_Id
+LEFT JOIN CarView cv ON cv.Id = c.CarOperation_Id
 LEFT JOIN Car car ON car.Id = co.Car_Id
 LEFT JOIN Mark m ON m.Id = car.Mark_Id
 LEFT JOIN Person p ON p.Id = o.Person_Id

@@ -56,7 +56,7 @@ namespace IS.DaldeNia.Core.Data
 
         public bool IsExported { get; set; }
 
-        /// <summary>The error the tax service reported for the last sending is marked corrected.</summary>
+        /// <summary>The error the tax service reported for the operation (in its latest sending that came back with one) is marked corrected.</summary>
         public bool? IsErrorCorrected { get; set; }
 
         public string Document_Id { get; set; }
