@@ -181,6 +181,17 @@ namespace IS.DaldeNia.UI.Registration.Tests
         }
 
         [Fact]
+        public void CarsByOwnerGroup_WritesEachOwnerKindInItsRow()
+        {
+            var office = NewInspectorate();
+            Car("Группов", "ГВ7901", office, new DateTime(2026, 2, 3));
+            Car("Группова", "ГВ7902", office, new DateTime(2026, 2, 4));
+            var text = Print("Машины по группам владельцев", p => { p.Inspectorate = office; p.ReportDate = new DateTime(2026, 6, 30); });
+            Assert.Equal(new[] { "АПК", "0", "0" }, Row(text, "АПК").Take(3));
+            Assert.Equal(new[] { "ФЛ", "2", "2" }, Row(text, "ФЛ").Take(3));
+        }
+
+        [Fact]
         public void RegistrationDiagram_CountsTheRegistrationsByMonth()
         {
             var office = NewInspectorate();

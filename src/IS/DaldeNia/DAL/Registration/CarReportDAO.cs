@@ -53,14 +53,17 @@ namespace IS.DaldeNia.DAL.Registration
                 g => g.Key.Inspectorate_Id, g => g.Key.Date);
         }
 
-        /// <summary>One row per registering office and owner group of the cars registered on the date.</summary>
+        /// <summary>
+        /// Four rows per office (OwnerType "АПК", "КФХ", "ФЛ", "ЮЛ", the owner kinds the report writes)
+        /// with the cars registered on the date (no agro-industrial or farm owners are known to the
+        /// stored data: those count 0).
+        /// </summary>
         public List<CarReportView> ReportCarByGroupOwner(long? inspectorate_Id, DateTime? reportDate)
         {
+            var cars = ReportFacts.RegisteredOn(_context, reportDate, inspectorate_Id);
             var offices = Offices();
-            return ReportFacts.RegisteredOn(_context, reportDate, inspectorate_Id)
-                .GroupBy(x => new { x.Inspectorate_Id, x.Car.PersonGroupName, x.IsJuridical })
-                .Select(g => Row(g, g.Key.Inspectorate_Id, offices, g.Key.PersonGroupName, g.Key.IsJuridical ? "ЮЛ" : "ФЛ"))
-                .OrderBy(x => x.InspectorateCode).ThenBy(x => x.PersonGroupName).ToList();
+            return ReportFacts.Offices(_context, inspectorate_Id, Current.RegionCode).SelectMany(office => new[] { "АПК", "КФХ", "ФЛ", "ЮЛ" }
+                .Select(t => Row(OfType(cars.Where(x => x.Inspectorate_Id == office.Id), t), office.Id, offices, null, t))).ToList();
         }
 
         /// <summary>
