@@ -121,6 +121,27 @@ namespace IS.DaldeNia.UI.Registration.Tests
         }
 
         [Fact]
+        public void TaxRate_Edited_IsShownInTheGridAndItsCheck()
+        {
+            long carTypeId;
+            using (var context = new UnitOfWork())
+            {
+                var carType = new CarType { Name = "Правка ставок" };
+                context.Set<CarType>().Add(carType);
+                context.SaveChanges();
+                carTypeId = carType.Id;
+                context.Set<CarTaxRate>().Add(new CarTaxRate { CarType_Id = carTypeId, Low = 10, High = null, TaxRate = 50 });
+                context.SaveChanges();
+            }
+            var rates = new CarTypeEditViewModel(ExecuteType.Update, new CarType { Id = carTypeId }, new TaxView { Fill = x => x.Low = 0 }).ChildCarTaxRateDataViewModel;
+            Assert.True(rates.TaxRateDataState);
+            rates.SelectedItem = rates.DataCollection.Cast<CarTaxRate>().Single();
+            rates.EditTaxRate();
+            Assert.Equal(0, rates.DataCollection.Cast<CarTaxRate>().Single().Low);
+            Assert.Equal("", rates.Message);
+        }
+
+        [Fact]
         public void TaxRates_StartFromZeroWithoutGapsRisingAndOpenOnlyAtTheEnd()
         {
             long carTypeId;

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Data.Entity;
 using System.Linq;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.Platform.DAL.Common;
@@ -12,10 +13,10 @@ namespace IS.DaldeNia.DAL.Registration
         {
         }
 
-        /// <summary>The tax rates of a car type, by rising power.</summary>
+        /// <summary>The tax rates of a car type as stored (not those the unit of work holds), by rising power.</summary>
         public List<CarTaxRate> GetByCarType(long carTypeId)
         {
-            return Set.Where(x => x.CarType_Id == carTypeId).OrderBy(x => x.Low).ToList();
+            return Set.AsNoTracking().Where(x => x.CarType_Id == carTypeId).OrderBy(x => x.Low).ToList();
         }
     }
 }
