@@ -20,11 +20,14 @@ namespace IS.DaldeNia.Platform.DAL.Common
         }
 
         /// <summary>
-        /// The action charged for issuing the check-up blank (coupon or act) of a self-propelled
-        /// machine: the issue or extension of the act, of new machinery where isNewTechnic.
+        /// The action charged for issuing the check-up blank of a self-propelled machine: for the
+        /// coupon (certificate) that of GetActionTypeId, for the act the issue or extension of the
+        /// act, of new machinery where isNewTechnic.
         /// </summary>
         public static long? GetActionTypeForCheckupId(long specialDocumentTypeId, bool isNewTechnic)
         {
+            if (specialDocumentTypeId == IS.DaldeNia.Platform.Core.Data.Consts.PlatformSpecialDocumentTypeConsts.Checkup)
+                return GetActionTypeId(specialDocumentTypeId);
             return isNewTechnic ? PlatformActionTypeConsts.IssueOrContinueActOfCheckupNewTechnic : PlatformActionTypeConsts.IssueOrContinueActOfCheckup;
         }
 
