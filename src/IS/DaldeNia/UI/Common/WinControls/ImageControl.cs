@@ -11,7 +11,8 @@ namespace IS.DaldeNia.UI.Common.WinControls
     /// <summary>
     /// Button of the photocopies (scanned images) of a record: its picture shows whether the
     /// record has any, and a click opens a window to look at them and, unless the view model is
-    /// read-only, to add images from files or delete them (kept in the view model until it saves).
+    /// read-only, to add images from files (of the view model's record type and the current
+    /// inspectorate) or delete them (kept in the view model until it saves).
     /// </summary>
     public class ImageControl : UserControl
     {
@@ -110,7 +111,9 @@ namespace IS.DaldeNia.UI.Common.WinControls
                             Image = File.ReadAllBytes(file),
                             Path = file,
                             Type = Path.GetExtension(file).TrimStart('.').ToLowerInvariant(),
-                            Number = _viewModel.Images.Count + 1
+                            Number = _viewModel.Images.Count + 1,
+                            ObjectType = _viewModel.ObjectType,
+                            Inspectorate_Id = IS.DaldeNia.Platform.DAL.Common.Current.Inspectorate_Id
                         });
                     }
                 }

@@ -39,6 +39,9 @@ namespace IS.DaldeNia.UI.Common.ViewModels.Controls
 
         public bool IsReadOnly { get; private set; }
 
+        /// <summary>The type of the record (e.g. "CarConstraintRemoval"); null for a model of no record.</summary>
+        public string ObjectType => _objectType;
+
         /// <summary>The record the images belong to (set to a new record's id once it is saved).</summary>
         public long CurrentObjectId { get; set; }
 
