@@ -904,7 +904,7 @@ namespace IS.DaldeNia.UI.Registration
                 }
 
                 // Заголовочная информация
-                ExcelHelper.SetCell(newSht, 2, 1, String.Format("Сведения c {0} по {1}",string.Format("{0:dd.MM.yyyy}", dateTimeTo), string.Format("{0:dd.MM.yyyy}", dateTimeFrom)));
+                ExcelHelper.SetCell(newSht, 2, 1, String.Format("Сведения c {0} по {1}",string.Format("{0:dd.MM.yyyy}", dateTimeFrom), string.Format("{0:dd.MM.yyyy}", dateTimeTo)));
                 if (personView.IsPhysical)
                 {
                     ExcelHelper.SetCell(newSht, 3, 1, string.Format("{0},{1},{2}", personView.Name, personView.Inn, string.Format("{0:dd.MM.yyyy}", personView.BirthDate)));
