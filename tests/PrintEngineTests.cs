@@ -2,6 +2,8 @@
 using System.Collections.Generic;
 using System.Linq;
 using IS.DaldeNia.Core.Data;
+using IS.DaldeNia.DAL.Common;
+using IS.DaldeNia.DAL.NSI;
 using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.UI.Registration.Infrastructure;
 using IS.DaldeNia.UI.Registration.ViewModels;
@@ -50,6 +52,17 @@ namespace IS.DaldeNia.UI.Registration.Tests
             var text = string.Join("\n", Printing.Run(() => RegistrationBlankExcelManager.PrintForRegisterCar(new List<CarView> { car.View }, "1")));
             var row = text.Split('\n').Single(x => x.Contains("ЗН1003")).Split('\t');
             Assert.Contains(row, x => x.Contains("Кузнецов"));
+        }
+
+        [Fact]
+        public void OperationsByPerson_HeadsItsPeriodFromStartToEnd()
+        {
+            var car = new RegisteredCar("Орлов", "ЗН1006");
+            var owner = new PersonViewDAO(new UnitOfWork()).GetById(car.Person.Id);
+            // The owner's cars hand the end date first, as CarDataControlViewModel does.
+            var text = Printing.One(() => RegistrationBlankExcelManager.PrintOperationCarByPerson(new Dictionary<long?, List<CarView>> { { car.View.Car_Id, new List<CarView> { car.View } } },
+                owner, "Инспектор", "Иванов И. И.", new DateTime(2026, 12, 15), new DateTime(2026, 12, 1), "1"));
+            Assert.Contains("Сведения c 01.12.2026 по 15.12.2026", text);
         }
 
         [Fact]
