@@ -73,6 +73,7 @@ namespace IS.DaldeNia.UI.Registration
                     operationAction = "внести изменения в регистрационные данные ";
                     break;
                 case (long)Platform.Core.Data.Domain.Operation.OperationType.Deregistration:
+                case 98L:
                     operationAction = "снять с учёта ";
                     isDeregistration = true;
                     break;

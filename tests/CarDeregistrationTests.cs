@@ -179,6 +179,19 @@ namespace IS.DaldeNia.UI.Registration.Tests
         }
 
         [Fact]
+        public void StolenCarDeregistration_PrintsTheBelgorodStatementOfADeregistration()
+        {
+            var car = Car("Белгородов");
+            var statement = Printing.One(() =>
+            {
+                var context = new UnitOfWork();
+                new DeregistrationWindow().Open(ExecuteType.Insert, null, 98L, new PersonViewDAO(context).GetById(car.Person.Id),
+                    car.View.Car_Id, new CarViewDAO(context).GetByCarId(car.View.Car_Id.Value), null).PrintRegStatementBelgorod();
+            });
+            Assert.Contains("снять с учёта", statement);
+        }
+
+        [Fact]
         public void Save_WithAPresentedPsmWithoutItsIssueDate_IsRefused()
         {
             var car = Car("Пустов");
