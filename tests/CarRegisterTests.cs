@@ -163,6 +163,35 @@ namespace IS.DaldeNia.UI.Registration.Tests
         }
 
         [Fact]
+        public void SvrRegister_ListsAnotherInspectoratesCertificate_WhenItsInspectorateIsCleared()
+        {
+            var car = Car("Соседов", "СС-" + Guid.NewGuid().ToString("N").Substring(0, 8), 2);
+            var listed = new List<string>();
+            Printing.Run(() =>
+            {
+                using (var main = Program.CreateMainForm())
+                {
+                    main.Show();
+                    var registers = main.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(x => x.Text == "Реестры");
+                    registers.DropDownItems.OfType<ToolStripMenuItem>().Single(x => x.Text == "Реестр выданных свидетельств о регистрации").PerformClick();
+                    var window = main.MdiChildren.OfType<RegisterSvrDataWinForm>().Single();
+                    var inspectorate = Find<InspectorateFilterControl>(window, "inspectorateFilter").Controls.OfType<InspectorateLookUpEdit>().Single();
+                    Find<CurrentDateEdit>(window, "edStartDate").EditValue = new DateTime(2026, 1, 1);
+                    // The own inspectorate, by name, then cleared (its Minus button): all inspectorates.
+                    listed.Add(inspectorate.Text);
+                    foreach (var picked in new[] { inspectorate.EditValue, null })
+                    {
+                        inspectorate.EditValue = picked;
+                        Find<DevExpress.XtraEditors.SimpleButton>(window, "btnFind").PerformClick();
+                        listed.Add(Find<DataGridControl>(window, "gcData").DataCollection.Cast<SvrRegisterView>().Any(x => x.Id == car.Operation.Id).ToString());
+                    }
+                    window.Close();
+                }
+            });
+            Assert.Equal(new[] { "Инспекция гостехнадзора", "False", "True" }, listed);
+        }
+
+        [Fact]
         public void CarHistory_IsFoundByWorkNumberFromTheOwnersCars()
         {
             var car = Car("Историев", "ИС-" + Guid.NewGuid().ToString("N").Substring(0, 8));

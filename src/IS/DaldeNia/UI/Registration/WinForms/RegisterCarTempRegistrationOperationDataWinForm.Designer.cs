@@ -26,6 +26,7 @@ namespace IS.DaldeNia.UI.Registration.WinForms
         private DevExpress.XtraEditors.LabelControl lblEndDate;
         private IS.DaldeNia.UI.Common.WinControls.CurrentDateEdit edEndDate;
         private DevExpress.XtraEditors.SimpleButton btnFind;
+        private IS.DaldeNia.UI.Common.WinControls.InspectorateFilterControl inspectorateFilter;
         private DevExpress.XtraEditors.GroupControl grpCheckup;
         private IS.DaldeNia.UI.Common.WinControls.DataGridControl gcCheckup;
         private IS.DaldeNia.UI.Common.WinControls.DataGridView gvCheckup;
@@ -72,6 +73,7 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.lblEndDate = new DevExpress.XtraEditors.LabelControl();
             this.edEndDate = new IS.DaldeNia.UI.Common.WinControls.CurrentDateEdit();
             this.btnFind = new DevExpress.XtraEditors.SimpleButton();
+            this.inspectorateFilter = new IS.DaldeNia.UI.Common.WinControls.InspectorateFilterControl();
             this.grpCheckup = new DevExpress.XtraEditors.GroupControl();
             this.gcCheckup = new IS.DaldeNia.UI.Common.WinControls.DataGridControl();
             this.gvCheckup = new IS.DaldeNia.UI.Common.WinControls.DataGridView();
@@ -266,6 +268,7 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.pnlFilter.Controls.Add(this.lblEndDate);
             this.pnlFilter.Controls.Add(this.edEndDate);
             this.pnlFilter.Controls.Add(this.btnFind);
+            this.pnlFilter.Controls.Add(this.inspectorateFilter);
             this.pnlFilter.Dock = System.Windows.Forms.DockStyle.Top;
             this.pnlFilter.Name = "pnlFilter";
             this.pnlFilter.Size = new System.Drawing.Size(884, 36);
@@ -307,6 +310,12 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.btnFind.TabIndex = 4;
             this.btnFind.Text = "Найти";
             this.btnFind.Click += new System.EventHandler(this.btnFind_Click);
+            // 
+            // inspectorateFilter
+            // 
+            this.inspectorateFilter.Location = new System.Drawing.Point(420, 8);
+            this.inspectorateFilter.Name = "inspectorateFilter";
+            this.inspectorateFilter.TabIndex = 5;
             // 
             // grpCheckup
             // 

@@ -25,6 +25,7 @@ namespace IS.DaldeNia.UI.Registration.WinForms
         private DevExpress.XtraEditors.LabelControl lblEndDate;
         private IS.DaldeNia.UI.Common.WinControls.CurrentDateEdit edEndDate;
         private DevExpress.XtraEditors.SimpleButton btnFind;
+        private IS.DaldeNia.UI.Common.WinControls.InspectorateFilterControl inspectorateFilter;
         private DevExpress.XtraEditors.CheckEdit ceDeleteAll;
 
         protected override void Dispose(bool disposing)
@@ -60,6 +61,7 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.lblEndDate = new DevExpress.XtraEditors.LabelControl();
             this.edEndDate = new IS.DaldeNia.UI.Common.WinControls.CurrentDateEdit();
             this.btnFind = new DevExpress.XtraEditors.SimpleButton();
+            this.inspectorateFilter = new IS.DaldeNia.UI.Common.WinControls.InspectorateFilterControl();
             this.ceDeleteAll = new DevExpress.XtraEditors.CheckEdit();
             ((System.ComponentModel.ISupportInitialize)(this.gcData)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gvData)).BeginInit();
@@ -230,6 +232,7 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.pnlFilter.Controls.Add(this.edEndDate);
             this.pnlFilter.Controls.Add(this.btnFind);
             this.pnlFilter.Controls.Add(this.ceDeleteAll);
+            this.pnlFilter.Controls.Add(this.inspectorateFilter);
             this.pnlFilter.Dock = System.Windows.Forms.DockStyle.Top;
             this.pnlFilter.Name = "pnlFilter";
             this.pnlFilter.Size = new System.Drawing.Size(884, 36);
@@ -271,6 +274,12 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.btnFind.TabIndex = 4;
             this.btnFind.Text = "Найти";
             this.btnFind.Click += new System.EventHandler(this.btnFind_Click);
+            // 
+            // inspectorateFilter
+            // 
+            this.inspectorateFilter.Location = new System.Drawing.Point(630, 8);
+            this.inspectorateFilter.Name = "inspectorateFilter";
+            this.inspectorateFilter.TabIndex = 6;
             // 
             // ceDeleteAll
             // 

@@ -28,15 +28,17 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             bmData.ViewModel = _viewModel;
             edStartDate.EditValue = _viewModel.StartDate;
             edEndDate.EditValue = _viewModel.EndDate;
+            inspectorateFilter.Fill(_viewModel.InspectorateList, _viewModel.Inspectorate);
             _viewModel.RefreshCollection();
             return _viewModel;
         }
 
-        /// <summary>The register of the period in the date editors.</summary>
+        /// <summary>The register of the inspectorate and the period picked.</summary>
         private void btnFind_Click(object sender, EventArgs e)
         {
             _viewModel.StartDate = edStartDate.EditValue as DateTime?;
             _viewModel.EndDate = edEndDate.EditValue as DateTime?;
+            _viewModel.Inspectorate = inspectorateFilter.Inspectorate;
             _viewModel.RefreshCollection();
         }
 

@@ -25,6 +25,7 @@ namespace IS.DaldeNia.UI.Registration.WinForms
         private DevExpress.XtraEditors.LabelControl lblEndDate;
         private IS.DaldeNia.UI.Common.WinControls.CurrentDateEdit edEndDate;
         private DevExpress.XtraEditors.SimpleButton btnFind;
+        private IS.DaldeNia.UI.Common.WinControls.InspectorateFilterControl inspectorateFilter;
 
         protected override void Dispose(bool disposing)
         {
@@ -59,6 +60,7 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.lblEndDate = new DevExpress.XtraEditors.LabelControl();
             this.edEndDate = new IS.DaldeNia.UI.Common.WinControls.CurrentDateEdit();
             this.btnFind = new DevExpress.XtraEditors.SimpleButton();
+            this.inspectorateFilter = new IS.DaldeNia.UI.Common.WinControls.InspectorateFilterControl();
             ((System.ComponentModel.ISupportInitialize)(this.gcData)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gvData)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.bmData)).BeginInit();
@@ -227,6 +229,7 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.pnlFilter.Controls.Add(this.lblEndDate);
             this.pnlFilter.Controls.Add(this.edEndDate);
             this.pnlFilter.Controls.Add(this.btnFind);
+            this.pnlFilter.Controls.Add(this.inspectorateFilter);
             this.pnlFilter.Dock = System.Windows.Forms.DockStyle.Top;
             this.pnlFilter.Name = "pnlFilter";
             this.pnlFilter.Size = new System.Drawing.Size(884, 36);
@@ -268,6 +271,12 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.btnFind.TabIndex = 4;
             this.btnFind.Text = "Найти";
             this.btnFind.Click += new System.EventHandler(this.btnFind_Click);
+            // 
+            // inspectorateFilter
+            // 
+            this.inspectorateFilter.Location = new System.Drawing.Point(420, 8);
+            this.inspectorateFilter.Name = "inspectorateFilter";
+            this.inspectorateFilter.TabIndex = 5;
             // 
             // RegisterShownAggregateDocumentDataWinForm
             // 

@@ -263,15 +263,17 @@ namespace IS.DaldeNia.UI.Registration.WinForms.EquipmentCertification
             // 
             this.cbInspectorate.Location = new System.Drawing.Point(484, 8);
             this.cbInspectorate.Name = "cbInspectorate";
-            this.cbInspectorate.Properties.DisplayMember = "Code";
+            this.cbInspectorate.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.cbInspectorate.Properties.DisplayMember = "Name";
             this.cbInspectorate.Properties.NullText = "Все";
-            this.cbInspectorate.Size = new System.Drawing.Size(80, 20);
+            this.cbInspectorate.Size = new System.Drawing.Size(200, 20);
             this.cbInspectorate.TabIndex = 5;
             this.cbInspectorate.EditValueChanged += new System.EventHandler(this.cbInspectorate_EditValueChanged);
             // 
             // btnAllInspectorate
             // 
-            this.btnAllInspectorate.Location = new System.Drawing.Point(572, 6);
+            this.btnAllInspectorate.Location = new System.Drawing.Point(692, 6);
             this.btnAllInspectorate.Name = "btnAllInspectorate";
             this.btnAllInspectorate.Size = new System.Drawing.Size(60, 24);
             this.btnAllInspectorate.TabIndex = 6;
