@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Data.Entity;
 using System.Linq;
+using System.Threading;
 using System.Windows;
+using System.Windows.Forms;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.Core.Data.Consts;
 using IS.DaldeNia.DAL.Common;
@@ -135,6 +138,58 @@ namespace IS.DaldeNia.UI.Registration.Tests
             Assert.Equal(DateTime.Today, View(saved.Id).DeregistrationDate);
         }
 
+        [Fact]
+        public void TempRegistration_ShownWithItsBindings_StoresTheOwnerPickedInItsPicker()
+        {
+            var owner = Owner("Арендов");
+            using (var context = new UnitOfWork())
+            {
+                var id = (context.Set<TempRegistrationOwner>().Max(x => (long?)x.Id) ?? 0) + 1;
+                context.Set<TempRegistrationOwner>().Add(new TempRegistrationOwner { Id = id, Name = "ООО «Аренда-" + id + "»", IsActive = true, Inspectorate_Id = 1 });
+                context.SaveChanges();
+            }
+            var window = new TempRegistrationWindow();
+            TempRegistrationOperation saved = null;
+            string picked = null;
+            var errors = new List<string>();
+            ThreadExceptionEventHandler onError = (s, e) => errors.Add(e.Exception.Message);
+            Printing.Run(() =>
+            {
+                Application.ThreadException += onError;
+                var viewModel = window.Open(ExecuteType.Add, null, owner, false, null);
+                viewModel.ExecutionFinished += x => saved = x;
+                // The empty owner reaches the picker through its binding as the window shows.
+                window.Show();
+                picked = Picker.PickFirst(window, "tempRegistrationOwnerControl1");
+                viewModel.Mark = new MarkDAO(new UnitOfWork()).GetById(1);
+                viewModel.Model.IssueYear = 2018;
+                viewModel.Model.GRZNumber = "6789 ТМ 77";
+                viewModel.SaveAndExitCommand.Execute(null);
+                viewModel.SaveAndExitCommand.Execute(null);
+                window.Close();
+                Application.ThreadException -= onError;
+            });
+            Assert.Empty(errors);
+            Assert.True(saved != null, string.Join("; ", window.Messages));
+            Assert.Equal(picked, new UnitOfWork().Set<TempRegistrationOperation>().Include(x => x.TempRegistrationOwner).Single(x => x.Id == saved.Id).TempRegistrationOwner?.Name);
+        }
+
+        [Fact]
+        public void ReRegistration_AsC1Does_MakesANewRegistration_AndKeepsTheArchivedOne()
+        {
+            var owner = Owner("Перерегистров");
+            var (saved, _) = RegisterNew(owner, "5678 ТА 77");
+            Register(ExecuteType.Update, new TempRegistrationOperation { Id = saved.Id }, new object[] { owner, true },
+                viewModel => viewModel.Model.DeregistrationDate = DateTime.Today);
+
+            // C1's TempReRegistrationCommand: the dialog cloning the registration, with the list's properties.
+            var (again, messages) = Register(ExecuteType.Clone, new TempRegistrationOperation { Id = saved.Id }, new object[] { owner, false, null },
+                viewModel => viewModel.Model.EndDate = DateTime.Today.AddYears(2));
+            Assert.True(again != null && again.Id != saved.Id, string.Join("; ", messages));
+            Assert.Equal(new object[] { DateTime.Today, "5678 ТА 77", DateTime.Today.AddYears(2) },
+                new object[] { View(saved.Id).DeregistrationDate, View(again.Id).GRZNumber, View(again.Id).DeregistrationDate });
+        }
+
         [Theory]
         [InlineData(null, "Отсутствует дата снятия с учёта")]
         [InlineData(1, "Дата снятия с учёта не должна быть больше текущей даты")]
@@ -200,7 +255,7 @@ namespace IS.DaldeNia.UI.Registration.Tests
         public void Checkup_OfATemporarilyRegisteredCar_IsSaved_AndItsActAndCouponArePrinted()
         {
             var owner = Owner("Осмотров");
-            var registration = RegisterNew(owner, "5678 ТМ 77").Saved;
+            var registration = RegisterNew(owner, "6789 ТМ 77").Saved;
             var (saved, messages, printed) = Checkup(owner, registration.Id, viewModel => viewModel.Model.SpecialMarks = "ТО на выезде",
                 viewModel =>
                 {
@@ -213,7 +268,7 @@ namespace IS.DaldeNia.UI.Registration.Tests
                 new object[] { stored.TempRegistrationOperation_Id, stored.CheckupResult_Id, stored.NextCheckupDate?.Date });
             Assert.Equal(DateTime.Today.AddYears(1), View(registration.Id).NextCheckupDate?.Date);
             Assert.True(printed.Length >= 2, printed.Length.ToString());
-            Assert.Contains(printed, x => x.Contains("5678 ТМ 77"));
+            Assert.Contains(printed, x => x.Contains("6789 ТМ 77"));
         }
 
         [Fact]

@@ -17,7 +17,8 @@ namespace DevExpress.XtraGrid
     /// Shows the rows of DataSource (an IList, IListSource, BindingSource, collection view or any
     /// IEnumerable) through MainView. A source that notifies changes (IBindingList,
     /// INotifyCollectionChanged) is followed; RefreshDataSource re-reads any source. When the source is a
-    /// BindingSource or an ICollectionView, the focused row and the source's current item follow each other.
+    /// BindingSource or an ICollectionView, the focused row and the source's current item follow each other
+    /// (no row is focused while the source has no current item).
     /// </summary>
     public class GridControl : UserControl, ISupportInitialize
     {
@@ -178,6 +179,13 @@ namespace DevExpress.XtraGrid
             }
         }
 
+        /// <summary>Whether the source keeps a current item (BindingSource, ICollectionView); current is null where it has none.</summary>
+        internal bool HasSourceCurrent(out object current)
+        {
+            current = dataSource is BindingSource bindingSource ? bindingSource.Current : (dataSource as ICollectionView)?.CurrentItem;
+            return dataSource is BindingSource || dataSource is ICollectionView;
+        }
+
         /// <summary>Moves the source's current item (BindingSource, ICollectionView) to the focused row.</summary>
         internal void SetSourceCurrent(int rowHandle, object row)
         {
@@ -281,7 +289,7 @@ namespace DevExpress.XtraGrid
             {
                 mainView.SourceCurrentChanged(bindingSource.Position, null);
             }
-            else if (dataSource is ICollectionView view && view.CurrentItem != null)
+            else if (dataSource is ICollectionView view)
             {
                 mainView.SourceCurrentChanged(-1, view.CurrentItem);
             }
