@@ -361,9 +361,9 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.cbInspectorate.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.cbInspectorate.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
-            new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Name", "Name", 5, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Near)});
+            new DevExpress.XtraEditors.Controls.LookUpColumnInfo("ShortInspectorateName", "ShortInspectorateName", 5, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Near)});
             this.cbInspectorate.Properties.DataSource = this.inspectorateBindingSource;
-            this.cbInspectorate.Properties.DisplayMember = "Name";
+            this.cbInspectorate.Properties.DisplayMember = "ShortInspectorateName";
             this.cbInspectorate.Properties.NullText = "";
             this.cbInspectorate.Properties.ShowHeader = false;
             this.cbInspectorate.Size = new System.Drawing.Size(146, 20);

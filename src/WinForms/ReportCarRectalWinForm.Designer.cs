@@ -189,9 +189,9 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Minus),
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, "Все", -1, true, true, false, DevExpress.XtraEditors.ImageLocation.MiddleCenter, null, new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.None), serializableAppearanceObject1, "", null, null, true)});
             this.inspectorateLookUpEdit1.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
-            new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Name", "Name", 5, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Near)});
+            new DevExpress.XtraEditors.Controls.LookUpColumnInfo("ShortInspectorateName", "ShortInspectorateName", 5, DevExpress.Utils.FormatType.None, "", true, DevExpress.Utils.HorzAlignment.Near)});
             this.inspectorateLookUpEdit1.Properties.DataSource = this.inspectorateBindingSource;
-            this.inspectorateLookUpEdit1.Properties.DisplayMember = "Name";
+            this.inspectorateLookUpEdit1.Properties.DisplayMember = "ShortInspectorateName";
             this.inspectorateLookUpEdit1.Properties.ShowHeader = false;
             this.inspectorateLookUpEdit1.Size = new System.Drawing.Size(121, 20);
             this.inspectorateLookUpEdit1.TabIndex = 14;
