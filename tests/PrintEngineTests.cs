@@ -2,8 +2,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using IS.DaldeNia.Core.Data;
-using IS.DaldeNia.DAL.Common;
-using IS.DaldeNia.DAL.NSI;
 using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.UI.Registration.Infrastructure;
 using IS.DaldeNia.UI.Registration.ViewModels;
@@ -55,13 +53,16 @@ namespace IS.DaldeNia.UI.Registration.Tests
         }
 
         [Fact]
-        public void OperationsByPerson_HeadsItsPeriodFromStartToEnd()
+        public void OperationsOfAnOwner_NameTheOperation_InThePeriodFromStartToEnd()
         {
-            var car = new RegisteredCar("Орлов", "ЗН1006");
-            var owner = new PersonViewDAO(new UnitOfWork()).GetById(car.Person.Id);
+            var car = new RegisteredCar("Операционов", "ЗН1010");
+            var owner = new DAL.Common.UnitOfWork().Set<PersonView>().Find(car.Person.Id);
             // The owner's cars hand the end date first, as CarDataControlViewModel does.
-            var text = Printing.One(() => RegistrationBlankExcelManager.PrintOperationCarByPerson(new Dictionary<long?, List<CarView>> { { car.View.Car_Id, new List<CarView> { car.View } } },
-                owner, "Инспектор", "Иванов И. И.", new DateTime(2026, 12, 15), new DateTime(2026, 12, 1), "1"));
+            var text = string.Join("\n", Printing.Run(() => RegistrationBlankExcelManager.PrintOperationCarByPerson(
+                new Dictionary<long?, List<CarView>> { { car.View.Car_Id, new List<CarView> { car.View } } }, owner, "Инспектор", "Иванов И. И.",
+                new DateTime(2026, 12, 15), new DateTime(2026, 12, 1), "1")));
+            var row = text.Split('\n').Single(x => x.Contains("ЗН1010")).Split('\t');
+            Assert.Equal(new[] { "15.01.2026", "Регистрация" }, row.Skip(1).Take(2));
             Assert.Contains("Сведения c 01.12.2026 по 15.12.2026", text);
         }
 

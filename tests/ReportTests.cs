@@ -176,8 +176,19 @@ namespace IS.DaldeNia.UI.Registration.Tests
             });
             var row = Row(text, "Зарегистрировано машин");
             Assert.Equal("2", row[2]);
-            Assert.Equal("2", row[5]);
+            Assert.Equal("2", row[7]);
             Assert.Equal("0", Row(text, "Проведено технических осмотров")[2]);
+        }
+
+        [Fact]
+        public void CarsByOwnerGroup_WritesEachOwnerKindInItsRow()
+        {
+            var office = NewInspectorate();
+            Car("Группов", "ГВ7901", office, new DateTime(2026, 2, 3));
+            Car("Группова", "ГВ7902", office, new DateTime(2026, 2, 4));
+            var text = Print("Машины по группам владельцев", p => { p.Inspectorate = office; p.ReportDate = new DateTime(2026, 6, 30); });
+            Assert.Equal(new[] { "АПК", "0", "0" }, Row(text, "АПК").Take(3));
+            Assert.Equal(new[] { "ФЛ", "2", "2" }, Row(text, "ФЛ").Take(3));
         }
 
         [Fact]
