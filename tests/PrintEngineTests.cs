@@ -53,14 +53,17 @@ namespace IS.DaldeNia.UI.Registration.Tests
         }
 
         [Fact]
-        public void OperationsOfAnOwner_NameTheOperation()
+        public void OperationsOfAnOwner_NameTheOperation_InThePeriodFromStartToEnd()
         {
             var car = new RegisteredCar("Операционов", "ЗН1010");
             var owner = new DAL.Common.UnitOfWork().Set<PersonView>().Find(car.Person.Id);
+            // The owner's cars hand the end date first, as CarDataControlViewModel does.
             var text = string.Join("\n", Printing.Run(() => RegistrationBlankExcelManager.PrintOperationCarByPerson(
-                new Dictionary<long?, List<CarView>> { { car.View.Car_Id, new List<CarView> { car.View } } }, owner, "Инспектор", "Иванов И. И.", DateTime.Today, null, "1")));
+                new Dictionary<long?, List<CarView>> { { car.View.Car_Id, new List<CarView> { car.View } } }, owner, "Инспектор", "Иванов И. И.",
+                new DateTime(2026, 12, 15), new DateTime(2026, 12, 1), "1")));
             var row = text.Split('\n').Single(x => x.Contains("ЗН1010")).Split('\t');
             Assert.Equal(new[] { "15.01.2026", "Регистрация" }, row.Skip(1).Take(2));
+            Assert.Contains("Сведения c 01.12.2026 по 15.12.2026", text);
         }
 
         [Fact]
