@@ -273,9 +273,11 @@ namespace IS.DaldeNia.UI.Registration.Tests
             var car = Car("Угонов", out owner);
             var summary = new PersonSummuryView();
             Core.Data.Stealing saved = null;
+            object deregistration = null;
+            OwnerCarsControl control = null;
             Printing.Run(() =>
             {
-                var control = new OwnerCarsControl();
+                control = new OwnerCarsControl();
                 var viewModel = Open(control, owner, () => summary, x => summary = x);
                 viewModel.SelectedItem = Row(viewModel);
                 control.StealingForm = new ScriptedForm<Core.Data.Stealing>((type, item, after, properties) =>
@@ -286,7 +288,16 @@ namespace IS.DaldeNia.UI.Registration.Tests
                     dialog.SaveAndExitCommand.Execute(null);
                 });
                 OperationListTests.Command(viewModel, "Добавить в угон").Execute(null);
+
+                // The car on the wanted list with its documents is then taken off the register as stolen (98).
+                control.DeregistrationForm = new ScriptedForm<CarDeregistrationOperation>((type, item, after, properties) => deregistration = properties[0]);
+                OperationListTests.Command(viewModel, "Обновить").Execute(null);
+                viewModel.SelectedItem = Row(viewModel);
+                UI.Common.MdiManager.Answer = (message, button) => MessageBoxResult.OK;
+                OperationListTests.Command(viewModel, "Снятие с учёта самоходной машины в связи с угоном").Execute(null);
+                UI.Common.MdiManager.Answer = null;
             });
+            Assert.True(98L.Equals(deregistration), string.Join("; ", control.Messages));
             var view = new UnitOfWork().Set<CarView>().Single(x => x.Id == car.Operation.Id);
             Assert.Equal(new object[] { view.PersonName, view.Mark, view.GrzSerieNumber, view.VIN, view.WorkNumber, view.PsmSerie, view.PsmNumber, view.SvrSerie, view.SvrNumber },
                 new object[] { saved.OwnerName, saved.Mark, saved.GrzNumber, saved.VIN, saved.WorkNumber, saved.PsmSerie, saved.PsmNumber, saved.SvrSerie, saved.SvrNumber });

@@ -64,7 +64,8 @@ namespace IS.DaldeNia.UI.Stealing.Infrastructure
     {
         /// <summary>
         /// Whether the operation may go on as to the car's documents: when the PSM or SVR is
-        /// wanted the user is told so, and a stopping check (stop) says no.
+        /// wanted under another car's theft the user is told so, and a stopping check (stop) says
+        /// no (the car's own theft is the car check's, StealingCarChecker).
         /// </summary>
         public bool CheckDocuments(CarView car, bool stop)
         {
@@ -72,13 +73,14 @@ namespace IS.DaldeNia.UI.Stealing.Infrastructure
                 return true;
             string psmSerie = car.PsmSerie, svrSerie = car.SvrSerie;
             int? psmNumber = car.PsmNumber, svrNumber = car.SvrNumber;
+            string workNumber = car.WorkNumber;
             if ((psmSerie == null || psmNumber == null) && (svrSerie == null || svrNumber == null))
                 return true;
             Core.Data.Stealing theft;
             using (var context = new UnitOfWork(false))
             {
                 theft = context.DbSet<Core.Data.Stealing>()
-                    .FirstOrDefault(x => x.DateReturn == null
+                    .FirstOrDefault(x => x.DateReturn == null && x.WorkNumber != workNumber
                         && ((psmNumber != null && x.PsmSerie == psmSerie && x.PsmNumber == psmNumber)
                             || (svrNumber != null && x.SvrSerie == svrSerie && x.SvrNumber == svrNumber)));
             }
