@@ -83,6 +83,8 @@ namespace IS.DaldeNia.UI.Registration.Tests
     {
         public RecordedDialog<CheckupTempRegistrationCarOperation> CheckupDialog { get; } = new RecordedDialog<CheckupTempRegistrationCarOperation>();
         IExecutableForm<CheckupTempRegistrationCarOperation> IDataView<CheckupTempRegistrationCarOperation>.EditForm => CheckupDialog;
+        public RecordedDialog<TempRegistrationOperation> RegistrationDialog { get; } = new RecordedDialog<TempRegistrationOperation>();
+        IExecutableForm<TempRegistrationOperation> IDataView<TempRegistrationOperation>.EditForm => RegistrationDialog;
         public RegisterCarTempRegistrationOperationDataViewModel Open() => (RegisterCarTempRegistrationOperationDataViewModel)CreateDataViewModel(DataFormExecuteType.Edit, null);
         public new MessageBoxResult ShowMessage(string message) => MessageBoxResult.Yes;
         public new MessageBoxResult ShowMessage(string message, MessageBoxButton button, MessageBoxImage image) => MessageBoxResult.Yes;
@@ -363,6 +365,15 @@ namespace IS.DaldeNia.UI.Registration.Tests
             Assert.Empty(viewModel.CheckupTempRegistrationCarOperationDataModel.DataCollection.Cast<object>());
 
             AssertShowsPerson(viewModel, () => viewModel.SelectedItem = row, owner.Id, PersonOperationPage.TemporaryRegistration);
+
+            // Изменить opens the registration's dialog with its owner, as the person's list does.
+            Printing.Run(() =>
+            {
+                viewModel.SelectedItem = Row(viewModel, registration.Id);
+                Command(viewModel, "Изменить").Execute(null);
+                var edit = window.RegistrationDialog.Calls.Single();
+                Assert.Equal("6007 ВР 77", new TempRegistrationWindow().Open(edit.Item1, edit.Item2, edit.Item3).Model.GRZNumber);
+            });
 
             // Deleting the row deletes the registration.
             Printing.Run(() =>

@@ -41,6 +41,12 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
 
         public CheckupTempRegistrationCarOperationDataViewModel CheckupTempRegistrationCarOperationDataModel { get; private set; }
 
+        /// <summary>The registration window takes the owner of the row, as the person's list hands it.</summary>
+        protected override object[] EditFormProperties
+        {
+            get { return new object[] { GetDAO<DAL.NSI.PersonViewDAO>().GetById(SelectedItem.Person_Id.Value), false, null }; }
+        }
+
         /// <summary>
         /// Pushes the selected registration into the nested list. Person_Id.Value throws if the
         /// selected row has no person.

@@ -175,7 +175,7 @@ namespace IS.DaldeNia.UI.Common.ViewModels
             }
         }
 
-        /// <summary>Properties handed to the edit window when a row is added.</summary>
+        /// <summary>Properties handed to the edit window when a row is added or changed.</summary>
         protected virtual object[] EditFormProperties
         {
             get { return null; }
@@ -325,7 +325,7 @@ namespace IS.DaldeNia.UI.Common.ViewModels
 
         protected virtual void Edit()
         {
-            _view.EditForm.Execute(ExecuteType.Update, new T { Id = SelectedItem.Id }, AfterSave);
+            _view.EditForm.Execute(ExecuteType.Update, new T { Id = SelectedItem.Id }, AfterSave, EditFormProperties ?? new object[0]);
         }
 
         protected virtual void Show()
