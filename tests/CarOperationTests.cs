@@ -122,6 +122,19 @@ namespace IS.DaldeNia.UI.Registration.Tests
             }
         }
 
+        [Fact]
+        public void OsagoInsurer_PickedWithThePickersButton_ReachesThePolicy()
+        {
+            using (var window = new RegistrationWindow())
+            {
+                var viewModel = window.Open(ExecuteType.Insert, null, 8L, Owner("Страхов"), null);
+                window.Show();
+                viewModel.HasOsago = true;
+                var picked = Picker.PickFirst(window, "insuranceCompanyControl1");
+                Assert.Equal(picked, new UnitOfWork().Set<InsuranceCompany>().Find(viewModel.OsagoInsuranceCompany_Id.Value).Name);
+            }
+        }
+
         [Theory]
         [InlineData("year", "Год выпуска машины не может быть меньше 1930-го года или больше текущего.")]
         [InlineData("ownership", "Добавьте документ на право собственности или договор лизинга.")]

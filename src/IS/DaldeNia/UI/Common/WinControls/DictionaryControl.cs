@@ -56,8 +56,7 @@ namespace IS.DaldeNia.UI.Common.WinControls
         private void Pick(object value)
         {
             Value = value;
-            foreach (Binding binding in DataBindings)
-                binding.WriteValue();
+            DataBindings[nameof(Value)]?.WriteValue();
         }
 
         protected virtual object ToValue(T item)
