@@ -60,10 +60,7 @@ namespace IS.DaldeNia.DAL.Registration
         /// </summary>
         public List<CarReportView> ReportCarByGroupOwner(long? inspectorate_Id, DateTime? reportDate)
         {
-            var cars = ReportFacts.RegisteredOn(_context, reportDate, inspectorate_Id);
-            var offices = Offices();
-            return ReportFacts.Offices(_context, inspectorate_Id, Current.RegionCode).SelectMany(office => new[] { "АПК", "КФХ", "ФЛ", "ЮЛ" }
-                .Select(t => Row(OfType(cars.Where(x => x.Inspectorate_Id == office.Id), t), office.Id, offices, null, t))).ToList();
+            return OfficeRows(ReportFacts.RegisteredOn(_context, reportDate, inspectorate_Id), inspectorate_Id, new[] { "АПК", "КФХ", "ФЛ", "ЮЛ" }, Offices()).ToList();
         }
 
         /// <summary>
@@ -101,9 +98,7 @@ namespace IS.DaldeNia.DAL.Registration
         {
             var cars = ReportFacts.RegisteredOn(_context, reportDate, inspectorate_Id);
             var offices = Offices();
-            var result = new List<CarReportView>();
-            foreach (var office in ReportFacts.Offices(_context, inspectorate_Id, Current.RegionCode))
-                result.AddRange(OwnerTypes.Select(t => Row(OfType(cars.Where(x => x.Inspectorate_Id == office.Id), t), office.Id, offices, null, t)));
+            var result = OfficeRows(cars, inspectorate_Id, OwnerTypes, offices).ToList();
             result.AddRange(OwnerTypes.Select(t => Row(OfType(cars, t), null, offices, null, t == "ВСЕ" ? "ИТОГО" : "ИТОГО " + t)));
             return result;
         }
@@ -355,6 +350,13 @@ namespace IS.DaldeNia.DAL.Registration
         private Dictionary<long, Inspectorate> Offices()
         {
             return _context.DbSet<Inspectorate>().ToDictionary(x => x.Id);
+        }
+
+        /// <summary>The rows of each office of the report (the inspectorate's, or the region's for null), one an owner type.</summary>
+        private IEnumerable<CarReportView> OfficeRows(List<CarFact> cars, long? inspectorate_Id, string[] ownerTypes, Dictionary<long, Inspectorate> offices)
+        {
+            return ReportFacts.Offices(_context, inspectorate_Id, Current.RegionCode).SelectMany(office => ownerTypes
+                .Select(t => Row(OfType(cars.Where(x => x.Inspectorate_Id == office.Id), t), office.Id, offices, null, t)));
         }
 
         /// <summary>A row counting the cars, for the office (none when null), with the owner group and type given.</summary>

@@ -125,14 +125,14 @@ namespace IS.DaldeNia.UI.Common.WinControls
                 item = new BarButtonItem();
                 item.ItemClick += (s, e) => command.Execute(null);
             }
-            item.Caption = (command as MyCommand)?.Caption ?? "";
-            item.Glyph = (command as MyCommand)?.SmallGlyph ?? (command as MyCommand)?.LargeGlyph;
+            var myCommand = command as MyCommand;
+            item.Caption = myCommand?.Caption ?? "";
+            item.Glyph = myCommand?.SmallGlyph ?? myCommand?.LargeGlyph;
             var color = (command as MyParentCommand)?.Color;
             if (color != null)
                 item.Appearance.BackColor = color.Value;
             item.Enabled = command.CanExecute(null);
             command.CanExecuteChanged += (s, e) => item.Enabled = command.CanExecute(null);
-            var myCommand = command as MyCommand;
             if (myCommand != null)
             {
                 item.Visibility = myCommand.IsVisible ? BarItemVisibility.Always : BarItemVisibility.Never;

@@ -46,13 +46,16 @@ namespace IS.DaldeNia.UI.Common.WinControls
                 _viewModel = value;
                 _ok.Enabled = value.SaveAndExitCommand.CanExecute(null);
                 // An operation's dialog offers its fees and payment documents at the left (the window's own buttons stand left of OK, which keeps its room).
-                foreach (var command in _payments.Controls.Count == 0 ? PaymentCommands : new string[0][])
+                if (_payments.Controls.Count == 0)
                 {
-                    var property = value.GetType().GetProperty(command[0]);
-                    if (property == null) continue;
-                    var button = new Button { Text = command[1], AutoSize = true, Enabled = !value.IsReadOnly };
-                    button.Click += (s, e) => ((ICommand)property.GetValue(_viewModel)).Execute(null);
-                    _payments.Controls.Add(button);
+                    foreach (var command in PaymentCommands)
+                    {
+                        var property = value.GetType().GetProperty(command[0]);
+                        if (property == null) continue;
+                        var button = new Button { Text = command[1], AutoSize = true, Enabled = !value.IsReadOnly };
+                        button.Click += (s, e) => ((ICommand)property.GetValue(_viewModel)).Execute(null);
+                        _payments.Controls.Add(button);
+                    }
                 }
                 var form = FindForm();
                 if (form != null)
