@@ -109,6 +109,17 @@ namespace IS.DaldeNia.UI.Registration.Tests
         }
 
         [Fact]
+        public void Card_OfANewCar_CarriesItsIssuedPlateAndPsm()
+        {
+            var result = Register(ExecuteType.Insert, null, Owner("Карточкин"), x => { FillNewCar(x, "КР2222"); x.PsmSpecialDocument.HasSpecialDocument = true; }, print: x => x.PrintCardMsWordCommand.Execute(null));
+            var view = new UnitOfWork().Set<CarView>().Single(x => x.WorkNumber == "КР2222");
+            Assert.NotNull(view.PSMSerieNumber);
+            var card = Assert.Single(result.Printed);
+            Assert.Contains("Государственный регистрационный знак: " + view.GrzSerieNumber + " " + view.GrzSerieNumber + "\n", card);
+            Assert.Contains("Паспорт самоходной машины: " + view.PSMSerieNumber + "\n", card);
+        }
+
+        [Fact]
         public void IssueYear_TypedInTheDialog_ReachesTheCar()
         {
             using (var window = new RegistrationWindow())

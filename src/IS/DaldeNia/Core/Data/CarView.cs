@@ -162,7 +162,13 @@ namespace IS.DaldeNia.Core.Data
 
         public int? GrzRegion { get; set; }
 
-        public string GrzSerieNumber { get; set; }
+        /// <summary>
+        /// The plate and the PSM as the view joins them from their parts; a CarView made in memory for a
+        /// print (an operation dialog's CarAsView) joins them the same way.
+        /// </summary>
+        public string GrzSerieNumber { get { return _grzSerieNumber ?? (GrzNumber.HasValue ? JoinParts(GrzNumber.Value.ToString("0000"), GrzSerie, GrzRegion?.ToString("00")) : null); } set { _grzSerieNumber = value; } }
+
+        private string _grzSerieNumber;
 
         public string GrzSerieNumberText { get; set; }
 
@@ -184,7 +190,9 @@ namespace IS.DaldeNia.Core.Data
 
         public int? PsmNumber { get; set; }
 
-        public string PSMSerieNumber { get; set; }
+        public string PSMSerieNumber { get { return _psmSerieNumber ?? JoinParts(PsmSerie, PsmNumber?.ToString("000000")); } set { _psmSerieNumber = value; } }
+
+        private string _psmSerieNumber;
 
         public DateTime? PsmIssueDate { get; set; }
 
@@ -331,6 +339,13 @@ namespace IS.DaldeNia.Core.Data
         private static string NumberText(string number)
         {
             return string.IsNullOrWhiteSpace(number) ? CarValidate.EmptyNumber : number.Trim();
+        }
+
+        /// <summary>The parts that are not empty, joined by spaces (null for none), as the view's CONCAT_WS.</summary>
+        private static string JoinParts(params string[] parts)
+        {
+            var text = string.Join(" ", parts.Where(x => !string.IsNullOrEmpty(x)));
+            return text.Length > 0 ? text : null;
         }
     }
 }
