@@ -375,6 +375,21 @@ namespace IS.DaldeNia.UI.Registration.Tests
         }
 
         [Fact]
+        public void CheckupStatement_InTheInspectoratesRegion_IsTheRegionsForm()
+        {
+            PersonView owner;
+            Car("Белгородцев", out owner);
+            var summary = new PersonSummuryView();
+            var statement = Printing.One(() =>
+            {
+                var viewModel = Open(new OwnerCarsControl(), owner, () => summary, x => summary = x);
+                viewModel.SelectedItem = Row(viewModel);
+                OperationListTests.Command(viewModel.CheckupRegisteredCarOperationDataModel, "Печать заявления ТО").Execute(null);
+            });
+            Assert.StartsWith("Заявление о регистрационных действиях для физ. лиц (Белгород)", statement);
+        }
+
+        [Fact]
         public void RowColour_IsThatOfTheCarsMostSeriousState()
         {
             Assert.Equal(Color.Empty, CarDataWinControl.GetRowColor(new CarView { HasNoCheckup = false }));

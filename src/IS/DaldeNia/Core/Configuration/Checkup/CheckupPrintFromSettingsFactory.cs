@@ -1,3 +1,5 @@
+using IS.DaldeNia.Platform.Core.Data.Enum;
+
 namespace IS.DaldeNia.Core.Configuration.Checkup
 {
     /// <summary>Gives the print settings of the check-up windows for a region.</summary>
@@ -10,10 +12,15 @@ namespace IS.DaldeNia.Core.Configuration.Checkup
             _regionCode = regionCode;
         }
 
-        /// <summary>The settings of the region; no region has settings of its own yet, so each gets the base ones.</summary>
+        /// <summary>The base settings with the forms named after the region switched on (Belgorod, YaNAO).</summary>
         public BaseCheckupPrintFormDisplaySettings GetPrintDisplayFormSettings()
         {
-            return new BaseCheckupPrintFormDisplaySettings();
+            var settings = new BaseCheckupPrintFormDisplaySettings();
+            settings.PrintCheckupMoreCarOperationCommandBelgorod.IsUsed = settings.PrintCheckupForOneCarOperationCommandBelgorod.IsUsed =
+                _regionCode == (int)RussianRegion.БЕЛГОРОДСКАЯ_ОБЛАСТЬ;
+            settings.PrintCheckupMoreCarOperationCommandYANAO.IsUsed = settings.PrintCheckupForOneCarOperationCommandYANAO.IsUsed =
+                _regionCode == (int)RussianRegion.ЯМАЛО_НЕНЕЦКИЙ_АВТОНОМНЫЙ_ОКРУГ;
+            return settings;
         }
     }
 }

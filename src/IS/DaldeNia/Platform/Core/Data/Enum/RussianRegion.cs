@@ -4,6 +4,7 @@ namespace IS.DaldeNia.Platform.Core.Data.Enum
     public enum RussianRegion
     {
         РЕСПУБЛИКА_БАШКОРТОСТАН = 2,
-        БЕЛГОРОДСКАЯ_ОБЛАСТЬ = 31
+        БЕЛГОРОДСКАЯ_ОБЛАСТЬ = 31,
+        ЯМАЛО_НЕНЕЦКИЙ_АВТОНОМНЫЙ_ОКРУГ = 89
     }
 }
