@@ -8,6 +8,7 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
@@ -131,7 +132,7 @@ namespace Microsoft.Office.Interop.Word
         /// <summary>Replaces the range with what the clipboard holds: a picture, else its text (nothing when it holds neither).</summary>
         public void Paste()
         {
-            Image image = Clipboard.ContainsImage() ? Clipboard.GetImage() : null;
+            Image image = Clipboard.ContainsImage() ? Clipboard.GetImage() ?? MonoClipboardImage() : null;
             if (image != null)
             {
                 using (image)
@@ -143,6 +144,17 @@ namespace Microsoft.Office.Interop.Word
             {
                 Text = Clipboard.GetText();
             }
+        }
+
+        /// <summary>
+        /// A copy of the picture that this program put on the clipboard, read where Mono keeps it: Mono's X11
+        /// clipboard tells that it holds the picture (ContainsImage) but gives none back (GetImage is null).
+        /// </summary>
+        private static Image MonoClipboardImage()
+        {
+            object clipboard = typeof(Clipboard).Assembly.GetType("System.Windows.Forms.XplatUIX11")?.GetField("Clipboard", BindingFlags.Static | BindingFlags.NonPublic)?.GetValue(null);
+            var image = clipboard?.GetType().GetField("image_source", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(clipboard) as Image;
+            return (Image)image?.Clone();
         }
     }
 

@@ -36,6 +36,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
         {
             var bitmap = new Bitmap(layoutControl1.Width, layoutControl1.Height);
             layoutControl1.DrawToBitmap(bitmap, new Rectangle(0, 0, bitmap.Width, bitmap.Height));
+            // The print pastes the picture from the clipboard, as the registration dialog's card does.
+            System.Windows.Forms.Clipboard.SetImage(bitmap);
             try
             {
                 ((CarInfoViewModel)ViewModel).PrintCarInfoScreenshot(bitmap);
