@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.DAL.Common;
+using IS.DaldeNia.DAL.Registration;
 using IS.DaldeNia.Platform.Core.Data.Enum;
 using IS.DaldeNia.UI.Common.ViewModels;
 using IS.DaldeNia.UI.Registration.ViewModels;
@@ -59,6 +60,14 @@ namespace IS.DaldeNia.UI.Registration.Tests
         public void Tick(string name, bool value)
         {
             ((CheckEdit)Controls.Find(name, true).Single()).EditValue = value;
+        }
+
+        /// <summary>Types the value into the window's editor of the name, as the user does (the window is shown).</summary>
+        public void Type(string name, object value)
+        {
+            var edit = (BaseEdit)Controls.Find(name, true).Single();
+            edit.EditValue = value;
+            edit.DataBindings["EditValue"].WriteValue();
         }
 
         public new MessageBoxResult ShowMessage(string message) => ShowMessage(message, "", MessageBoxButton.OK, MessageBoxImage.None);
@@ -182,6 +191,24 @@ namespace IS.DaldeNia.UI.Registration.Tests
             Assert.Empty(saved.OperationSpecialDocument);
             Assert.Equal(new[] { svr.SvrSerie + " " + svr.SvrNumber }, window.WrittenOff.Select(x => x.Serie + " " + x.Number));
             Assert.Null(View(car).EngineNumber);
+        }
+
+        [Fact]
+        public void LeasingRemovalWithReregistration_StoresTheRemovalDateAndReasonTypedInTheWindow()
+        {
+            PersonView owner;
+            var car = Car("Лизингин", out owner);
+            var leasing = LeasingOsagoTests.Leased(car);
+            CarOperation saved;
+            var window = Change(car, owner, (w, x) =>
+            {
+                w.Show();
+                w.Type("deLeasingRemovalDate", new DateTime(2026, 4, 10));
+                w.Type("teRemovalReason", "ДОГОВОР ИСПОЛНЕН");
+            }, out saved, 97);
+            Assert.True(saved != null, string.Join("; ", window.Messages));
+            var removal = new LeasingRemovalDAO(new UnitOfWork()).GetByLeasingId(leasing.Id);
+            Assert.Equal(new object[] { new DateTime(2026, 4, 10), "ДОГОВОР ИСПОЛНЕН" }, new object[] { removal.RemovalDate, removal.RemovalReason });
         }
 
         [Fact]

@@ -60,7 +60,7 @@ namespace IS.DaldeNia.UI.Registration.Tests
     public class LeasingOsagoTests
     {
         /// <summary>A registered car under a leasing contract; returns the leasing.</summary>
-        private static Leasing Leased(RegisteredCar car)
+        internal static Leasing Leased(RegisteredCar car)
         {
             using (var context = new UnitOfWork())
             {

@@ -141,6 +141,9 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // This binds to the Car object present at this moment. A later replacement of
             // Model.Car is not picked up here.
             carBindingSource.DataSource = _viewModel.Model.Car;
+            // The removal fields are bound to the view model's LeasingRemoval itself (null outside
+            // leasing operations): under Mono a source nested on viewModelBindingSource stays empty.
+            leasingRemovalBindingSource.DataSource = _viewModel.LeasingRemoval;
             viewModelBindingSource.DataSource = _viewModel;
             editFormButtonsControl1.ViewModelBindingSource = viewModelBindingSource;
             categoryBindingSource.DataSource = _viewModel.CategoryCollection;
