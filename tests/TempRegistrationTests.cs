@@ -5,6 +5,7 @@ using System.Linq;
 using System.Threading;
 using System.Windows;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.Core.Data.Consts;
 using IS.DaldeNia.DAL.Common;
@@ -308,6 +309,35 @@ namespace IS.DaldeNia.UI.Registration.Tests
             Assert.Equal(new object[] { owner.Id, "7890 ТР 77", true }, new object[] { stored.Person_Id, stored.GRZNumber, stored.IsCheckup });
             var checkup = stored.CheckupTempRegistrationOperation.Single();
             Assert.Equal(new object[] { CheckupResultConsts.Passed, owner.Id }, new object[] { checkup.CheckupResult_Id, checkup.Person_Id });
+        }
+
+        [Fact]
+        public void OtherInspectorateCheckup_MarkAndCategoryPickedInTheDialog_AreStored()
+        {
+            var owner = Owner("Категорийцев");
+            TempRegistrationOperation saved = null;
+            OtherInspectorateCheckupWindow window = null;
+            string mark = null;
+            Category category = null;
+            Printing.Run(() =>
+            {
+                window = new OtherInspectorateCheckupWindow();
+                var viewModel = window.Open(ExecuteType.Add, null, owner, false, null);
+                viewModel.ExecutionFinished += x => saved = x;
+                window.Show();
+                mark = Picker.PickFirstMark(window, "edMark");
+                var edit = (LookUpEdit)window.Controls.Find("dataLookUpEdit2", true).Single();
+                category = ((BindingSource)edit.Properties.DataSource).Cast<Category>().Last();
+                edit.EditValue = category;
+                viewModel.Model.IssueYear = 2017;
+                viewModel.Model.GRZNumber = "7891 ТР 77";
+                viewModel.SaveAndExitCommand.Execute(null);
+                viewModel.SaveAndExitCommand.Execute(null);
+                window.Close();
+            });
+            Assert.True(saved != null, string.Join("; ", window.Messages));
+            var stored = new UnitOfWork().Set<TempRegistrationOperation>().Single(x => x.Id == saved.Id);
+            Assert.Equal(new object[] { mark, category.Id }, new object[] { stored.MarkName, stored.Category_Id });
         }
     }
 }

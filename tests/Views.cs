@@ -56,8 +56,19 @@ namespace IS.DaldeNia.UI.Registration.Tests
         /// <summary>Presses the "..." button of the window's picker of the name and picks the first row of the list it opens; returns the row's text shown.</summary>
         public static string PickFirst(Control window, string name)
         {
+            return Press(window, name, () => Application.OpenForms.OfType<IDataWinForm>().Single().SelectCurrent());
+        }
+
+        /// <summary>Presses the "..." button of the window's mark picker and picks the first mark of the list it opens; returns the mark shown.</summary>
+        public static string PickFirstMark(Control window, string name)
+        {
+            return Press(window, name, () => Application.OpenForms.Cast<Form>().Single(x => x.Text == "Выбор марки").AcceptButton.PerformClick());
+        }
+
+        private static string Press(Control window, string name, Action pick)
+        {
             var picker = (ButtonEdit)window.Controls.Find(name, true).Single();
-            window.BeginInvoke((Action)(() => Application.OpenForms.OfType<IDataWinForm>().Single().SelectCurrent()));
+            window.BeginInvoke(pick);
             typeof(ButtonEdit).GetMethod("PerformButtonClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(picker, new object[] { picker.Properties.Buttons[0] });
             return picker.Text;
         }

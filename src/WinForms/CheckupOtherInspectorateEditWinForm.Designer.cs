@@ -314,6 +314,9 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // 
             this.edMark.Name = "edMark";
             this.edMark.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.viewModelBindingSource, "Mark", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.edMark.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(),
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Delete)});
             this.edMark.TabIndex = 7;
             this.layoutControl1.Controls.Add(this.edMark);
             this.layoutControlItem22.Control = this.edMark;
@@ -902,7 +905,7 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.dataLookUpEdit2.Name = "dataLookUpEdit2";
             this.dataLookUpEdit2.Properties.DataSource = this.categoryBindingSource;
             this.dataLookUpEdit2.Properties.DisplayMember = "Code";
-            this.dataLookUpEdit2.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.viewModelBindingSource, "Category", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.dataLookUpEdit2.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.modelBindingSource, "Category", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.dataLookUpEdit2.TabIndex = 53;
             this.layoutControl1.Controls.Add(this.dataLookUpEdit2);
             this.layoutControlItem17.Control = this.dataLookUpEdit2;
