@@ -59,8 +59,9 @@ namespace IS.DaldeNia.UI.Registration.Tests
     public class OtherCheckupList : CheckupOtherInspectorateDataWinControl, IOperationDataView<TempRegistrationOperation>
     {
         public RecordingForm<TempRegistrationOperation> Form { get; } = new RecordingForm<TempRegistrationOperation>();
+        public IExecutableForm<TempRegistrationOperation> Window { get; set; }
 
-        IExecutableForm<TempRegistrationOperation> IDataView<TempRegistrationOperation>.EditForm => Form;
+        IExecutableForm<TempRegistrationOperation> IDataView<TempRegistrationOperation>.EditForm => Window ?? Form;
     }
 
     [Collection("Database")]

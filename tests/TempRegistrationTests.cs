@@ -17,6 +17,7 @@ using IS.DaldeNia.UI.Common.ViewModels;
 using IS.DaldeNia.UI.Registration.Forms;
 using IS.DaldeNia.UI.Registration.ViewModels;
 using IS.DaldeNia.UI.Registration.WinForms;
+using IS.DaldeNia.UI.SpecialDocument.ViewModels;
 using Xunit;
 
 namespace IS.DaldeNia.UI.Registration.Tests
@@ -60,14 +61,34 @@ namespace IS.DaldeNia.UI.Registration.Tests
         }
     }
 
-    /// <summary>The dialog of another inspectorate's check-up, its messages answered by the test.</summary>
-    public class OtherInspectorateCheckupWindow : CheckupOtherInspectorateEditWinForm, IView
+    /// <summary>
+    /// The dialog of another inspectorate's check-up, its messages answered by the test; opened by
+    /// the program, it lets the test fill it and presses OK until it closes (a new check-up saves
+    /// first, then closes) instead of showing.
+    /// </summary>
+    public class OtherInspectorateCheckupWindow : CheckupOtherInspectorateEditWinForm, IView, IExecutableForm<TempRegistrationOperation>, ISpecialProductionWriteOffable
     {
         public List<string> Messages { get; } = new List<string>();
+        public Action<CheckupOtherInspectorateEditViewModel> Fill { get; set; } = x => { };
+        public TempRegistrationOperation Saved { get; private set; }
+        /// <summary>The blanks the window handed to its write-off form.</summary>
+        public RecordingForm<SurrenderedGrz> WriteOff { get; } = new RecordingForm<SurrenderedGrz>();
+
+        public new IExecutableForm<SurrenderedGrz> GetWriteOffForm() => WriteOff;
 
         public CheckupOtherInspectorateEditViewModel Open(ExecuteType executeType, TempRegistrationOperation item, params object[] properties)
         {
             return (CheckupOtherInspectorateEditViewModel)CreateEditViewModel(executeType, item, properties);
+        }
+
+        public new void Execute(ExecuteType executeType, TempRegistrationOperation item, AfterExecuteAction<TempRegistrationOperation> afterExecute = null, params object[] properties)
+        {
+            var viewModel = Open(executeType, item, properties);
+            viewModel.ExecutionFinished += x => Saved = x;
+            Fill(viewModel);
+            viewModel.SaveAndExitCommand.Execute(null);
+            if (Saved == null)
+                viewModel.SaveAndExitCommand.Execute(null);
         }
 
         public new MessageBoxResult ShowMessage(string message) => ShowMessage(message, "", MessageBoxButton.OK, MessageBoxImage.None);
@@ -309,6 +330,58 @@ namespace IS.DaldeNia.UI.Registration.Tests
             Assert.Equal(new object[] { owner.Id, "7890 ТР 77", true }, new object[] { stored.Person_Id, stored.GRZNumber, stored.IsCheckup });
             var checkup = stored.CheckupTempRegistrationOperation.Single();
             Assert.Equal(new object[] { CheckupResultConsts.Passed, owner.Id }, new object[] { checkup.CheckupResult_Id, checkup.Person_Id });
+        }
+
+        /// <summary>The owner's check-up of another inspectorate's car, saved through its dialog; returns its id.</summary>
+        private static long OtherInspectorateCheckup(PersonView owner, string grz)
+        {
+            var window = new OtherInspectorateCheckupWindow();
+            window.Fill = x =>
+            {
+                x.Mark = new MarkDAO(new UnitOfWork()).GetById(1);
+                x.Model.IssueYear = 2017;
+                x.Model.GRZNumber = grz;
+            };
+            Printing.Run(() => window.Execute(ExecuteType.Add, null, null, owner, false, null));
+            Assert.True(window.Saved != null, string.Join("; ", window.Messages));
+            return window.Saved.Id;
+        }
+
+        /// <summary>Runs the command of the caption on the owner's only check-up of another inspectorate (D7), whose dialog the window answers.</summary>
+        private static void RunOnOtherInspectorateCheckup(PersonView owner, string caption, OtherInspectorateCheckupWindow window)
+        {
+            Printing.Run(() =>
+            {
+                var list = new OtherCheckupList { Window = window };
+                // The owner as the person card gives it after the check-up (which gave the owner a number).
+                var viewModel = new CheckupOtherInspectorateDataViewModel(list, new PersonViewDAO(new UnitOfWork()).GetById(owner.Id));
+                list.ViewModel = viewModel;
+                viewModel.SelectedItem = viewModel.DataCollection.Cast<TempRegistrationView>().Single();
+                OperationListTests.Command(viewModel, caption).Execute(null);
+            });
+            Assert.True(window.Saved != null, string.Join("; ", window.Messages));
+        }
+
+        [Fact]
+        public void OtherInspectorateCheckup_EditedFromTheOwnersList_StoresTheChange()
+        {
+            var owner = Owner("Правкин");
+            var id = OtherInspectorateCheckup(owner, "7892 ТР 77");
+            RunOnOtherInspectorateCheckup(owner, "Изменить", new OtherInspectorateCheckupWindow { Fill = x => x.Model.GRZNumber = "7893 ТР 77" });
+            Assert.Equal("7893 ТР 77", new UnitOfWork().Set<TempRegistrationOperation>().Find(id).GRZNumber);
+        }
+
+        [Fact]
+        public void OtherInspectorateCheckup_ReRegisteredFromTheOwnersList_IsANewCheckupOfTheCar()
+        {
+            var owner = Owner("Повторов");
+            var id = OtherInspectorateCheckup(owner, "7894 ТР 77");
+            var window = new OtherInspectorateCheckupWindow();
+            RunOnOtherInspectorateCheckup(owner, "Перерегистрация", window);
+            var stored = new UnitOfWork().Set<TempRegistrationOperation>().Include("CheckupTempRegistrationOperation").Where(x => x.Person_Id == owner.Id).OrderBy(x => x.Id).ToList();
+            Assert.Equal(new[] { id, window.Saved.Id }, stored.Select(x => x.Id));
+            Assert.Equal(new[] { "7894 ТР 77", "7894 ТР 77" }, stored.Select(x => x.GRZNumber));
+            Assert.All(stored, x => Assert.Single(x.CheckupTempRegistrationOperation));
         }
 
         [Fact]

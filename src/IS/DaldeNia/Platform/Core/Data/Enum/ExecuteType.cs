@@ -2,9 +2,9 @@ namespace IS.DaldeNia.Platform.Core.Data.Enum
 {
     /// <summary>
     /// How an edit window is opened. The code names the same mode under several names (a new
-    /// record is Create, Insert, Add, New or CREATE; a change Edit or Update; a read-only look
-    /// View, Show, Read or ReadOnly), so each group shares one value; the other modes are the
-    /// operation windows' own.
+    /// record is Create, Insert, Add, New or CREATE; a change Edit, Update or CheckEditing; a
+    /// read-only look View, Show, Read or ReadOnly), so each group shares one value; the other
+    /// modes are the operation windows' own.
     /// </summary>
     public enum ExecuteType
     {
@@ -15,6 +15,7 @@ namespace IS.DaldeNia.Platform.Core.Data.Enum
         New = Create,
         Update = 2,
         Edit = Update,
+        CheckEditing = Update,
         ReadOnly = 3,
         View = ReadOnly,
         Show = ReadOnly,
@@ -40,7 +41,6 @@ namespace IS.DaldeNia.Platform.Core.Data.Enum
         AddByOldRules,
         CreateFromEPGU,
         CarChangeOperationEdit,
-        CheckEditing,
         UpdateCorrect,
         Approvance,
         Parent,
