@@ -1,4 +1,5 @@
 using IS.DaldeNia.Core.Data;
+using IS.DaldeNia.DAL.Registration;
 using IS.DaldeNia.Platform.Core.Data.Enum;
 
 namespace IS.DaldeNia.UI.Registration.ViewModels
@@ -7,7 +8,8 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
     {
         /// <summary>
         /// Перерегистрация: the checkup dialog opened to reissue the selected car's checkup (a new
-        /// operation made from it); the list is read again afterwards.
+        /// operation made from it, which reads the stored one's checkup); the list is read again
+        /// afterwards.
         /// </summary>
         private void ReRegistration()
         {
@@ -19,7 +21,7 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
             {
                 return;
             }
-            _view.EditForm.Execute(ExecuteType.Reissue, new TempRegistrationOperation { Id = SelectedItem.Id },
+            _view.EditForm.Execute(ExecuteType.Reissue, GetDAO<TempRegistrationOperationDAO>().GetById(SelectedItem.Id),
                                    RefreshAfterExecute, EditFormProperties);
         }
     }

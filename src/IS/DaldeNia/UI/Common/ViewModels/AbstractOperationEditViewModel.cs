@@ -139,12 +139,12 @@ namespace IS.DaldeNia.UI.Common.ViewModels
         }
 
         /// <summary>
-        /// Reads the stored operation; a mode without one (or Reregistration, which is given the
-        /// operation to copy from) makes a new operation.
+        /// Reads the stored operation; a mode without one (or Reregistration and Reissue, which are
+        /// given the operation to copy from) makes a new operation.
         /// </summary>
         protected override void ReloadAndFill(T item)
         {
-            if (item == null || item.Id == 0 || _executeType == ExecuteType.Reregistration)
+            if (item == null || item.Id == 0 || _executeType == ExecuteType.Reregistration || _executeType == ExecuteType.Reissue)
                 Model = new T();
             else
                 base.ReloadAndFill(item);
