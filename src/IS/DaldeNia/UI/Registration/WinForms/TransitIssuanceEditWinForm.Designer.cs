@@ -209,6 +209,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // 
             this.leMark.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.viewModelBindingSource, "Mark", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.leMark.Name = "leMark";
+            this.leMark.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.leMark.Properties.DisplayMember = "Name";
             this.leMark.Properties.NullText = "";
             this.leMark.StyleController = this.layoutControl1;
