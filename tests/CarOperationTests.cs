@@ -7,8 +7,10 @@ using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.DAL.Common;
 using IS.DaldeNia.DAL.NSI;
 using IS.DaldeNia.DAL.Registration;
+using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.Platform.Core.Data.Enum;
 using IS.DaldeNia.UI.Common.ViewModels;
+using IS.DaldeNia.UI.Payment.WinForms;
 using IS.DaldeNia.UI.Registration.ViewModels;
 using IS.DaldeNia.UI.Registration.WinForms;
 using Xunit;
@@ -32,6 +34,25 @@ namespace IS.DaldeNia.UI.Registration.Tests
         {
             Messages.Add(message);
             return Answer;
+        }
+    }
+
+    /// <summary>The payment document window as the operation dialogs open it ("Новый платёжный документ"), its messages answered by the test.</summary>
+    public class PaymentDocumentWindow : PaymentDocumentEditWinForm, IView
+    {
+        public List<string> Messages { get; } = new List<string>();
+
+        public IAbstractEditViewModel<PersonPaymentView> Open(ExecuteType executeType, PersonPaymentView item, params object[] properties)
+        {
+            return CreateEditViewModel(executeType, item, properties);
+        }
+
+        public new MessageBoxResult ShowMessage(string message) => ShowMessage(message, "", MessageBoxButton.OK, MessageBoxImage.None);
+        public new MessageBoxResult ShowMessage(string message, MessageBoxButton button, MessageBoxImage image) => ShowMessage(message, "", button, image);
+        public new MessageBoxResult ShowMessage(string message, string caption, MessageBoxButton button, MessageBoxImage image)
+        {
+            Messages.Add(message);
+            return MessageBoxResult.OK;
         }
     }
 
@@ -106,6 +127,24 @@ namespace IS.DaldeNia.UI.Registration.Tests
             var result = Register(ExecuteType.Insert, null, Owner("Белов"), x => FillNewCar(x, "БЛ3131"), print: x => x.PrintRegStatementBelgorod());
             Assert.StartsWith("Заявление на регистрацию для физ. лиц (Белгород)", Assert.Single(result.Printed));
             Assert.Contains("Белов Иван Петрович", result.Printed[0]);
+        }
+
+        [Fact]
+        public void NewPaymentDocument_LeftEmpty_IsRefusedWithItsMessage()
+        {
+            var owner = Owner("Платёжкин");
+            var before = new UnitOfWork().Set<PaymentDocument>().Count();
+            var window = new PaymentDocumentWindow();
+            PersonPaymentView saved = null;
+            Printing.Run(() =>
+            {
+                var viewModel = window.Open(ExecuteType.Create, null, owner.Id);
+                viewModel.ExecutionFinished += x => saved = x;
+                viewModel.SaveAndExitCommand.Execute(null);
+            });
+            Assert.Null(saved);
+            Assert.Equal(new[] { "Не указан номер платёжного документа." }, window.Messages);
+            Assert.Equal(before, new UnitOfWork().Set<PaymentDocument>().Count());
         }
 
         [Fact]

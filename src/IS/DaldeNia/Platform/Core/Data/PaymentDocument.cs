@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using IS.DaldeNia.Core.Data;
 
@@ -8,15 +9,19 @@ namespace IS.DaldeNia.Platform.Core.Data
     /// <summary>A document a person paid with (receipt, payment order): its sum and what is left of it.</summary>
     public class PaymentDocument : DomainObject
     {
+        [Required(ErrorMessage = "Не указан номер платёжного документа.")]
         public string Number { get; set; }
 
+        [Required(ErrorMessage = "Не указана дата платежа.")]
         public DateTime? PaymentDate { get; set; }
 
+        [Required(ErrorMessage = "Не указана сумма платёжного документа.")]
         public decimal? MoneySum { get; set; }
 
         /// <summary>The sum not yet spent on fees; negative when overspent.</summary>
         public decimal? Rest { get; set; }
 
+        [Required(ErrorMessage = "Не указан вид платёжного документа.")]
         public long? PaymentDocumentType_Id { get; set; }
 
         public virtual PaymentDocumentType PaymentDocumentType { get; set; }
