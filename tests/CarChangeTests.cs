@@ -202,6 +202,8 @@ namespace IS.DaldeNia.UI.Registration.Tests
             CarOperation saved;
             var window = Change(car, owner, (w, x) =>
             {
+                // No new SVR: the stock's few blanks are kept for the tests that print them.
+                x.SvrSpecialDocument.HasSpecialDocument = false;
                 w.Show();
                 w.Type("deLeasingRemovalDate", new DateTime(2026, 4, 10));
                 w.Type("teRemovalReason", "ДОГОВОР ИСПОЛНЕН");

@@ -332,7 +332,10 @@ namespace IS.DaldeNia.UI.Registration.Tests
             Assert.Equal(new object[] { CheckupResultConsts.Passed, owner.Id }, new object[] { checkup.CheckupResult_Id, checkup.Person_Id });
         }
 
-        /// <summary>The owner's check-up of another inspectorate's car, saved through its dialog; returns its id.</summary>
+        /// <summary>
+        /// The owner's check-up of another inspectorate's car, saved through its dialog without a
+        /// coupon (the stock's few coupons are kept for the tests that print them); returns its id.
+        /// </summary>
         private static long OtherInspectorateCheckup(PersonView owner, string grz)
         {
             var window = new OtherInspectorateCheckupWindow();
@@ -341,6 +344,7 @@ namespace IS.DaldeNia.UI.Registration.Tests
                 x.Mark = new MarkDAO(new UnitOfWork()).GetById(1);
                 x.Model.IssueYear = 2017;
                 x.Model.GRZNumber = grz;
+                x.CheckupSpecialDocument.HasSpecialDocument = false;
             };
             Printing.Run(() => window.Execute(ExecuteType.Add, null, null, owner, false, null));
             Assert.True(window.Saved != null, string.Join("; ", window.Messages));
@@ -376,7 +380,7 @@ namespace IS.DaldeNia.UI.Registration.Tests
         {
             var owner = Owner("Повторов");
             var id = OtherInspectorateCheckup(owner, "7894 ТР 77");
-            var window = new OtherInspectorateCheckupWindow();
+            var window = new OtherInspectorateCheckupWindow { Fill = x => x.CheckupSpecialDocument.HasSpecialDocument = false };
             RunOnOtherInspectorateCheckup(owner, "Перерегистрация", window);
             var stored = new UnitOfWork().Set<TempRegistrationOperation>().Include("CheckupTempRegistrationOperation").Where(x => x.Person_Id == owner.Id).OrderBy(x => x.Id).ToList();
             Assert.Equal(new[] { id, window.Saved.Id }, stored.Select(x => x.Id));
@@ -402,6 +406,7 @@ namespace IS.DaldeNia.UI.Registration.Tests
                 var edit = (LookUpEdit)window.Controls.Find("dataLookUpEdit2", true).Single();
                 category = ((BindingSource)edit.Properties.DataSource).Cast<Category>().Last();
                 edit.EditValue = category;
+                viewModel.CheckupSpecialDocument.HasSpecialDocument = false;
                 viewModel.Model.IssueYear = 2017;
                 viewModel.Model.GRZNumber = "7891 ТР 77";
                 viewModel.SaveAndExitCommand.Execute(null);
