@@ -13,7 +13,7 @@ namespace IS.DaldeNia.UI.Common.ViewModels.Controls
     /// <summary>
     /// A blank (special document) of one type and purpose that an operation issues: whether it
     /// issues one, and which: the first of the blanks in stock (those that no operation has
-    /// issued), by series and number. Issuing a plate charges the plate's fee; a change of the
+    /// issued), by series and number. Issuing a plate or a check-up certificate charges its fee; a change of the
     /// blank is told by PaidActionChanged, so that the operation shows its fees anew.
     /// </summary>
     public class SpecialDocumentViewModel : INotifyPropertyChanged
@@ -166,12 +166,18 @@ namespace IS.DaldeNia.UI.Common.ViewModels.Controls
             document.SpecialDocument_Id = specialDocument?.Id;
         }
 
-        /// <summary>Charges (or, when the blank is no longer issued, takes back) the fee of the blank: a plate's issue.</summary>
+        /// <summary>
+        /// Charges (or, when the blank is no longer issued, takes back) the fee of the blank: a plate's
+        /// issue, a check-up certificate's issue (a trailer's, of new machinery where IsNewTechnic).
+        /// </summary>
         private void ChangeFee(bool charge)
         {
-            if (!_isPaid || _specialDocumentTypeId != PlatformSpecialDocumentTypeConsts.Grz)
+            if (!_isPaid || (_specialDocumentTypeId != PlatformSpecialDocumentTypeConsts.Grz && _specialDocumentTypeId != PlatformSpecialDocumentTypeConsts.Checkup))
                 return;
-            foreach (var type in _context.DbSet<PaidActionType>().Where(x => x.ActionType_Id == PlatformActionTypeConsts.IssueGrz && x.IsActive).ToList())
+            var actionTypeId = _specialDocumentTypeId == PlatformSpecialDocumentTypeConsts.Grz ? PlatformActionTypeConsts.IssueGrz
+                : !IsCheckupTrailer ? PlatformActionTypeConsts.IssueCheckup
+                : IsNewTechnic == true ? PlatformActionTypeConsts.IssueCheckupTrailerNewTechnic : PlatformActionTypeConsts.IssueCheckupTrailer;
+            foreach (var type in _context.DbSet<PaidActionType>().Where(x => x.ActionType_Id == actionTypeId && x.IsActive).ToList())
             {
                 var paidAction = _operation.PaidAction.FirstOrDefault(x => x.PaidActionType_Id == type.Id);
                 if (charge && paidAction == null)
