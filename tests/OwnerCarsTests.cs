@@ -375,6 +375,28 @@ namespace IS.DaldeNia.UI.Registration.Tests
         }
 
         [Fact]
+        public void OsagoTab_ShowsTheNumberOfANonStandardPolicy()
+        {
+            PersonView owner;
+            var car = Car("Полисов", out owner);
+            using (var context = new UnitOfWork())
+            {
+                context.Set<Osago>().Add(new Osago { Car_Id = car.View.Car_Id, NotStandardNumber = "СТР-42", StartDate = DateTime.Today, EndDate = DateTime.Today.AddYears(1) });
+                context.SaveChanges();
+            }
+            var summary = new PersonSummuryView();
+            Printing.Run(() =>
+            {
+                var control = new OwnerCarsControl();
+                var viewModel = Open(control, owner, () => summary, x => summary = x);
+                control.SelectedTabIndex = 1;
+                viewModel.SelectedItem = Row(viewModel);
+                var table = control.Controls.Find("gcOsago", true).Single().Controls.OfType<System.Windows.Forms.DataGridView>().Single();
+                Assert.Equal("СТР-42", table.Rows[0].Cells["colOsagoSerieNumber"].Value);
+            });
+        }
+
+        [Fact]
         public void RowColour_IsThatOfTheCarsMostSeriousState()
         {
             Assert.Equal(Color.Empty, CarDataWinControl.GetRowColor(new CarView { HasNoCheckup = false }));

@@ -22,11 +22,11 @@ namespace IS.DaldeNia.Core.Data
         /// <summary>Number of a policy without the standard series/number form.</summary>
         public string NotStandardNumber { get; set; }
 
-        /// <summary>"Serie Number" of a standard policy.</summary>
+        /// <summary>"Serie Number" of a standard policy, the number of a non-standard one (as the prints give it).</summary>
         [NotMapped]
         public string SerieNumber
         {
-            get { return (Serie + " " + Number).Trim(); }
+            get { return Serie == null ? NotStandardNumber : (Serie + " " + Number).Trim(); }
         }
 
         public DateTime? StartDate { get; set; }
