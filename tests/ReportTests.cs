@@ -113,13 +113,9 @@ namespace IS.DaldeNia.UI.Registration.Tests
             });
         }
 
-        [Fact]
-        public void MilitaryOfficeExport_WritesTheTickedCarsOfTheInspectorateInThePeriod()
+        /// <summary>The texts of the military office export of the inspectorate's cars registered in 2026, run from its window.</summary>
+        private static string MilitaryOfficeExport(Inspectorate office)
         {
-            var office = NewInspectorate();
-            Car("Военкоматов", "ВК7001", office, new DateTime(2026, 2, 10));
-            Car("Прошлогодний", "ВК7002", office, new DateTime(2025, 2, 10));
-            string text = null;
             var files = Printing.Run(() =>
             {
                 // As the menu opens it: a child of the main window.
@@ -136,12 +132,39 @@ namespace IS.DaldeNia.UI.Registration.Tests
                 window.Close();
                 }
             });
-            text = string.Join("\n", files);
+            return string.Join("\n", files);
+        }
+
+        [Fact]
+        public void MilitaryOfficeExport_WritesTheTickedCarsOfTheInspectorateInThePeriod()
+        {
+            var office = NewInspectorate();
+            Car("Военкоматов", "ВК7001", office, new DateTime(2026, 2, 10));
+            Car("Прошлогодний", "ВК7002", office, new DateTime(2025, 2, 10));
+            var text = MilitaryOfficeExport(office);
             var row = Row(text, "1\t10.02.2026");
             Assert.Contains("ВК7001", row);
             Assert.Contains(row, x => x.StartsWith("Военкоматов Иван Петрович, 123456789012"));
             Assert.Equal(office.Code.ToString(), row.Last().Trim());
             Assert.DoesNotContain("ВК7002", text);
+        }
+
+        [Fact]
+        public void MilitaryOfficeExport_ListsThePassportPresentedAtRegistration()
+        {
+            var office = NewInspectorate();
+            var car = Car("Предъявлов", "ВК7003", office, new DateTime(2026, 2, 11));
+            using (var context = new UnitOfWork())
+            {
+                var operation = context.Set<CarOperation>().Find(car.Operation.Id);
+                operation.PsmSerie = null;
+                operation.PsmNumber = null;
+                var presented = context.Set<Car>().Find(car.View.Car_Id);
+                presented.DiscardPsmSerie = "ВЕ";
+                presented.DiscardPsmNumber = 4321;
+                context.SaveChanges();
+            }
+            Assert.Contains("ВЕ 004321", Row(MilitaryOfficeExport(office), "1\t11.02.2026"));
         }
 
         [Fact]

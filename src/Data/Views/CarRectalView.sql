@@ -19,6 +19,8 @@ SELECT r.Id,
                         NULLIF(a.Building, ''), NULLIF(a.ApartmentNumber, '')), '') AS PersonAddress,
        CASE WHEN psd.Id IS NOT NULL THEN CONCAT_WS(' ', NULLIF(psdb.Serie, ''), LPAD(psd.Number, 6, '0'))
             WHEN l.PsmNumber IS NOT NULL THEN CONCAT_WS(' ', NULLIF(l.PsmSerie, ''), LPAD(l.PsmNumber, 6, '0'))
+            WHEN c.DiscardPsmNumber IS NOT NULL OR NULLIF(c.DiscardPsmSerie, '') IS NOT NULL
+                 THEN CONCAT_WS(' ', NULLIF(c.DiscardPsmSerie, ''), LPAD(c.DiscardPsmNumber, 6, '0'))
        END AS IssuedPsm,
        CASE WHEN ssd.Id IS NOT NULL THEN CONCAT_WS(' ', NULLIF(ssdb.Serie, ''), LPAD(ssd.Number, 6, '0'))
             WHEN l.SvrNumber IS NOT NULL THEN CONCAT_WS(' ', NULLIF(l.SvrSerie, ''), LPAD(l.SvrNumber, 6, '0'))
