@@ -66,7 +66,7 @@ namespace IS.DaldeNia.UI.Registration.Tests
         /// A check-up of a registered car saved through its dialog. The car gets a plate of its own
         /// first: the dialog takes the last check-up of the plate too, and writes off its coupon.
         /// </summary>
-        private static CheckupRegisteredCarOperation Checkup(RegisteredCar car, int grzNumber)
+        internal static CheckupRegisteredCarOperation Checkup(RegisteredCar car, int grzNumber)
         {
             CarView view;
             using (var context = new UnitOfWork())

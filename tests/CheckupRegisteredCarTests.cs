@@ -81,11 +81,8 @@ namespace IS.DaldeNia.UI.Registration.Tests
         [Fact]
         public void Checkup_Plain_StoresTheCertificateFee()
         {
-            var car = new RegisteredCar("Пошлинов", "ТО4003");
-            var result = Checkup(car, x => { }, x => { });
-            Assert.True(result.Saved != null, string.Join("; ", result.Messages));
-
-            var fees = new UnitOfWork().Set<IS.DaldeNia.Platform.Core.Data.PaidAction>().Where(x => x.Operation_Id == result.Saved.Id)
+            var saved = CheckupRegisterTests.Checkup(new RegisteredCar("Пошлинов", "ТО4003"), 4003);
+            var fees = new UnitOfWork().Set<IS.DaldeNia.Platform.Core.Data.PaidAction>().Where(x => x.Operation_Id == saved.Id)
                 .Select(x => x.PaidActionType.ActionType_Id).ToList();
             Assert.Equal(new long?[] { PlatformActionTypeConsts.IssueCheckup }, fees);
         }
