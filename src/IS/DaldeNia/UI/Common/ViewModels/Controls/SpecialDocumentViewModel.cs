@@ -168,15 +168,15 @@ namespace IS.DaldeNia.UI.Common.ViewModels.Controls
 
         /// <summary>
         /// Charges (or, when the blank is no longer issued, takes back) the fee of the blank: a plate's
-        /// issue, a check-up certificate's issue (a trailer's, of new machinery where IsNewTechnic).
+        /// issue, a check-up certificate's issue (a trailer's of its own, the one the checkups' state-duty
+        /// waiver takes back).
         /// </summary>
         private void ChangeFee(bool charge)
         {
             if (!_isPaid || (_specialDocumentTypeId != PlatformSpecialDocumentTypeConsts.Grz && _specialDocumentTypeId != PlatformSpecialDocumentTypeConsts.Checkup))
                 return;
             var actionTypeId = _specialDocumentTypeId == PlatformSpecialDocumentTypeConsts.Grz ? PlatformActionTypeConsts.IssueGrz
-                : !IsCheckupTrailer ? PlatformActionTypeConsts.IssueCheckup
-                : IsNewTechnic == true ? PlatformActionTypeConsts.IssueCheckupTrailerNewTechnic : PlatformActionTypeConsts.IssueCheckupTrailer;
+                : IsCheckupTrailer ? PlatformActionTypeConsts.IssueCheckupTrailer : PlatformActionTypeConsts.IssueCheckup;
             foreach (var type in _context.DbSet<PaidActionType>().Where(x => x.ActionType_Id == actionTypeId && x.IsActive).ToList())
             {
                 var paidAction = _operation.PaidAction.FirstOrDefault(x => x.PaidActionType_Id == type.Id);
