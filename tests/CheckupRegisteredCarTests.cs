@@ -79,6 +79,15 @@ namespace IS.DaldeNia.UI.Registration.Tests
         }
 
         [Fact]
+        public void Checkup_Plain_StoresTheCertificateFee()
+        {
+            var saved = CheckupRegisterTests.Checkup(new RegisteredCar("Пошлинов", "ТО4003"), 4003);
+            var fees = new UnitOfWork().Set<IS.DaldeNia.Platform.Core.Data.PaidAction>().Where(x => x.Operation_Id == saved.Id)
+                .Select(x => x.PaidActionType.ActionType_Id).ToList();
+            Assert.Equal(new long?[] { PlatformActionTypeConsts.IssueCheckup }, fees);
+        }
+
+        [Fact]
         public void Checkup_NotPassed_IsRefusedWhileTheCertificateIsIssued()
         {
             var car = new RegisteredCar("Неосмотров", "ТО4002");
