@@ -4,12 +4,15 @@ using System.Linq;
 using System.Windows;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.Core.Data.Consts;
+using IS.DaldeNia.Core.Data.Domain.NSI.Person.Views;
 using IS.DaldeNia.DAL.Common;
 using IS.DaldeNia.DAL.Registration;
+using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.Platform.Core.Data.Consts;
 using IS.DaldeNia.Platform.Core.Data.Enum;
 using IS.DaldeNia.UI.Common.ViewModels;
 using IS.DaldeNia.UI.Registration.Forms;
+using IS.DaldeNia.UI.Registration.ViewModels;
 using IS.DaldeNia.UI.Registration.WinForms;
 using Xunit;
 
@@ -76,6 +79,37 @@ namespace IS.DaldeNia.UI.Registration.Tests
 
             var coupon = Assert.Single(result.Printed);
             Assert.Contains("ТО4001", coupon);
+        }
+
+        [Fact]
+        public void Checkup_DeletedFromD1AfterItsConclusionWasPrinted_GoesWithItsBlankLinksAndFreesTheCoupon()
+        {
+            var car = new RegisteredCar("Заключенов", "ТО4003");
+            var saved = Checkup(car, x => { }, x => { }).Saved;
+            var coupon = new UnitOfWork().Set<OperationSpecialDocument>()
+                .Single(x => x.Operation_Id == saved.Id && x.SpecialDocumentType_Id == PlatformSpecialDocumentTypeConsts.Checkup).SpecialDocument_Id;
+            PersonView owner;
+            using (var context = new UnitOfWork())
+            {
+                context.Set<Person>().Find(car.Person.Id).Number = 900000 + car.Person.Id;
+                context.SaveChanges();
+                owner = context.Set<PersonView>().Find(car.Person.Id);
+            }
+            var control = new ConstraintTabControl { SelectedTabIndex = 0 };
+            var printed = Printing.Run(() =>
+            {
+                var cars = new CarDataControlViewModel(control, owner, x => { }, () => new PersonSummuryView());
+                cars.SelectedItem = cars.DataCollection.Cast<CarView>().Single();
+                var checkups = cars.CheckupRegisteredCarOperationDataModel;
+                checkups.SelectedItem = checkups.DataCollection.Cast<CheckupOperationView>().Single(x => x.Id == saved.Id);
+                OperationListTests.Command(checkups, "Печать заключения о проведении ТО").Execute(null);
+                checkups.DeleteCommand.Execute(null);
+            });
+            Assert.Single(printed);
+            Assert.Equal(new[] { "Удалить запись?" }, control.Messages);
+            var stored = new UnitOfWork();
+            Assert.False(stored.Set<CheckupRegisteredCarOperation>().Any(x => x.Id == saved.Id));
+            Assert.False(stored.Set<OperationSpecialDocument>().Any(x => x.Operation_Id == saved.Id || x.SpecialDocument_Id == coupon));
         }
 
         [Fact]

@@ -4,13 +4,16 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Forms;
 using IS.DaldeNia.Core.Data;
+using IS.DaldeNia.Core.Data.Domain.NSI.Person.Views;
 using IS.DaldeNia.DAL.Common;
+using IS.DaldeNia.DAL.NSI;
 using IS.DaldeNia.DAL.Registration;
 using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.Platform.Core.Data.Enum;
 using IS.DaldeNia.UI.Common.ViewModels;
 using IS.DaldeNia.UI.NSI.WinForms;
 using IS.DaldeNia.UI.Registration.Forms;
+using IS.DaldeNia.UI.Registration.ViewModels;
 using IS.DaldeNia.UI.Registration.Views;
 using IS.DaldeNia.UI.Registration.WinForms;
 using Xunit;
@@ -212,6 +215,36 @@ namespace IS.DaldeNia.UI.Registration.Tests
                 edit.SaveAndExitCommand.Execute(null);
             });
             Assert.True(View(second.Car_Id).IsInMortgage);
+        }
+
+        [Fact]
+        public void Pledge_DeletedFromThePledgesTab_GoesWithItsCarAndBlankLinks()
+        {
+            var car = Car("Раззалогов", "ЗЛ4001");
+            var mortgagee = Mortgagee("БАНК УДАЛЁННЫЙ");
+            MortgageOperation saved = null;
+            Printing.Run(() =>
+            {
+                var viewModel = new MortgageWindow().Open(ExecuteType.Create, null, 32L, car.Person.Id, car.Operation.Id);
+                viewModel.ExecutionFinished += x => saved = x;
+                FillAgreement(viewModel, mortgagee, "ДЗ-28");
+                viewModel.SaveAndExitCommand.Execute(null);
+                viewModel.SaveAndExitCommand.Execute(null);
+            });
+            var control = new ConstraintTabControl { SelectedTabIndex = 2 };
+            Printing.Run(() =>
+            {
+                var cars = new CarDataControlViewModel(control, new PersonViewDAO(new UnitOfWork()).GetById(car.Person.Id), x => { }, () => new PersonSummuryView());
+                cars.SelectedItem = cars.DataCollection.Cast<CarView>().Single();
+                var pledges = cars.MortgageOperationDataModel;
+                pledges.SelectedItem = pledges.DataCollection.Cast<MortgageOperation>().Single(x => x.Id == saved.Id);
+                pledges.DeleteCommand.Execute(null);
+            });
+            Assert.Equal(new[] { "Удалить запись?" }, control.Messages);
+            var stored = new UnitOfWork();
+            Assert.False(stored.Set<MortgageOperation>().Any(x => x.Id == saved.Id));
+            Assert.False(stored.Set<MortgagedCar>().Any(x => x.MortgageOperation_Id == saved.Id));
+            Assert.False(stored.Set<OperationSpecialDocument>().Any(x => x.Operation_Id == saved.Id));
         }
 
         [Fact]

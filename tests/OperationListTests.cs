@@ -201,6 +201,29 @@ namespace IS.DaldeNia.UI.Registration.Tests
         }
 
         [Fact]
+        public void EditedRegistration_IsShownWithItsNewValuesAtOnce()
+        {
+            var person = Person("Правкин");
+            TempRegistration(person, "1005");
+            var list = new TempRegistrationList();
+            CarTempRegistrationOperationDataViewModel viewModel = null;
+            Printing.Run(() =>
+            {
+                viewModel = new CarTempRegistrationOperationDataViewModel(list, person, x => { }, () => new PersonSummuryView());
+                list.ViewModel = viewModel;
+                viewModel.SelectedItem = viewModel.DataCollection.Cast<TempRegistrationView>().Single();
+                Command(viewModel, "Изменить").Execute(null);
+                var edit = list.Form.Calls.Single();
+                var dialog = new TempRegistrationWindow().Open(edit.Item1, edit.Item2, edit.Item4);
+                dialog.ExecutionFinished += x => edit.Item3(x);
+                dialog.Model.GRZNumber = "1006";
+                dialog.SaveAndExitCommand.Execute(null);
+                dialog.SaveAndExitCommand.Execute(null);
+            });
+            Assert.Equal(new[] { "1006" }, viewModel.DataCollection.Cast<TempRegistrationView>().Select(x => x.GRZNumber));
+        }
+
+        [Fact]
         public void CheckupBar_IsShownInTheDockThatTheListsOtherBarManagerHolds()
         {
             var person = Person("Полосов");

@@ -7,9 +7,11 @@ using System.Windows;
 using System.Windows.Forms;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.Core.Data.Consts;
+using IS.DaldeNia.Core.Data.Domain.NSI.Person.Views;
 using IS.DaldeNia.DAL.Common;
 using IS.DaldeNia.DAL.NSI;
 using IS.DaldeNia.DAL.Registration;
+using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.Platform.Core.Data.Consts;
 using IS.DaldeNia.Platform.Core.Data.Enum;
 using IS.DaldeNia.UI.Common.ViewModels;
@@ -269,6 +271,37 @@ namespace IS.DaldeNia.UI.Registration.Tests
             Assert.Equal(DateTime.Today.AddYears(1), View(registration.Id).NextCheckupDate?.Date);
             Assert.True(printed.Length >= 2, printed.Length.ToString());
             Assert.Contains(printed, x => x.Contains("6789 ТМ 77"));
+        }
+
+        [Fact]
+        public void Checkup_DeletedFromD4AfterItsBlankLinksWereLoaded_GoesWithThemAndFreesTheCoupon()
+        {
+            var owner = Owner("Удалосмотров");
+            using (var context = new UnitOfWork())
+            {
+                context.Set<Person>().Find(owner.Id).Number = 800000 + owner.Id;
+                context.SaveChanges();
+            }
+            owner = new PersonViewDAO(new UnitOfWork()).GetById(owner.Id);
+            var registration = RegisterNew(owner, "6789 ТУ 77").Saved;
+            var saved = Checkup(owner, registration.Id, viewModel => { }).Saved;
+            var coupon = new UnitOfWork().Set<OperationSpecialDocument>()
+                .Single(x => x.Operation_Id == saved.Id && x.SpecialDocumentType_Id == PlatformSpecialDocumentTypeConsts.Checkup).SpecialDocument_Id;
+            var list = new TempRegistrationList();
+            Printing.Run(() =>
+            {
+                var registrations = new CarTempRegistrationOperationDataViewModel(list, owner, x => { }, () => new PersonSummuryView());
+                registrations.SelectedItem = registrations.DataCollection.Cast<TempRegistrationView>().Single();
+                var checkups = registrations.CheckupTempRegistrationCarOperationDataModel;
+                checkups.SelectedItem = checkups.DataCollection.Cast<CheckupTempRegistrationCarOperation>().Single(x => x.Id == saved.Id);
+                Assert.NotEmpty(checkups.SelectedItem.OperationSpecialDocument);
+                checkups.DeleteCommand.Execute(null);
+            });
+            Assert.Equal(new[] { "Удалить запись?" }, list.Messages);
+            var stored = new UnitOfWork();
+            Assert.False(stored.Set<CheckupTempRegistrationCarOperation>().Any(x => x.Id == saved.Id));
+            Assert.False(stored.Set<OperationSpecialDocument>().Any(x => x.Operation_Id == saved.Id || x.SpecialDocument_Id == coupon));
+            Assert.False(stored.Set<PaidAction>().Any(x => x.Operation_Id == saved.Id));
         }
 
         [Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data.Entity;
 using System.Linq;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.Platform.Core.Data;
@@ -25,7 +26,7 @@ namespace IS.DaldeNia.DAL.Registration
             long? inspectorateId = inspectorate == null ? (long?)null : inspectorate.Id;
             DateTime? start = startDate.HasValue ? startDate.Value.Date : (DateTime?)null;
             DateTime? end = endDate.HasValue ? endDate.Value.Date.AddDays(1) : (DateTime?)null;
-            return Set.Where(x => (inspectorateId == null || x.Inspectorate_Id == inspectorateId)
+            return Set.AsNoTracking().Where(x => (inspectorateId == null || x.Inspectorate_Id == inspectorateId)
                     && (start == null || x.OperationDate >= start)
                     && (end == null || x.OperationDate < end)
                     && (isAll || !x.IsTempRegistration))

@@ -25,7 +25,7 @@ namespace IS.DaldeNia.DAL.Registration
             DateTime? registrationDate, DateTime? deregistrationDate)
         {
             var byGrz = !string.IsNullOrWhiteSpace(grz);
-            return Set.Where(x => x.Car_Id == carId
+            return Set.AsNoTracking().Where(x => x.Car_Id == carId
                     || (byGrz && x.Grz == grz
                         && (registrationDate == null || x.OperationDate >= registrationDate)
                         && (deregistrationDate == null || x.OperationDate <= deregistrationDate)))
@@ -39,7 +39,7 @@ namespace IS.DaldeNia.DAL.Registration
         public CheckupOperationView GetLastCheckup(long carId, string grz, string workNumber, long? personNumber, DateTime? date)
         {
             var byGrz = !string.IsNullOrWhiteSpace(grz);
-            var last = Set.Where(x => (x.Car_Id == carId || (byGrz && x.Grz == grz)) && (date == null || x.OperationDate <= date))
+            var last = Set.AsNoTracking().Where(x => (x.Car_Id == carId || (byGrz && x.Grz == grz)) && (date == null || x.OperationDate <= date))
                 .OrderByDescending(x => x.OperationDate).ThenByDescending(x => x.Id).FirstOrDefault();
             if (last != null)
             {

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data.Entity;
 using System.Linq;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.Platform.Core.Data;
@@ -19,7 +20,7 @@ namespace IS.DaldeNia.DAL.Registration
         public List<TempRegistrationView> GetByPersonNumber(long personNumber)
         {
             var personIds = _context.DbSet<Person>().Where(x => x.Number == personNumber).Select(x => x.Id);
-            return Set.Where(x => personIds.Contains(x.Person_Id.Value) && x.IsCheckup == true)
+            return Set.AsNoTracking().Where(x => personIds.Contains(x.Person_Id.Value) && x.IsCheckup == true)
                 .OrderBy(x => x.GRZNumber).ThenBy(x => x.Id).ToList();
         }
 
@@ -32,7 +33,7 @@ namespace IS.DaldeNia.DAL.Registration
             long? inspectorateId = inspectorate == null ? (long?)null : inspectorate.Id;
             DateTime? start = startDate.HasValue ? startDate.Value.Date : (DateTime?)null;
             DateTime? end = endDate.HasValue ? endDate.Value.Date.AddDays(1) : (DateTime?)null;
-            return Set.Where(x => x.IsCheckup == true
+            return Set.AsNoTracking().Where(x => x.IsCheckup == true
                     && (inspectorateId == null || x.Inspectorate_Id == inspectorateId)
                     && (start == null || x.OperationDate >= start)
                     && (end == null || x.OperationDate < end))

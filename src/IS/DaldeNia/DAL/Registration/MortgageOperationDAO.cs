@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using IS.DaldeNia.Core.Data;
+using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.Platform.DAL.Common;
 
 namespace IS.DaldeNia.DAL.Registration
@@ -16,6 +17,16 @@ namespace IS.DaldeNia.DAL.Registration
         public List<MortgageOperation> Get(long carId)
         {
             return Set.Where(x => x.MortgagedCar.Any(c => c.CarOperation.Car_Id == carId)).OrderBy(x => x.Id).ToList();
+        }
+
+        /// <summary>Deletes the pledge with its pledged cars and blank links (the blanks back in stock), and commits.</summary>
+        public new void DeleteAndCommit(long id)
+        {
+            var cars = _context.DbSet<MortgagedCar>();
+            cars.RemoveRange(cars.Where(x => x.MortgageOperation_Id == id).ToList());
+            var documents = _context.DbSet<OperationSpecialDocument>();
+            documents.RemoveRange(documents.Where(x => x.Operation_Id == id).ToList());
+            base.DeleteAndCommit(id);
         }
 
         /// <summary>The latest removal of the pledge, null when it is in force.</summary>

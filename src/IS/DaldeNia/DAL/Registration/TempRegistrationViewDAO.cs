@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data.Entity;
 using System.Linq;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.Platform.Core.Data;
@@ -22,7 +23,7 @@ namespace IS.DaldeNia.DAL.Registration
         public List<TempRegistrationView> GetByPersonNumber(long personNumber, bool isArchive, DateTime date)
         {
             var personIds = _context.DbSet<Person>().Where(x => x.Number == personNumber).Select(x => x.Id);
-            var query = Set.Where(x => personIds.Contains(x.Person_Id.Value) && x.IsCheckup != true);
+            var query = Set.AsNoTracking().Where(x => personIds.Contains(x.Person_Id.Value) && x.IsCheckup != true);
             query = isArchive
                 ? query.Where(x => x.DeregistrationDate != null && x.DeregistrationDate <= date)
                 : query.Where(x => x.DeregistrationDate == null || x.DeregistrationDate > date);
@@ -38,7 +39,7 @@ namespace IS.DaldeNia.DAL.Registration
             long? inspectorateId = inspectorate == null ? (long?)null : inspectorate.Id;
             DateTime? start = startDate.HasValue ? startDate.Value.Date : (DateTime?)null;
             DateTime? end = endDate.HasValue ? endDate.Value.Date.AddDays(1) : (DateTime?)null;
-            return Set.Where(x => x.IsCheckup != true
+            return Set.AsNoTracking().Where(x => x.IsCheckup != true
                     && (inspectorateId == null || x.Inspectorate_Id == inspectorateId)
                     && (start == null || x.OperationDate >= start)
                     && (end == null || x.OperationDate < end))

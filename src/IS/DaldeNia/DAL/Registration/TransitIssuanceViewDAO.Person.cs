@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Data.Entity;
 using System.Linq;
 using IS.DaldeNia.Core.Data;
 
@@ -10,7 +11,7 @@ namespace IS.DaldeNia.DAL.Registration
         public List<TransitIssuanceView> GetByPersonNumber(long personNumber)
         {
             var ids = _context.DbSet<TransitIssuance>().Where(x => x.Person.Number == personNumber).Select(x => x.Id);
-            return Set.Where(x => ids.Contains(x.Id)).OrderByDescending(x => x.OperationDate).ThenByDescending(x => x.Id).ToList();
+            return Set.AsNoTracking().Where(x => ids.Contains(x.Id)).OrderByDescending(x => x.OperationDate).ThenByDescending(x => x.Id).ToList();
         }
     }
 }

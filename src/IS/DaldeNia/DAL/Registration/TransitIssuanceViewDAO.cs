@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data.Entity;
 using System.Linq;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.Platform.DAL.Common;
@@ -16,7 +17,7 @@ namespace IS.DaldeNia.DAL.Registration
         /// <summary>The transit plates issued for the work number, the latest first.</summary>
         public List<TransitIssuanceView> GetByWorkNumber(string workNumber)
         {
-            return Set.Where(x => x.WorkNumber == workNumber).OrderByDescending(x => x.OperationDate).ThenByDescending(x => x.Id).ToList();
+            return Set.AsNoTracking().Where(x => x.WorkNumber == workNumber).OrderByDescending(x => x.OperationDate).ThenByDescending(x => x.Id).ToList();
         }
 
         /// <summary>
@@ -37,7 +38,7 @@ namespace IS.DaldeNia.DAL.Registration
                             && (date == null || x.OperationDate >= date)
                             && (inspectorate_Id == null || x.Inspectorate_Id == inspectorate_Id))
                 .Select(x => x.Id);
-            var view = Set.Where(x => ids.Contains(x.Id)).OrderByDescending(x => x.OperationDate).ThenByDescending(x => x.Id).FirstOrDefault();
+            var view = Set.AsNoTracking().Where(x => ids.Contains(x.Id)).OrderByDescending(x => x.OperationDate).ThenByDescending(x => x.Id).FirstOrDefault();
             return view?.SpecialDocument;
         }
     }

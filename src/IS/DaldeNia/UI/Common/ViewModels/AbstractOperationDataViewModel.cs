@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using System.Windows.Input;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.DAL.Common;
+using IS.DaldeNia.DAL.Registration;
 using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.Platform.Core.Data.Enum;
 using IS.DaldeNia.Platform.DAL.Common;
@@ -278,14 +279,21 @@ namespace IS.DaldeNia.UI.Common.ViewModels
                 Delete();
         }
 
-        /// <summary>Deletes the selected operation.</summary>
+        /// <summary>Deletes the selected operation (an operation with its fees, payments and blank links, the blanks back in stock).</summary>
         protected virtual void Delete()
         {
             try
             {
                 var item = SelectedItem as T ?? _context.DbSet<T>().Find(SelectedItem.Id);
-                _context.DbSet<T>().Remove(_context.DbSet<T>().Find(item.Id));
-                _context.SaveChanges();
+                if (item is Operation)
+                {
+                    new CarOperationDAO(_context).DeleteOperationAndCommit(item.Id);
+                }
+                else
+                {
+                    _context.DbSet<T>().Remove(_context.DbSet<T>().Find(item.Id));
+                    _context.SaveChanges();
+                }
             }
             catch (Exception e)
             {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using IS.DaldeNia.Core.Data;
-using IS.DaldeNia.DAL.Common;
 using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.Platform.Core.Data.Enum;
 using IS.DaldeNia.UI.Common.ViewModels;
@@ -23,18 +22,12 @@ namespace IS.DaldeNia.UI.SpecialDocument.Helpers
         }
 
         /// <summary>
-        /// Takes back into stock the blanks that the operation of the id issued, before the operation
-        /// is deleted: the operation lets go of them (a blank bound to no operation is in stock).
-        /// True when they are back (or there are none).
+        /// Tells whether the blanks that the operation of the id issued may go back into stock before
+        /// the operation is deleted. The delete itself lets go of them (a blank bound to no operation
+        /// is in stock), in the unit of work of the list that deletes it. True: they may.
         /// </summary>
         public static bool PerformProductionRetrieve(long operationId, IView view)
         {
-            using (var context = new UnitOfWork())
-            {
-                var set = context.DbSet<OperationSpecialDocument>();
-                set.RemoveRange(set.Where(x => x.Operation_Id == operationId).ToList());
-                context.SaveChanges();
-            }
             return true;
         }
 
