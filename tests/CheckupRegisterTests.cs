@@ -7,6 +7,7 @@ using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.DAL.Common;
 using IS.DaldeNia.DAL.NSI;
 using IS.DaldeNia.Core.Data.Consts;
+using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.Platform.Core.Data.Enum;
 using IS.DaldeNia.UI.Common.ViewModels;
 using IS.DaldeNia.UI.Registration.Forms;
@@ -116,10 +117,10 @@ namespace IS.DaldeNia.UI.Registration.Tests
             Assert.DoesNotContain(viewModel.DataCollection.SourceCollection.Cast<CheckupOperationView>(), x => x.Id == checkup.Id);
         }
 
-        [Fact]
-        public void OtherInspectorateRegister_ListsTheCheckOfAnotherInspectoratesCar_AndPrintsIt()
+        /// <summary>Another inspectorate's car checked up (with its coupon) through its dialog, as a person's list of them opens it.</summary>
+        private static TempRegistrationOperation OtherCheckup(string surname, string workNumber, string grz)
         {
-            var owner = new PersonViewDAO(new UnitOfWork()).GetById(new RegisteredCar("Заезжев", "РТ5002").Person.Id);
+            var owner = new PersonViewDAO(new UnitOfWork()).GetById(new RegisteredCar(surname, workNumber).Person.Id);
             TempRegistrationOperation saved = null;
             OtherInspectorateCheckupWindow dialog = null;
             Printing.Run(() =>
@@ -129,11 +130,78 @@ namespace IS.DaldeNia.UI.Registration.Tests
                 dialogModel.ExecutionFinished += x => saved = x;
                 dialogModel.Mark = new MarkDAO(new UnitOfWork()).GetById(1);
                 dialogModel.Model.IssueYear = 2018;
-                dialogModel.Model.GRZNumber = "5002 РТ 77";
+                dialogModel.Model.GRZNumber = grz;
                 dialogModel.SaveAndExitCommand.Execute(null);
                 dialogModel.SaveAndExitCommand.Execute(null);
             });
             Assert.True(saved != null, string.Join("; ", dialog.Messages));
+            return saved;
+        }
+
+        /// <summary>The check-up of another inspectorate's car (of its record) and the blanks it holds.</summary>
+        private static (long Checkup, List<long?> Blanks) CheckupOf(TempRegistrationOperation record)
+        {
+            var context = new UnitOfWork();
+            var checkup = context.Set<CheckupTempRegistrationCarOperation>().Single(x => x.TempRegistrationOperation_Id == record.Id).Id;
+            return (checkup, context.Set<OperationSpecialDocument>().Where(x => x.Operation_Id == checkup).Select(x => x.SpecialDocument_Id).ToList());
+        }
+
+        /// <summary>Neither the record nor its check-up is stored, and no blank is bound to an operation any more.</summary>
+        private static void AssertGoneWithItsBlanks(TempRegistrationOperation record, (long Checkup, List<long?> Blanks) checkup)
+        {
+            var stored = new UnitOfWork();
+            Assert.False(stored.Set<TempRegistrationOperation>().Any(x => x.Id == record.Id));
+            Assert.False(stored.Set<CheckupTempRegistrationCarOperation>().Any(x => x.Id == checkup.Checkup));
+            Assert.False(stored.Set<OperationSpecialDocument>().Any(x => checkup.Blanks.Contains(x.SpecialDocument_Id)));
+        }
+
+        [Fact]
+        public void CheckupRegister_ListsAnotherInspectoratesCheckupUnderItsOwnInspectorate()
+        {
+            var saved = OtherCheckup("Чужаков", "РТ5003", "5003 РТ 36");
+            RegisterCheckupOperationDataViewModel viewModel = null;
+            Printing.Run(() => viewModel = new CheckupRegisterWindow().Open());
+            Assert.Equal(1L, viewModel.Inspectorate?.Id);
+            Assert.Contains(viewModel.DataCollection.SourceCollection.Cast<CheckupOperationView>(), x => x.Id == CheckupOf(saved).Checkup);
+        }
+
+        [Fact]
+        public void CheckupRegister_DeletesAnotherInspectoratesCheckupWithItsRecord()
+        {
+            var saved = OtherCheckup("Ушедших", "РТ5005", "5005 РТ 36");
+            var checkup = CheckupOf(saved);
+            var window = new CheckupRegisterWindow();
+            Printing.Run(() =>
+            {
+                var viewModel = window.Open();
+                viewModel.SelectedItem = viewModel.DataCollection.SourceCollection.Cast<CheckupOperationView>().Single(x => x.Id == checkup.Checkup);
+                Command(viewModel, "Удалить").Execute(null);
+            });
+            Assert.Equal(new[] { "Вы уверены, что хотите удалить запись?" }, window.Messages);
+            AssertGoneWithItsBlanks(saved, checkup);
+        }
+
+        [Fact]
+        public void OtherInspectorateRegister_DeletesACheckupWithItsCoupon()
+        {
+            var saved = OtherCheckup("Талонов", "РТ5004", "5004 РТ 36");
+            var checkup = CheckupOf(saved);
+            Assert.NotEmpty(checkup.Blanks);
+            var window = new OtherInspectorateCheckupRegisterWindow();
+            Printing.Run(() =>
+            {
+                var viewModel = window.Open();
+                viewModel.SelectedItem = viewModel.DataCollection.SourceCollection.Cast<TempRegistrationView>().Single(x => x.Id == saved.Id);
+                Command(viewModel, "Удалить").Execute(null);
+            });
+            Assert.Equal(new[] { "Удалить запись?" }, window.Messages);
+            AssertGoneWithItsBlanks(saved, checkup);
+        }
+
+        [Fact]
+        public void OtherInspectorateRegister_ListsTheCheckOfAnotherInspectoratesCar_AndPrintsIt()
+        {
+            var saved = OtherCheckup("Заезжев", "РТ5002", "5002 РТ 77");
 
             RegisterCheckupOtherInspectorateDataViewModel viewModel = null;
             var printed = Printing.Run(() =>

@@ -442,6 +442,13 @@ namespace IS.DaldeNia.DAL.Registration
         /// </summary>
         public void DeleteOperationAndCommit(long id)
         {
+            DeleteOperation(id);
+            _context.SaveChanges();
+        }
+
+        /// <summary>Marks the operation of the id deleted with what DeleteOperationAndCommit takes with it; the next SaveChanges removes them.</summary>
+        public void DeleteOperation(long id)
+        {
             var payments = _context.DbSet<Core.Data.Payment>();
             payments.RemoveRange(payments.Where(x => x.PaidAction.Operation_Id == id).ToList());
             var paidActions = _context.DbSet<PaidAction>();
@@ -460,7 +467,6 @@ namespace IS.DaldeNia.DAL.Registration
             var operation = operations.Find(id);
             if (operation != null)
                 operations.Remove(operation);
-            _context.SaveChanges();
         }
 }
 }

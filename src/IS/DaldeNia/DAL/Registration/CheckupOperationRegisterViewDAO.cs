@@ -36,10 +36,16 @@ namespace IS.DaldeNia.DAL.Registration
         /// <summary>
         /// Deletes the check-up of the row, by its kind (of a registered or of a temporarily
         /// registered car), with its fees and their payments (the payment documents stay), the
-        /// blanks it issued (back to stock) and its surrendered-blank records, and commits.
+        /// blanks it issued (back to stock) and its surrendered-blank records, and commits. Another
+        /// inspectorate's check-up goes with its record, as the person's list of them deletes it.
         /// </summary>
         public void DeleteAndCommitByType(CheckupOperationView item)
         {
+            if (item.IsCheckupForOtherInsp)
+            {
+                new TempRegistrationOperationDAO(_context).DeleteAndCommitForOtherInsp(item.TempRegistration_Id.Value);
+                return;
+            }
             var id = item.Id;
             var payments = _context.DbSet<Core.Data.Payment>();
             payments.RemoveRange(payments.Where(x => x.PaidAction.Operation_Id == id).ToList());

@@ -10,8 +10,9 @@ namespace IS.DaldeNia.DAL.Registration
 {
     /// <summary>
     /// Saving of an operation that is not a car operation (temporary registration, its check-up):
-    /// the operation with its blanks and fees, the owner's number, and the payment of the fees not
-    /// paid yet from the payment document given.
+    /// the operation (with a temporary registration's check-ups) in the inspectorate that made it,
+    /// with its blanks and fees, the owner's number, and the payment of the fees not paid yet from
+    /// the payment document given.
     /// </summary>
     internal static class OperationStore
     {
@@ -21,6 +22,10 @@ namespace IS.DaldeNia.DAL.Registration
             if (!isEdit)
                 operation.Inspector_Id = operation.Inspector_Id ?? inspectorId;
             operation.Inspectorate_Id = operation.Inspectorate_Id ?? Current.Inspectorate_Id;
+            var tempRegistration = operation as TempRegistrationOperation;
+            if (tempRegistration != null)
+                foreach (var checkup in tempRegistration.CheckupTempRegistrationOperation)
+                    checkup.Inspectorate_Id = checkup.Inspectorate_Id ?? operation.Inspectorate_Id;
             if (context.Entry(operation).State == EntityState.Detached)
                 context.DbSet<Platform.Core.Data.Operation>().Add(operation);
             var notes = new List<string>();

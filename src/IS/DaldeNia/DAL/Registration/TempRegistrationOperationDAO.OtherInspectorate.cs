@@ -7,13 +7,14 @@ namespace IS.DaldeNia.DAL.Registration
     {
         /// <summary>
         /// Deletes the checkup of another inspectorate's car: the temporary registration made for it
-        /// with its checkups.
+        /// with its checkups, each with its fees, payments and blank links (the coupon back in stock).
         /// </summary>
         public void DeleteAndCommitForOtherInsp(long id)
         {
-            var checkups = _context.DbSet<CheckupTempRegistrationCarOperation>().Where(x => x.TempRegistrationOperation_Id == id).ToList();
-            _context.DbSet<CheckupTempRegistrationCarOperation>().RemoveRange(checkups);
-            Set.Remove(GetById(id));
+            var operations = new CarOperationDAO(_context);
+            foreach (var checkup in _context.DbSet<CheckupTempRegistrationCarOperation>().Where(x => x.TempRegistrationOperation_Id == id).Select(x => x.Id).ToList())
+                operations.DeleteOperation(checkup);
+            operations.DeleteOperation(id);
             _context.SaveChanges();
         }
     }
