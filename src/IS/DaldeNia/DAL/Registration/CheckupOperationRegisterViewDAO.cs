@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data.Entity;
 using System.Linq;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.Platform.Core.Data;
@@ -25,7 +26,7 @@ namespace IS.DaldeNia.DAL.Registration
             long? inspectorateId = inspectorate == null ? (long?)null : inspectorate.Id;
             DateTime? start = startDate.HasValue ? startDate.Value.Date : (DateTime?)null;
             DateTime? end = endDate.HasValue ? endDate.Value.Date.AddDays(1) : (DateTime?)null;
-            return Set.Where(x => (inspectorateId == null || x.Inspectorate_Id == inspectorateId)
+            return Set.AsNoTracking().Where(x => (inspectorateId == null || x.Inspectorate_Id == inspectorateId)
                     && (start == null || x.OperationDate >= start)
                     && (end == null || x.OperationDate < end)
                     && (isAll || !x.IsTempRegistration))
@@ -35,10 +36,16 @@ namespace IS.DaldeNia.DAL.Registration
         /// <summary>
         /// Deletes the check-up of the row, by its kind (of a registered or of a temporarily
         /// registered car), with its fees and their payments (the payment documents stay), the
-        /// blanks it issued (back to stock) and its surrendered-blank records, and commits.
+        /// blanks it issued (back to stock) and its surrendered-blank records, and commits. Another
+        /// inspectorate's check-up goes with its record, as the person's list of them deletes it.
         /// </summary>
         public void DeleteAndCommitByType(CheckupOperationView item)
         {
+            if (item.IsCheckupForOtherInsp)
+            {
+                new TempRegistrationOperationDAO(_context).DeleteAndCommitForOtherInsp(item.TempRegistration_Id.Value);
+                return;
+            }
             var id = item.Id;
             var payments = _context.DbSet<Core.Data.Payment>();
             payments.RemoveRange(payments.Where(x => x.PaidAction.Operation_Id == id).ToList());
