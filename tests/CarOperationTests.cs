@@ -132,13 +132,7 @@ namespace IS.DaldeNia.UI.Registration.Tests
         [Fact]
         public void Card_OfANewCar_CarriesItsIssuedPlateAndPsm()
         {
-            using (var context = new UnitOfWork())
-            {
-                // A plate, SVR and PSM blank of its own: the stock is shared with the other tests' registrations.
-                foreach (var block in new long[] { 1, 2, 3 })
-                    context.Set<Platform.Core.Data.SpecialDocument>().Add(new Platform.Core.Data.SpecialDocument { SpecialDocumentBlock_Id = block, Number = 2222 });
-                context.SaveChanges();
-            }
+            Stock.Add(1, 2, 3);
             var result = Register(ExecuteType.Insert, null, Owner("Карточкин"), x => { FillNewCar(x, "КР2222"); x.PsmSpecialDocument.HasSpecialDocument = true; }, print: x => x.PrintCardMsWordCommand.Execute(null));
             var view = new UnitOfWork().Set<CarView>().Single(x => x.WorkNumber == "КР2222");
             Assert.NotNull(view.PSMSerieNumber);

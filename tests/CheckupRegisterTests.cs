@@ -78,6 +78,7 @@ namespace IS.DaldeNia.UI.Registration.Tests
             }
             CheckupRegisteredCarWindow window = null;
             CheckupRegisteredCarOperation saved = null;
+            Stock.Add(4);
             Printing.Run(() =>
             {
                 window = new CheckupRegisteredCarWindow();
@@ -123,6 +124,7 @@ namespace IS.DaldeNia.UI.Registration.Tests
             var owner = new PersonViewDAO(new UnitOfWork()).GetById(new RegisteredCar(surname, workNumber).Person.Id);
             TempRegistrationOperation saved = null;
             OtherInspectorateCheckupWindow dialog = null;
+            Stock.Add(4);
             Printing.Run(() =>
             {
                 dialog = new OtherInspectorateCheckupWindow();

@@ -94,6 +94,7 @@ namespace IS.DaldeNia.UI.Registration.Tests
         public void Checkup_DeletedFromD1AfterItsConclusionWasPrinted_GoesWithItsBlankLinksAndFreesTheCoupon()
         {
             var car = new RegisteredCar("Заключенов", "ТО4004");
+            Stock.Add(4);
             var saved = Checkup(car, x => { }, x => { }).Saved;
             var coupon = new UnitOfWork().Set<OperationSpecialDocument>()
                 .Single(x => x.Operation_Id == saved.Id && x.SpecialDocumentType_Id == PlatformSpecialDocumentTypeConsts.Checkup).SpecialDocument_Id;

@@ -56,6 +56,23 @@ namespace IS.DaldeNia.UI.Registration.Tests
         }
     }
 
+    /// <summary>Blanks of a test's own: the seeded stock is shared by the tests' operations and used up.</summary>
+    public static class Stock
+    {
+        private static int _number = 9000;
+
+        /// <summary>Adds a free blank to each block of the ids (1 plates, 2 SVR, 3 PSM, 4 checkup coupons).</summary>
+        public static void Add(params long[] blocks)
+        {
+            using (var context = new UnitOfWork())
+            {
+                foreach (var block in blocks)
+                    context.Set<Platform.Core.Data.SpecialDocument>().Add(new Platform.Core.Data.SpecialDocument { SpecialDocumentBlock_Id = block, Number = Interlocked.Increment(ref _number) });
+                context.SaveChanges();
+            }
+        }
+    }
+
     /// <summary>A car registered to a physical person of its own, as the registration dialog saves it.</summary>
     public class RegisteredCar
     {

@@ -306,6 +306,7 @@ namespace IS.DaldeNia.UI.Registration.Tests
             }
             owner = new PersonViewDAO(new UnitOfWork()).GetById(owner.Id);
             var registration = RegisterNew(owner, "6789 ТУ 77").Saved;
+            Stock.Add(4);
             var saved = Checkup(owner, registration.Id, viewModel => { }).Saved;
             var coupon = new UnitOfWork().Set<OperationSpecialDocument>()
                 .Single(x => x.Operation_Id == saved.Id && x.SpecialDocumentType_Id == PlatformSpecialDocumentTypeConsts.Checkup).SpecialDocument_Id;
