@@ -119,7 +119,7 @@ namespace IS.DaldeNia.UI.Registration.Tests
         }
 
         /// <summary>Another inspectorate's car checked up (with its coupon) through its dialog, as a person's list of them opens it.</summary>
-        private static TempRegistrationOperation OtherCheckup(string surname, string workNumber, string grz)
+        private static TempRegistrationOperation OtherCheckup(string surname, string workNumber, string grz, long markId = 1)
         {
             var owner = new PersonViewDAO(new UnitOfWork()).GetById(new RegisteredCar(surname, workNumber).Person.Id);
             TempRegistrationOperation saved = null;
@@ -130,7 +130,7 @@ namespace IS.DaldeNia.UI.Registration.Tests
                 dialog = new OtherInspectorateCheckupWindow();
                 var dialogModel = dialog.Open(ExecuteType.Add, null, owner, false, null);
                 dialogModel.ExecutionFinished += x => saved = x;
-                dialogModel.Mark = new MarkDAO(new UnitOfWork()).GetById(1);
+                dialogModel.Mark = new MarkDAO(new UnitOfWork()).GetById(markId);
                 dialogModel.Model.IssueYear = 2018;
                 dialogModel.Model.GRZNumber = grz;
                 dialogModel.SaveAndExitCommand.Execute(null);
@@ -138,6 +138,15 @@ namespace IS.DaldeNia.UI.Registration.Tests
             });
             Assert.True(saved != null, string.Join("; ", dialog.Messages));
             return saved;
+        }
+
+        [Fact]
+        public void OtherInspectorateCheckup_OfATrailer_ChargesTheTrailersCertificateFeeAlone()
+        {
+            var saved = OtherCheckup("Прицепов", "РТ5006", "5006 РТ 36", 2);
+            var checkup = CheckupOf(saved).Checkup;
+            var fees = new UnitOfWork().Set<PaidAction>().Where(x => x.Operation_Id == checkup).Select(x => x.PaidActionType.ActionType_Id).ToList();
+            Assert.Equal(new long?[] { PlatformActionTypeConsts.IssueCheckupTrailer }, fees);
         }
 
         /// <summary>The check-up of another inspectorate's car (of its record) and the blanks it holds.</summary>

@@ -175,9 +175,11 @@ namespace IS.DaldeNia.UI.Common.ViewModels.Controls
         {
             if (!_isPaid || (_specialDocumentTypeId != PlatformSpecialDocumentTypeConsts.Grz && _specialDocumentTypeId != PlatformSpecialDocumentTypeConsts.Checkup))
                 return;
-            var actionTypeId = _specialDocumentTypeId == PlatformSpecialDocumentTypeConsts.Grz ? PlatformActionTypeConsts.IssueGrz
-                : IsCheckupTrailer ? PlatformActionTypeConsts.IssueCheckupTrailer : PlatformActionTypeConsts.IssueCheckup;
-            foreach (var type in _context.DbSet<PaidActionType>().Where(x => x.ActionType_Id == actionTypeId && x.IsActive).ToList())
+            // A certificate taken back takes either fee with it: the trailer flag may have changed since it was charged.
+            var actionTypeIds = _specialDocumentTypeId == PlatformSpecialDocumentTypeConsts.Grz ? new long?[] { PlatformActionTypeConsts.IssueGrz }
+                : charge ? new long?[] { IsCheckupTrailer ? PlatformActionTypeConsts.IssueCheckupTrailer : PlatformActionTypeConsts.IssueCheckup }
+                : new long?[] { PlatformActionTypeConsts.IssueCheckup, PlatformActionTypeConsts.IssueCheckupTrailer };
+            foreach (var type in _context.DbSet<PaidActionType>().Where(x => actionTypeIds.Contains(x.ActionType_Id) && x.IsActive).ToList())
             {
                 var paidAction = _operation.PaidAction.FirstOrDefault(x => x.PaidActionType_Id == type.Id);
                 if (charge && paidAction == null)
