@@ -903,6 +903,9 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // dataLookUpEdit2
             // 
             this.dataLookUpEdit2.Name = "dataLookUpEdit2";
+            this.dataLookUpEdit2.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo),
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Delete)});
             this.dataLookUpEdit2.Properties.DataSource = this.categoryBindingSource;
             this.dataLookUpEdit2.Properties.DisplayMember = "Code";
             this.dataLookUpEdit2.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.modelBindingSource, "Category", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
