@@ -78,13 +78,14 @@ namespace IS.DaldeNia.UI.Registration.Tests
         public void GroupCheckup_CreatesACheckupOfEachCarAndPrintsTheirCertificates()
         {
             var cars = TwoCarsOfOnePerson("Групповой", "ГР10");
+            var first = Stock.Add(4, 4)[0];
             RegisteredGroupCheckupWindow window = null;
             var text = string.Join("\n", Printing.Run(() =>
             {
                 window = new RegisteredGroupCheckupWindow();
                 var viewModel = window.Open(1L, cars[0].Person_Id.Value, cars);
                 viewModel.CheckAll = true;
-                viewModel.SpecialDocument = viewModel.SpecialDocumentCollection.Cast<Platform.Core.Data.SpecialDocument>().First();
+                viewModel.SpecialDocument = viewModel.SpecialDocumentCollection.Cast<Platform.Core.Data.SpecialDocument>().Single(x => x.Id == first);
                 viewModel.CreateCheckupCommand.Execute(null);
                 Assert.True(viewModel.IsCreated, string.Join("\n", window.Messages));
                 viewModel.PrintCheckUpCommand.Execute(null);

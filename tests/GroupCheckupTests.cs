@@ -82,6 +82,7 @@ namespace IS.DaldeNia.UI.Registration.Tests
         {
             var car = new RegisteredCar("Групповой", "ГТ1001");
             var machines = TemporarilyRegistered(car, "771");
+            var first = Stock.Add(4, 4)[0];
             GroupCheckupWindow window = null;
             Printing.Run(() =>
             {
@@ -89,7 +90,7 @@ namespace IS.DaldeNia.UI.Registration.Tests
                 var viewModel = window.Open(1L, car.Person.Id, machines);
                 foreach (var item in viewModel.TempRegistrationListBox)
                     item.IsSelected = viewModel.SelectTempRegistration(true, item.TempRegistration.MarkGroup_Id.Value);
-                viewModel.SpecialDocument = viewModel.SpecialDocumentCollection.Cast<Platform.Core.Data.SpecialDocument>().First();
+                viewModel.SpecialDocument = viewModel.SpecialDocumentCollection.Cast<Platform.Core.Data.SpecialDocument>().Single(x => x.Id == first);
                 viewModel.CreateCheckupCommand.Execute(null);
                 Assert.True(viewModel.IsCreated, string.Join("\n", window.Messages));
             });
@@ -105,12 +106,13 @@ namespace IS.DaldeNia.UI.Registration.Tests
         {
             var car = new RegisteredCar("Печатный", "ГТ1002");
             var machines = TemporarilyRegistered(car, "772");
+            var first = Stock.Add(4, 4)[0];
             var text = string.Join("\n", Printing.Run(() =>
             {
                 var window = new GroupCheckupWindow();
                 var viewModel = window.Open(1L, car.Person.Id, machines);
                 viewModel.CheckAll = true;
-                viewModel.SpecialDocument = viewModel.SpecialDocumentCollection.Cast<Platform.Core.Data.SpecialDocument>().First();
+                viewModel.SpecialDocument = viewModel.SpecialDocumentCollection.Cast<Platform.Core.Data.SpecialDocument>().Single(x => x.Id == first);
                 viewModel.CreateCheckupCommand.Execute(null);
                 viewModel.PrintCheckUpCommand.Execute(null);
             }));

@@ -61,16 +61,23 @@ namespace IS.DaldeNia.UI.Registration.Tests
     {
         private static int _number = 9000;
 
-        /// <summary>Adds a free blank to each block of the ids (1 plates, 2 SVR, 3 PSM, 4 checkup coupons).</summary>
-        public static void Add(params long[] blocks)
+        /// <summary>
+        /// Adds a free blank to each block of the ids (1 plates, 2 SVR, 3 PSM, 4 checkup coupons), numbered
+        /// one after another (a group checkup issues a run of them); their ids.
+        /// </summary>
+        public static long[] Add(params long[] blocks)
         {
-            using (var context = new UnitOfWork())
-            {
-                foreach (var block in blocks)
-                    context.Set<Platform.Core.Data.SpecialDocument>().Add(new Platform.Core.Data.SpecialDocument { SpecialDocumentBlock_Id = block, Number = Interlocked.Increment(ref _number) });
-                context.SaveChanges();
-            }
+            lock (Blocks)
+                using (var context = new UnitOfWork())
+                {
+                    var blanks = blocks.Select(block => context.Set<Platform.Core.Data.SpecialDocument>()
+                        .Add(new Platform.Core.Data.SpecialDocument { SpecialDocumentBlock_Id = block, Number = ++_number })).ToList();
+                    context.SaveChanges();
+                    return blanks.Select(x => x.Id).ToArray();
+                }
         }
+
+        private static readonly object Blocks = new object();
     }
 
     /// <summary>A car registered to a physical person of its own, as the registration dialog saves it.</summary>
