@@ -34,32 +34,17 @@ namespace IS.DaldeNia.DAL.Registration
         }
 
         /// <summary>
-        /// Deletes the check-up of the row, by its kind (of a registered or of a temporarily
-        /// registered car), with its fees and their payments (the payment documents stay), the
-        /// blanks it issued (back to stock) and its surrendered-blank records, and commits. Another
+        /// Deletes the check-up of the row (of a registered or of a temporarily registered car) as
+        /// any operation is deleted: with its fees and their payments (the payment documents stay),
+        /// the blanks it issued (back to stock) and its surrendered-blank records, and commits. Another
         /// inspectorate's check-up goes with its record, as the person's list of them deletes it.
         /// </summary>
         public void DeleteAndCommitByType(CheckupOperationView item)
         {
             if (item.IsCheckupForOtherInsp)
-            {
                 new TempRegistrationOperationDAO(_context).DeleteAndCommitForOtherInsp(item.TempRegistration_Id.Value);
-                return;
-            }
-            var id = item.Id;
-            var payments = _context.DbSet<Core.Data.Payment>();
-            payments.RemoveRange(payments.Where(x => x.PaidAction.Operation_Id == id).ToList());
-            var paidActions = _context.DbSet<PaidAction>();
-            paidActions.RemoveRange(paidActions.Where(x => x.Operation_Id == id).ToList());
-            var documents = _context.DbSet<OperationSpecialDocument>();
-            documents.RemoveRange(documents.Where(x => x.Operation_Id == id).ToList());
-            var surrendered = _context.DbSet<SurrenderedGrz>();
-            surrendered.RemoveRange(surrendered.Where(x => x.Operation_Id == id).ToList());
-            if (item.IsTempRegistration)
-                _context.DbSet<CheckupTempRegistrationCarOperation>().Remove(_context.DbSet<CheckupTempRegistrationCarOperation>().Find(id));
             else
-                _context.DbSet<CheckupRegisteredCarOperation>().Remove(_context.DbSet<CheckupRegisteredCarOperation>().Find(id));
-            _context.SaveChanges();
+                new CarOperationDAO(_context).DeleteOperationAndCommit(item.Id);
         }
     
 

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using IS.DaldeNia.Core.Data;
-using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.Platform.DAL.Common;
 
 namespace IS.DaldeNia.DAL.Registration
@@ -19,14 +18,15 @@ namespace IS.DaldeNia.DAL.Registration
             return Set.Where(x => x.MortgagedCar.Any(c => c.CarOperation.Car_Id == carId)).OrderBy(x => x.Id).ToList();
         }
 
-        /// <summary>Deletes the pledge with its pledged cars and blank links (the blanks back in stock), and commits.</summary>
+        /// <summary>
+        /// Deletes the pledge with its pledged cars, and with what any operation takes with it (fees,
+        /// payments, blank links: the blanks back in stock), and commits.
+        /// </summary>
         public new void DeleteAndCommit(long id)
         {
             var cars = _context.DbSet<MortgagedCar>();
             cars.RemoveRange(cars.Where(x => x.MortgageOperation_Id == id).ToList());
-            var documents = _context.DbSet<OperationSpecialDocument>();
-            documents.RemoveRange(documents.Where(x => x.Operation_Id == id).ToList());
-            base.DeleteAndCommit(id);
+            new CarOperationDAO(_context).DeleteOperationAndCommit(id);
         }
 
         /// <summary>The latest removal of the pledge, null when it is in force.</summary>
