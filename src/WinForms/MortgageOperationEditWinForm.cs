@@ -176,7 +176,7 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // lines, so they follow IsReadOnly rather than this flag.
             layoutControl1.OptionsView.IsReadOnly = _viewModel.IsDuplicateOperation ? DevExpress.Utils.DefaultBoolean.True : DevExpress.Utils.DefaultBoolean.False;
             dtOperationDate.ReadOnly = checkEdit1.Properties.ReadOnly = _viewModel.IsReadOnly;
-            issuedSpecialDocumentDepositor.Enabled = issuedSpecialDocumentMortgagee.Enabled = memoEdit2.Properties.ReadOnly = !_viewModel.IsReadOnly;
+            issuedSpecialDocumentDepositor.Enabled = issuedSpecialDocumentMortgagee.Enabled = !(memoEdit2.Properties.ReadOnly = _viewModel.IsReadOnly);
             // The button bar is given the view model here. Its binding source is attached after
             // the data sources are set, below.
             editFormButtonsControl1.ViewModel = _viewModel as IAbstractEditViewModel;
