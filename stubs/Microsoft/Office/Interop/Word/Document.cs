@@ -3,7 +3,7 @@
 // file (UTF-8) read whole, paragraphs being lines, '\f' a page break, {NAME} a field to be filled and a run
 // of lines starting with '|' a table (see Tables.cs). A range is a stretch of that text. Formatting (fonts,
 // spacing) is accepted and changes no text. Shown, the document is written into the output folder as a
-// .txt file, the fields left unfilled made empty.
+// .txt file, the fields left unfilled made empty; a picture put into it is written beside it as a .png file.
 using System;
 using System.Drawing;
 using System.IO;
@@ -137,7 +137,7 @@ namespace Microsoft.Office.Interop.Word
             {
                 using (image)
                 {
-                    Text = InlineShapes.PictureText(image);
+                    Text = PictureText(image);
                 }
             }
             else
@@ -155,6 +155,14 @@ namespace Microsoft.Office.Interop.Word
             object clipboard = typeof(Clipboard).Assembly.GetType("System.Windows.Forms.XplatUIX11")?.GetField("Clipboard", BindingFlags.Static | BindingFlags.NonPublic)?.GetValue(null);
             var image = clipboard?.GetType().GetField("image_source", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(clipboard) as Image;
             return (Image)image?.Clone();
+        }
+
+        /// <summary>Writes the picture as a PNG file into the output folder, named after the document; gives the text that names that file.</summary>
+        internal string PictureText(Image image)
+        {
+            string path = PrintOutput.NewFile(document.Name, ".png");
+            image.Save(path, System.Drawing.Imaging.ImageFormat.Png);
+            return string.Format("[Рисунок {0}]", Path.GetFileName(path));
         }
     }
 
@@ -255,21 +263,16 @@ namespace Microsoft.Office.Interop.Word
         }
 
         /// <summary>
-        /// Puts the picture from the file at the end of the range, written in the text as its size; the file
-        /// is read at once and not needed afterwards. LinkToFile, SaveWithDocument and Range (where) are
-        /// passed as missing by the callers.
+        /// Puts the picture from the file at the end of the range, written as a PNG file beside the document
+        /// and named in the text; the file is read at once and not needed afterwards. LinkToFile,
+        /// SaveWithDocument and Range (where) are passed as missing by the callers.
         /// </summary>
         public void AddPicture(string FileName, ref object LinkToFile, ref object SaveWithDocument, ref object Range)
         {
             using (var image = Image.FromFile(FileName))
             {
-                range.Text += PictureText(image);
+                range.Text += range.PictureText(image);
             }
-        }
-
-        internal static string PictureText(Image image)
-        {
-            return string.Format("[Рисунок {0}x{1}]", image.Width, image.Height);
         }
     }
 }

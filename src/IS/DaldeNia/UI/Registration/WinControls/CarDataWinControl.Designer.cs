@@ -94,6 +94,7 @@ namespace IS.DaldeNia.UI.Registration.WinControls
             this.gvOperation = new IS.DaldeNia.UI.Common.WinControls.DataGridView();
             this.tpOperation = new System.Windows.Forms.TabPage();
             this.colOperationOperationDate = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colOperationOperationType = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colOperationNote = new DevExpress.XtraGrid.Columns.GridColumn();
             ((System.ComponentModel.ISupportInitialize)(this.bmData)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gcData)).BeginInit();
@@ -638,6 +639,7 @@ namespace IS.DaldeNia.UI.Registration.WinControls
             // 
             this.gvOperation.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
             this.colOperationOperationDate,
+            this.colOperationOperationType,
             this.colOperationNote});
             this.gvOperation.GridControl = this.gcOperation;
             this.gvOperation.Name = "gvOperation";
@@ -650,13 +652,21 @@ namespace IS.DaldeNia.UI.Registration.WinControls
             this.colOperationOperationDate.Visible = true;
             this.colOperationOperationDate.VisibleIndex = 0;
             // 
+            // colOperationOperationType
+            // 
+            this.colOperationOperationType.Caption = "Вид операции";
+            this.colOperationOperationType.FieldName = "OperationType.Name";
+            this.colOperationOperationType.Name = "colOperationOperationType";
+            this.colOperationOperationType.Visible = true;
+            this.colOperationOperationType.VisibleIndex = 1;
+            // 
             // colOperationNote
             // 
             this.colOperationNote.Caption = "Примечание";
             this.colOperationNote.FieldName = "Note";
             this.colOperationNote.Name = "colOperationNote";
             this.colOperationNote.Visible = true;
-            this.colOperationNote.VisibleIndex = 1;
+            this.colOperationNote.VisibleIndex = 2;
             // 
             // CarDataWinControl
             // 
@@ -762,6 +772,7 @@ namespace IS.DaldeNia.UI.Registration.WinControls
         private IS.DaldeNia.UI.Common.WinControls.DataGridView gvOperation;
         private System.Windows.Forms.TabPage tpOperation;
         private DevExpress.XtraGrid.Columns.GridColumn colOperationOperationDate;
+        private DevExpress.XtraGrid.Columns.GridColumn colOperationOperationType;
         private DevExpress.XtraGrid.Columns.GridColumn colOperationNote;
     }
 }
