@@ -1,6 +1,7 @@
 // Stand-in for DevExpress.XtraLayout.LayoutControl (DevExpress WinForms, not served here): a scrolling
 // panel that lays out the controls of its Root group's items (with captions, frames and tabs), hides the
-// items whose Visibility is Never, and makes the hosted editors read-only through OptionsView.IsReadOnly.
+// items whose Visibility is Never, makes the hosted editors read-only through OptionsView.IsReadOnly and
+// draws itself with its editors into a bitmap (DrawToBitmap).
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -106,6 +107,46 @@ namespace DevExpress.XtraLayout
                 if (!pending)
                 {
                     break;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Draws what the control shows, its editors with it, into the bitmap at targetBounds: Mono's
+        /// DrawToBitmap draws a control without the controls on it.
+        /// </summary>
+        public new void DrawToBitmap(Bitmap bitmap, Rectangle targetBounds)
+        {
+            using (Graphics graphics = Graphics.FromImage(bitmap))
+            {
+                graphics.SetClip(targetBounds);
+                graphics.TranslateTransform(targetBounds.X, targetBounds.Y);
+                DrawWithControls(this, graphics, ClientRectangle);
+            }
+        }
+
+        /// <summary>
+        /// Draws the control's client area where it lies in this control, cut to what its parents show (clip),
+        /// then its visible controls, the topmost last.
+        /// </summary>
+        private void DrawWithControls(Control control, Graphics graphics, Rectangle clip)
+        {
+            var area = new Rectangle(PointToClient(control.PointToScreen(Point.Empty)), control.ClientSize);
+            clip.Intersect(area);
+            if (clip.Width <= 0 || clip.Height <= 0)
+            {
+                return;
+            }
+            using (var picture = new Bitmap(area.Width, area.Height))
+            {
+                control.DrawToBitmap(picture, new Rectangle(Point.Empty, area.Size));
+                graphics.DrawImage(picture, clip, new Rectangle(clip.X - area.X, clip.Y - area.Y, clip.Width, clip.Height), GraphicsUnit.Pixel);
+            }
+            for (int i = control.Controls.Count - 1; i >= 0; i--)
+            {
+                if (control.Controls[i].Visible)
+                {
+                    DrawWithControls(control.Controls[i], graphics, clip);
                 }
             }
         }
