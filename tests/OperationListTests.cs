@@ -225,6 +225,36 @@ namespace IS.DaldeNia.UI.Registration.Tests
         }
 
         [Fact]
+        public void TempReRegistration_OfAnArchivedRegistration_IsANewRegistrationInForceFromToday()
+        {
+            var person = Person("Переоформлев");
+            var archived = TempRegistration(person, "1008", deregistration: DateTime.Today.AddDays(-1));
+            var list = new TempRegistrationList();
+            var window = new TempRegistrationWindow();
+            CarTempRegistrationOperationDataViewModel viewModel = null;
+            Printing.Run(() =>
+            {
+                viewModel = new CarTempRegistrationOperationDataViewModel(list, person, x => { }, () => new PersonSummuryView());
+                list.ViewModel = viewModel;
+                viewModel.IsArchive = true;
+                viewModel.SelectedItem = viewModel.DataCollection.Cast<TempRegistrationView>().Single();
+                Command(viewModel, "Перерегистрация временного учета").Execute(null);
+                var call = list.Form.Calls.Single();
+                var dialog = window.Open(call.Item1, call.Item2, call.Item4);
+                dialog.ExecutionFinished += x => call.Item3(x);
+                dialog.Model.IssueYear = 2018;
+                dialog.SaveAndExitCommand.Execute(null);
+                dialog.SaveAndExitCommand.Execute(null);
+                viewModel.IsArchive = false;
+            });
+            var row = viewModel.DataCollection.Cast<TempRegistrationView>().SingleOrDefault();
+            Assert.True(row != null, string.Join("; ", window.Messages));
+            Assert.Equal(new object[] { "1008", DateTime.Today, DateTime.Today.AddYears(1), null },
+                new object[] { row.GRZNumber, row.OperationDate.Value.Date, row.EndDate, row.DeregistrationDate });
+            Assert.NotEqual(archived, row.Id);
+        }
+
+        [Fact]
         public void CheckupBar_IsShownInTheDockThatTheListsOtherBarManagerHolds()
         {
             var person = Person("Полосов");

@@ -56,14 +56,11 @@ namespace IS.DaldeNia.UI.Common.ViewModels
             IsReadOnly = executeType == ExecuteType.ReadOnly;
             if (executeType == ExecuteType.Create)
                 Model = item ?? new T();
+            // A clone is a new record, which the window fills from the stored item.
+            else if (executeType == ExecuteType.Clone)
+                Model = new T();
             else
                 ReloadAndFill(item);
-            // A clone is a new record made of the stored item's values.
-            if (executeType == ExecuteType.Clone)
-            {
-                Model = (T)_context.Entry(Model).CurrentValues.ToObject();
-                Model.Id = 0;
-            }
             LoadData();
         }
 

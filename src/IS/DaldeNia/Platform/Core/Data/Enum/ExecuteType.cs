@@ -22,9 +22,10 @@ namespace IS.DaldeNia.Platform.Core.Data.Enum
         Read = ReadOnly,
         CREATE = Create,
         // The operation windows' own modes follow the shared ones (after CREATE the count would
-        // start again from Create + 1, making Clone an Update and CopyAdd a ReadOnly).
+        // start again from Create + 1, making Clone an Update). A new record made from a stored
+        // one is Clone or CopyAdd.
         Clone = ReadOnly + 1,
-        CopyAdd,
+        CopyAdd = Clone,
         Continue,
         Reissue,
         Reregistration,
