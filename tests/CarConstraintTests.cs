@@ -337,6 +337,48 @@ namespace IS.DaldeNia.UI.Registration.Tests
         }
 
         [Fact]
+        public void ConstraintOfOneType_CountsOnTheCarAndStopsItsDeregistration_UntilRemoved()
+        {
+            var car = new RegisteredCar("Однотипов", "ОТ7001");
+            OwnerWithTwoCars(car, "ОТ7002");
+            using (var context = new UnitOfWork())
+            {
+                var registration = context.Set<CarOperation>().Find(car.Operation.Id);
+                registration.EnginePowerKW = 55;
+                registration.EnginePowerLS = 75;
+                // As the constraint dialog stores it while the region keeps one type a constraint (option 227 = 0); the code is the external register's.
+                context.Set<CarConstraint>().Add(new CarConstraint { Car_Id = car.View.Car_Id, CarConstraintType_Id = 1, ConstraintDate = new DateTime(2026, 3, 1),
+                    ConstraintReason = "ПОСТАНОВЛЕНИЕ СУДА", IdCarConstraint2 = 20064, Inspectorate_Id = 1, Inspector_Id = 1 });
+                context.SaveChanges();
+            }
+            var control = new ConstraintTabControl();
+            var opened = false;
+            control.DeregistrationForm = new ScriptedForm<CarDeregistrationOperation>((a, b, c, d) => opened = true);
+            CarView shown = null;
+            Printing.Run(() =>
+            {
+                var cars = new CarDataControlViewModel(control, Owner(car), x => { }, () => new PersonSummuryView());
+                Action deregister = () =>
+                {
+                    cars.SelectedItem = cars.DataCollection.Cast<CarView>().Single(x => x.Car_Id == car.View.Car_Id);
+                    OperationListTests.Command(cars, "Снятие с учёта самоходной машины").Execute(null);
+                };
+                deregister();
+                shown = (CarView)cars.SelectedItem;
+                Assert.False(opened);
+
+                // E3 removes it: the car is free again.
+                var tab = cars.CarConstraintDataModel;
+                tab.SelectedItem = tab.DataCollection.Cast<CarConstraint>().Single();
+                RemovalCommand(tab).Execute(null);
+                deregister();
+            });
+            Assert.Equal(new object[] { true, "Арест", "ПОСТАНОВЛЕНИЕ СУДА" }, new object[] { shown.IsInConstraint, shown.ConstraintTypeName, shown.ConstraintReason });
+            Assert.Equal("Снятие с учёта запрещено. \nНа машину наложено ограничение (Запрет на Снятие с учёта).", control.Messages.First());
+            Assert.True(opened, string.Join("; ", control.Messages));
+        }
+
+        [Fact]
         public void TheConstraintDialogs_RefuseBeforeSaving()
         {
             var car = new RegisteredCar("Отказов", "ОТ3001");

@@ -167,19 +167,22 @@ SELECT r.Id,
                              COALESCE(CONCAT(LEFT(NULLIF(TRIM(ins.Middlename), ''), 1), '.'), ''))) END AS InspectorName,
        EXISTS (SELECT 1
                FROM CarConstraint cc
-               JOIN CarConstraintCarConstraintType cct ON cct.CarConstraint_Id = cc.Id
-               WHERE cc.Car_Id = c.Id AND cct.IsRemoved = 0) AS IsInConstraint,
+               LEFT JOIN CarConstraintCarConstraintType cct ON cct.CarConstraint_Id = cc.Id
+               WHERE cc.Car_Id = c.Id AND (cct.IsRemoved = 0 OR cct.Id IS NULL AND cc.CarConstraintType_Id IS NOT NULL
+                                           AND NOT EXISTS (SELECT 1 FROM CarConstraintRemoval ccr WHERE ccr.CarConstraint_Id = cc.Id))) AS IsInConstraint,
        (SELECT ct.Name
         FROM CarConstraint cc
-        JOIN CarConstraintCarConstraintType cct ON cct.CarConstraint_Id = cc.Id
-        JOIN CarConstraintType ct ON ct.Id = cct.CarConstraintType_Id
-        WHERE cc.Car_Id = c.Id AND cct.IsRemoved = 0
+        LEFT JOIN CarConstraintCarConstraintType cct ON cct.CarConstraint_Id = cc.Id
+        JOIN CarConstraintType ct ON ct.Id = COALESCE(cct.CarConstraintType_Id, cc.CarConstraintType_Id)
+        WHERE cc.Car_Id = c.Id AND (cct.IsRemoved = 0 OR cct.Id IS NULL
+                                    AND NOT EXISTS (SELECT 1 FROM CarConstraintRemoval ccr WHERE ccr.CarConstraint_Id = cc.Id))
         ORDER BY cc.ConstraintDate DESC, cct.Id DESC
         LIMIT 1) AS ConstraintTypeName,
        (SELECT cc.ConstraintReason
         FROM CarConstraint cc
-        JOIN CarConstraintCarConstraintType cct ON cct.CarConstraint_Id = cc.Id
-        WHERE cc.Car_Id = c.Id AND cct.IsRemoved = 0
+        LEFT JOIN CarConstraintCarConstraintType cct ON cct.CarConstraint_Id = cc.Id
+        WHERE cc.Car_Id = c.Id AND (cct.IsRemoved = 0 OR cct.Id IS NULL AND cc.CarConstraintType_Id IS NOT NULL
+                                    AND NOT EXISTS (SELECT 1 FROM CarConstraintRemoval ccr WHERE ccr.CarConstraint_Id = cc.Id))
         ORDER BY cc.ConstraintDate DESC, cct.Id DESC
         LIMIT 1) AS ConstraintReason,
        ls.Id IS NOT NULL AND NOT EXISTS (SELECT 1 FROM LeasingRemoval lr WHERE lr.Leasing_Id = ls.Id) AS IsInLeasing,

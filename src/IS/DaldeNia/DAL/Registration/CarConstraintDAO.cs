@@ -59,12 +59,16 @@ namespace IS.DaldeNia.DAL.Registration
             new CarConstraintRemovalDAO(_context).Load();
         }
 
-        /// <summary>The car's constraints laid by the date (now for null) with a type still in force.</summary>
+        /// <summary>
+        /// The car's constraints laid by the date (now for null) with a type still in force: its
+        /// single type while it is not removed, or one of its listed types.
+        /// </summary>
         public List<CarConstraint> Get(long carId, DateTime? date)
         {
             var at = date ?? DateTime.Now;
             return Set.Where(x => x.Car_Id == carId && (x.ConstraintDate == null || x.ConstraintDate <= at)
-                && x.CarConstraintCarConstraintType.Any(t => !t.IsRemoved)).OrderBy(x => x.Id).ToList();
+                && (x.CarConstraintCarConstraintType.Any(t => !t.IsRemoved) || x.CarConstraintType_Id != null && !x.CarConstraintRemoval.Any()))
+                .OrderBy(x => x.Id).ToList();
         }
 
         /// <summary>The car's constraints, by id.</summary>
