@@ -53,6 +53,25 @@ namespace IS.DaldeNia.UI.Registration.Tests
         }
     }
 
+    /// <summary>The owner's cars on the pledges tab, its removal dialog saved by the test as opened; every question answered Yes.</summary>
+    public class PledgeTabControl : ConstraintTabControl, ICarDataControlView
+    {
+        public int RemovalsOpened { get; private set; }
+
+        public PledgeTabControl()
+        {
+            SelectedTabIndex = 2;
+        }
+
+        public new IExecutableForm<MortgageRemoval> MortgageRemovalEditForm => new ScriptedForm<MortgageRemoval>((type, item, after, properties) =>
+        {
+            RemovalsOpened++;
+            var dialog = new MortgageRemovalWindow().Open((MortgageOperation)properties[0]);
+            dialog.ExecutionFinished += x => after(x);
+            dialog.SaveAndExitCommand.Execute(null);
+        });
+    }
+
     [Collection("Database")]
     public class MortgageTests
     {
@@ -245,6 +264,38 @@ namespace IS.DaldeNia.UI.Registration.Tests
             Assert.False(stored.Set<MortgageOperation>().Any(x => x.Id == saved.Id));
             Assert.False(stored.Set<MortgagedCar>().Any(x => x.MortgageOperation_Id == saved.Id));
             Assert.False(stored.Set<OperationSpecialDocument>().Any(x => x.Operation_Id == saved.Id));
+        }
+
+        [Fact]
+        public void PledgeRemoval_PressedAgain_OffersItsCancel_AndAfterTheCancelARemovalAgain()
+        {
+            var car = Car("Переснятов", "ЗЛ5001");
+            var mortgagee = Mortgagee("БАНК ПОВТОРНЫЙ");
+            MortgageOperation saved = null;
+            Printing.Run(() =>
+            {
+                var viewModel = new MortgageWindow().Open(ExecuteType.Create, null, 32L, car.Person.Id, car.Operation.Id);
+                viewModel.ExecutionFinished += x => saved = x;
+                FillAgreement(viewModel, mortgagee, "ДЗ-51");
+                viewModel.SaveAndExitCommand.Execute(null);
+                viewModel.SaveAndExitCommand.Execute(null);
+            });
+            var control = new PledgeTabControl();
+            Printing.Run(() =>
+            {
+                var cars = new CarDataControlViewModel(control, new PersonViewDAO(new UnitOfWork()).GetById(car.Person.Id), x => { }, () => new PersonSummuryView());
+                cars.SelectedItem = cars.DataCollection.Cast<CarView>().Single();
+                var pledges = cars.MortgageOperationDataModel;
+                var removal = OperationListTests.Command(pledges, "Снятие залога");
+                for (var i = 0; i < 3; i++)
+                {
+                    pledges.SelectedItem = pledges.DataCollection.Cast<MortgageOperation>().Single(x => x.Id == saved.Id);
+                    removal.Execute(null);
+                }
+            });
+            Assert.Equal(new[] { "Отменить снятие залога?" }, control.Messages);
+            Assert.Equal(2, control.RemovalsOpened);
+            Assert.Equal(1, new UnitOfWork().Set<MortgageRemoval>().Count(x => x.MortgageOperation_Id == saved.Id));
         }
 
         [Fact]

@@ -12,10 +12,10 @@ namespace IS.DaldeNia.DAL.Registration
         {
         }
 
-        /// <summary>The pledges that hold the car.</summary>
+        /// <summary>The pledges that hold the car, as stored now (removed and cancelled by other windows too).</summary>
         public List<MortgageOperation> Get(long carId)
         {
-            return Set.Where(x => x.MortgagedCar.Any(c => c.CarOperation.Car_Id == carId)).OrderBy(x => x.Id).ToList();
+            return Set.AsNoTracking().Where(x => x.MortgagedCar.Any(c => c.CarOperation.Car_Id == carId)).OrderBy(x => x.Id).ToList();
         }
 
         /// <summary>
