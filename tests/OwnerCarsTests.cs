@@ -164,8 +164,8 @@ namespace IS.DaldeNia.UI.Registration.Tests
                     Assert.Equal(14L, properties[0]);
                     deregistration = new DeregistrationWindow();
                     var dialog = deregistration.Open(type, item, properties);
-                    var closed = false;
-                    dialog.ExecutionFinished += x => { if (!closed) after(x); closed = true; };
+                    // Each report of the save reaches the list, as the window passes them on (this dialog reports it twice).
+                    dialog.ExecutionFinished += x => after(x);
                     dialog.DeregistrationReason = dialog.DeregistrationReasonCollection.Cast<DeregistrationReason>().Single(x => x.Id == DeregistrationReasonConsts.Other);
                     dialog.Model.OperationDate = DateTime.Today;
                     dialog.SaveAndExitCommand.Execute(null);

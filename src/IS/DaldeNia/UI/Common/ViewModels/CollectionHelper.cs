@@ -27,8 +27,10 @@ namespace IS.DaldeNia.UI.Common.ViewModels
 
         /// <summary>
         /// Puts the fresh row of a car into the list in place of its old row (by id) and selects
-        /// it: a new car is added; a car that left the list's kind (deregistered from the cars on
-        /// the register, or back from the archive) is taken out. Nothing for null.
+        /// it: a new car on the register is added (a deregistered one, not listed, stays out: the
+        /// deregistration dialog reports its save twice); a car that left the list's kind
+        /// (deregistered from the cars on the register, or back from the archive) is taken out.
+        /// Nothing for null.
         /// </summary>
         public static void RefreshCarItem(RangeListCollectionView collection, Core.Data.CarView item)
         {
@@ -37,7 +39,10 @@ namespace IS.DaldeNia.UI.Common.ViewModels
             var rows = collection.SourceList<Core.Data.CarView>().ToList();
             var index = rows.FindIndex(x => x.Id == item.Id);
             if (index < 0)
-                rows.Add(item);
+            {
+                if (item.IsArchive != true)
+                    rows.Add(item);
+            }
             else if ((rows[index].IsArchive == true) != (item.IsArchive == true))
             {
                 rows.RemoveAt(index);
