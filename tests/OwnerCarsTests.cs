@@ -7,6 +7,7 @@ using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.Core.Data.Consts;
 using IS.DaldeNia.Core.Data.Domain.NSI.Person.Views;
 using IS.DaldeNia.DAL.Common;
+using IS.DaldeNia.DAL.NSI;
 using IS.DaldeNia.Platform.Core.Data.Enum;
 using IS.DaldeNia.Platform.DAL.Common;
 using IS.DaldeNia.UI.Common.ViewModels;
@@ -32,6 +33,22 @@ namespace IS.DaldeNia.UI.Registration.Tests
         public void Execute(ExecuteType executeType, T item, AfterExecuteAction<T> afterExecute = null, params object[] properties)
         {
             _script(executeType, item, afterExecute, properties);
+        }
+    }
+
+    /// <summary>A list window opened to pick a row: the script picks it.</summary>
+    public class ScriptedDataForm<T> : IExecutableDataForm<T>
+    {
+        private readonly Action<AfterExecuteAction<T>> _pick;
+
+        public ScriptedDataForm(Action<AfterExecuteAction<T>> pick)
+        {
+            _pick = pick;
+        }
+
+        public void Execute(DataFormExecuteType executeType, AfterExecuteAction<T> afterExecute = null, params object[] properties)
+        {
+            _pick(afterExecute);
         }
     }
 
@@ -72,12 +89,14 @@ namespace IS.DaldeNia.UI.Registration.Tests
         public IExecutableForm<CarDeregistrationOperation> DeregistrationForm { get; set; }
         public IExecutableForm<Car> GrzForm { get; set; }
         public IExecutableForm<Core.Data.Stealing> StealingForm { get; set; }
+        public PersonView PickedPerson { get; set; }
 
         public override IExecutableForm<CarOperation> CarRegistrationOperationEditForm => RegistrationForm;
         public override IExecutableForm<CarOperation> CarChangeOperationEditForm => ChangeForm;
         public override IExecutableForm<CarDeregistrationOperation> CarDeregistrationOperationEditForm => DeregistrationForm;
         public override IExecutableForm<Car> GetByGRZEditForm => GrzForm;
         public override IExecutableForm<Core.Data.Stealing> StealingEditForm => StealingForm;
+        public override IExecutableDataForm<PersonView> SelectPersonDataForm => new ScriptedDataForm<PersonView>(after => after(PickedPerson));
 
         public new MessageBoxResult ShowMessage(string message) => ShowMessage(message, "", MessageBoxButton.OK, MessageBoxImage.None);
         public new MessageBoxResult ShowMessage(string message, MessageBoxButton button, MessageBoxImage image) => ShowMessage(message, "", button, image);
@@ -178,6 +197,51 @@ namespace IS.DaldeNia.UI.Registration.Tests
                 viewModel.IsArchive = true;
                 Assert.Equal(DateTime.Today, Row(viewModel).DeregistrationDate);
             });
+        }
+
+        [Fact]
+        public void Reregistration_OfAChangedCar_IsPrefilledAndStoredWithItsCurrentData()
+        {
+            PersonView owner;
+            var car = Car("Переделкин", out owner);
+            var newOwner = new PersonViewDAO(new UnitOfWork()).GetById(new RegisteredCar("Покупкин", "ПК7001").Person.Id);
+            using (var context = new UnitOfWork())
+            {
+                var registration = context.Set<CarOperation>().Find(car.Operation.Id);
+                registration.EngineType_Id = 1;
+                var change = new CarOperation { OperationType_Id = 25, OperationDate = new DateTime(2026, 1, 20), Person_Id = owner.Id, Inspectorate_Id = 1, Inspector_Id = 1 };
+                registration.CopyTo(change);
+                change.Color = "СИНИЙ";
+                change.EngineNumber = "D243-999000";
+                context.Set<CarOperation>().Add(change);
+                context.Set<CarDeregistrationOperation>().Add(new CarDeregistrationOperation { OperationType_Id = 14, OperationDate = new DateTime(2026, 1, 25),
+                    Car_Id = car.View.Car_Id, Person_Id = owner.Id, DeregistrationReason_Id = DeregistrationReasonConsts.Sale, Inspectorate_Id = 1, Inspector_Id = 1 });
+                context.SaveChanges();
+            }
+            object[] prefilled = null;
+            RegistrationWindow window = null;
+            Printing.Run(() =>
+            {
+                var control = new OwnerCarsControl { PickedPerson = newOwner };
+                var viewModel = Open(control, owner, () => new PersonSummuryView(), x => { });
+                control.RegistrationForm = new ScriptedForm<CarOperation>((type, item, after, properties) =>
+                {
+                    window = new RegistrationWindow { Answer = MessageBoxResult.No };
+                    var dialog = window.Open(type, item, properties);
+                    prefilled = new object[] { dialog.Model.Color, dialog.Model.EngineNumber, dialog.MarkGroup?.Name, dialog.MarkOriginFactory?.OriginFactory.Name, dialog.Model.EngineType_Id };
+                    dialog.OsagoSerie = "ХХХ";
+                    dialog.OsagoNumber = "1";
+                    dialog.Model.Car.OwnershipDocument.First().IssueDate = DateTime.Today;
+                    dialog.SaveAndExitCommand.Execute(null);
+                    dialog.SaveAndExitCommand.Execute(null);
+                });
+                viewModel.IsArchive = true;
+                viewModel.SelectedItem = Row(viewModel);
+                OperationListTests.Command(viewModel, Reregistration).Execute(null);
+            });
+            Assert.Equal(new object[] { "СИНИЙ", "D243-999000", car.View.MarkGroupName, car.View.OriginFactoryName, 1L }, prefilled);
+            var stored = new UnitOfWork().Set<CarView>().AsNoTracking().Single(x => x.Person_Id == newOwner.Id && x.WorkNumber == car.View.WorkNumber);
+            Assert.True(new object[] { "СИНИЙ", "D243-999000" }.SequenceEqual(new object[] { stored.Color, stored.EngineNumber }), string.Join("; ", window.Messages));
         }
 
         [Fact]

@@ -478,8 +478,8 @@ public partial class CarRegistrationOperationEditViewModel : AbstractOperationEd
         }
         else if (executeType == ExecuteType.Reregistration)
         {
-            // Reregistration: a new Car marked as reregistration, prefilled from the earlier
-            // operation with item.Id.
+            // Reregistration: a new Car marked as reregistration, prefilled from the car's
+            // latest operation (its data as it stands).
             Model.Car = new Car();
             Model.Car.IsReregistration = true;
 

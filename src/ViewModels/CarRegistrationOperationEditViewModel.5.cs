@@ -509,7 +509,7 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
             {
                 if (_view != null)
                 {
-                    var oldCar = Client.GetById(carOperationId);
+                    var oldCar = new BLL.Registration.CarOperationBLL(Current.UserRights, _context).GetActiveOperation(Client.GetById(carOperationId).Car, null);
                     var oldCarView = GetDAO<CarViewDAO>().GetById(carOperationId);
                     FillModelOnCarOperationIdSub(oldCar, oldCarView);
                 }
@@ -521,7 +521,7 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
         private void FillModelOnCarOperationIdMainThread(long carOperationId)
         {
 
-                var oldCar = Client.GetById(carOperationId);
+                var oldCar = new BLL.Registration.CarOperationBLL(Current.UserRights, _context).GetActiveOperation(Client.GetById(carOperationId).Car, null);
                 var oldCarView = GetDAO<CarViewDAO>().GetById(carOperationId);
                 FillModelOnCarOperationIdSub(oldCar, oldCarView);
         }
@@ -582,8 +582,9 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
                 // spaces.
                 _oldGRZOnreregistration = oldCar.GrzNumber + " " + oldCar.GrzSerie + " " + oldCar.GrzCode;
                 // The mark is looked up by name within the current inspectorate rather than
-                // reused, since the earlier record's mark may belong to another inspectorate.
-                Model.Car.Mark = GetDAO<MarkDAO>().GetMarkByNameAndInspectorate(oldCar.Car.Mark.Name, Current.Inspectorate_Id);
+                // reused, since the earlier record's mark may belong to another inspectorate; set
+                // through the property, which picks the mark's group and factory.
+                Mark = GetDAO<MarkDAO>().GetMarkByNameAndInspectorate(oldCar.Car.Mark.Name, Current.Inspectorate_Id);
                 Model.Car.IssueYear = oldCar.Car.IssueYear;
 
                 Model.Car.DiscardTransitNumber = oldCar.Car.DiscardTransitNumber;
@@ -620,6 +621,7 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
                 Model.EnginePowerKW = oldCar.EnginePowerKW;
                 Model.EnginePowerLS = oldCar.EnginePowerLS;
                 Model.Category = oldCar.Category;
+                Model.EngineType = oldCar.EngineType;
 
                 // Документ, удостоверяющий право собственности
                 if (OwnershipDocumentCollection != null && OwnershipDocumentCollection.FirstOrDefault() != null)
