@@ -136,6 +136,21 @@ namespace IS.DaldeNia.UI.Registration.Tests
             viewModel.AgreementPrice = 1000000m;
         }
 
+        /// <summary>The car pledged through the pledge dialog (OK twice), as the pledges tab then lists it.</summary>
+        private static MortgageOperation Pledge(RegisteredCar car, long mortgagee, string number)
+        {
+            MortgageOperation saved = null;
+            Printing.Run(() =>
+            {
+                var viewModel = new MortgageWindow().Open(ExecuteType.Create, null, 32L, car.Person.Id, car.Operation.Id);
+                viewModel.ExecutionFinished += x => saved = x;
+                FillAgreement(viewModel, mortgagee, number);
+                viewModel.SaveAndExitCommand.Execute(null);
+                viewModel.SaveAndExitCommand.Execute(null);
+            });
+            return saved;
+        }
+
         /// <summary>Clicks OK in the car removal dialog once it shows, with the date given.</summary>
         private static Timer AnswerCarRemoval(DateTime date)
         {
@@ -240,16 +255,7 @@ namespace IS.DaldeNia.UI.Registration.Tests
         public void Pledge_DeletedFromThePledgesTab_GoesWithItsCarAndBlankLinks()
         {
             var car = Car("Раззалогов", "ЗЛ4001");
-            var mortgagee = Mortgagee("БАНК УДАЛЁННЫЙ");
-            MortgageOperation saved = null;
-            Printing.Run(() =>
-            {
-                var viewModel = new MortgageWindow().Open(ExecuteType.Create, null, 32L, car.Person.Id, car.Operation.Id);
-                viewModel.ExecutionFinished += x => saved = x;
-                FillAgreement(viewModel, mortgagee, "ДЗ-28");
-                viewModel.SaveAndExitCommand.Execute(null);
-                viewModel.SaveAndExitCommand.Execute(null);
-            });
+            var saved = Pledge(car, Mortgagee("БАНК УДАЛЁННЫЙ"), "ДЗ-28");
             var control = new ConstraintTabControl { SelectedTabIndex = 2 };
             Printing.Run(() =>
             {
@@ -270,16 +276,7 @@ namespace IS.DaldeNia.UI.Registration.Tests
         public void PledgeRemoval_PressedAgain_OffersItsCancel_AndAfterTheCancelARemovalAgain()
         {
             var car = Car("Переснятов", "ЗЛ5001");
-            var mortgagee = Mortgagee("БАНК ПОВТОРНЫЙ");
-            MortgageOperation saved = null;
-            Printing.Run(() =>
-            {
-                var viewModel = new MortgageWindow().Open(ExecuteType.Create, null, 32L, car.Person.Id, car.Operation.Id);
-                viewModel.ExecutionFinished += x => saved = x;
-                FillAgreement(viewModel, mortgagee, "ДЗ-51");
-                viewModel.SaveAndExitCommand.Execute(null);
-                viewModel.SaveAndExitCommand.Execute(null);
-            });
+            var saved = Pledge(car, Mortgagee("БАНК ПОВТОРНЫЙ"), "ДЗ-51");
             var control = new PledgeTabControl();
             Printing.Run(() =>
             {
