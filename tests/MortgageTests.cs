@@ -53,6 +53,25 @@ namespace IS.DaldeNia.UI.Registration.Tests
         }
     }
 
+    /// <summary>The owner's cars on the pledges tab, its removal dialog saved by the test as opened; every question answered Yes.</summary>
+    public class PledgeTabControl : ConstraintTabControl, ICarDataControlView
+    {
+        public int RemovalsOpened { get; private set; }
+
+        public PledgeTabControl()
+        {
+            SelectedTabIndex = 2;
+        }
+
+        public new IExecutableForm<MortgageRemoval> MortgageRemovalEditForm => new ScriptedForm<MortgageRemoval>((type, item, after, properties) =>
+        {
+            RemovalsOpened++;
+            var dialog = new MortgageRemovalWindow().Open((MortgageOperation)properties[0]);
+            dialog.ExecutionFinished += x => after(x);
+            dialog.SaveAndExitCommand.Execute(null);
+        });
+    }
+
     [Collection("Database")]
     public class MortgageTests
     {
@@ -115,6 +134,21 @@ namespace IS.DaldeNia.UI.Registration.Tests
             viewModel.Model.AgreementDate = new DateTime(2026, 2, 1);
             viewModel.Model.AgreementEndDate = new DateTime(2028, 2, 1);
             viewModel.AgreementPrice = 1000000m;
+        }
+
+        /// <summary>The car pledged through the pledge dialog (OK twice), as the pledges tab then lists it.</summary>
+        private static MortgageOperation Pledge(RegisteredCar car, long mortgagee, string number)
+        {
+            MortgageOperation saved = null;
+            Printing.Run(() =>
+            {
+                var viewModel = new MortgageWindow().Open(ExecuteType.Create, null, 32L, car.Person.Id, car.Operation.Id);
+                viewModel.ExecutionFinished += x => saved = x;
+                FillAgreement(viewModel, mortgagee, number);
+                viewModel.SaveAndExitCommand.Execute(null);
+                viewModel.SaveAndExitCommand.Execute(null);
+            });
+            return saved;
         }
 
         /// <summary>Clicks OK in the car removal dialog once it shows, with the date given.</summary>
@@ -221,16 +255,7 @@ namespace IS.DaldeNia.UI.Registration.Tests
         public void Pledge_DeletedFromThePledgesTab_GoesWithItsCarAndBlankLinks()
         {
             var car = Car("Раззалогов", "ЗЛ4001");
-            var mortgagee = Mortgagee("БАНК УДАЛЁННЫЙ");
-            MortgageOperation saved = null;
-            Printing.Run(() =>
-            {
-                var viewModel = new MortgageWindow().Open(ExecuteType.Create, null, 32L, car.Person.Id, car.Operation.Id);
-                viewModel.ExecutionFinished += x => saved = x;
-                FillAgreement(viewModel, mortgagee, "ДЗ-28");
-                viewModel.SaveAndExitCommand.Execute(null);
-                viewModel.SaveAndExitCommand.Execute(null);
-            });
+            var saved = Pledge(car, Mortgagee("БАНК УДАЛЁННЫЙ"), "ДЗ-28");
             var control = new ConstraintTabControl { SelectedTabIndex = 2 };
             Printing.Run(() =>
             {
@@ -245,6 +270,29 @@ namespace IS.DaldeNia.UI.Registration.Tests
             Assert.False(stored.Set<MortgageOperation>().Any(x => x.Id == saved.Id));
             Assert.False(stored.Set<MortgagedCar>().Any(x => x.MortgageOperation_Id == saved.Id));
             Assert.False(stored.Set<OperationSpecialDocument>().Any(x => x.Operation_Id == saved.Id));
+        }
+
+        [Fact]
+        public void PledgeRemoval_PressedAgain_OffersItsCancel_AndAfterTheCancelARemovalAgain()
+        {
+            var car = Car("Переснятов", "ЗЛ5001");
+            var saved = Pledge(car, Mortgagee("БАНК ПОВТОРНЫЙ"), "ДЗ-51");
+            var control = new PledgeTabControl();
+            Printing.Run(() =>
+            {
+                var cars = new CarDataControlViewModel(control, new PersonViewDAO(new UnitOfWork()).GetById(car.Person.Id), x => { }, () => new PersonSummuryView());
+                cars.SelectedItem = cars.DataCollection.Cast<CarView>().Single();
+                var pledges = cars.MortgageOperationDataModel;
+                var removal = OperationListTests.Command(pledges, "Снятие залога");
+                for (var i = 0; i < 3; i++)
+                {
+                    pledges.SelectedItem = pledges.DataCollection.Cast<MortgageOperation>().Single(x => x.Id == saved.Id);
+                    removal.Execute(null);
+                }
+            });
+            Assert.Equal(new[] { "Отменить снятие залога?" }, control.Messages);
+            Assert.Equal(2, control.RemovalsOpened);
+            Assert.Equal(1, new UnitOfWork().Set<MortgageRemoval>().Count(x => x.MortgageOperation_Id == saved.Id));
         }
 
         [Fact]
