@@ -727,14 +727,19 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // 
             this.cbCategory.Name = "cbCategory";
             this.cbCategory.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.viewModelBindingSource, "Category", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.cbCategory.DataBindings.Add(new System.Windows.Forms.Binding("Enabled", this.viewModelBindingSource, "NotCheckupTax", true));
+            this.cbCategory.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.cbCategory.Properties.Items.AddRange(new object[] { "AI", "AII", "AIII", "AIV", "B", "C", "D", "E", "F", "ПРИЦЕП" });
+            this.cbCategory.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
             this.cbCategory.TabIndex = 39;
             this.layoutControl1.Controls.Add(this.cbCategory);
             this.layoutControlItem44.Control = this.cbCategory;
             this.layoutControlItem44.Name = "layoutControlItem44";
             this.layoutControlItem44.Location = new System.Drawing.Point(0, 480);
             this.layoutControlItem44.Size = new System.Drawing.Size(420, 24);
-            this.layoutControlItem44.Text = " ";
-            this.layoutControlItem44.TextVisible = false;
+            this.layoutControlItem44.Text = "Категория платы за ТО";
+            this.layoutControlItem44.TextVisible = true;
             // 
             // ceIssueAct
             // 
