@@ -1897,6 +1897,12 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
 			CollectionHelper.Refresh(base.PaidActionCollection, new List<PaidAction>(paidActionToRefresh), null);
 		}
 
+		/// <summary>The dialog charges its fees on the record's checkup.</summary>
+		protected override long PaidActionsOperationId
+		{
+			get { return CheckupTempRegistrationCarOperation.Id; }
+		}
+
 		protected override void SaveAndExit()
 		{
 			if (!base.IsReadOnly && CheckCanEdit(base.Model))

@@ -97,10 +97,16 @@ namespace IS.DaldeNia.UI.Common.ViewModels
             get { return new RelayCommand(() => PaymentView.PaymentDocumentDataSelectForm.Execute(DataFormExecuteType.Select, SetPaymentDocument, Model.Person_Id)); }
         }
 
-        /// <summary>Shows the operation's fees and their payments, as a dialog over the operation's (the list takes the operation's id).</summary>
+        /// <summary>Shows the operation's fees and their payments, as a dialog over the operation's (the list takes the id of PaidActionsOperationId).</summary>
         public ICommand ShowPaidActionsCommand
         {
-            get { return new RelayCommand(() => PaymentView.ShowPaidActionsForm.Execute(DataFormExecuteType.Select, x => RefreshPaidActionCollection(), Model.Id)); }
+            get { return new RelayCommand(() => PaymentView.ShowPaidActionsForm.Execute(DataFormExecuteType.Select, x => RefreshPaidActionCollection(), PaidActionsOperationId)); }
+        }
+
+        /// <summary>The id of the operation that the dialog charges its fees on: the model's.</summary>
+        protected virtual long PaidActionsOperationId
+        {
+            get { return Model.Id; }
         }
 
         /// <summary>Picks the state payment charge of the operation.</summary>
