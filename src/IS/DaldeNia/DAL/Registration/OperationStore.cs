@@ -11,8 +11,8 @@ namespace IS.DaldeNia.DAL.Registration
     /// <summary>
     /// Saving of an operation that is not a car operation (temporary registration, its check-up):
     /// the operation (with a temporary registration's check-ups) in the inspectorate that made it,
-    /// with its blanks and fees, the owner's number, and the payment of the fees not paid yet from
-    /// the payment document given.
+    /// with its blanks and fees, the owner's number, and the payment of the fees not paid yet (a
+    /// temporary registration's with its check-ups') from the payment document given.
     /// </summary>
     internal static class OperationStore
     {
@@ -38,7 +38,10 @@ namespace IS.DaldeNia.DAL.Registration
             if (paymentDocumentId != null)
             {
                 var document = context.DbSet<PaymentDocument>().Find(paymentDocumentId.Value);
-                foreach (var paidAction in operation.PaidAction.Where(x => x.Payment.Count == 0))
+                var paidActions = operation.PaidAction.ToList();
+                if (tempRegistration != null)
+                    paidActions.AddRange(tempRegistration.CheckupTempRegistrationOperation.SelectMany(x => x.PaidAction));
+                foreach (var paidAction in paidActions.Where(x => x.Payment.Count == 0))
                 {
                     paidAction.Payment.Add(new Core.Data.Payment { PaymentDocument = document, PaymentDocument_Id = document.Id, Price = paidAction.Price });
                     document.Rest -= paidAction.Price;
