@@ -437,7 +437,7 @@ namespace IS.DaldeNia.DAL.Registration
 
         /// <summary>
         /// Deletes the operation of the id with its fees and their payments (the payment documents
-        /// stay), the blanks it issued (back to stock), its surrendered-blank records, its submitted
+        /// stay, their sums given back to their rest), the blanks it issued (back to stock), its surrendered-blank records, its submitted
         /// and aggregate documents and its tax-office export records, and commits.
         /// </summary>
         public void DeleteOperationAndCommit(long id)
@@ -450,7 +450,10 @@ namespace IS.DaldeNia.DAL.Registration
         public void DeleteOperation(long id)
         {
             var payments = _context.DbSet<Core.Data.Payment>();
-            payments.RemoveRange(payments.Where(x => x.PaidAction.Operation_Id == id).ToList());
+            var removed = payments.Include(x => x.PaymentDocument).Where(x => x.PaidAction.Operation_Id == id).ToList();
+            foreach (var payment in removed.Where(x => x.PaymentDocument != null))
+                payment.PaymentDocument.Rest += payment.Price;
+            payments.RemoveRange(removed);
             var paidActions = _context.DbSet<PaidAction>();
             paidActions.RemoveRange(paidActions.Where(x => x.Operation_Id == id).ToList());
             var documents = _context.DbSet<OperationSpecialDocument>();
