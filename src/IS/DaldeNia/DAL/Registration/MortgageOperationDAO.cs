@@ -19,13 +19,15 @@ namespace IS.DaldeNia.DAL.Registration
         }
 
         /// <summary>
-        /// Deletes the pledge with its pledged cars, and with what any operation takes with it (fees,
-        /// payments, blank links: the blanks back in stock), and commits.
+        /// Deletes the pledge with its pledged cars and its removals, and with what any operation
+        /// takes with it (fees, payments, blank links: the blanks back in stock), and commits.
         /// </summary>
         public new void DeleteAndCommit(long id)
         {
             var cars = _context.DbSet<MortgagedCar>();
             cars.RemoveRange(cars.Where(x => x.MortgageOperation_Id == id).ToList());
+            var removals = _context.DbSet<MortgageRemoval>();
+            removals.RemoveRange(removals.Where(x => x.MortgageOperation_Id == id).ToList());
             new CarOperationDAO(_context).DeleteOperationAndCommit(id);
         }
 
