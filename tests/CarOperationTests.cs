@@ -56,6 +56,29 @@ namespace IS.DaldeNia.UI.Registration.Tests
         }
     }
 
+    /// <summary>The owner's payment documents as an operation dialog opens them to pick one: a receipt of its own is picked.</summary>
+    public class ReceiptPicker : IExecutableDataForm<PersonPaymentView>
+    {
+        public PaymentDocument Receipt { get; }
+
+        public ReceiptPicker(decimal sum)
+        {
+            using (var context = new UnitOfWork())
+            {
+                Receipt = context.Set<PaymentDocument>().Add(new PaymentDocument { Number = "КВ-" + DateTime.Now.Ticks, PaymentDate = DateTime.Today, MoneySum = sum, Rest = sum, PaymentDocumentType_Id = 1 });
+                context.SaveChanges();
+            }
+        }
+
+        /// <summary>The receipt's rest as stored.</summary>
+        public decimal? Rest => new UnitOfWork().Set<PaymentDocument>().Find(Receipt.Id).Rest;
+
+        public void Execute(DataFormExecuteType executeType, AfterExecuteAction<PersonPaymentView> afterExecute, params object[] properties)
+        {
+            afterExecute(new PersonPaymentView { Id = Receipt.Id });
+        }
+    }
+
     [Collection("Database")]
     public class CarOperationTests
     {

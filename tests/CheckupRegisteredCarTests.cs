@@ -11,6 +11,7 @@ using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.Platform.Core.Data.Consts;
 using IS.DaldeNia.Platform.Core.Data.Enum;
 using IS.DaldeNia.UI.Common.ViewModels;
+using IS.DaldeNia.UI.Common.Views;
 using IS.DaldeNia.UI.Registration.Forms;
 using IS.DaldeNia.UI.Registration.ViewModels;
 using IS.DaldeNia.UI.Registration.WinForms;
@@ -19,9 +20,11 @@ using Xunit;
 namespace IS.DaldeNia.UI.Registration.Tests
 {
     /// <summary>The check-up dialog of a registered car as the owner's cars open it, its messages kept by the test.</summary>
-    public class CheckupRegisteredCarWindow : CheckupRegisteredCarOperationEditWinForm, IView
+    public class CheckupRegisteredCarWindow : CheckupRegisteredCarOperationEditWinForm, IView, IEditOperationView
     {
         public List<string> Messages { get; } = new List<string>();
+        public ReceiptPicker Receipts { get; set; }
+        IExecutableDataForm<PersonPaymentView> IEditOperationView.PaymentDocumentDataSelectForm => Receipts;
 
         public CheckupRegisteredCarOperationEditViewModel Open(params object[] properties)
         {
@@ -45,13 +48,13 @@ namespace IS.DaldeNia.UI.Registration.Tests
         /// registration, car), lets the test change it, presses OK (save), prints, presses OK again.
         /// </summary>
         private static (CheckupRegisteredCarOperation Saved, List<string> Messages, string[] Printed) Checkup(RegisteredCar car,
-            Action<CheckupRegisteredCarOperationEditViewModel> fill, Action<CheckupRegisteredCarOperationEditViewModel> print)
+            Action<CheckupRegisteredCarOperationEditViewModel> fill, Action<CheckupRegisteredCarOperationEditViewModel> print, ReceiptPicker receipts = null)
         {
             CheckupRegisteredCarWindow window = null;
             CheckupRegisteredCarOperation saved = null;
             var printed = Printing.Run(() =>
             {
-                window = new CheckupRegisteredCarWindow();
+                window = new CheckupRegisteredCarWindow { Receipts = receipts };
                 var viewModel = window.Open(PlatformOperationTypeConsts.CheckupOperation, car.Person.Id, car.View.Id, car.View);
                 viewModel.ExecutionFinished += x => saved = x;
                 fill(viewModel);
@@ -90,6 +93,28 @@ namespace IS.DaldeNia.UI.Registration.Tests
             Assert.Equal(new long?[] { PlatformActionTypeConsts.IssueCheckup }, fees);
         }
 
+        /// <summary>Selects the check-up in the checkups tab of the owner's cars (D1), runs the commands of the captions on it and deletes it; what was printed.</summary>
+        private static string[] DeleteFromD1(RegisteredCar car, long checkupId, ConstraintTabControl control, params string[] captions)
+        {
+            PersonView owner;
+            using (var context = new UnitOfWork())
+            {
+                context.Set<Person>().Find(car.Person.Id).Number = 900000 + car.Person.Id;
+                context.SaveChanges();
+                owner = context.Set<PersonView>().Find(car.Person.Id);
+            }
+            return Printing.Run(() =>
+            {
+                var cars = new CarDataControlViewModel(control, owner, x => { }, () => new PersonSummuryView());
+                cars.SelectedItem = cars.DataCollection.Cast<CarView>().Single();
+                var checkups = cars.CheckupRegisteredCarOperationDataModel;
+                checkups.SelectedItem = checkups.DataCollection.Cast<CheckupOperationView>().Single(x => x.Id == checkupId);
+                foreach (var caption in captions)
+                    OperationListTests.Command(checkups, caption).Execute(null);
+                checkups.DeleteCommand.Execute(null);
+            });
+        }
+
         [Fact]
         public void Checkup_DeletedFromD1AfterItsConclusionWasPrinted_GoesWithItsBlankLinksAndFreesTheCoupon()
         {
@@ -98,28 +123,25 @@ namespace IS.DaldeNia.UI.Registration.Tests
             var saved = Checkup(car, x => { }, x => { }).Saved;
             var coupon = new UnitOfWork().Set<OperationSpecialDocument>()
                 .Single(x => x.Operation_Id == saved.Id && x.SpecialDocumentType_Id == PlatformSpecialDocumentTypeConsts.Checkup).SpecialDocument_Id;
-            PersonView owner;
-            using (var context = new UnitOfWork())
-            {
-                context.Set<Person>().Find(car.Person.Id).Number = 900000 + car.Person.Id;
-                context.SaveChanges();
-                owner = context.Set<PersonView>().Find(car.Person.Id);
-            }
             var control = new ConstraintTabControl { SelectedTabIndex = 0 };
-            var printed = Printing.Run(() =>
-            {
-                var cars = new CarDataControlViewModel(control, owner, x => { }, () => new PersonSummuryView());
-                cars.SelectedItem = cars.DataCollection.Cast<CarView>().Single();
-                var checkups = cars.CheckupRegisteredCarOperationDataModel;
-                checkups.SelectedItem = checkups.DataCollection.Cast<CheckupOperationView>().Single(x => x.Id == saved.Id);
-                OperationListTests.Command(checkups, "Печать заключения о проведении ТО").Execute(null);
-                checkups.DeleteCommand.Execute(null);
-            });
-            Assert.Single(printed);
+            Assert.Single(DeleteFromD1(car, saved.Id, control, "Печать заключения о проведении ТО"));
             Assert.Equal(new[] { "Удалить запись?" }, control.Messages);
             var stored = new UnitOfWork();
             Assert.False(stored.Set<CheckupRegisteredCarOperation>().Any(x => x.Id == saved.Id));
             Assert.False(stored.Set<OperationSpecialDocument>().Any(x => x.Operation_Id == saved.Id || x.SpecialDocument_Id == coupon));
+        }
+
+        [Fact]
+        public void Checkup_PaidWithAReceiptAndDeletedFromD1_GivesItsSumBackToTheReceipt()
+        {
+            var car = new RegisteredCar("Возвратов", "ТО4006");
+            var receipts = new ReceiptPicker(5000m);
+            Stock.Add(4);
+            var saved = Checkup(car, x => x.SelectPaymentDocumentCommand.Execute(null), x => { }, receipts).Saved;
+            Assert.True(receipts.Rest < 5000m);
+            DeleteFromD1(car, saved.Id, new ConstraintTabControl { SelectedTabIndex = 0 });
+            Assert.False(new UnitOfWork().Set<CheckupRegisteredCarOperation>().Any(x => x.Id == saved.Id));
+            Assert.Equal(5000m, receipts.Rest);
         }
 
         [Fact]

@@ -217,20 +217,25 @@ namespace IS.DaldeNia.UI.Registration.Tests
             Assert.True(View(second.Car_Id).IsInMortgage);
         }
 
-        [Fact]
-        public void Pledge_DeletedFromThePledgesTab_GoesWithItsCarAndBlankLinks()
+        /// <summary>A pledge of the car saved through its dialog (OK twice), a new pledgee's.</summary>
+        private static MortgageOperation Pledge(RegisteredCar car, string mortgagee, string number)
         {
-            var car = Car("Раззалогов", "ЗЛ4001");
-            var mortgagee = Mortgagee("БАНК УДАЛЁННЫЙ");
+            var mortgageeId = Mortgagee(mortgagee);
             MortgageOperation saved = null;
             Printing.Run(() =>
             {
                 var viewModel = new MortgageWindow().Open(ExecuteType.Create, null, 32L, car.Person.Id, car.Operation.Id);
                 viewModel.ExecutionFinished += x => saved = x;
-                FillAgreement(viewModel, mortgagee, "ДЗ-28");
+                FillAgreement(viewModel, mortgageeId, number);
                 viewModel.SaveAndExitCommand.Execute(null);
                 viewModel.SaveAndExitCommand.Execute(null);
             });
+            return saved;
+        }
+
+        /// <summary>Deletes the pledge from the pledges tab of the owner's cars (F1), answering Yes; the messages shown.</summary>
+        private static List<string> DeleteFromThePledgesTab(RegisteredCar car, MortgageOperation saved)
+        {
             var control = new ConstraintTabControl { SelectedTabIndex = 2 };
             Printing.Run(() =>
             {
@@ -240,11 +245,32 @@ namespace IS.DaldeNia.UI.Registration.Tests
                 pledges.SelectedItem = pledges.DataCollection.Cast<MortgageOperation>().Single(x => x.Id == saved.Id);
                 pledges.DeleteCommand.Execute(null);
             });
-            Assert.Equal(new[] { "Удалить запись?" }, control.Messages);
+            return control.Messages;
+        }
+
+        [Fact]
+        public void Pledge_DeletedFromThePledgesTab_GoesWithItsCarAndBlankLinks()
+        {
+            var car = Car("Раззалогов", "ЗЛ4001");
+            var saved = Pledge(car, "БАНК УДАЛЁННЫЙ", "ДЗ-28");
+            Assert.Equal(new[] { "Удалить запись?" }, DeleteFromThePledgesTab(car, saved));
             var stored = new UnitOfWork();
             Assert.False(stored.Set<MortgageOperation>().Any(x => x.Id == saved.Id));
             Assert.False(stored.Set<MortgagedCar>().Any(x => x.MortgageOperation_Id == saved.Id));
             Assert.False(stored.Set<OperationSpecialDocument>().Any(x => x.Operation_Id == saved.Id));
+        }
+
+        [Fact]
+        public void Pledge_Removed_IsDeletedFromThePledgesTabWithItsRemoval()
+        {
+            var car = Car("Снятозалогов", "ЗЛ5001");
+            var saved = Pledge(car, "БАНК СНЯТЫЙ", "ДЗ-35");
+            Printing.Run(() => new MortgageRemovalWindow().Open(new UnitOfWork().Set<MortgageOperation>().Single(x => x.Id == saved.Id)).SaveAndExitCommand.Execute(null));
+            Assert.True(new UnitOfWork().Set<MortgageRemoval>().Any(x => x.MortgageOperation_Id == saved.Id));
+            Assert.Equal(new[] { "Удалить запись?" }, DeleteFromThePledgesTab(car, saved));
+            var stored = new UnitOfWork();
+            Assert.False(stored.Set<MortgageOperation>().Any(x => x.Id == saved.Id));
+            Assert.False(stored.Set<MortgageRemoval>().Any(x => x.MortgageOperation_Id == saved.Id));
         }
 
         [Fact]

@@ -15,7 +15,9 @@ using IS.DaldeNia.DAL.Registration;
 using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.Platform.Core.Data.Consts;
 using IS.DaldeNia.Platform.Core.Data.Enum;
+using IS.DaldeNia.UI.Common;
 using IS.DaldeNia.UI.Common.ViewModels;
+using IS.DaldeNia.UI.Common.Views;
 using IS.DaldeNia.UI.Registration.Forms;
 using IS.DaldeNia.UI.Registration.ViewModels;
 using IS.DaldeNia.UI.Registration.WinForms;
@@ -68,9 +70,11 @@ namespace IS.DaldeNia.UI.Registration.Tests
     /// the program, it lets the test fill it and presses OK until it closes (a new check-up saves
     /// first, then closes) instead of showing.
     /// </summary>
-    public class OtherInspectorateCheckupWindow : CheckupOtherInspectorateEditWinForm, IView, IExecutableForm<TempRegistrationOperation>, ISpecialProductionWriteOffable
+    public class OtherInspectorateCheckupWindow : CheckupOtherInspectorateEditWinForm, IView, IExecutableForm<TempRegistrationOperation>, ISpecialProductionWriteOffable, IEditOperationView
     {
         public List<string> Messages { get; } = new List<string>();
+        public ReceiptPicker Receipts { get; set; }
+        IExecutableDataForm<PersonPaymentView> IEditOperationView.PaymentDocumentDataSelectForm => Receipts;
         public Action<CheckupOtherInspectorateEditViewModel> Fill { get; set; } = x => { };
         public TempRegistrationOperation Saved { get; private set; }
         /// <summary>The blanks the window handed to its write-off form.</summary>
@@ -370,15 +374,17 @@ namespace IS.DaldeNia.UI.Registration.Tests
         /// The owner's check-up of another inspectorate's car, saved through its dialog without a
         /// coupon (the stock's few coupons are kept for the tests that print them); returns its id.
         /// </summary>
-        private static long OtherInspectorateCheckup(PersonView owner, string grz)
+        private static long OtherInspectorateCheckup(PersonView owner, string grz, OtherInspectorateCheckupWindow window = null)
         {
-            var window = new OtherInspectorateCheckupWindow();
+            window = window ?? new OtherInspectorateCheckupWindow();
+            var fill = window.Fill;
             window.Fill = x =>
             {
                 x.Mark = new MarkDAO(new UnitOfWork()).GetById(1);
                 x.Model.IssueYear = 2017;
                 x.Model.GRZNumber = grz;
                 x.CheckupSpecialDocument.HasSpecialDocument = false;
+                fill(x);
             };
             Printing.Run(() => window.Execute(ExecuteType.Add, null, null, owner, false, null));
             Assert.True(window.Saved != null, string.Join("; ", window.Messages));
@@ -398,6 +404,53 @@ namespace IS.DaldeNia.UI.Registration.Tests
                 OperationListTests.Command(viewModel, caption).Execute(null);
             });
             Assert.True(window.Saved != null, string.Join("; ", window.Messages));
+        }
+
+        [Fact]
+        public void OtherInspectorateCheckup_CheckupFee_IsChargedForTheCategoryPickedInItsBox()
+        {
+            var owner = Owner("Платов");
+            var messages = new List<string>();
+            CheckupOtherInspectorateEditViewModel viewModel = null;
+            MdiManager.Answer = (message, button) => { messages.Add(message); return MessageBoxResult.OK; };
+            try
+            {
+                Printing.Run(() =>
+                {
+                    using (var window = new OtherInspectorateCheckupWindow())
+                    {
+                        viewModel = window.Open(ExecuteType.Add, null, owner, false, null);
+                        window.Show();
+                        var box = (ComboBoxEdit)window.Controls.Find("cbCategory", true).Single();
+                        box.SelectedIndex = box.Properties.Items.IndexOf("C");
+                        ((CheckEdit)window.Controls.Find("ceCheckupTax", true).Single()).EditValue = true;
+                    }
+                });
+            }
+            finally
+            {
+                MdiManager.Answer = null;
+            }
+            Assert.Empty(messages);
+            Assert.Contains(viewModel.CheckupTempRegistrationCarOperation.PaidAction, x => x.PaidActionType.ActionType_Id == PlatformActionTypeConsts.GetCheckupByCategory("C"));
+        }
+
+        [Fact]
+        public void OtherInspectorateCheckup_PaidWithAReceiptPickedInItsDialog_PaysTheCheckupsFees()
+        {
+            var owner = Owner("Квитанцев");
+            var window = new OtherInspectorateCheckupWindow { Receipts = new ReceiptPicker(5000m) };
+            window.Fill = x =>
+            {
+                x.Category = "C";
+                x.CheckupTax = true;
+                x.SelectPaymentDocumentCommand.Execute(null);
+            };
+            var id = OtherInspectorateCheckup(owner, "7895 ТР 77", window);
+            var checkup = new UnitOfWork().Set<CheckupTempRegistrationCarOperation>().Include("PaidAction.Payment").Single(x => x.TempRegistrationOperation_Id == id);
+            Assert.NotEmpty(checkup.PaidAction);
+            Assert.All(checkup.PaidAction, x => Assert.Equal(window.Receipts.Receipt.Id, Assert.Single(x.Payment).PaymentDocument_Id));
+            Assert.Equal(5000m - checkup.PaidAction.Sum(x => x.Price), window.Receipts.Rest);
         }
 
         [Fact]
