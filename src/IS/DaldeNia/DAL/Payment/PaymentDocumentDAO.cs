@@ -13,11 +13,16 @@ namespace IS.DaldeNia.DAL.Payment
         {
         }
 
-        /// <summary>The payment documents that paid fees of the operation, with their types, by id.</summary>
+        /// <summary>
+        /// The payment documents that paid fees of the operation (of a temporary registration, also
+        /// of its check-ups, which hold the fees of another inspectorate's car), with their types, by id.
+        /// </summary>
         public List<PaymentDocument> GetOnOperation(long operationId)
         {
+            var ids = _context.DbSet<Core.Data.CheckupTempRegistrationCarOperation>().Where(x => x.TempRegistrationOperation_Id == operationId).Select(x => (long?)x.Id).ToList();
+            ids.Add(operationId);
             return Set.Include(x => x.PaymentDocumentType)
-                .Where(x => x.Payment.Any(p => p.PaidAction.Operation_Id == operationId))
+                .Where(x => x.Payment.Any(p => ids.Contains(p.PaidAction.Operation_Id)))
                 .OrderBy(x => x.Id).ToList();
         }
     }
