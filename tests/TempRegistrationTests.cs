@@ -391,10 +391,10 @@ namespace IS.DaldeNia.UI.Registration.Tests
             return window.Saved.Id;
         }
 
-        /// <summary>Runs the command of the caption on the owner's only check-up of another inspectorate (D7), whose dialog the window answers.</summary>
-        private static void RunOnOtherInspectorateCheckup(PersonView owner, string caption, OtherInspectorateCheckupWindow window)
+        /// <summary>Runs the command of the caption on the owner's only check-up of another inspectorate (D7), whose dialog the window answers; what it printed.</summary>
+        private static string[] RunOnOtherInspectorateCheckup(PersonView owner, string caption, OtherInspectorateCheckupWindow window = null)
         {
-            Printing.Run(() =>
+            var printed = Printing.Run(() =>
             {
                 var list = new OtherCheckupList { Window = window };
                 // The owner as the person card gives it after the check-up (which gave the owner a number).
@@ -403,7 +403,8 @@ namespace IS.DaldeNia.UI.Registration.Tests
                 viewModel.SelectedItem = viewModel.DataCollection.Cast<TempRegistrationView>().Single();
                 OperationListTests.Command(viewModel, caption).Execute(null);
             });
-            Assert.True(window.Saved != null, string.Join("; ", window.Messages));
+            Assert.True(window == null || window.Saved != null, string.Join("; ", window?.Messages ?? new List<string>()));
+            return printed;
         }
 
         [Fact]
@@ -451,6 +452,8 @@ namespace IS.DaldeNia.UI.Registration.Tests
             Assert.NotEmpty(checkup.PaidAction);
             Assert.All(checkup.PaidAction, x => Assert.Equal(window.Receipts.Receipt.Id, Assert.Single(x.Payment).PaymentDocument_Id));
             Assert.Equal(5000m - checkup.PaidAction.Sum(x => x.Price), window.Receipts.Rest);
+            var act = Assert.Single(RunOnOtherInspectorateCheckup(owner, "Печать акта ТО на одну машину"));
+            Assert.Contains("Документы об оплате:  Квитанция № " + window.Receipts.Receipt.Number + " ", act);
         }
 
         [Fact]
