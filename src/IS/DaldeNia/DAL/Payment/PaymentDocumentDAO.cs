@@ -15,7 +15,8 @@ namespace IS.DaldeNia.DAL.Payment
 
         /// <summary>
         /// The payment documents that paid fees of the operation (of a temporary registration, also
-        /// of its check-ups, which hold the fees of another inspectorate's car), with their types, by id.
+        /// of its check-ups, which hold the fees of another inspectorate's car), with their types,
+        /// by id.
         /// </summary>
         public List<PaymentDocument> GetOnOperation(long operationId)
         {

@@ -437,8 +437,9 @@ namespace IS.DaldeNia.DAL.Registration
 
         /// <summary>
         /// Deletes the operation of the id with its fees and their payments (the payment documents
-        /// stay, their sums given back to their rest), the blanks it issued (back to stock), its surrendered-blank records, its submitted
-        /// and aggregate documents and its tax-office export records, and commits.
+        /// stay, the payments' sums given back to their rest), the blanks it issued (back to stock),
+        /// its surrendered-blank records, its submitted and aggregate documents and its tax-office
+        /// export records, and commits.
         /// </summary>
         public void DeleteOperationAndCommit(long id)
         {
