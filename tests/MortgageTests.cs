@@ -251,11 +251,9 @@ namespace IS.DaldeNia.UI.Registration.Tests
             Assert.True(View(second.Car_Id).IsInMortgage);
         }
 
-        [Fact]
-        public void Pledge_DeletedFromThePledgesTab_GoesWithItsCarAndBlankLinks()
+        /// <summary>Deletes the pledge from the pledges tab of the owner's cars (F1), answering Yes; the messages shown.</summary>
+        private static List<string> DeleteFromThePledgesTab(RegisteredCar car, MortgageOperation saved)
         {
-            var car = Car("Раззалогов", "ЗЛ4001");
-            var saved = Pledge(car, Mortgagee("БАНК УДАЛЁННЫЙ"), "ДЗ-28");
             var control = new ConstraintTabControl { SelectedTabIndex = 2 };
             Printing.Run(() =>
             {
@@ -265,11 +263,32 @@ namespace IS.DaldeNia.UI.Registration.Tests
                 pledges.SelectedItem = pledges.DataCollection.Cast<MortgageOperation>().Single(x => x.Id == saved.Id);
                 pledges.DeleteCommand.Execute(null);
             });
-            Assert.Equal(new[] { "Удалить запись?" }, control.Messages);
+            return control.Messages;
+        }
+
+        [Fact]
+        public void Pledge_DeletedFromThePledgesTab_GoesWithItsCarAndBlankLinks()
+        {
+            var car = Car("Раззалогов", "ЗЛ4001");
+            var saved = Pledge(car, Mortgagee("БАНК УДАЛЁННЫЙ"), "ДЗ-28");
+            Assert.Equal(new[] { "Удалить запись?" }, DeleteFromThePledgesTab(car, saved));
             var stored = new UnitOfWork();
             Assert.False(stored.Set<MortgageOperation>().Any(x => x.Id == saved.Id));
             Assert.False(stored.Set<MortgagedCar>().Any(x => x.MortgageOperation_Id == saved.Id));
             Assert.False(stored.Set<OperationSpecialDocument>().Any(x => x.Operation_Id == saved.Id));
+        }
+
+        [Fact]
+        public void Pledge_Removed_IsDeletedFromThePledgesTabWithItsRemoval()
+        {
+            var car = Car("Снятозалогов", "ЗЛ6001");
+            var saved = Pledge(car, Mortgagee("БАНК СНЯТЫЙ"), "ДЗ-35");
+            Printing.Run(() => new MortgageRemovalWindow().Open(new UnitOfWork().Set<MortgageOperation>().Single(x => x.Id == saved.Id)).SaveAndExitCommand.Execute(null));
+            Assert.True(new UnitOfWork().Set<MortgageRemoval>().Any(x => x.MortgageOperation_Id == saved.Id));
+            Assert.Equal(new[] { "Удалить запись?" }, DeleteFromThePledgesTab(car, saved));
+            var stored = new UnitOfWork();
+            Assert.False(stored.Set<MortgageOperation>().Any(x => x.Id == saved.Id));
+            Assert.False(stored.Set<MortgageRemoval>().Any(x => x.MortgageOperation_Id == saved.Id));
         }
 
         [Fact]

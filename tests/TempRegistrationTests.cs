@@ -15,7 +15,9 @@ using IS.DaldeNia.DAL.Registration;
 using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.Platform.Core.Data.Consts;
 using IS.DaldeNia.Platform.Core.Data.Enum;
+using IS.DaldeNia.UI.Common;
 using IS.DaldeNia.UI.Common.ViewModels;
+using IS.DaldeNia.UI.Common.Views;
 using IS.DaldeNia.UI.Registration.Forms;
 using IS.DaldeNia.UI.Registration.ViewModels;
 using IS.DaldeNia.UI.Registration.WinForms;
@@ -68,9 +70,11 @@ namespace IS.DaldeNia.UI.Registration.Tests
     /// the program, it lets the test fill it and presses OK until it closes (a new check-up saves
     /// first, then closes) instead of showing.
     /// </summary>
-    public class OtherInspectorateCheckupWindow : CheckupOtherInspectorateEditWinForm, IView, IExecutableForm<TempRegistrationOperation>, ISpecialProductionWriteOffable
+    public class OtherInspectorateCheckupWindow : CheckupOtherInspectorateEditWinForm, IView, IExecutableForm<TempRegistrationOperation>, ISpecialProductionWriteOffable, IEditOperationView
     {
         public List<string> Messages { get; } = new List<string>();
+        public ReceiptPicker Receipts { get; set; }
+        IExecutableDataForm<PersonPaymentView> IEditOperationView.PaymentDocumentDataSelectForm => Receipts;
         public Action<CheckupOtherInspectorateEditViewModel> Fill { get; set; } = x => { };
         public TempRegistrationOperation Saved { get; private set; }
         /// <summary>The blanks the window handed to its write-off form.</summary>
@@ -370,25 +374,27 @@ namespace IS.DaldeNia.UI.Registration.Tests
         /// The owner's check-up of another inspectorate's car, saved through its dialog without a
         /// coupon (the stock's few coupons are kept for the tests that print them); returns its id.
         /// </summary>
-        private static long OtherInspectorateCheckup(PersonView owner, string grz)
+        private static long OtherInspectorateCheckup(PersonView owner, string grz, OtherInspectorateCheckupWindow window = null)
         {
-            var window = new OtherInspectorateCheckupWindow();
+            window = window ?? new OtherInspectorateCheckupWindow();
+            var fill = window.Fill;
             window.Fill = x =>
             {
                 x.Mark = new MarkDAO(new UnitOfWork()).GetById(1);
                 x.Model.IssueYear = 2017;
                 x.Model.GRZNumber = grz;
                 x.CheckupSpecialDocument.HasSpecialDocument = false;
+                fill(x);
             };
             Printing.Run(() => window.Execute(ExecuteType.Add, null, null, owner, false, null));
             Assert.True(window.Saved != null, string.Join("; ", window.Messages));
             return window.Saved.Id;
         }
 
-        /// <summary>Runs the command of the caption on the owner's only check-up of another inspectorate (D7), whose dialog the window answers.</summary>
-        private static void RunOnOtherInspectorateCheckup(PersonView owner, string caption, OtherInspectorateCheckupWindow window)
+        /// <summary>Runs the command of the caption on the owner's only check-up of another inspectorate (D7), whose dialog the window answers; what it printed.</summary>
+        private static string[] RunOnOtherInspectorateCheckup(PersonView owner, string caption, OtherInspectorateCheckupWindow window = null)
         {
-            Printing.Run(() =>
+            var printed = Printing.Run(() =>
             {
                 var list = new OtherCheckupList { Window = window };
                 // The owner as the person card gives it after the check-up (which gave the owner a number).
@@ -397,7 +403,57 @@ namespace IS.DaldeNia.UI.Registration.Tests
                 viewModel.SelectedItem = viewModel.DataCollection.Cast<TempRegistrationView>().Single();
                 OperationListTests.Command(viewModel, caption).Execute(null);
             });
-            Assert.True(window.Saved != null, string.Join("; ", window.Messages));
+            Assert.True(window == null || window.Saved != null, string.Join("; ", window?.Messages ?? new List<string>()));
+            return printed;
+        }
+
+        [Fact]
+        public void OtherInspectorateCheckup_CheckupFee_IsChargedForTheCategoryPickedInItsBox()
+        {
+            var owner = Owner("Платов");
+            var messages = new List<string>();
+            CheckupOtherInspectorateEditViewModel viewModel = null;
+            MdiManager.Answer = (message, button) => { messages.Add(message); return MessageBoxResult.OK; };
+            try
+            {
+                Printing.Run(() =>
+                {
+                    using (var window = new OtherInspectorateCheckupWindow())
+                    {
+                        viewModel = window.Open(ExecuteType.Add, null, owner, false, null);
+                        window.Show();
+                        var box = (ComboBoxEdit)window.Controls.Find("cbCategory", true).Single();
+                        box.SelectedIndex = box.Properties.Items.IndexOf("C");
+                        ((CheckEdit)window.Controls.Find("ceCheckupTax", true).Single()).EditValue = true;
+                    }
+                });
+            }
+            finally
+            {
+                MdiManager.Answer = null;
+            }
+            Assert.Empty(messages);
+            Assert.Contains(viewModel.CheckupTempRegistrationCarOperation.PaidAction, x => x.PaidActionType.ActionType_Id == PlatformActionTypeConsts.GetCheckupByCategory("C"));
+        }
+
+        [Fact]
+        public void OtherInspectorateCheckup_PaidWithAReceiptPickedInItsDialog_PaysTheCheckupsFees()
+        {
+            var owner = Owner("Квитанцев");
+            var window = new OtherInspectorateCheckupWindow { Receipts = new ReceiptPicker(5000m) };
+            window.Fill = x =>
+            {
+                x.Category = "C";
+                x.CheckupTax = true;
+                x.SelectPaymentDocumentCommand.Execute(null);
+            };
+            var id = OtherInspectorateCheckup(owner, "7895 ТР 77", window);
+            var checkup = new UnitOfWork().Set<CheckupTempRegistrationCarOperation>().Include("PaidAction.Payment").Single(x => x.TempRegistrationOperation_Id == id);
+            Assert.NotEmpty(checkup.PaidAction);
+            Assert.All(checkup.PaidAction, x => Assert.Equal(window.Receipts.Receipt.Id, Assert.Single(x.Payment).PaymentDocument_Id));
+            Assert.Equal(5000m - checkup.PaidAction.Sum(x => x.Price), window.Receipts.Rest);
+            var act = Assert.Single(RunOnOtherInspectorateCheckup(owner, "Печать акта ТО на одну машину"));
+            Assert.Contains("Документы об оплате:  Квитанция № " + window.Receipts.Receipt.Number + " ", act);
         }
 
         [Fact]
