@@ -73,6 +73,7 @@ namespace IS.DaldeNia.UI.Registration.WinControls
             this.colMortgageMortgageContractNumber = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colMortgageAgreementDate = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colMortgageAgreementEndDate = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colMortgageNote = new DevExpress.XtraGrid.Columns.GridColumn();
             this.bmConstraint = new IS.DaldeNia.UI.Common.WinControls.DataBarManager(this.components);
             this.gcConstraint = new IS.DaldeNia.UI.Common.WinControls.DataGridControl();
             this.gvConstraint = new IS.DaldeNia.UI.Common.WinControls.DataGridView();
@@ -452,7 +453,8 @@ namespace IS.DaldeNia.UI.Registration.WinControls
             this.colMortgageOperationDate,
             this.colMortgageMortgageContractNumber,
             this.colMortgageAgreementDate,
-            this.colMortgageAgreementEndDate});
+            this.colMortgageAgreementEndDate,
+            this.colMortgageNote});
             this.gvMortgage.GridControl = this.gcMortgage;
             this.gvMortgage.Name = "gvMortgage";
             // 
@@ -487,6 +489,14 @@ namespace IS.DaldeNia.UI.Registration.WinControls
             this.colMortgageAgreementEndDate.Name = "colMortgageAgreementEndDate";
             this.colMortgageAgreementEndDate.Visible = true;
             this.colMortgageAgreementEndDate.VisibleIndex = 3;
+            // 
+            // colMortgageNote
+            // 
+            this.colMortgageNote.Caption = "Примечание";
+            this.colMortgageNote.FieldName = "Note";
+            this.colMortgageNote.Name = "colMortgageNote";
+            this.colMortgageNote.Visible = true;
+            this.colMortgageNote.VisibleIndex = 4;
             // 
             // tpConstraint
             // 
@@ -751,6 +761,7 @@ namespace IS.DaldeNia.UI.Registration.WinControls
         private DevExpress.XtraGrid.Columns.GridColumn colMortgageMortgageContractNumber;
         private DevExpress.XtraGrid.Columns.GridColumn colMortgageAgreementDate;
         private DevExpress.XtraGrid.Columns.GridColumn colMortgageAgreementEndDate;
+        private DevExpress.XtraGrid.Columns.GridColumn colMortgageNote;
         private IS.DaldeNia.UI.Common.WinControls.DataBarManager bmConstraint;
         private IS.DaldeNia.UI.Common.WinControls.DataGridControl gcConstraint;
         private IS.DaldeNia.UI.Common.WinControls.DataGridView gvConstraint;
