@@ -509,9 +509,7 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
             {
                 if (_view != null)
                 {
-                    var oldCar = new BLL.Registration.CarOperationBLL(Current.UserRights, _context).GetActiveOperation(Client.GetById(carOperationId).Car, null);
-                    var oldCarView = GetDAO<CarViewDAO>().GetById(carOperationId);
-                    FillModelOnCarOperationIdSub(oldCar, oldCarView);
+                    FillModelOnCarOperationIdMainThread(carOperationId);
                 }
             }));
         }
