@@ -8,12 +8,14 @@ using IS.DaldeNia.Core.Data.Domain.NSI.Person.Views;
 using IS.DaldeNia.DAL.Common;
 using IS.DaldeNia.DAL.NSI;
 using IS.DaldeNia.DAL.Registration;
+using IS.DaldeNia.Platform.Core.Data.Consts;
 using IS.DaldeNia.Platform.Core.Data.Enum;
 using IS.DaldeNia.UI.Common.ViewModels;
 using IS.DaldeNia.UI.NSI.WinForms;
 using IS.DaldeNia.UI.Registration.Forms;
 using IS.DaldeNia.UI.Registration.ViewModels;
 using IS.DaldeNia.UI.Registration.Views;
+using IS.DaldeNia.UI.Registration.WinControls;
 using IS.DaldeNia.UI.Registration.WinForms;
 using Xunit;
 
@@ -104,13 +106,21 @@ namespace IS.DaldeNia.UI.Registration.Tests
         }
     }
 
-    /// <summary>The owner's cars on the constraints tab, its removal dialog filled and saved by the test; every question answered Yes.</summary>
+    /// <summary>
+    /// The owner's cars on the constraints tab, its removal dialog filled and saved by the test, its constraint
+    /// and check-up dialogs the test's where it sets them; every question answered Yes.
+    /// </summary>
     public class ConstraintTabControl : OwnerCarsControl, ICarDataControlView
     {
         public ConstraintTabControl()
         {
             SelectedTabIndex = 3;
         }
+
+        public IExecutableForm<CarConstraint> ConstraintForm { get; set; }
+        public IExecutableForm<CheckupRegisteredCarOperation> CheckupForm { get; set; }
+        IExecutableForm<CarConstraint> IDataView<CarConstraint>.EditForm => ConstraintForm ?? CarDataForms.CarConstraintEditForm;
+        IExecutableForm<CheckupRegisteredCarOperation> IDataView<CheckupRegisteredCarOperation>.EditForm => CheckupForm ?? CarDataForms.CheckupEditForm;
 
         public new IExecutableForm<CarConstraintRemoval> CarConstraintRemovalEditForm => new ScriptedForm<CarConstraintRemoval>((type, item, after, properties) =>
         {
@@ -255,6 +265,19 @@ namespace IS.DaldeNia.UI.Registration.Tests
         }
 
         [Fact]
+        public void ConstraintOfSeveralTypes_ShownAsTheTabShowsIt_ListsItsTypesReadOnly()
+        {
+            var car = new RegisteredCar("Смотров", "СМ2101");
+            var constraintId = ConstraintWithTwoTypes(car);
+            CarConstraintEditViewModel viewModel = null;
+            Printing.Run(() => viewModel = new ConstraintWindow().Open(ExecuteType.ReadOnly, new CarConstraint { Id = constraintId }));
+            Assert.True(viewModel.IsReadOnly);
+            Assert.True(viewModel.IsManyConstraintsOnCar);
+            Assert.Equal(new long?[] { 1, 4 }, viewModel.CarConstraintCarConstraintTypeList.Cast<CarConstraintCarConstraintType>().Select(x => x.CarConstraintType_Id).OrderBy(x => x));
+            Assert.Empty(viewModel.BarForCarConstraintRemovalItem.SelectMany(x => x.Commands));
+        }
+
+        [Fact]
         public void KindDeletedFromANewConstraint_IsNotStored()
         {
             var car = new RegisteredCar("Видов", "ВД4001");
@@ -376,6 +399,47 @@ namespace IS.DaldeNia.UI.Registration.Tests
             Assert.Equal(new object[] { true, "Арест", "ПОСТАНОВЛЕНИЕ СУДА" }, new object[] { shown.IsInConstraint, shown.ConstraintTypeName, shown.ConstraintReason });
             Assert.Equal("Снятие с учёта запрещено. \nНа машину наложено ограничение (Запрет на Снятие с учёта).", control.Messages.First());
             Assert.True(opened, string.Join("; ", control.Messages));
+        }
+
+        [Fact]
+        public void ConstraintAddedOnTheTab_StopsTheCheckupAtOnce_UntilRemoved()
+        {
+            var car = new RegisteredCar("Запретов", "ЗП8001");
+            OwnerWithTwoCars(car, "ЗП8002");
+            var window = new ConstraintWindow();
+            var opened = 0;
+            var control = new ConstraintTabControl { CheckupForm = new ScriptedForm<CheckupRegisteredCarOperation>((a, b, c, d) => opened++) };
+            control.ConstraintForm = new ScriptedForm<CarConstraint>((type, item, after, properties) =>
+            {
+                var dialog = window.Open(type, item, properties);
+                dialog.ExecutionFinished += x => after(x);
+                dialog.Model.CarConstraintType = dialog.CarConstraintTypeCollection.Single(x => x.Id == CarConstrainTypeConsts.Checkup);
+                dialog.Model.ConstraintReason = "ПОСТАНОВЛЕНИЕ СУДА";
+                dialog.SaveAndExitCommand.Execute(null);
+            });
+            Printing.Run(() =>
+            {
+                var cars = new CarDataControlViewModel(control, Owner(car), x => { }, () => new PersonSummuryView());
+                cars.SelectedItem = cars.DataCollection.Cast<CarView>().Single(x => x.Car_Id == car.View.Car_Id);
+                var tab = cars.CarConstraintDataModel;
+                Action checkup = () =>
+                {
+                    control.SelectedTabIndex = 0;
+                    cars.SelectedTabIndexChanged();
+                    OperationListTests.Command(cars.CheckupRegisteredCarOperationDataModel, "Проведение ТО").Execute(null);
+                    control.SelectedTabIndex = 3;
+                    cars.SelectedTabIndexChanged();
+                };
+                OperationListTests.Command(tab, "Добавить").Execute(null);
+                checkup();
+                Assert.Equal(0, opened);
+                tab.SelectedItem = tab.DataCollection.Cast<CarConstraint>().Single();
+                RemovalCommand(tab).Execute(null);
+                checkup();
+            });
+            Assert.Empty(window.Messages);
+            Assert.Equal("Запрещено проведение ТО.\nНа машину наложено ограничение", control.Messages.First());
+            Assert.Equal(1, opened);
         }
 
         [Fact]

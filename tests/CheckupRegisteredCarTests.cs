@@ -93,8 +93,8 @@ namespace IS.DaldeNia.UI.Registration.Tests
             Assert.Equal(new long?[] { PlatformActionTypeConsts.IssueCheckup }, fees);
         }
 
-        /// <summary>Selects the check-up in the checkups tab of the owner's cars (D1), runs the commands of the captions on it and deletes it; what was printed.</summary>
-        private static string[] DeleteFromD1(RegisteredCar car, long checkupId, ConstraintTabControl control, params string[] captions)
+        /// <summary>The owner's cars (an owner number given) on the checkups tab, the car selected.</summary>
+        private static CarDataControlViewModel OpenD1(RegisteredCar car, ConstraintTabControl control)
         {
             PersonView owner;
             using (var context = new UnitOfWork())
@@ -103,11 +103,22 @@ namespace IS.DaldeNia.UI.Registration.Tests
                 context.SaveChanges();
                 owner = context.Set<PersonView>().Find(car.Person.Id);
             }
+            CarDataControlViewModel cars = null;
+            Printing.Run(() =>
+            {
+                cars = new CarDataControlViewModel(control, owner, x => { }, () => new PersonSummuryView());
+                cars.SelectedItem = cars.DataCollection.Cast<CarView>().Single();
+            });
+            return cars;
+        }
+
+        /// <summary>Selects the check-up in the open checkups tab (D1), runs the commands of the captions on it and deletes it; what was printed.</summary>
+        private static string[] DeleteFromD1(CarDataControlViewModel cars, long checkupId, params string[] captions)
+        {
             return Printing.Run(() =>
             {
-                var cars = new CarDataControlViewModel(control, owner, x => { }, () => new PersonSummuryView());
-                cars.SelectedItem = cars.DataCollection.Cast<CarView>().Single();
                 var checkups = cars.CheckupRegisteredCarOperationDataModel;
+                checkups.RefreshCollection();
                 checkups.SelectedItem = checkups.DataCollection.Cast<CheckupOperationView>().Single(x => x.Id == checkupId);
                 foreach (var caption in captions)
                     OperationListTests.Command(checkups, caption).Execute(null);
@@ -124,7 +135,7 @@ namespace IS.DaldeNia.UI.Registration.Tests
             var coupon = new UnitOfWork().Set<OperationSpecialDocument>()
                 .Single(x => x.Operation_Id == saved.Id && x.SpecialDocumentType_Id == PlatformSpecialDocumentTypeConsts.Checkup).SpecialDocument_Id;
             var control = new ConstraintTabControl { SelectedTabIndex = 0 };
-            Assert.Single(DeleteFromD1(car, saved.Id, control, "Печать заключения о проведении ТО"));
+            Assert.Single(DeleteFromD1(OpenD1(car, control), saved.Id, "Печать заключения о проведении ТО"));
             Assert.Equal(new[] { "Удалить запись?" }, control.Messages);
             var stored = new UnitOfWork();
             Assert.False(stored.Set<CheckupRegisteredCarOperation>().Any(x => x.Id == saved.Id));
@@ -132,16 +143,20 @@ namespace IS.DaldeNia.UI.Registration.Tests
         }
 
         [Fact]
-        public void Checkup_PaidWithAReceiptAndDeletedFromD1_GivesItsSumBackToTheReceipt()
+        public void Checkups_PaidWithAReceiptAndDeletedOneAfterTheOtherFromOneOpenD1_EachGiveTheirSumBackOnce()
         {
             var car = new RegisteredCar("Возвратов", "ТО4006");
             var receipts = new ReceiptPicker(5000m);
-            Stock.Add(4);
-            var saved = Checkup(car, x => x.SelectPaymentDocumentCommand.Execute(null), x => { }, receipts).Saved;
-            Assert.True(receipts.Rest < 5000m);
-            DeleteFromD1(car, saved.Id, new ConstraintTabControl { SelectedTabIndex = 0 });
-            Assert.False(new UnitOfWork().Set<CheckupRegisteredCarOperation>().Any(x => x.Id == saved.Id));
-            Assert.Equal(5000m, receipts.Rest);
+            var cars = OpenD1(car, new ConstraintTabControl { SelectedTabIndex = 0 });
+            for (var i = 0; i < 2; i++)
+            {
+                Stock.Add(4);
+                var saved = Checkup(car, x => x.SelectPaymentDocumentCommand.Execute(null), x => { }, receipts).Saved;
+                Assert.True(receipts.Rest < 5000m);
+                DeleteFromD1(cars, saved.Id);
+                Assert.False(new UnitOfWork().Set<CheckupRegisteredCarOperation>().Any(x => x.Id == saved.Id));
+                Assert.Equal(5000m, receipts.Rest);
+            }
         }
 
         [Fact]

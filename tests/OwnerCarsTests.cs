@@ -331,10 +331,20 @@ namespace IS.DaldeNia.UI.Registration.Tests
         }
 
         [Fact]
-        public void StealingCommand_PutsTheCarOnTheWantedListWithItsData()
+        public void StealingCommand_PutsTheCarOnTheWantedListWithItsCurrentData()
         {
             PersonView owner;
             var car = Car("Угонов", out owner);
+            using (var context = new UnitOfWork())
+            {
+                // A change after the registration gave the car other unit numbers.
+                var change = new CarOperation { OperationType_Id = 25, OperationDate = new DateTime(2026, 1, 20), Person_Id = owner.Id, Inspectorate_Id = 1, Inspector_Id = 1 };
+                context.Set<CarOperation>().Find(car.Operation.Id).CopyTo(change);
+                change.EngineNumber = "D243-777000";
+                change.TransmissionNumber = "НЕ УЧИТЫВАЕТСЯ";
+                context.Set<CarOperation>().Add(change);
+                context.SaveChanges();
+            }
             var summary = new PersonSummuryView();
             Core.Data.Stealing saved = null;
             object deregistration = null;
@@ -363,8 +373,8 @@ namespace IS.DaldeNia.UI.Registration.Tests
             });
             Assert.True(98L.Equals(deregistration), string.Join("; ", control.Messages));
             var view = new UnitOfWork().Set<CarView>().Single(x => x.Id == car.Operation.Id);
-            Assert.Equal(new object[] { view.PersonName, view.Mark, view.GrzSerieNumber, view.VIN, view.WorkNumber, view.PsmSerie, view.PsmNumber, view.SvrSerie, view.SvrNumber },
-                new object[] { saved.OwnerName, saved.Mark, saved.GrzNumber, saved.VIN, saved.WorkNumber, saved.PsmSerie, saved.PsmNumber, saved.SvrSerie, saved.SvrNumber });
+            Assert.Equal(new object[] { view.PersonName, view.Mark, view.GrzSerieNumber, view.VIN, view.WorkNumber, "D243-777000", "НЕ УЧИТЫВАЕТСЯ", view.PsmSerie, view.PsmNumber, view.SvrSerie, view.SvrNumber },
+                new object[] { saved.OwnerName, saved.Mark, saved.GrzNumber, saved.VIN, saved.WorkNumber, saved.EngineNumber, saved.TransmissionNumber, saved.PsmSerie, saved.PsmNumber, saved.SvrSerie, saved.SvrNumber });
         }
 
         [Fact]

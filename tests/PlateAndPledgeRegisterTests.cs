@@ -216,13 +216,14 @@ namespace IS.DaldeNia.UI.Registration.Tests
         /// </summary>
         /// <summary>
         /// Runs open (on the UI thread) and closes the edit dialog of type TForm that it shows;
-        /// returns the id of the record the dialog was opened on.
+        /// returns the id of the record the dialog was opened on and whether it was opened read-only.
         /// </summary>
-        private static long? OpenedRecord<TForm, T>(Action open)
+        private static (long? Id, bool ReadOnly) OpenedRecord<TForm, T>(Action open)
             where TForm : UI.Common.WinForms.AbstractEditWinForm<T>
             where T : DomainObject
         {
             long? id = null;
+            var readOnly = false;
             using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
             {
                 timer.Tick += (s, e) =>
@@ -231,12 +232,13 @@ namespace IS.DaldeNia.UI.Registration.Tests
                     if (form == null || form.ViewModel == null || !form.Visible) return;
                     timer.Stop();
                     id = form.ViewModel.Model.Id;
+                    readOnly = form.ViewModel.IsReadOnly;
                     form.DialogResult = System.Windows.Forms.DialogResult.Cancel;
                 };
                 timer.Start();
                 open();
             }
-            return id;
+            return (id, readOnly);
         }
 
         private static PersonOperationPage ShowOwner(IEditableDataViewModel viewModel, Action select, long personId)
@@ -388,7 +390,7 @@ namespace IS.DaldeNia.UI.Registration.Tests
             Printing.Run(() =>
             {
                 viewModel.SelectedItem = row;
-                shown = OpenedRecord<CertificationEditWinForm, CertificationView>(() => Command(viewModel, "Просмотр").Execute(null));
+                shown = OpenedRecord<CertificationEditWinForm, CertificationView>(() => Command(viewModel, "Просмотр").Execute(null)).Id;
             });
             Assert.Equal(row.Id, shown);
 
@@ -434,16 +436,16 @@ namespace IS.DaldeNia.UI.Registration.Tests
 
             Assert.Equal(PersonOperationPage.Car, ShowOwner(viewModel, () => viewModel.SelectedItem = row, car.Person.Id));
 
-            // A row is a pledged car: show and edit open the dialog of its pledge.
-            long? shown = null, edited = null;
+            // A row is a pledged car: show and edit open the dialog of its pledge, show read-only.
+            (long? Id, bool ReadOnly) shown = (null, false), edited = (null, false);
             Printing.Run(() =>
             {
                 viewModel.SelectedItem = Rows<MortgageOperationView>(viewModel).Single(x => x.Operation_Id == operationId);
                 shown = OpenedRecord<MortgageOperationEditWinForm, MortgageOperation>(() => Command(viewModel, "Просмотр").Execute(null));
                 edited = OpenedRecord<MortgageOperationEditWinForm, MortgageOperation>(() => Command(viewModel, "Изменить").Execute(null));
             });
-            Assert.Equal(operationId, shown);
-            Assert.Equal(operationId, edited);
+            Assert.Equal(((long?)operationId, true), shown);
+            Assert.Equal(((long?)operationId, false), edited);
         }
 
         [Fact]
@@ -477,7 +479,7 @@ namespace IS.DaldeNia.UI.Registration.Tests
             Printing.Run(() =>
             {
                 viewModel.SelectedItem = Rows<LeasingView>(viewModel).Single(x => x.ContractNumber == "Л-6401");
-                shown = OpenedRecord<CarRegistrationOperationEditWinForm, CarOperation>(() => Command(viewModel, "Просмотр").Execute(null));
+                shown = OpenedRecord<CarRegistrationOperationEditWinForm, CarOperation>(() => Command(viewModel, "Просмотр").Execute(null)).Id;
             });
             Assert.Equal(car.Operation.Id, shown);
         }

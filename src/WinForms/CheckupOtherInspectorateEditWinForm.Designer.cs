@@ -1181,7 +1181,7 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.btnPrintDeregistration.Name = "btnPrintDeregistration";
             this.barButtonItem7.Caption = "Талон о прохождении ТО";
             this.barButtonItem7.Name = "barButtonItem7";
-            this.barButtonItem8.Caption = "Акт ТО на одну машину";
+            this.barButtonItem8.Caption = "Свидетельство о прохождении ТО";
             this.barButtonItem8.Name = "barButtonItem8";
             this.barButtonItem9.Caption = "Пустой бланк акта ТО";
             this.barButtonItem9.Name = "barButtonItem9";

@@ -452,6 +452,10 @@ namespace IS.DaldeNia.DAL.Registration
         {
             var payments = _context.DbSet<Core.Data.Payment>();
             var removed = payments.Include(x => x.PaymentDocument).Where(x => x.PaidAction.Operation_Id == id).ToList();
+            // The rest as stored now: a document this unit of work holds unchanged may have been paid from since it was read.
+            foreach (var document in removed.Select(x => x.PaymentDocument).Where(x => x != null).Distinct())
+                if (_context.Entry(document).State == EntityState.Unchanged)
+                    _context.Entry(document).Reload();
             foreach (var payment in removed.Where(x => x.PaymentDocument != null))
                 payment.PaymentDocument.Rest += payment.Price;
             payments.RemoveRange(removed);

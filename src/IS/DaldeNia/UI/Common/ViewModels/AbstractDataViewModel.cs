@@ -368,6 +368,7 @@ namespace IS.DaldeNia.UI.Common.ViewModels
         {
             Client.Load();
             RefreshCollectionById(item);
+            OnRefreshParent();
         }
 
         /// <summary>Tells the list that owns this one that its rows changed.</summary>

@@ -10,8 +10,9 @@ namespace IS.DaldeNia.UI.Stealing.ViewModels
     public class StealingEditViewModel : AbstractEditViewModel<Core.Data.Stealing, StealingDAO, IEditView>
     {
         /// <summary>
-        /// A new entry from the owner's cars is filled from the car that properties hand: its operation, then the PSM
-        /// number and series (1, 2), the SVR number and series (4, 5) and the plate's number, series and region (10-12).
+        /// A new entry from the owner's cars is filled from the car that properties hand: its operation, whose car's row
+        /// (CarView) gives the owner, mark, VIN and the current unit numbers, then the PSM number and series (1, 2), the
+        /// SVR number and series (4, 5) and the plate's number, series and region (10-12).
         /// </summary>
         public StealingEditViewModel(ExecuteType executeType, Core.Data.Stealing item, IEditView view, object[] properties = null)
             : base(executeType, item, view)
@@ -22,10 +23,10 @@ namespace IS.DaldeNia.UI.Stealing.ViewModels
             Model.OwnerName = row.PersonName;
             Model.Mark = row.Mark;
             Model.VIN = row.VIN;
-            Model.WorkNumber = car.WorkNumber;
-            Model.EngineNumber = car.EngineNumber;
-            Model.TransmissionNumber = car.TransmissionNumber;
-            Model.MainAxleNumber = car.MainAxleNumber;
+            Model.WorkNumber = row.WorkNumber;
+            Model.EngineNumber = row.EngineNumber;
+            Model.TransmissionNumber = row.TransmissionNumber;
+            Model.MainAxleNumber = row.MainAxleNumber;
             Model.PsmNumber = (int?)properties[1];
             Model.PsmSerie = (string)properties[2];
             Model.SvrNumber = (int?)properties[4];

@@ -3,8 +3,9 @@ namespace IS.DaldeNia.Platform.Core.Data.Enum
     /// <summary>
     /// How an edit window is opened. The code names the same mode under several names (a new
     /// record is Create, Insert, Add, New or CREATE; a change Edit, Update or CheckEditing; a
-    /// read-only look View, Show, Read or ReadOnly), so each group shares one value; the other
-    /// modes are the operation windows' own.
+    /// read-only look View, Show, Read or ReadOnly, and as the registers' and dialogs' Show also
+    /// Open, OpenOperation or Parent), so each group shares one value; the other modes are the
+    /// operation windows' own.
     /// </summary>
     public enum ExecuteType
     {
@@ -20,6 +21,9 @@ namespace IS.DaldeNia.Platform.Core.Data.Enum
         View = ReadOnly,
         Show = ReadOnly,
         Read = ReadOnly,
+        Open = ReadOnly,
+        OpenOperation = ReadOnly,
+        Parent = ReadOnly,
         CREATE = Create,
         // The operation windows' own modes follow the shared ones (after CREATE the count would
         // start again from Create + 1, making Clone an Update). A new record made from a stored
@@ -33,8 +37,6 @@ namespace IS.DaldeNia.Platform.Core.Data.Enum
         Request,
         Native,
         Get,
-        Open,
-        OpenOperation,
         OpenByKPP,
         OpenByEPGUStatement,
         FromPGU,
@@ -44,7 +46,6 @@ namespace IS.DaldeNia.Platform.Core.Data.Enum
         CarChangeOperationEdit,
         UpdateCorrect,
         Approvance,
-        Parent,
         PRE_EXECUTE,
         EXECUTE,
         СReduplication
