@@ -314,11 +314,12 @@ namespace IS.DaldeNia.UI.Registration.Forms
                 {
                     if (value)
                     {
-                        // Without a category nothing changes and no property change is raised, so
-                        // the bound checkbox stays unchecked.
+                        // Without a category nothing changes; the property change tells the bound
+                        // checkbox to read the value again, so it is unticked.
                         if (String.IsNullOrWhiteSpace(Category))
                         {
                             MdiManager.ShowMessage("Необходимо выбрать категорию.");
+                            OnPropertyChanged(() => CheckupTax);
                             return;
                         }
                         var pati = PlatformActionTypeConsts.GetCheckupByCategory(Category);

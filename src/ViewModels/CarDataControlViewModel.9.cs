@@ -244,7 +244,7 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
                 if (_carView != null)
                     CollectionHelper.Refresh(
                         DataCollection,
-                        GetDAO<LeasingDAO>().Get(_carView.Car_Id.Value),
+                        GetDAO<LeasingDAO>().GetAsStored(_carView.Car_Id.Value),
                         item);
 
                 // Model, HasRemoval and HasLeasing are derived from the collection, so the view is

@@ -255,10 +255,11 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
                 }
             }
 
+            OwnershipDocumentTypeList = GetDAO<OwnershipDocumentTypeDAO>().GetAll();
             OwnershipDocumentCollection = new DocumentObservableCollection<OwnershipDocument>(
                 Model.OwnershipDocument,
                 GetDAO<OwnershipDocumentDAO>(),
-                GetDAO<OwnershipDocumentTypeDAO>().GetAll(),
+                OwnershipDocumentTypeList,
                 IsReadOnly,
                 null,
                 false);

@@ -1185,7 +1185,7 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.barButtonItem8.Name = "barButtonItem8";
             this.barButtonItem9.Caption = "Пустой бланк акта ТО";
             this.barButtonItem9.Name = "barButtonItem9";
-            this.barButtonItem10.Caption = "Акт ТО на одну машину (на 3 года)";
+            this.barButtonItem10.Caption = "Свидетельство о прохождении ТО (новый бланк с годом от 2018)";
             this.barButtonItem10.Name = "barButtonItem10";
             this.btnPrintCarCheckupStatementVO.Caption = "Заявление на проведение ТО";
             this.btnPrintCarCheckupStatementVO.Name = "btnPrintCarCheckupStatementVO";

@@ -644,10 +644,10 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.biPrintCheckup.Caption = "Талон о прохождении ТО";
             this.biPrintCheckup.Name = "biPrintCheckup";
             this.biPrintCheckup.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.biPrintCheckup_ItemClick);
-            this.biPrintAct.Caption = "Акт ТО на одну машину";
+            this.biPrintAct.Caption = "Свидетельство о прохождении ТО";
             this.biPrintAct.Name = "biPrintAct";
             this.biPrintAct.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.biPrintAct_ItemClick);
-            this.biPrintAct3.Caption = "Акт ТО на одну машину (на 3 года)";
+            this.biPrintAct3.Caption = "Свидетельство о прохождении ТО (новый бланк с годом от 2018)";
             this.biPrintAct3.Name = "biPrintAct3";
             this.biPrintAct3.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.biPrintAct3_ItemClick);
             this.biPrintActNew.Caption = "Акт ТО на одну машину (новый)";

@@ -93,7 +93,7 @@ namespace DevExpress.XtraBars
         {
             if (Strip == null)
             {
-                Strip = new ToolStrip { Dock = System.Windows.Forms.DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden, Tag = this };
+                Strip = new BarStrip { Dock = System.Windows.Forms.DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden, Tag = this };
             }
             Strip.Name = BarName;
             Strip.Text = text;
@@ -118,6 +118,23 @@ namespace DevExpress.XtraBars
         private void Changed()
         {
             Manager?.UpdateBars();
+        }
+
+        /// <summary>
+        /// The bar's ToolStrip. Mono leaves a strip whose drop-down was closed by Escape as the receiver
+        /// of the program's keys and clicks, and after its window has gone reads its handle at the
+        /// next key or click: the strip leaves that mode (Escape, as a user would) as it is disposed.
+        /// </summary>
+        private class BarStrip : ToolStrip
+        {
+            protected override void Dispose(bool disposing)
+            {
+                if (disposing)
+                {
+                    ProcessDialogKey(Keys.Escape);
+                }
+                base.Dispose(disposing);
+            }
         }
     }
 

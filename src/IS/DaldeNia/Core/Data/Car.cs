@@ -271,9 +271,13 @@ namespace IS.DaldeNia.Core.Data
             set { OnPropertyChanged(); }
         }
 
-        /// <summary>The car's current policy: the last one of Osago (a policy just added included).</summary>
+        /// <summary>
+        /// The car's main policy, the one the registration dialog shows and records: the first one
+        /// of Osago (a policy just added to none included); those added later on the OSAGO tab stay
+        /// as they are.
+        /// </summary>
         [NotMapped]
-        public Osago MainOsago => Osago.LastOrDefault();
+        public Osago MainOsago => Osago.FirstOrDefault();
 
         public event PropertyChangedEventHandler PropertyChanged;
 

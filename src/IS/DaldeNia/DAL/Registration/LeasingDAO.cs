@@ -24,6 +24,12 @@ namespace IS.DaldeNia.DAL.Registration
             return _context.DbSet<Car>().Where(x => x.Id == carId && x.Leasing != null).Select(x => x.Leasing).ToList();
         }
 
+        /// <summary>The leasing of the car as stored now, with its removals (recorded and cancelled by other windows too).</summary>
+        public List<Leasing> GetAsStored(long carId)
+        {
+            return _context.DbSet<Car>().AsNoTracking().Where(x => x.Id == carId && x.Leasing != null).Select(x => x.Leasing).ToList();
+        }
+
         /// <summary>Reads the car's leasing again as it is stored, so the unit of work holds the saved data.</summary>
         public void UpdateCacheCar(long carId)
         {
