@@ -2,11 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.Core.Data.Consts;
 using IS.DaldeNia.DAL.Common;
 using IS.DaldeNia.DAL.NSI;
 using IS.DaldeNia.DAL.Registration;
+using IS.DaldeNia.UI.Common.Controls;
 using IS.DaldeNia.Platform.Core.Data.Enum;
 using IS.DaldeNia.UI.Common.ViewModels;
 using IS.DaldeNia.UI.Registration.ViewModels;
@@ -121,6 +124,30 @@ namespace IS.DaldeNia.UI.Registration.Tests
             Assert.True(view.IsArchive);
             var operation = new UnitOfWork().Set<CarDeregistrationOperation>().Single(x => x.Car_Id == car.View.Car_Id);
             Assert.Equal(new long?[] { 14L, DeregistrationReasonConsts.Other }, new[] { operation.OperationType_Id, operation.DeregistrationReason_Id });
+        }
+
+        [Fact]
+        public void OwnershipDocumentRow_AddedInTheDialog_OffersTheDocumentTypes()
+        {
+            var car = Car("Типодоков");
+            List<string> offered = null;
+            Printing.Run(() =>
+            {
+                var context = new UnitOfWork();
+                using (var window = new DeregistrationWindow())
+                {
+                    window.Open(ExecuteType.Insert, null, 14L, new PersonViewDAO(context).GetById(car.Person.Id),
+                        car.View.Car_Id, new CarViewDAO(context).GetByCarId(car.View.Car_Id.Value), null);
+                    window.Show();
+                    Func<Control, IEnumerable<Control>> all = null;
+                    all = x => x.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(all(c)));
+                    var documents = all(window).OfType<OwnershipDocumentItemsControl>().Single();
+                    all(documents).OfType<Button>().Single(x => x.Text == "Добавить").PerformClick();
+                    offered = all(documents).OfType<ComboBoxEdit>().Last(x => x.GetType() == typeof(ComboBoxEdit)).Properties.Items.Cast<string>().ToList();
+                }
+            });
+            Assert.Equal(new UnitOfWork().Set<OwnershipDocumentType>().Select(x => x.Name).OrderBy(x => x), offered.OrderBy(x => x));
+            Assert.NotEmpty(offered);
         }
 
         [Fact]

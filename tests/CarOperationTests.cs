@@ -164,6 +164,33 @@ namespace IS.DaldeNia.UI.Registration.Tests
             Assert.Contains("Паспорт самоходной машины: " + view.PSMSerieNumber + "\n", card);
         }
 
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void StatementOfTheNewRegulation_PrintsTheIssuedPsm_AndNotThePresentedOne(bool issued)
+        {
+            Stock.Add(1, 2, 3);
+            var owner = Owner("Регламентов" + issued);
+            var registered = Register(ExecuteType.Insert, null, owner, x =>
+            {
+                FillNewCar(x, "НР" + issued);
+                x.PsmSpecialDocument.HasSpecialDocument = issued;
+            }).Saved;
+            // The passport the owner presented (typed in the dialog, it is looked up in the background).
+            using (var context = new UnitOfWork())
+            {
+                var car = context.Set<Car>().Find(registered.Car_Id);
+                car.DiscardPsmSerie = "ТС";
+                car.DiscardPsmNumber = 4521;
+                car.DiscardPsmIssueDate = new DateTime(2020, 5, 6);
+                context.SaveChanges();
+            }
+            var result = Register(ExecuteType.Edit, new CarOperationDAO(new UnitOfWork()).GetById(registered.Id), owner, x => { }, print: x => x.PrintRegStatementNewReglament());
+            var view = new UnitOfWork().Set<CarView>().Single(x => x.WorkNumber == "НР" + issued);
+            var psm = issued ? "серия " + view.PsmSerie + " № " + view.PsmNumber.Value.ToString("000000") : "серия  № ";
+            Assert.Contains("Паспорт самоходной машины: " + psm + "\n", Assert.Single(result.Printed));
+        }
+
         [Fact]
         public void NewPaymentDocument_LeftEmpty_IsRefusedWithItsMessage()
         {

@@ -4,13 +4,17 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Forms;
 using IS.DaldeNia.Core.Data;
+using IS.DaldeNia.Core.Data.Domain.NSI.Person.Views;
 using IS.DaldeNia.DAL.Common;
+using IS.DaldeNia.DAL.NSI;
 using IS.DaldeNia.DAL.Registration;
 using IS.DaldeNia.Platform.Core.Data.Enum;
 using IS.DaldeNia.Platform.DAL.Common;
 using IS.DaldeNia.UI.Common.ViewModels;
 using IS.DaldeNia.UI.NSI.WinForms;
 using IS.DaldeNia.UI.Registration.Forms;
+using IS.DaldeNia.UI.Registration.ViewModels;
+using IS.DaldeNia.UI.Registration.Views;
 using Xunit;
 
 namespace IS.DaldeNia.UI.Registration.Tests
@@ -54,6 +58,27 @@ namespace IS.DaldeNia.UI.Registration.Tests
             Messages.Add(message);
             return MessageBoxResult.OK;
         }
+    }
+
+    /// <summary>The owner's cars on the leasing tab, its removal dialog filled and saved by the test as opened; every question answered Yes.</summary>
+    public class LeasingTabControl : ConstraintTabControl, ICarDataControlView
+    {
+        public int RemovalsOpened { get; private set; }
+
+        public LeasingTabControl()
+        {
+            SelectedTabIndex = 4;
+        }
+
+        public new IExecutableForm<LeasingRemoval> LeasingRemovalEditForm => new ScriptedForm<LeasingRemoval>((type, item, after, properties) =>
+        {
+            RemovalsOpened++;
+            var dialog = new LeasingRemovalWindow().Open(type, item, properties);
+            dialog.ExecutionFinished += x => after(x);
+            dialog.Model.RemovalDate = new DateTime(2026, 4, 10);
+            dialog.Model.RemovalReason = "Договор исполнен";
+            dialog.SaveAndExitCommand.Execute(null);
+        });
     }
 
     [Collection("Database")]
@@ -122,6 +147,45 @@ namespace IS.DaldeNia.UI.Registration.Tests
                 var carLeasing = new LeasingDAO(context).Get(car.View.Car_Id.Value).Single();
                 Assert.Equal(removal.Id, carLeasing.LeasingRemoval.Single().Id);
             }
+        }
+
+        [Fact]
+        public void LeasingRemoval_PressedAgainInTheOpenCard_OffersItsCancel_AndAfterTheCancelARemovalAgain()
+        {
+            var car = new RegisteredCar("Переснятлиз", "ЛЗ1020");
+            var leasing = Leased(car);
+            using (var context = new UnitOfWork())
+            {
+                context.Set<PhysicalPerson>().Find(car.Person.Id).Number = 800000 + car.Person.Id;
+                context.SaveChanges();
+            }
+            var control = new LeasingTabControl();
+            Printing.Run(() =>
+            {
+                var cars = new CarDataControlViewModel(control, new PersonViewDAO(new UnitOfWork()).GetById(car.Person.Id), x => { }, () => new PersonSummuryView());
+                cars.SelectedItem = cars.DataCollection.Cast<CarView>().Single();
+                var removal = OperationListTests.Command(cars.LeasingDataModel, "Снятие лизинга");
+                for (var i = 0; i < 3; i++)
+                    removal.Execute(null);
+            });
+            Assert.Equal(new[] { "Отменить снятие лизинга?" }, control.Messages);
+            Assert.Equal(2, control.RemovalsOpened);
+            Assert.Equal(1, new UnitOfWork().Set<LeasingRemoval>().Count(x => x.Leasing_Id == leasing.Id));
+        }
+
+        [Fact]
+        public void Registration_EditedAfterASecondPolicy_LeavesEveryPolicyAsStored()
+        {
+            var owner = new PersonViewDAO(new UnitOfWork()).GetById(new RegisteredCar("Двуполисов", "ДП1030").Person.Id);
+            var registered = CarOperationTests.Register(ExecuteType.Insert, null, owner, x => CarOperationTests.FillNewCar(x, "ДП1031")).Saved;
+            var carId = registered.Car_Id.Value;
+            Assert.True(AddPolicy(carId, x => { x.Serie = "ААА"; x.OsagoNumber = "7777"; x.StartDate = DateTime.Today; }).Item2 != null);
+            Func<string[]> policies = () => new OsagoDAO(new UnitOfWork()).Get(carId).OrderBy(x => x.Id).Select(x => x.Serie + " " + x.Number).ToArray();
+            var stored = policies();
+            var edited = CarOperationTests.Register(ExecuteType.Edit, new CarOperationDAO(new UnitOfWork()).GetById(registered.Id), owner, x => { });
+            Assert.True(edited.Saved != null, string.Join("; ", edited.Messages));
+            Assert.Equal(new[] { "ХХХ 0123456789", "ААА 0000007777" }, stored);
+            Assert.Equal(stored, policies());
         }
 
         [Fact]

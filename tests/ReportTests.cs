@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.DAL.Common;
@@ -111,6 +112,33 @@ namespace IS.DaldeNia.UI.Registration.Tests
                     foreach (var child in form.MdiChildren) child.Close();
                 }
             });
+        }
+
+        [Fact]
+        public void MilitaryOfficeExport_ClosedAfterEscapeOnItsToolbarDropDown_LeavesNoClosedToolbarTakingTheKeys()
+        {
+            object receiver = null;
+            Printing.Run(() =>
+            {
+                using (var main = Program.CreateMainForm())
+                {
+                    main.Show();
+                    var reports = main.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(x => x.Text == "Отчеты");
+                    reports.DropDownItems.OfType<ToolStripMenuItem>().Single(x => x.Text == "Выгрузка сведений для военкомата").PerformClick();
+                    var window = main.MdiChildren.OfType<ReportCarRectalWinForm>().Single();
+                    Func<Control, IEnumerable<Control>> all = null;
+                    all = x => x.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(all(c)));
+                    var dropDown = all(window).OfType<ToolStrip>().SelectMany(x => x.Items.OfType<ToolStripDropDownButton>()).First();
+                    dropDown.ShowDropDown();
+                    var escape = Message.Create(dropDown.DropDown.Handle, 0x100, (IntPtr)Keys.Escape, IntPtr.Zero);
+                    dropDown.DropDown.PreProcessMessage(ref escape);
+                    window.Close();
+                    Application.DoEvents();
+                    // The tool strip that Mono's message loop hands the next key or click to.
+                    receiver = typeof(Application).GetField("keyboard_capture", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+                }
+            });
+            Assert.False((receiver as Control)?.IsDisposed == true);
         }
 
         /// <summary>The texts of the military office export of the inspectorate's cars registered in 2026, run from its window.</summary>
@@ -230,6 +258,40 @@ namespace IS.DaldeNia.UI.Registration.Tests
             Assert.Equal("2", Row(text, "2026/2")[1]);
             Assert.Equal("1", Row(text, "2026/3")[1]);
             Assert.Equal("0", Row(text, "2026/1")[1]);
+        }
+
+        [Theory]
+        [InlineData("Сводный отчет о ТО (КЧ-1)", false)]
+        [InlineData("Сводный отчет о ТО (КЧ-1)", true)]
+        [InlineData("Сводный отчет о ТО (КЧ-1), вариант 3", false)]
+        [InlineData("Сводный отчет о ТО (КЧ-1), вариант 3", true)]
+        public void ConsolidatedCheckupReport_TotalsItsOfficeRows_WithAndWithoutDetails(string caption, bool withDetails)
+        {
+            var date = new DateTime(2024, 3, 3);
+            using (var context = new UnitOfWork())
+            {
+                if (!context.Set<CheckupRegisteredCarOperation>().Any(x => x.OperationDate == date))
+                {
+                    var car = new RegisteredCar("Сводкин", "СК7301");
+                    context.Set<CheckupRegisteredCarOperation>().Add(new CheckupRegisteredCarOperation
+                    {
+                        OperationType_Id = Core.Data.Consts.PlatformOperationTypeConsts.CheckupOperation, OperationDate = date, CarOperation_Id = car.Operation.Id,
+                        Person_Id = car.Person.Id, Inspectorate_Id = 1, Inspector_Id = Platform.DAL.Common.Current.Inspector_Id, CheckupResult_Id = Core.Data.Consts.CheckupResultConsts.Passed
+                    });
+                    context.SaveChanges();
+                }
+            }
+            var text = Print(caption, p =>
+            {
+                p.BeginDate = date;
+                p.EndDate = date;
+                p.WithDetails = withDetails;
+            });
+            var lines = text.Split('\n').Select(x => x.TrimEnd('\r')).Where(x => x.Trim('\t').Length > 0).ToList();
+            // The office row of the checkup, then the total row under the rows: done 1, passed 1, not passed 0.
+            var office = new UnitOfWork().Set<Inspectorate>().Find(1L).Name;
+            Assert.Equal(new[] { "1", "1", "0" }, lines.Select(x => x.Split('\t')).First(x => x.Length > 1 && x[1] == office).Skip(2).Take(3));
+            Assert.Equal(new[] { "1", "1", "0" }, lines.Last().Split('\t').Skip(2).Take(3));
         }
 
         [Fact]

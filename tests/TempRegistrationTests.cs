@@ -437,6 +437,41 @@ namespace IS.DaldeNia.UI.Registration.Tests
         }
 
         [Fact]
+        public void Checkup_FeeBoxTickedWithoutACategory_IsUntickedWithItsMessage_AndWithOneChargesTheCategorysFee()
+        {
+            var owner = Owner("Бескатегорнов");
+            var registration = RegisterNew(owner, "6790 ТМ 77").Saved;
+            var messages = new List<string>();
+            var tickedAfterTheMessage = true;
+            CheckupTempRegistrationCarOperationEditViewModel viewModel = null;
+            MdiManager.Answer = (message, button) => { messages.Add(message); return MessageBoxResult.OK; };
+            try
+            {
+                Printing.Run(() =>
+                {
+                    using (var window = new TempCheckupWindow())
+                    {
+                        viewModel = window.Open(ExecuteType.Create, null, PlatformOperationTypeConsts.CheckupOperation, owner.Id, registration.Id);
+                        window.Show();
+                        var box = (CheckEdit)window.Controls.Find("edCheckupTax", true).Single();
+                        box.EditValue = true;
+                        tickedAfterTheMessage = (bool)box.EditValue;
+                        ((TextEdit)window.Controls.Find("edCategory", true).Single()).EditValue = "C";
+                        box.EditValue = true;
+                    }
+                });
+            }
+            finally
+            {
+                MdiManager.Answer = null;
+            }
+            Assert.Equal(new[] { "Необходимо выбрать категорию." }, messages);
+            Assert.False(tickedAfterTheMessage);
+            Assert.True(viewModel.CheckupTax);
+            Assert.Contains(viewModel.Model.PaidAction, x => x.PaidActionType_Id == new Platform.DAL.Common.PaidActionTypeDAO(new UnitOfWork()).Get(PlatformActionTypeConsts.GetCheckupByCategory("C")).First().Id);
+        }
+
+        [Fact]
         public void OtherInspectorateCheckup_PaidWithAReceiptPickedInItsDialog_PaysTheCheckupsFees()
         {
             var owner = Owner("Квитанцев");

@@ -201,13 +201,14 @@ namespace IS.DaldeNia.UI.Registration.WinForms
 
         /// <summary>
         /// The KCH-1 declaration: the figures that CarReportManager.PrepareDeclaration computes from
-        /// the consolidated KCH-1 rows of the period, shown in its built-in report.
+        /// the consolidated KCH-1 office rows of the period (TempNumber 0), shown in its built-in report.
         /// </summary>
         private static void PrintDeclaration(ReportParameters p)
         {
             var declaration = new DeclarationViewModel
             {
-                DeclarationKCH1List = new CarReportDAO(new UnitOfWork(false)).ReportKCH1Consolidated(p.BeginDate, p.EndDate, p.IsApk, p.IsFL, p.WithDetails)
+                DeclarationKCH1List = new CarReportDAO(new UnitOfWork(false)).ReportKCH1Consolidated(p.BeginDate, p.EndDate, p.IsApk, p.IsFL, true)
+                    .Where(x => x.TempNumber == 0).ToList()
             };
             var rows = CarReportManager.PrepareDeclaration(declaration);
             var report = XtraReport.FromFile(Application.StartupPath + ReportingHelper.PathReportingTemplates + DeclarationTemplate, true);
