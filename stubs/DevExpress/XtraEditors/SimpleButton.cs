@@ -20,6 +20,8 @@ namespace DevExpress.XtraEditors
 
         public SimpleButton()
         {
+            // Mono draws no caption on a button under 22 pixels high (a layout item's row gives it 20).
+            MinimumSize = new Size(0, 22);
             UseVisualStyleBackColor = true;
             ImageLocation = ImageLocation.Default;
         }
