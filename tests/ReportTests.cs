@@ -265,6 +265,7 @@ namespace IS.DaldeNia.UI.Registration.Tests
         [InlineData("Сводный отчет о ТО (КЧ-1)", true)]
         [InlineData("Сводный отчет о ТО (КЧ-1), вариант 3", false)]
         [InlineData("Сводный отчет о ТО (КЧ-1), вариант 3", true)]
+        [InlineData("Сводный отчет о ТО (КЧ-1), вариант 2", false)]
         public void ConsolidatedCheckupReport_TotalsItsOfficeRows_WithAndWithoutDetails(string caption, bool withDetails)
         {
             var date = new DateTime(2024, 3, 3);
@@ -288,10 +289,13 @@ namespace IS.DaldeNia.UI.Registration.Tests
                 p.WithDetails = withDetails;
             });
             var lines = text.Split('\n').Select(x => x.TrimEnd('\r')).Where(x => x.Trim('\t').Length > 0).ToList();
-            // The office row of the checkup, then the total row under the rows: done 1, passed 1, not passed 0.
-            var office = new UnitOfWork().Set<Inspectorate>().Find(1L).Name;
-            Assert.Equal(new[] { "1", "1", "0" }, lines.Select(x => x.Split('\t')).First(x => x.Length > 1 && x[1] == office).Skip(2).Take(3));
-            Assert.Equal(new[] { "1", "1", "0" }, lines.Last().Split('\t').Skip(2).Take(3));
+            // The office row of the checkup (on the last sheet) under its code, then the total row
+            // under the rows, equal to it: the only checkup of the period.
+            var office = new UnitOfWork().Set<Inspectorate>().Find(1L);
+            var row = lines.Select(x => x.Split('\t')).Last(x => x.Length > 1 && x[1] == office.Name);
+            Assert.Equal(office.Code.ToString(), row[0]);
+            Assert.Contains("1", row.Skip(2));
+            Assert.Equal(row.Skip(2), lines.Last().Split('\t').Skip(2));
         }
 
         [Fact]

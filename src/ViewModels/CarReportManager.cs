@@ -317,16 +317,17 @@ namespace IS.DaldeNia.UI.Registration.ViewModels {
                 ExcelHelper.DeleteRows(rangeTable, dataCollection.Count + 7, 1, 9999, 1);
 
                 // Totals begin at column 3, past the number and name of block 0. The extra col++
-                // after each block skips the separator column. Only inspector rows (TempNumber !=
-                // 0) are summed, so inspectorate rows are not counted twice. Values that are not
-                // int become null, and Sum ignores them.
+                // after each block skips the separator column. With details only inspector rows
+                // (TempNumber != 0) are summed, so inspectorate rows are not counted twice; without
+                // details the inspectorate rows are. Values that are not int become null, and Sum
+                // ignores them.
                 int total = dataCollection.Count + 7;
                 int col = 3;
                 for (i = 0; i < 11; i++)
                 {
                     for (int j = 1; j <= columns; j++)
                         ExcelHelper.SetCell(rangeTable, total, col++,
-                                            dataCollection.Where(report => report.TempNumber != 0).Sum(report => report.GetType().GetProperty(string.Format("{0}{1}", types[i], j)).GetValue(report, new object[0]) as int?).ToString());
+                                            dataCollection.Where(report => !withDetails || report.TempNumber != 0).Sum(report => report.GetType().GetProperty(string.Format("{0}{1}", types[i], j)).GetValue(report, new object[0]) as int?).ToString());
                     col++;
                 }
 

@@ -247,8 +247,7 @@ namespace IS.DaldeNia.DAL.Registration
         /// <summary>
         /// The consolidated check-up report of the period: a row per office of the current region
         /// (TempNumber 0), with withDetails followed by a row per inspector who made check-ups there
-        /// (TempNumber 1, 2, ...); without details the office rows alone, TempNumber null and the
-        /// office's name as PersonName. isFL counts only private (physical) owners; isApk counts
+        /// (TempNumber 1, 2, ...). isFL counts only private (physical) owners; isApk counts
         /// agro-industrial owners, whom the stored data does not know, so its counts are 0.
         /// </summary>
         public List<ReportKCH1ConsolidatedView> ReportKCH1Consolidated(DateTime? beginDate, DateTime? endDate, bool isApk, bool isFL, bool withDetails)
@@ -435,10 +434,8 @@ namespace IS.DaldeNia.DAL.Registration
             foreach (var office in ReportFacts.Offices(_context, null, Current.RegionCode))
             {
                 var own = checkups.Where(x => x.Inspectorate_Id == office.Id).ToList();
-                // Without inspector rows the office rows are the numbered rows that the print sums,
-                // named in the name column.
                 if (officeRows)
-                    result.Add(inspectorRows ? ConsolidatedRow(office.Id, office, null, 0, own) : ConsolidatedRow(office.Id, office, office.Name, null, own));
+                    result.Add(ConsolidatedRow(office.Id, office, null, 0, own));
                 if (inspectorRows)
                 {
                     int number = 0;
@@ -454,7 +451,7 @@ namespace IS.DaldeNia.DAL.Registration
         /// ones (RowSam), of trailers (RowS) and of categories 1 to 9 (Row1 to Row9), each done,
         /// passed, not passed and with a certificate issued (columns 1 to 4).
         /// </summary>
-        private static ReportKCH1ConsolidatedView ConsolidatedRow(long id, Inspectorate office, string personName, int? number, IEnumerable<CheckupFact> checkups)
+        private static ReportKCH1ConsolidatedView ConsolidatedRow(long id, Inspectorate office, string personName, int number, IEnumerable<CheckupFact> checkups)
         {
             var row = new ReportKCH1ConsolidatedView { Id = id, InspectorateCode = office.Code, InspectorateName = office.Name, PersonName = personName, TempNumber = number };
             var blocks = new Dictionary<string, Func<CheckupFact, bool>> { { "RowTotal", x => true }, { "RowSam", x => !x.IsTrailer }, { "RowS", x => x.IsTrailer } };
