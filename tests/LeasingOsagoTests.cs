@@ -189,6 +189,79 @@ namespace IS.DaldeNia.UI.Registration.Tests
         }
 
         [Fact]
+        public void LeasingRemovalWithReregistration_SavedByOkAndClosedWithCancel_IsWhatTheLeasingTabOffersToCancel()
+        {
+            var car = new RegisteredCar("Отменлиз", "ЛЗ1040");
+            var leasing = Leased(car);
+            using (var context = new UnitOfWork())
+            {
+                context.Set<Car>().Find(car.View.Car_Id).Mark_Id = 1;
+                context.Set<PhysicalPerson>().Find(car.Person.Id).Number = 800000 + car.Person.Id;
+                context.SaveChanges();
+            }
+            var control = new LeasingTabControl();
+            var changeMessages = new List<string>();
+            control.ChangeForm = new ScriptedForm<CarOperation>((type, item, after, properties) =>
+            {
+                var window = new ChangeWindow();
+                var dialog = window.Open(type, item, properties);
+                dialog.ExecutionFinished += x => after(x);
+                dialog.SvrSpecialDocument.HasSpecialDocument = false;
+                window.Show();
+                window.Type("deLeasingRemovalDate", new DateTime(2026, 4, 10));
+                window.Type("teRemovalReason", "ДОГОВОР ИСПОЛНЕН");
+                dialog.SaveAndExitCommand.Execute(null);
+                dialog.CancelCommand.Execute(null);
+                changeMessages.AddRange(window.Messages);
+                window.Close();
+            });
+            Printing.Run(() =>
+            {
+                var cars = new CarDataControlViewModel(control, new PersonViewDAO(new UnitOfWork()).GetById(car.Person.Id), x => { }, () => new PersonSummuryView());
+                cars.SelectedItem = cars.DataCollection.Cast<CarView>().Single();
+                // The leasing tab has read the leasing's removals: none yet.
+                Assert.Empty(cars.LeasingDataModel.Model.LeasingRemoval);
+                OperationListTests.Command(cars, "Снятие с лизинга с перерегистрацией ТС").Execute(null);
+                OperationListTests.Command(cars.LeasingDataModel, "Снятие лизинга").Execute(null);
+            });
+            Assert.True(control.Messages.Contains("Отменить снятие лизинга?"), string.Join("; ", changeMessages.Concat(control.Messages)));
+            Assert.Equal(0, control.RemovalsOpened);
+        }
+
+        [Fact]
+        public void OsagoTab_AfterTheRegistrationsEdit_ShowsThePolicyAsStored()
+        {
+            var owner = new PersonViewDAO(new UnitOfWork()).GetById(new RegisteredCar("Полисменов", "ДП1040").Person.Id);
+            var registered = CarOperationTests.Register(ExecuteType.Insert, null, owner, x => CarOperationTests.FillNewCar(x, "ДП1041")).Saved;
+            var control = new OwnerCarsControl { SelectedTabIndex = 1 };
+            control.RegistrationForm = new ScriptedForm<CarOperation>((type, item, after, properties) =>
+            {
+                var dialog = new RegistrationWindow().Open(type, item, properties);
+                dialog.ExecutionFinished += x => after(x);
+                dialog.OsagoNumber = "4444";
+                dialog.SaveAndExitCommand.Execute(null);
+            });
+            var shown = new List<string>();
+            Printing.Run(() =>
+            {
+                // The owner with the number that the registration gave.
+                var cars = new CarDataControlViewModel(control, new PersonViewDAO(new UnitOfWork()).GetById(owner.Id), x => { }, () => new PersonSummuryView());
+                cars.SelectedItem = cars.DataCollection.Cast<CarView>().Single(x => x.Car_Id == registered.Car_Id);
+                shown.Add(cars.OsagoDataModel.DataCollection.Cast<Osago>().Single().Number);
+                // The user opens the operations tab, edits the registration there, then opens the OSAGO tab again.
+                control.SelectedTabIndex = 5;
+                cars.SelectedTabIndexChanged();
+                var operations = cars.OperationDataModel;
+                operations.SelectedItem = operations.DataCollection.Cast<Platform.Core.Data.Operation>().Single(x => x.Id == registered.Id);
+                operations.EditCommand.Execute(null);
+                control.SelectedTabIndex = 1;
+                cars.SelectedTabIndexChanged();
+                shown.Add(cars.OsagoDataModel.DataCollection.Cast<Osago>().Single().Number);
+            });
+            Assert.Equal(new[] { "0123456789", "0000004444" }, shown);
+        }
+
+        [Fact]
         public void PolicyAdded_WithAPhotocopy_IsStoredWithTheCarAndKeepsThePhotocopy()
         {
             var car = new RegisteredCar("Страхов", "СТ2020");

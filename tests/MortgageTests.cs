@@ -70,6 +70,16 @@ namespace IS.DaldeNia.UI.Registration.Tests
             dialog.ExecutionFinished += x => after(x);
             dialog.SaveAndExitCommand.Execute(null);
         });
+
+        /// <summary>What the user does in the pledge dialog that the tab opens.</summary>
+        public Action<MortgageOperationEditViewModel> PledgeScript { get; set; }
+
+        IExecutableForm<MortgageOperation> IDataView<MortgageOperation>.EditForm => new ScriptedForm<MortgageOperation>((type, item, after, properties) =>
+        {
+            var dialog = new MortgageWindow().Open(type, item, properties);
+            dialog.ExecutionFinished += x => after(x);
+            PledgeScript(dialog);
+        });
     }
 
     [Collection("Database")]
@@ -312,6 +322,31 @@ namespace IS.DaldeNia.UI.Registration.Tests
             Assert.Equal(new[] { "Отменить снятие залога?" }, control.Messages);
             Assert.Equal(2, control.RemovalsOpened);
             Assert.Equal(1, new UnitOfWork().Set<MortgageRemoval>().Count(x => x.MortgageOperation_Id == saved.Id));
+        }
+
+        [Fact]
+        public void Pledge_ClosedWithCancel_IsStoredOnlyAfterItsOk_AndThenShownOnThePledgesTab()
+        {
+            var car = Car("Отменов", "ЗЛ7001");
+            var mortgagee = Mortgagee("БАНК ОТМЕНЁННЫЙ");
+            var control = new PledgeTabControl();
+            var shown = new List<int>();
+            Printing.Run(() =>
+            {
+                var cars = new CarDataControlViewModel(control, new PersonViewDAO(new UnitOfWork()).GetById(car.Person.Id), x => { }, () => new PersonSummuryView());
+                cars.SelectedItem = cars.DataCollection.Cast<CarView>().Single();
+                var pledges = cars.MortgageOperationDataModel;
+                var pledge = OperationListTests.Command(pledges, "Выдача свидетельства о залоге на 1 машину");
+                control.PledgeScript = x => { FillAgreement(x, mortgagee, "ДЗ-70"); x.CancelCommand.Execute(null); };
+                pledge.Execute(null);
+                shown.Add(pledges.DataCollection.Count);
+                // OK stores the pledge and keeps the dialog open for its prints; Отмена then closes it.
+                control.PledgeScript = x => { FillAgreement(x, mortgagee, "ДЗ-71"); x.SaveAndExitCommand.Execute(null); x.CancelCommand.Execute(null); };
+                pledge.Execute(null);
+                shown.Add(pledges.DataCollection.Count);
+            });
+            Assert.True(new[] { 0, 1 }.SequenceEqual(shown), string.Join("; ", control.Messages));
+            Assert.Equal(new[] { "ДЗ-71" }, new UnitOfWork().Set<MortgageOperation>().Where(x => x.Person_Id == car.Person.Id).Select(x => x.MortgageContractNumber).ToArray());
         }
 
         [Fact]

@@ -409,7 +409,7 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
                 if (_carView != null)
                     CollectionHelper.Refresh(
                         DataCollection,
-                        Client.Get(_carView.Car_Id.Value),
+                        Client.GetAsStored(_carView.Car_Id.Value),
                         item);
                 else
                     DataCollection.Clear();

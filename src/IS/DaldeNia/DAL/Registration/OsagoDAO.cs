@@ -23,5 +23,11 @@ namespace IS.DaldeNia.DAL.Registration
         {
             return Set.Where(x => x.Car_Id == carId).OrderBy(x => x.Id).ToList();
         }
+
+        /// <summary>The car's policies as stored now (changed by other windows too), by id.</summary>
+        public List<Osago> GetAsStored(long carId)
+        {
+            return Set.AsNoTracking().Where(x => x.Car_Id == carId).OrderBy(x => x.Id).ToList();
+        }
     }
 }

@@ -34,6 +34,7 @@ namespace IS.DaldeNia.UI.Common.ViewModels
         protected long? charge_Id, oldCharge_Id;
 
         private bool _allowPrint;
+        private readonly bool _isNew;
         private PercentDiscount _percentDiscount;
 
         protected AbstractOperationEditViewModel(ExecuteType executeType, T item, TView view)
@@ -49,6 +50,7 @@ namespace IS.DaldeNia.UI.Common.ViewModels
                 Client.Add(Model);
             }
             _allowPrint = Model.Id != 0;
+            _isNew = !_allowPrint;
             PaidActionCollection = new RangeListCollectionView(Model.PaidAction.ToList());
         }
 
@@ -328,6 +330,18 @@ namespace IS.DaldeNia.UI.Common.ViewModels
                 Save(true);
             else if (Save(false))
                 AllowPrint = true;
+        }
+
+        /// <summary>
+        /// Отмена after a new operation's first OK leaves the operation as saved and closes the
+        /// window as the second OK does (its caller shows the saved operation); before, it changes nothing.
+        /// </summary>
+        protected override void Cancel()
+        {
+            if (_isNew && AllowPrint)
+                RaiseExecutionFinishedEvent(Model);
+            else
+                base.Cancel();
         }
 
         /// <summary>Lets go of the unit of work (the window is closed).</summary>
