@@ -360,12 +360,25 @@ namespace IS.DaldeNia.UI.Registration.Tests
                 viewModel.Mark = new MarkDAO(new UnitOfWork()).GetById(1);
                 viewModel.Model.IssueYear = 2017;
                 viewModel.Model.GRZNumber = "7890 ТР 77";
+                // The OSAGO series and the presented SVR, typed into their boxes.
+                window.Show();
+                var typed = new Dictionary<string, object> { { "edSerie", "ХХХ" }, { "specialDocumentSerieEdit3", "СА" }, { "specialDocumentNumberEdit3", 123456 },
+                    { "autoCompleteEdit4", "Гостехнадзор Тестова" }, { "currentDateEdit3", new DateTime(2025, 5, 6) } };
+                foreach (var box in typed)
+                {
+                    var edit = (BaseEdit)window.Controls.Find(box.Key, true).Single();
+                    edit.EditValue = box.Value;
+                    edit.DataBindings["EditValue"].WriteValue();
+                }
                 viewModel.SaveAndExitCommand.Execute(null);
                 viewModel.SaveAndExitCommand.Execute(null);
+                window.Close();
             });
             Assert.True(saved != null, string.Join("; ", window.Messages));
             var stored = new UnitOfWork().Set<TempRegistrationOperation>().Include("CheckupTempRegistrationOperation").Single(x => x.Id == saved.Id);
             Assert.Equal(new object[] { owner.Id, "7890 ТР 77", true }, new object[] { stored.Person_Id, stored.GRZNumber, stored.IsCheckup });
+            Assert.Equal(new object[] { "ХХХ", "СА", 123456, "Гостехнадзор Тестова", new DateTime(2025, 5, 6) },
+                new object[] { stored.OsagoSerie, stored.DiscardSvrSerie, stored.DiscardSvrNumber, stored.DiscardSvrIssued, stored.DiscardSvrIssueDate });
             var checkup = stored.CheckupTempRegistrationOperation.Single();
             Assert.Equal(new object[] { CheckupResultConsts.Passed, owner.Id }, new object[] { checkup.CheckupResult_Id, checkup.Person_Id });
         }

@@ -227,10 +227,10 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.layoutControl1.Controls.Add(this.currentDateEdit9);
             this.layoutControlItem31.Control = this.currentDateEdit9;
             this.layoutControlItem31.Name = "layoutControlItem31";
-            this.layoutControlItem31.Location = new System.Drawing.Point(420, 0);
-            this.layoutControlItem31.Size = new System.Drawing.Size(420, 24);
-            this.layoutControlItem31.Text = " ";
-            this.layoutControlItem31.TextVisible = false;
+            this.layoutControlItem31.Location = new System.Drawing.Point(420, 168);
+            this.layoutControlItem31.Size = new System.Drawing.Size(210, 24);
+            this.layoutControlItem31.Text = "Дата начала";
+            this.layoutControlItem31.TextSize = new System.Drawing.Size(80, 13);
             // 
             // currentDateEdit8
             // 
@@ -240,10 +240,10 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.layoutControl1.Controls.Add(this.currentDateEdit8);
             this.layoutControlItem52.Control = this.currentDateEdit8;
             this.layoutControlItem52.Name = "layoutControlItem52";
-            this.layoutControlItem52.Location = new System.Drawing.Point(0, 24);
-            this.layoutControlItem52.Size = new System.Drawing.Size(420, 24);
-            this.layoutControlItem52.Text = " ";
-            this.layoutControlItem52.TextVisible = false;
+            this.layoutControlItem52.Location = new System.Drawing.Point(630, 168);
+            this.layoutControlItem52.Size = new System.Drawing.Size(210, 24);
+            this.layoutControlItem52.Text = "Дата окончания";
+            this.layoutControlItem52.TextSize = new System.Drawing.Size(80, 13);
             // 
             // textEdit6
             // 
@@ -253,10 +253,10 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.layoutControl1.Controls.Add(this.textEdit6);
             this.layoutControlItem16.Control = this.textEdit6;
             this.layoutControlItem16.Name = "layoutControlItem16";
-            this.layoutControlItem16.Location = new System.Drawing.Point(420, 24);
-            this.layoutControlItem16.Size = new System.Drawing.Size(420, 24);
-            this.layoutControlItem16.Text = " ";
-            this.layoutControlItem16.TextVisible = false;
+            this.layoutControlItem16.Location = new System.Drawing.Point(560, 48);
+            this.layoutControlItem16.Size = new System.Drawing.Size(280, 24);
+            this.layoutControlItem16.Text = "Эл. почта";
+            this.layoutControlItem16.TextSize = new System.Drawing.Size(150, 13);
             // 
             // textEdit3
             // 
@@ -266,10 +266,10 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.layoutControl1.Controls.Add(this.textEdit3);
             this.layoutControlItem18.Control = this.textEdit3;
             this.layoutControlItem18.Name = "layoutControlItem18";
-            this.layoutControlItem18.Location = new System.Drawing.Point(0, 48);
-            this.layoutControlItem18.Size = new System.Drawing.Size(420, 24);
-            this.layoutControlItem18.Text = " ";
-            this.layoutControlItem18.TextVisible = false;
+            this.layoutControlItem18.Location = new System.Drawing.Point(560, 24);
+            this.layoutControlItem18.Size = new System.Drawing.Size(280, 24);
+            this.layoutControlItem18.Text = "Факс";
+            this.layoutControlItem18.TextSize = new System.Drawing.Size(150, 13);
             // 
             // textEdit4
             // 
@@ -279,10 +279,10 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.layoutControl1.Controls.Add(this.textEdit4);
             this.layoutControlItem19.Control = this.textEdit4;
             this.layoutControlItem19.Name = "layoutControlItem19";
-            this.layoutControlItem19.Location = new System.Drawing.Point(420, 48);
-            this.layoutControlItem19.Size = new System.Drawing.Size(420, 24);
-            this.layoutControlItem19.Text = " ";
-            this.layoutControlItem19.TextVisible = false;
+            this.layoutControlItem19.Location = new System.Drawing.Point(560, 0);
+            this.layoutControlItem19.Size = new System.Drawing.Size(280, 24);
+            this.layoutControlItem19.Text = "Телефон";
+            this.layoutControlItem19.TextSize = new System.Drawing.Size(150, 13);
             // 
             // textEdit5
             // 
@@ -292,10 +292,10 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.layoutControl1.Controls.Add(this.textEdit5);
             this.layoutControlItem20.Control = this.textEdit5;
             this.layoutControlItem20.Name = "layoutControlItem20";
-            this.layoutControlItem20.Location = new System.Drawing.Point(0, 72);
-            this.layoutControlItem20.Size = new System.Drawing.Size(420, 24);
-            this.layoutControlItem20.Text = " ";
-            this.layoutControlItem20.TextVisible = false;
+            this.layoutControlItem20.Location = new System.Drawing.Point(0, 24);
+            this.layoutControlItem20.Size = new System.Drawing.Size(560, 24);
+            this.layoutControlItem20.Text = "Адрес";
+            this.layoutControlItem20.TextSize = new System.Drawing.Size(150, 13);
             // 
             // tempRegistrationOwnerControl1
             // 
@@ -305,10 +305,10 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.layoutControl1.Controls.Add(this.tempRegistrationOwnerControl1);
             this.layoutControlItem21.Control = this.tempRegistrationOwnerControl1;
             this.layoutControlItem21.Name = "layoutControlItem21";
-            this.layoutControlItem21.Location = new System.Drawing.Point(420, 72);
-            this.layoutControlItem21.Size = new System.Drawing.Size(420, 24);
+            this.layoutControlItem21.Location = new System.Drawing.Point(0, 0);
+            this.layoutControlItem21.Size = new System.Drawing.Size(560, 24);
             this.layoutControlItem21.Text = "Собственник";
-            this.layoutControlItem21.TextVisible = true;
+            this.layoutControlItem21.TextSize = new System.Drawing.Size(150, 13);
             // 
             // edMark
             // 
@@ -321,10 +321,10 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.layoutControl1.Controls.Add(this.edMark);
             this.layoutControlItem22.Control = this.edMark;
             this.layoutControlItem22.Name = "layoutControlItem22";
-            this.layoutControlItem22.Location = new System.Drawing.Point(0, 96);
-            this.layoutControlItem22.Size = new System.Drawing.Size(420, 24);
+            this.layoutControlItem22.Location = new System.Drawing.Point(280, 48);
+            this.layoutControlItem22.Size = new System.Drawing.Size(280, 24);
             this.layoutControlItem22.Text = "Марка";
-            this.layoutControlItem22.TextVisible = true;
+            this.layoutControlItem22.TextSize = new System.Drawing.Size(150, 13);
             // 
             // edIssueYear
             // 
@@ -334,10 +334,10 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.layoutControl1.Controls.Add(this.edIssueYear);
             this.layoutControlItem6.Control = this.edIssueYear;
             this.layoutControlItem6.Name = "layoutControlItem6";
-            this.layoutControlItem6.Location = new System.Drawing.Point(420, 96);
-            this.layoutControlItem6.Size = new System.Drawing.Size(420, 24);
+            this.layoutControlItem6.Location = new System.Drawing.Point(0, 72);
+            this.layoutControlItem6.Size = new System.Drawing.Size(280, 24);
             this.layoutControlItem6.Text = "Год выпуска";
-            this.layoutControlItem6.TextVisible = true;
+            this.layoutControlItem6.TextSize = new System.Drawing.Size(150, 13);
             // 
             // memoEdit2
             // 
@@ -347,10 +347,10 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.layoutControl1.Controls.Add(this.memoEdit2);
             this.layoutControlItem7.Control = this.memoEdit2;
             this.layoutControlItem7.Name = "layoutControlItem7";
-            this.layoutControlItem7.Location = new System.Drawing.Point(0, 120);
-            this.layoutControlItem7.Size = new System.Drawing.Size(420, 24);
+            this.layoutControlItem7.Location = new System.Drawing.Point(280, 144);
+            this.layoutControlItem7.Size = new System.Drawing.Size(560, 24);
             this.layoutControlItem7.Text = "Примечание";
-            this.layoutControlItem7.TextVisible = true;
+            this.layoutControlItem7.TextSize = new System.Drawing.Size(150, 13);
             // 
             // carNumberEdit2
             // 
@@ -360,10 +360,10 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.layoutControl1.Controls.Add(this.carNumberEdit2);
             this.layoutControlItem8.Control = this.carNumberEdit2;
             this.layoutControlItem8.Name = "layoutControlItem8";
-            this.layoutControlItem8.Location = new System.Drawing.Point(420, 120);
-            this.layoutControlItem8.Size = new System.Drawing.Size(420, 24);
+            this.layoutControlItem8.Location = new System.Drawing.Point(560, 72);
+            this.layoutControlItem8.Size = new System.Drawing.Size(280, 24);
             this.layoutControlItem8.Text = "Номер двигателя";
-            this.layoutControlItem8.TextVisible = true;
+            this.layoutControlItem8.TextSize = new System.Drawing.Size(150, 13);
             // 
             // autoCompleteEdit1
             // 
@@ -373,10 +373,10 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.layoutControl1.Controls.Add(this.autoCompleteEdit1);
             this.layoutControlItem9.Control = this.autoCompleteEdit1;
             this.layoutControlItem9.Name = "layoutControlItem9";
-            this.layoutControlItem9.Location = new System.Drawing.Point(0, 144);
-            this.layoutControlItem9.Size = new System.Drawing.Size(420, 24);
+            this.layoutControlItem9.Location = new System.Drawing.Point(0, 120);
+            this.layoutControlItem9.Size = new System.Drawing.Size(280, 24);
             this.layoutControlItem9.Text = "Цвет";
-            this.layoutControlItem9.TextVisible = true;
+            this.layoutControlItem9.TextSize = new System.Drawing.Size(150, 13);
             // 
             // carNumberEdit4
             // 
@@ -386,10 +386,10 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.layoutControl1.Controls.Add(this.carNumberEdit4);
             this.layoutControlItem10.Control = this.carNumberEdit4;
             this.layoutControlItem10.Name = "layoutControlItem10";
-            this.layoutControlItem10.Location = new System.Drawing.Point(420, 144);
-            this.layoutControlItem10.Size = new System.Drawing.Size(420, 24);
+            this.layoutControlItem10.Location = new System.Drawing.Point(280, 96);
+            this.layoutControlItem10.Size = new System.Drawing.Size(280, 24);
             this.layoutControlItem10.Text = "Номер основного моста";
-            this.layoutControlItem10.TextVisible = true;
+            this.layoutControlItem10.TextSize = new System.Drawing.Size(150, 13);
             // 
             // carNumberEdit5
             // 
@@ -399,10 +399,10 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.layoutControl1.Controls.Add(this.carNumberEdit5);
             this.layoutControlItem12.Control = this.carNumberEdit5;
             this.layoutControlItem12.Name = "layoutControlItem12";
-            this.layoutControlItem12.Location = new System.Drawing.Point(0, 168);
-            this.layoutControlItem12.Size = new System.Drawing.Size(420, 24);
+            this.layoutControlItem12.Location = new System.Drawing.Point(0, 96);
+            this.layoutControlItem12.Size = new System.Drawing.Size(280, 24);
             this.layoutControlItem12.Text = "Номер КП";
-            this.layoutControlItem12.TextVisible = true;
+            this.layoutControlItem12.TextSize = new System.Drawing.Size(150, 13);
             // 
             // carNumberEdit6
             // 
@@ -412,10 +412,10 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.layoutControl1.Controls.Add(this.carNumberEdit6);
             this.layoutControlItem13.Control = this.carNumberEdit6;
             this.layoutControlItem13.Name = "layoutControlItem13";
-            this.layoutControlItem13.Location = new System.Drawing.Point(420, 168);
-            this.layoutControlItem13.Size = new System.Drawing.Size(420, 24);
+            this.layoutControlItem13.Location = new System.Drawing.Point(280, 72);
+            this.layoutControlItem13.Size = new System.Drawing.Size(280, 24);
             this.layoutControlItem13.Text = "Заводской номер";
-            this.layoutControlItem13.TextVisible = true;
+            this.layoutControlItem13.TextSize = new System.Drawing.Size(150, 13);
             // 
             // carNumberEdit1
             // 
@@ -425,10 +425,10 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.layoutControl1.Controls.Add(this.carNumberEdit1);
             this.layoutControlItem33.Control = this.carNumberEdit1;
             this.layoutControlItem33.Name = "layoutControlItem33";
-            this.layoutControlItem33.Location = new System.Drawing.Point(0, 192);
-            this.layoutControlItem33.Size = new System.Drawing.Size(420, 24);
+            this.layoutControlItem33.Location = new System.Drawing.Point(560, 96);
+            this.layoutControlItem33.Size = new System.Drawing.Size(280, 24);
             this.layoutControlItem33.Text = "Номера других мостов";
-            this.layoutControlItem33.TextVisible = true;
+            this.layoutControlItem33.TextSize = new System.Drawing.Size(150, 13);
             // 
             // checkEdit1
             // 
@@ -439,9 +439,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.layoutControl1.Controls.Add(this.checkEdit1);
             this.layoutControlItem5.Control = this.checkEdit1;
             this.layoutControlItem5.Name = "layoutControlItem5";
-            this.layoutControlItem5.Location = new System.Drawing.Point(420, 192);
-            this.layoutControlItem5.Size = new System.Drawing.Size(420, 24);
-            this.layoutControlItem5.Text = " ";
+            this.layoutControlItem5.Location = new System.Drawing.Point(560, 120);
+            this.layoutControlItem5.Size = new System.Drawing.Size(280, 24);
             this.layoutControlItem5.TextVisible = false;
             // 
             // btnLeasing
@@ -452,9 +451,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.layoutControl1.Controls.Add(this.btnLeasing);
             this.layoutControlItem14.Control = this.btnLeasing;
             this.layoutControlItem14.Name = "layoutControlItem14";
-            this.layoutControlItem14.Location = new System.Drawing.Point(0, 216);
-            this.layoutControlItem14.Size = new System.Drawing.Size(420, 24);
-            this.layoutControlItem14.Text = " ";
+            this.layoutControlItem14.Location = new System.Drawing.Point(0, 168);
+            this.layoutControlItem14.Size = new System.Drawing.Size(140, 24);
             this.layoutControlItem14.TextVisible = false;
             // 
             // edName
@@ -465,10 +463,10 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.layoutControl1.Controls.Add(this.edName);
             this.layoutControlItem15.Control = this.edName;
             this.layoutControlItem15.Name = "layoutControlItem15";
-            this.layoutControlItem15.Location = new System.Drawing.Point(420, 216);
-            this.layoutControlItem15.Size = new System.Drawing.Size(420, 24);
+            this.layoutControlItem15.Location = new System.Drawing.Point(0, 48);
+            this.layoutControlItem15.Size = new System.Drawing.Size(280, 24);
             this.layoutControlItem15.Text = "Наименование";
-            this.layoutControlItem15.TextVisible = true;
+            this.layoutControlItem15.TextSize = new System.Drawing.Size(150, 13);
             // 
             // textEdit1
             // 
@@ -478,34 +476,28 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.layoutControl1.Controls.Add(this.textEdit1);
             this.layoutControlItem1.Control = this.textEdit1;
             this.layoutControlItem1.Name = "layoutControlItem1";
-            this.layoutControlItem1.Location = new System.Drawing.Point(0, 240);
-            this.layoutControlItem1.Size = new System.Drawing.Size(420, 24);
-            this.layoutControlItem1.Text = " ";
-            this.layoutControlItem1.TextVisible = false;
+            this.layoutControlItem1.Location = new System.Drawing.Point(140, 168);
+            this.layoutControlItem1.Size = new System.Drawing.Size(280, 24);
+            this.layoutControlItem1.Text = "Номер договора";
+            this.layoutControlItem1.TextSize = new System.Drawing.Size(150, 13);
             // 
             // editFormButtonsControl1
             // 
             this.editFormButtonsControl1.Name = "editFormButtonsControl1";
             this.editFormButtonsControl1.TabIndex = 20;
-            this.layoutControl1.Controls.Add(this.editFormButtonsControl1);
-            this.layoutControlItem39.Control = this.editFormButtonsControl1;
-            this.layoutControlItem39.Name = "layoutControlItem39";
-            this.layoutControlItem39.Location = new System.Drawing.Point(420, 240);
-            this.layoutControlItem39.Size = new System.Drawing.Size(420, 24);
-            this.layoutControlItem39.Text = " ";
-            this.layoutControlItem39.TextVisible = false;
             // 
             // edSerie
             // 
             this.edSerie.Name = "edSerie";
+            this.edSerie.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.modelBindingSource, "OsagoSerie", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.edSerie.TabIndex = 21;
             this.layoutControl1.Controls.Add(this.edSerie);
             this.layoutControlItem38.Control = this.edSerie;
             this.layoutControlItem38.Name = "layoutControlItem38";
-            this.layoutControlItem38.Location = new System.Drawing.Point(0, 264);
-            this.layoutControlItem38.Size = new System.Drawing.Size(420, 24);
-            this.layoutControlItem38.Text = " ";
-            this.layoutControlItem38.TextVisible = false;
+            this.layoutControlItem38.Location = new System.Drawing.Point(0, 192);
+            this.layoutControlItem38.Size = new System.Drawing.Size(210, 24);
+            this.layoutControlItem38.Text = "Серия ОСАГО";
+            this.layoutControlItem38.TextSize = new System.Drawing.Size(80, 13);
             // 
             // edNumber
             // 
@@ -515,10 +507,10 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.layoutControl1.Controls.Add(this.edNumber);
             this.layoutControlItem37.Control = this.edNumber;
             this.layoutControlItem37.Name = "layoutControlItem37";
-            this.layoutControlItem37.Location = new System.Drawing.Point(420, 264);
-            this.layoutControlItem37.Size = new System.Drawing.Size(420, 24);
-            this.layoutControlItem37.Text = " ";
-            this.layoutControlItem37.TextVisible = false;
+            this.layoutControlItem37.Location = new System.Drawing.Point(210, 192);
+            this.layoutControlItem37.Size = new System.Drawing.Size(210, 24);
+            this.layoutControlItem37.Text = "Номер ОСАГО";
+            this.layoutControlItem37.TextSize = new System.Drawing.Size(80, 13);
             // 
             // dtBeginDate
             // 
@@ -528,10 +520,10 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.layoutControl1.Controls.Add(this.dtBeginDate);
             this.layoutControlItem4.Control = this.dtBeginDate;
             this.layoutControlItem4.Name = "layoutControlItem4";
-            this.layoutControlItem4.Location = new System.Drawing.Point(0, 288);
-            this.layoutControlItem4.Size = new System.Drawing.Size(420, 24);
-            this.layoutControlItem4.Text = " ";
-            this.layoutControlItem4.TextVisible = false;
+            this.layoutControlItem4.Location = new System.Drawing.Point(420, 192);
+            this.layoutControlItem4.Size = new System.Drawing.Size(210, 24);
+            this.layoutControlItem4.Text = "Начало ОСАГО";
+            this.layoutControlItem4.TextSize = new System.Drawing.Size(80, 13);
             // 
             // dtEndDate
             // 
@@ -541,69 +533,70 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.layoutControl1.Controls.Add(this.dtEndDate);
             this.layoutControlItem3.Control = this.dtEndDate;
             this.layoutControlItem3.Name = "layoutControlItem3";
-            this.layoutControlItem3.Location = new System.Drawing.Point(420, 288);
-            this.layoutControlItem3.Size = new System.Drawing.Size(420, 24);
-            this.layoutControlItem3.Text = " ";
-            this.layoutControlItem3.TextVisible = false;
+            this.layoutControlItem3.Location = new System.Drawing.Point(630, 192);
+            this.layoutControlItem3.Size = new System.Drawing.Size(210, 24);
+            this.layoutControlItem3.Text = "Окончание ОСАГО";
+            this.layoutControlItem3.TextSize = new System.Drawing.Size(80, 13);
             // 
             // edInsuranceCompany
             // 
             this.edInsuranceCompany.Name = "edInsuranceCompany";
+            this.edInsuranceCompany.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.modelBindingSource, "InsuranceCompany_Id", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.edInsuranceCompany.TabIndex = 25;
             this.layoutControl1.Controls.Add(this.edInsuranceCompany);
             this.layoutControlItem23.Control = this.edInsuranceCompany;
             this.layoutControlItem23.Name = "layoutControlItem23";
-            this.layoutControlItem23.Location = new System.Drawing.Point(0, 312);
-            this.layoutControlItem23.Size = new System.Drawing.Size(420, 24);
-            this.layoutControlItem23.Text = " ";
-            this.layoutControlItem23.TextVisible = false;
+            this.layoutControlItem23.Location = new System.Drawing.Point(0, 216);
+            this.layoutControlItem23.Size = new System.Drawing.Size(840, 24);
+            this.layoutControlItem23.Text = "Страховая компания";
+            this.layoutControlItem23.TextSize = new System.Drawing.Size(150, 13);
             // 
             // specialDocumentSerieEdit3
             // 
             this.specialDocumentSerieEdit3.Name = "specialDocumentSerieEdit3";
+            this.specialDocumentSerieEdit3.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.modelBindingSource, "DiscardSvrSerie", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.specialDocumentSerieEdit3.TabIndex = 26;
             this.layoutControl1.Controls.Add(this.specialDocumentSerieEdit3);
             this.layoutControlItem24.Control = this.specialDocumentSerieEdit3;
             this.layoutControlItem24.Name = "layoutControlItem24";
-            this.layoutControlItem24.Location = new System.Drawing.Point(420, 312);
-            this.layoutControlItem24.Size = new System.Drawing.Size(420, 24);
-            this.layoutControlItem24.Text = " ";
+            this.layoutControlItem24.Location = new System.Drawing.Point(140, 288);
+            this.layoutControlItem24.Size = new System.Drawing.Size(140, 24);
             this.layoutControlItem24.TextVisible = false;
             // 
             // specialDocumentNumberEdit3
             // 
             this.specialDocumentNumberEdit3.Name = "specialDocumentNumberEdit3";
+            this.specialDocumentNumberEdit3.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.modelBindingSource, "DiscardSvrNumber", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.specialDocumentNumberEdit3.TabIndex = 27;
             this.layoutControl1.Controls.Add(this.specialDocumentNumberEdit3);
             this.layoutControlItem25.Control = this.specialDocumentNumberEdit3;
             this.layoutControlItem25.Name = "layoutControlItem25";
-            this.layoutControlItem25.Location = new System.Drawing.Point(0, 336);
-            this.layoutControlItem25.Size = new System.Drawing.Size(420, 24);
-            this.layoutControlItem25.Text = " ";
+            this.layoutControlItem25.Location = new System.Drawing.Point(280, 288);
+            this.layoutControlItem25.Size = new System.Drawing.Size(140, 24);
             this.layoutControlItem25.TextVisible = false;
             // 
             // autoCompleteEdit4
             // 
             this.autoCompleteEdit4.Name = "autoCompleteEdit4";
+            this.autoCompleteEdit4.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.modelBindingSource, "DiscardSvrIssued", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.autoCompleteEdit4.TabIndex = 28;
             this.layoutControl1.Controls.Add(this.autoCompleteEdit4);
             this.layoutControlItem26.Control = this.autoCompleteEdit4;
             this.layoutControlItem26.Name = "layoutControlItem26";
-            this.layoutControlItem26.Location = new System.Drawing.Point(420, 336);
-            this.layoutControlItem26.Size = new System.Drawing.Size(420, 24);
-            this.layoutControlItem26.Text = " ";
+            this.layoutControlItem26.Location = new System.Drawing.Point(420, 288);
+            this.layoutControlItem26.Size = new System.Drawing.Size(260, 24);
             this.layoutControlItem26.TextVisible = false;
             // 
             // currentDateEdit3
             // 
             this.currentDateEdit3.Name = "currentDateEdit3";
+            this.currentDateEdit3.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.modelBindingSource, "DiscardSvrIssueDate", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.currentDateEdit3.TabIndex = 29;
             this.layoutControl1.Controls.Add(this.currentDateEdit3);
             this.layoutControlItem27.Control = this.currentDateEdit3;
             this.layoutControlItem27.Name = "layoutControlItem27";
-            this.layoutControlItem27.Location = new System.Drawing.Point(0, 360);
-            this.layoutControlItem27.Size = new System.Drawing.Size(420, 24);
-            this.layoutControlItem27.Text = " ";
+            this.layoutControlItem27.Location = new System.Drawing.Point(680, 288);
+            this.layoutControlItem27.Size = new System.Drawing.Size(160, 24);
             this.layoutControlItem27.TextVisible = false;
             // 
             // edGrz
@@ -614,10 +607,10 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.layoutControl1.Controls.Add(this.edGrz);
             this.layoutControlItem28.Control = this.edGrz;
             this.layoutControlItem28.Name = "layoutControlItem28";
-            this.layoutControlItem28.Location = new System.Drawing.Point(420, 360);
-            this.layoutControlItem28.Size = new System.Drawing.Size(420, 24);
+            this.layoutControlItem28.Location = new System.Drawing.Point(280, 120);
+            this.layoutControlItem28.Size = new System.Drawing.Size(280, 24);
             this.layoutControlItem28.Text = "ГРЗ";
-            this.layoutControlItem28.TextVisible = true;
+            this.layoutControlItem28.TextSize = new System.Drawing.Size(150, 13);
             // 
             // dtOperationDate
             // 
@@ -627,10 +620,10 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.layoutControl1.Controls.Add(this.dtOperationDate);
             this.layoutControlItem29.Control = this.dtOperationDate;
             this.layoutControlItem29.Name = "layoutControlItem29";
-            this.layoutControlItem29.Location = new System.Drawing.Point(0, 384);
-            this.layoutControlItem29.Size = new System.Drawing.Size(420, 24);
+            this.layoutControlItem29.Location = new System.Drawing.Point(0, 312);
+            this.layoutControlItem29.Size = new System.Drawing.Size(280, 24);
             this.layoutControlItem29.Text = "Дата ТО";
-            this.layoutControlItem29.TextVisible = true;
+            this.layoutControlItem29.TextSize = new System.Drawing.Size(150, 13);
             // 
             // dtNextCheckup
             // 
@@ -640,10 +633,10 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.layoutControl1.Controls.Add(this.dtNextCheckup);
             this.layoutControlItem30.Control = this.dtNextCheckup;
             this.layoutControlItem30.Name = "layoutControlItem30";
-            this.layoutControlItem30.Location = new System.Drawing.Point(420, 384);
-            this.layoutControlItem30.Size = new System.Drawing.Size(420, 24);
+            this.layoutControlItem30.Location = new System.Drawing.Point(280, 312);
+            this.layoutControlItem30.Size = new System.Drawing.Size(280, 24);
             this.layoutControlItem30.Text = "Следующее ТО";
-            this.layoutControlItem30.TextVisible = true;
+            this.layoutControlItem30.TextSize = new System.Drawing.Size(150, 13);
             // 
             // cbCheckupResult
             // 
@@ -655,10 +648,10 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.layoutControl1.Controls.Add(this.cbCheckupResult);
             this.layoutControlItem32.Control = this.cbCheckupResult;
             this.layoutControlItem32.Name = "layoutControlItem32";
-            this.layoutControlItem32.Location = new System.Drawing.Point(0, 408);
-            this.layoutControlItem32.Size = new System.Drawing.Size(420, 24);
+            this.layoutControlItem32.Location = new System.Drawing.Point(560, 312);
+            this.layoutControlItem32.Size = new System.Drawing.Size(280, 24);
             this.layoutControlItem32.Text = "Результат ТО";
-            this.layoutControlItem32.TextVisible = true;
+            this.layoutControlItem32.TextSize = new System.Drawing.Size(150, 13);
             // 
             // dataTextEdit1
             // 
@@ -668,10 +661,10 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.layoutControl1.Controls.Add(this.dataTextEdit1);
             this.layoutControlItem34.Control = this.dataTextEdit1;
             this.layoutControlItem34.Name = "layoutControlItem34";
-            this.layoutControlItem34.Location = new System.Drawing.Point(420, 408);
-            this.layoutControlItem34.Size = new System.Drawing.Size(420, 24);
+            this.layoutControlItem34.Location = new System.Drawing.Point(560, 336);
+            this.layoutControlItem34.Size = new System.Drawing.Size(280, 24);
             this.layoutControlItem34.Text = "Номер акта";
-            this.layoutControlItem34.TextVisible = true;
+            this.layoutControlItem34.TextSize = new System.Drawing.Size(150, 13);
             // 
             // issuedSpecialDocumentControl
             // 
@@ -680,22 +673,23 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.layoutControl1.Controls.Add(this.issuedSpecialDocumentControl);
             this.layoutControlItem35.Control = this.issuedSpecialDocumentControl;
             this.layoutControlItem35.Name = "layoutControlItem35";
-            this.layoutControlItem35.Location = new System.Drawing.Point(0, 432);
-            this.layoutControlItem35.Size = new System.Drawing.Size(420, 24);
+            this.layoutControlItem35.Location = new System.Drawing.Point(0, 360);
+            this.layoutControlItem35.Size = new System.Drawing.Size(840, 26);
             this.layoutControlItem35.Text = "Талон ТО";
-            this.layoutControlItem35.TextVisible = true;
+            this.layoutControlItem35.TextSize = new System.Drawing.Size(150, 13);
             // 
             // issuedSpecialDocumentControl1
             // 
             this.issuedSpecialDocumentControl1.Name = "issuedSpecialDocumentControl1";
+            this.issuedSpecialDocumentControl1.DataBindings.Add(new System.Windows.Forms.Binding("ViewModel", this.viewModelBindingSource, "ActCheckup", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.issuedSpecialDocumentControl1.TabIndex = 36;
             this.layoutControl1.Controls.Add(this.issuedSpecialDocumentControl1);
             this.layoutControlItem40.Control = this.issuedSpecialDocumentControl1;
             this.layoutControlItem40.Name = "layoutControlItem40";
-            this.layoutControlItem40.Location = new System.Drawing.Point(420, 432);
-            this.layoutControlItem40.Size = new System.Drawing.Size(420, 24);
+            this.layoutControlItem40.Location = new System.Drawing.Point(0, 386);
+            this.layoutControlItem40.Size = new System.Drawing.Size(840, 26);
             this.layoutControlItem40.Text = "Акт ТО";
-            this.layoutControlItem40.TextVisible = true;
+            this.layoutControlItem40.TextSize = new System.Drawing.Size(150, 13);
             // 
             // ceIsNotTax
             // 
@@ -705,9 +699,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.layoutControl1.Controls.Add(this.ceIsNotTax);
             this.layoutControlItem41.Control = this.ceIsNotTax;
             this.layoutControlItem41.Name = "layoutControlItem41";
-            this.layoutControlItem41.Location = new System.Drawing.Point(0, 456);
-            this.layoutControlItem41.Size = new System.Drawing.Size(420, 24);
-            this.layoutControlItem41.Text = " ";
+            this.layoutControlItem41.Location = new System.Drawing.Point(0, 486);
+            this.layoutControlItem41.Size = new System.Drawing.Size(280, 24);
             this.layoutControlItem41.TextVisible = false;
             // 
             // ceCheckupTax
@@ -718,9 +711,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.layoutControl1.Controls.Add(this.ceCheckupTax);
             this.layoutControlItem43.Control = this.ceCheckupTax;
             this.layoutControlItem43.Name = "layoutControlItem43";
-            this.layoutControlItem43.Location = new System.Drawing.Point(420, 456);
-            this.layoutControlItem43.Size = new System.Drawing.Size(420, 24);
-            this.layoutControlItem43.Text = " ";
+            this.layoutControlItem43.Location = new System.Drawing.Point(280, 462);
+            this.layoutControlItem43.Size = new System.Drawing.Size(280, 24);
             this.layoutControlItem43.TextVisible = false;
             // 
             // cbCategory
@@ -736,10 +728,10 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.layoutControl1.Controls.Add(this.cbCategory);
             this.layoutControlItem44.Control = this.cbCategory;
             this.layoutControlItem44.Name = "layoutControlItem44";
-            this.layoutControlItem44.Location = new System.Drawing.Point(0, 480);
-            this.layoutControlItem44.Size = new System.Drawing.Size(420, 24);
+            this.layoutControlItem44.Location = new System.Drawing.Point(0, 462);
+            this.layoutControlItem44.Size = new System.Drawing.Size(280, 24);
             this.layoutControlItem44.Text = "Категория платы за ТО";
-            this.layoutControlItem44.TextVisible = true;
+            this.layoutControlItem44.TextSize = new System.Drawing.Size(150, 13);
             // 
             // ceIssueAct
             // 
@@ -749,9 +741,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.layoutControl1.Controls.Add(this.ceIssueAct);
             this.layoutControlItem45.Control = this.ceIssueAct;
             this.layoutControlItem45.Name = "layoutControlItem45";
-            this.layoutControlItem45.Location = new System.Drawing.Point(420, 480);
-            this.layoutControlItem45.Size = new System.Drawing.Size(420, 24);
-            this.layoutControlItem45.Text = " ";
+            this.layoutControlItem45.Location = new System.Drawing.Point(560, 462);
+            this.layoutControlItem45.Size = new System.Drawing.Size(280, 24);
             this.layoutControlItem45.TextVisible = false;
             // 
             // btnPrint
@@ -762,9 +753,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.layoutControl1.Controls.Add(this.btnPrint);
             this.layoutControlItem46.Control = this.btnPrint;
             this.layoutControlItem46.Name = "layoutControlItem46";
-            this.layoutControlItem46.Location = new System.Drawing.Point(0, 504);
-            this.layoutControlItem46.Size = new System.Drawing.Size(420, 24);
-            this.layoutControlItem46.Text = " ";
+            this.layoutControlItem46.Location = new System.Drawing.Point(0, 558);
+            this.layoutControlItem46.Size = new System.Drawing.Size(280, 24);
             this.layoutControlItem46.TextVisible = false;
             // 
             // cbResultNote
@@ -777,10 +767,10 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.layoutControl1.Controls.Add(this.cbResultNote);
             this.layoutControlItem47.Control = this.cbResultNote;
             this.layoutControlItem47.Name = "layoutControlItem47";
-            this.layoutControlItem47.Location = new System.Drawing.Point(420, 504);
-            this.layoutControlItem47.Size = new System.Drawing.Size(420, 24);
+            this.layoutControlItem47.Location = new System.Drawing.Point(0, 336);
+            this.layoutControlItem47.Size = new System.Drawing.Size(560, 24);
             this.layoutControlItem47.Text = "Примечание к результату";
-            this.layoutControlItem47.TextVisible = true;
+            this.layoutControlItem47.TextSize = new System.Drawing.Size(150, 13);
             // 
             // edSvrNotes
             // 
@@ -790,10 +780,10 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.layoutControl1.Controls.Add(this.edSvrNotes);
             this.layoutControlItem48.Control = this.edSvrNotes;
             this.layoutControlItem48.Name = "layoutControlItem48";
-            this.layoutControlItem48.Location = new System.Drawing.Point(0, 528);
-            this.layoutControlItem48.Size = new System.Drawing.Size(420, 24);
+            this.layoutControlItem48.Location = new System.Drawing.Point(0, 438);
+            this.layoutControlItem48.Size = new System.Drawing.Size(560, 24);
             this.layoutControlItem48.Text = "Особые отметки";
-            this.layoutControlItem48.TextVisible = true;
+            this.layoutControlItem48.TextSize = new System.Drawing.Size(150, 13);
             // 
             // spinEdit1
             // 
@@ -802,10 +792,10 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.layoutControl1.Controls.Add(this.spinEdit1);
             this.layoutControlItem49.Control = this.spinEdit1;
             this.layoutControlItem49.Name = "layoutControlItem49";
-            this.layoutControlItem49.Location = new System.Drawing.Point(420, 528);
-            this.layoutControlItem49.Size = new System.Drawing.Size(420, 24);
-            this.layoutControlItem49.Text = " ";
+            this.layoutControlItem49.Location = new System.Drawing.Point(560, 510);
+            this.layoutControlItem49.Size = new System.Drawing.Size(280, 24);
             this.layoutControlItem49.TextVisible = false;
+            this.layoutControlItem49.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
             // 
             // ceIsNotGosTax
             // 
@@ -815,9 +805,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.layoutControl1.Controls.Add(this.ceIsNotGosTax);
             this.layoutControlItem50.Control = this.ceIsNotGosTax;
             this.layoutControlItem50.Name = "layoutControlItem50";
-            this.layoutControlItem50.Location = new System.Drawing.Point(0, 552);
-            this.layoutControlItem50.Size = new System.Drawing.Size(420, 24);
-            this.layoutControlItem50.Text = " ";
+            this.layoutControlItem50.Location = new System.Drawing.Point(280, 486);
+            this.layoutControlItem50.Size = new System.Drawing.Size(280, 24);
             this.layoutControlItem50.TextVisible = false;
             // 
             // ceConcat
@@ -829,9 +818,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.layoutControl1.Controls.Add(this.ceConcat);
             this.layoutControlItem51.Control = this.ceConcat;
             this.layoutControlItem51.Name = "layoutControlItem51";
-            this.layoutControlItem51.Location = new System.Drawing.Point(420, 552);
-            this.layoutControlItem51.Size = new System.Drawing.Size(420, 24);
-            this.layoutControlItem51.Text = " ";
+            this.layoutControlItem51.Location = new System.Drawing.Point(560, 438);
+            this.layoutControlItem51.Size = new System.Drawing.Size(280, 24);
             this.layoutControlItem51.TextVisible = false;
             // 
             // label1
@@ -844,14 +832,15 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // issuedSpecialDocumentControl2
             // 
             this.issuedSpecialDocumentControl2.Name = "issuedSpecialDocumentControl2";
+            this.issuedSpecialDocumentControl2.DataBindings.Add(new System.Windows.Forms.Binding("ViewModel", this.viewModelBindingSource, "LaminatingBagSpecialDocument", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.issuedSpecialDocumentControl2.TabIndex = 48;
             this.layoutControl1.Controls.Add(this.issuedSpecialDocumentControl2);
             this.layoutControlItem53.Control = this.issuedSpecialDocumentControl2;
             this.layoutControlItem53.Name = "layoutControlItem53";
-            this.layoutControlItem53.Location = new System.Drawing.Point(0, 576);
-            this.layoutControlItem53.Size = new System.Drawing.Size(420, 24);
+            this.layoutControlItem53.Location = new System.Drawing.Point(0, 412);
+            this.layoutControlItem53.Size = new System.Drawing.Size(840, 26);
             this.layoutControlItem53.Text = "Ламинационный пакет";
-            this.layoutControlItem53.TextVisible = true;
+            this.layoutControlItem53.TextSize = new System.Drawing.Size(150, 13);
             // 
             // ceIsNotGosTaxAct
             // 
@@ -861,9 +850,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.layoutControl1.Controls.Add(this.ceIsNotGosTaxAct);
             this.layoutControlItem54.Control = this.ceIsNotGosTaxAct;
             this.layoutControlItem54.Name = "layoutControlItem54";
-            this.layoutControlItem54.Location = new System.Drawing.Point(420, 576);
-            this.layoutControlItem54.Size = new System.Drawing.Size(420, 24);
-            this.layoutControlItem54.Text = " ";
+            this.layoutControlItem54.Location = new System.Drawing.Point(560, 486);
+            this.layoutControlItem54.Size = new System.Drawing.Size(280, 24);
             this.layoutControlItem54.TextVisible = false;
             // 
             // ceNewTechnic
@@ -874,9 +862,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.layoutControl1.Controls.Add(this.ceNewTechnic);
             this.layoutControlItem55.Control = this.ceNewTechnic;
             this.layoutControlItem55.Name = "layoutControlItem55";
-            this.layoutControlItem55.Location = new System.Drawing.Point(0, 600);
-            this.layoutControlItem55.Size = new System.Drawing.Size(420, 24);
-            this.layoutControlItem55.Text = " ";
+            this.layoutControlItem55.Location = new System.Drawing.Point(0, 0);
+            this.layoutControlItem55.Size = new System.Drawing.Size(280, 24);
             this.layoutControlItem55.TextVisible = false;
             // 
             // ceIsNotAllTax
@@ -887,9 +874,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.layoutControl1.Controls.Add(this.ceIsNotAllTax);
             this.layoutControlItem2.Control = this.ceIsNotAllTax;
             this.layoutControlItem2.Name = "layoutControlItem2";
-            this.layoutControlItem2.Location = new System.Drawing.Point(420, 600);
-            this.layoutControlItem2.Size = new System.Drawing.Size(420, 24);
-            this.layoutControlItem2.Text = " ";
+            this.layoutControlItem2.Location = new System.Drawing.Point(0, 510);
+            this.layoutControlItem2.Size = new System.Drawing.Size(280, 24);
             this.layoutControlItem2.TextVisible = false;
             // 
             // simpleButton1
@@ -900,9 +886,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.layoutControl1.Controls.Add(this.simpleButton1);
             this.layoutControlItem11.Control = this.simpleButton1;
             this.layoutControlItem11.Name = "layoutControlItem11";
-            this.layoutControlItem11.Location = new System.Drawing.Point(0, 624);
-            this.layoutControlItem11.Size = new System.Drawing.Size(420, 24);
-            this.layoutControlItem11.Text = " ";
+            this.layoutControlItem11.Location = new System.Drawing.Point(280, 558);
+            this.layoutControlItem11.Size = new System.Drawing.Size(280, 24);
             this.layoutControlItem11.TextVisible = false;
             // 
             // dataLookUpEdit2
@@ -918,48 +903,52 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.layoutControl1.Controls.Add(this.dataLookUpEdit2);
             this.layoutControlItem17.Control = this.dataLookUpEdit2;
             this.layoutControlItem17.Name = "layoutControlItem17";
-            this.layoutControlItem17.Location = new System.Drawing.Point(420, 624);
-            this.layoutControlItem17.Size = new System.Drawing.Size(420, 24);
+            this.layoutControlItem17.Location = new System.Drawing.Point(0, 144);
+            this.layoutControlItem17.Size = new System.Drawing.Size(280, 24);
             this.layoutControlItem17.Text = "Категория";
-            this.layoutControlItem17.TextVisible = true;
+            this.layoutControlItem17.TextSize = new System.Drawing.Size(150, 13);
             // 
             // stockedActSerieEdit
             // 
             this.stockedActSerieEdit.Name = "stockedActSerieEdit";
+            this.stockedActSerieEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.modelBindingSource, "StockedActSerie", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.stockedActSerieEdit.TabIndex = 54;
             this.layoutControl1.Controls.Add(this.stockedActSerieEdit);
             this.layoutControlItem36.Control = this.stockedActSerieEdit;
             this.layoutControlItem36.Name = "layoutControlItem36";
-            this.layoutControlItem36.Location = new System.Drawing.Point(0, 648);
-            this.layoutControlItem36.Size = new System.Drawing.Size(420, 24);
-            this.layoutControlItem36.Text = " ";
-            this.layoutControlItem36.TextVisible = false;
+            this.layoutControlItem36.Location = new System.Drawing.Point(0, 0);
+            this.layoutControlItem36.Size = new System.Drawing.Size(280, 24);
+            this.layoutControlItem36.Text = "Серия бланка акта";
+            this.layoutControlItem36.TextSize = new System.Drawing.Size(150, 13);
             // 
             // stockedActNumberEdit
             // 
             this.stockedActNumberEdit.Name = "stockedActNumberEdit";
+            this.stockedActNumberEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.modelBindingSource, "StockedActNumber", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.stockedActNumberEdit.TabIndex = 55;
             this.layoutControl1.Controls.Add(this.stockedActNumberEdit);
             this.layoutControlItem42.Control = this.stockedActNumberEdit;
             this.layoutControlItem42.Name = "layoutControlItem42";
-            this.layoutControlItem42.Location = new System.Drawing.Point(420, 648);
-            this.layoutControlItem42.Size = new System.Drawing.Size(420, 24);
-            this.layoutControlItem42.Text = " ";
-            this.layoutControlItem42.TextVisible = false;
+            this.layoutControlItem42.Location = new System.Drawing.Point(280, 0);
+            this.layoutControlItem42.Size = new System.Drawing.Size(280, 24);
+            this.layoutControlItem42.Text = "Номер бланка акта";
+            this.layoutControlItem42.TextSize = new System.Drawing.Size(150, 13);
             // 
             // stockedActTypeEdit
             // 
             this.stockedActTypeEdit.Name = "stockedActTypeEdit";
+            this.stockedActTypeEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.modelBindingSource, "StockedActType_Id", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.stockedActTypeEdit.Properties.DataSource = this.documentTypeBindingSource;
             this.stockedActTypeEdit.Properties.DisplayMember = "Name";
+            this.stockedActTypeEdit.Properties.ValueMember = "Id";
             this.stockedActTypeEdit.TabIndex = 56;
             this.layoutControl1.Controls.Add(this.stockedActTypeEdit);
             this.layoutControlItem56.Control = this.stockedActTypeEdit;
             this.layoutControlItem56.Name = "layoutControlItem56";
-            this.layoutControlItem56.Location = new System.Drawing.Point(0, 672);
-            this.layoutControlItem56.Size = new System.Drawing.Size(420, 24);
-            this.layoutControlItem56.Text = " ";
-            this.layoutControlItem56.TextVisible = false;
+            this.layoutControlItem56.Location = new System.Drawing.Point(560, 0);
+            this.layoutControlItem56.Size = new System.Drawing.Size(280, 24);
+            this.layoutControlItem56.Text = "Вид бланка акта";
+            this.layoutControlItem56.TextSize = new System.Drawing.Size(150, 13);
             // 
             // dePsmIssuedDate
             // 
@@ -969,9 +958,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.layoutControl1.Controls.Add(this.dePsmIssuedDate);
             this.layoutControlItem57.Control = this.dePsmIssuedDate;
             this.layoutControlItem57.Name = "layoutControlItem57";
-            this.layoutControlItem57.Location = new System.Drawing.Point(420, 672);
-            this.layoutControlItem57.Size = new System.Drawing.Size(420, 24);
-            this.layoutControlItem57.Text = " ";
+            this.layoutControlItem57.Location = new System.Drawing.Point(680, 264);
+            this.layoutControlItem57.Size = new System.Drawing.Size(160, 24);
             this.layoutControlItem57.TextVisible = false;
             // 
             // acePsmIssued
@@ -982,9 +970,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.layoutControl1.Controls.Add(this.acePsmIssued);
             this.layoutControlItem59.Control = this.acePsmIssued;
             this.layoutControlItem59.Name = "layoutControlItem59";
-            this.layoutControlItem59.Location = new System.Drawing.Point(0, 696);
-            this.layoutControlItem59.Size = new System.Drawing.Size(420, 24);
-            this.layoutControlItem59.Text = " ";
+            this.layoutControlItem59.Location = new System.Drawing.Point(420, 264);
+            this.layoutControlItem59.Size = new System.Drawing.Size(260, 24);
             this.layoutControlItem59.TextVisible = false;
             // 
             // nePsmNumber
@@ -995,9 +982,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.layoutControl1.Controls.Add(this.nePsmNumber);
             this.layoutControlItem58.Control = this.nePsmNumber;
             this.layoutControlItem58.Name = "layoutControlItem58";
-            this.layoutControlItem58.Location = new System.Drawing.Point(420, 696);
-            this.layoutControlItem58.Size = new System.Drawing.Size(420, 24);
-            this.layoutControlItem58.Text = " ";
+            this.layoutControlItem58.Location = new System.Drawing.Point(280, 264);
+            this.layoutControlItem58.Size = new System.Drawing.Size(140, 24);
             this.layoutControlItem58.TextVisible = false;
             // 
             // sePsmSerie
@@ -1008,9 +994,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.layoutControl1.Controls.Add(this.sePsmSerie);
             this.layoutControlItem60.Control = this.sePsmSerie;
             this.layoutControlItem60.Name = "layoutControlItem60";
-            this.layoutControlItem60.Location = new System.Drawing.Point(0, 720);
-            this.layoutControlItem60.Size = new System.Drawing.Size(420, 24);
-            this.layoutControlItem60.Text = " ";
+            this.layoutControlItem60.Location = new System.Drawing.Point(140, 264);
+            this.layoutControlItem60.Size = new System.Drawing.Size(140, 24);
             this.layoutControlItem60.TextVisible = false;
             // 
             // btnDelete
@@ -1021,9 +1006,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.layoutControl1.Controls.Add(this.btnDelete);
             this.layoutControlItem62.Control = this.btnDelete;
             this.layoutControlItem62.Name = "layoutControlItem62";
-            this.layoutControlItem62.Location = new System.Drawing.Point(420, 720);
-            this.layoutControlItem62.Size = new System.Drawing.Size(420, 24);
-            this.layoutControlItem62.Text = " ";
+            this.layoutControlItem62.Location = new System.Drawing.Point(560, 558);
+            this.layoutControlItem62.Size = new System.Drawing.Size(280, 24);
             this.layoutControlItem62.TextVisible = false;
             this.layoutControlGroup1.Name = "layoutControlGroup1";
             this.layoutControlGroup4.Name = "layoutControlGroup4";
@@ -1042,6 +1026,35 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.cgStockedAct.TextVisible = false;
             this.lcgSvrPsm.Name = "lcgSvrPsm";
             this.lcgSvrPsm.TextVisible = false;
+            this.emptySpaceItem1.Location = new System.Drawing.Point(0, 240);
+            this.emptySpaceItem1.Size = new System.Drawing.Size(140, 24);
+            this.labelSerie.Location = new System.Drawing.Point(140, 240);
+            this.labelSerie.Size = new System.Drawing.Size(140, 24);
+            this.labelSerie.Text = "Серия";
+            this.labelNumber.Location = new System.Drawing.Point(280, 240);
+            this.labelNumber.Size = new System.Drawing.Size(140, 24);
+            this.labelNumber.Text = "Номер";
+            this.labelIssued.Location = new System.Drawing.Point(420, 240);
+            this.labelIssued.Size = new System.Drawing.Size(260, 24);
+            this.labelIssued.Text = "Кем выдан";
+            this.labelIssuedDate.Location = new System.Drawing.Point(680, 240);
+            this.labelIssuedDate.Size = new System.Drawing.Size(160, 24);
+            this.labelIssuedDate.Text = "Дата выдачи";
+            this.psmLabel.Location = new System.Drawing.Point(0, 264);
+            this.psmLabel.Size = new System.Drawing.Size(140, 24);
+            this.psmLabel.Text = "Предъявленный ПСМ";
+            this.svrLabel.Location = new System.Drawing.Point(0, 288);
+            this.svrLabel.Size = new System.Drawing.Size(140, 24);
+            this.svrLabel.Text = "Предъявленное СВР";
+            this.layoutControlGroup6.GroupBordersVisible = false;
+            this.layoutControlGroup6.Location = new System.Drawing.Point(280, 510);
+            this.layoutControlGroup6.Size = new System.Drawing.Size(280, 24);
+            this.layoutControlGroup6.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] { this.layoutControlItem55 });
+            this.cgStockedAct.GroupBordersVisible = false;
+            this.cgStockedAct.Location = new System.Drawing.Point(0, 534);
+            this.cgStockedAct.Size = new System.Drawing.Size(840, 24);
+            this.cgStockedAct.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+            this.cgStockedAct.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] { this.layoutControlItem36, this.layoutControlItem42, this.layoutControlItem56 });
             this.layoutControlGroup1.GroupBordersVisible = false;
             this.layoutControlGroup1.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
             this.layoutControlItem31,
@@ -1064,7 +1077,6 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.layoutControlItem14,
             this.layoutControlItem15,
             this.layoutControlItem1,
-            this.layoutControlItem39,
             this.layoutControlItem38,
             this.layoutControlItem37,
             this.layoutControlItem4,
@@ -1077,7 +1089,6 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.layoutControlItem28,
             this.layoutControlItem29,
             this.layoutControlItem30,
-            this.simpleLabelItem4,
             this.layoutControlItem32,
             this.layoutControlItem34,
             this.layoutControlItem35,
@@ -1094,29 +1105,14 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.layoutControlItem51,
             this.layoutControlItem53,
             this.layoutControlItem54,
-            this.layoutControlItem55,
             this.layoutControlItem2,
             this.layoutControlItem11,
             this.layoutControlItem17,
-            this.layoutControlItem36,
-            this.layoutControlItem42,
-            this.emptySpaceItem4,
-            this.emptySpaceItem5,
-            this.layoutControlItem56,
             this.layoutControlItem57,
-            this.emptySpaceItem2,
-            this.emptySpaceItem3,
             this.layoutControlItem59,
             this.layoutControlItem58,
             this.layoutControlItem60,
-            this.simpleLabelItem7,
-            this.simpleLabelItem8,
             this.layoutControlItem62,
-            this.layoutControlItem64,
-            this.liPsmSerie,
-            this.liPsmNumber,
-            this.liPsmIssued,
-            this.liPsmIssuedDate,
             this.psmLabel,
             this.svrLabel,
             this.emptySpaceItem1,
@@ -1124,15 +1120,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.labelNumber,
             this.labelIssued,
             this.labelIssuedDate,
-            this.layoutControlItem61,
-            this.layoutControlGroup4,
-            this.layoutControlGroup5,
-            this.layoutControlGroup3,
-            this.layoutControlGroup2,
-            this.layoutControlGroup10,
             this.layoutControlGroup6,
-            this.cgStockedAct,
-            this.lcgSvrPsm
+            this.cgStockedAct
             });
             this.layoutControl1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.layoutControl1.Name = "layoutControl1";
@@ -1273,8 +1262,9 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(860, 700);
+            this.ClientSize = new System.Drawing.Size(860, 600);
             this.Controls.Add(this.layoutControl1);
+            this.Controls.Add(this.editFormButtonsControl1);
             this.Controls.Add(this.barDockControlLeft);
             this.Controls.Add(this.barDockControlRight);
             this.Controls.Add(this.barDockControlBottom);

@@ -393,7 +393,7 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.lciCheckupSpecialDocument.Control = this.edCheckupSpecialDocument;
             this.lciCheckupSpecialDocument.Location = new System.Drawing.Point(0, 120);
             this.lciCheckupSpecialDocument.Name = "lciCheckupSpecialDocument";
-            this.lciCheckupSpecialDocument.Size = new System.Drawing.Size(420, 24);
+            this.lciCheckupSpecialDocument.Size = new System.Drawing.Size(840, 26);
             this.lciCheckupSpecialDocument.Text = "Талон ТО";
             this.lciCheckupSpecialDocument.TextSize = new System.Drawing.Size(150, 13);
             // 
@@ -405,9 +405,9 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // lciActCheckup
             // 
             this.lciActCheckup.Control = this.edActCheckup;
-            this.lciActCheckup.Location = new System.Drawing.Point(420, 120);
+            this.lciActCheckup.Location = new System.Drawing.Point(0, 146);
             this.lciActCheckup.Name = "lciActCheckup";
-            this.lciActCheckup.Size = new System.Drawing.Size(420, 24);
+            this.lciActCheckup.Size = new System.Drawing.Size(840, 26);
             this.lciActCheckup.Text = "Акт ТО";
             this.lciActCheckup.TextSize = new System.Drawing.Size(150, 13);
             // 
@@ -419,9 +419,9 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // lciLaminatingBag
             // 
             this.lciLaminatingBag.Control = this.edLaminatingBag;
-            this.lciLaminatingBag.Location = new System.Drawing.Point(0, 144);
+            this.lciLaminatingBag.Location = new System.Drawing.Point(0, 172);
             this.lciLaminatingBag.Name = "lciLaminatingBag";
-            this.lciLaminatingBag.Size = new System.Drawing.Size(420, 24);
+            this.lciLaminatingBag.Size = new System.Drawing.Size(840, 26);
             this.lciLaminatingBag.Text = "Ламинационный пакет";
             this.lciLaminatingBag.TextSize = new System.Drawing.Size(150, 13);
             // 
@@ -436,7 +436,7 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // lciIsIssueAct
             // 
             this.lciIsIssueAct.Control = this.edIsIssueAct;
-            this.lciIsIssueAct.Location = new System.Drawing.Point(420, 144);
+            this.lciIsIssueAct.Location = new System.Drawing.Point(0, 198);
             this.lciIsIssueAct.Name = "lciIsIssueAct";
             this.lciIsIssueAct.Size = new System.Drawing.Size(420, 24);
             this.lciIsIssueAct.Text = "Выдать (продлить) акт ТО";
@@ -454,7 +454,7 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // lciCheckupTax
             // 
             this.lciCheckupTax.Control = this.edCheckupTax;
-            this.lciCheckupTax.Location = new System.Drawing.Point(0, 168);
+            this.lciCheckupTax.Location = new System.Drawing.Point(420, 198);
             this.lciCheckupTax.Name = "lciCheckupTax";
             this.lciCheckupTax.Size = new System.Drawing.Size(420, 24);
             this.lciCheckupTax.Text = "Плата за ТО";
@@ -472,7 +472,7 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // lciNewTechnic
             // 
             this.lciNewTechnic.Control = this.edNewTechnic;
-            this.lciNewTechnic.Location = new System.Drawing.Point(420, 168);
+            this.lciNewTechnic.Location = new System.Drawing.Point(0, 222);
             this.lciNewTechnic.Name = "lciNewTechnic";
             this.lciNewTechnic.Size = new System.Drawing.Size(420, 24);
             this.lciNewTechnic.Text = "Новая техника";
@@ -490,7 +490,7 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // lciIsNotGetTax
             // 
             this.lciIsNotGetTax.Control = this.edIsNotGetTax;
-            this.lciIsNotGetTax.Location = new System.Drawing.Point(0, 192);
+            this.lciIsNotGetTax.Location = new System.Drawing.Point(0, 246);
             this.lciIsNotGetTax.Name = "lciIsNotGetTax";
             this.lciIsNotGetTax.Size = new System.Drawing.Size(420, 24);
             this.lciIsNotGetTax.Text = "Не взимать плату за услуги";
@@ -508,7 +508,7 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // lciIsNotGetGosTax
             // 
             this.lciIsNotGetGosTax.Control = this.edIsNotGetGosTax;
-            this.lciIsNotGetGosTax.Location = new System.Drawing.Point(420, 192);
+            this.lciIsNotGetGosTax.Location = new System.Drawing.Point(420, 246);
             this.lciIsNotGetGosTax.Name = "lciIsNotGetGosTax";
             this.lciIsNotGetGosTax.Size = new System.Drawing.Size(420, 24);
             this.lciIsNotGetGosTax.Text = "Не взимать госпошлину за талон";
@@ -526,7 +526,7 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // lciIsNotGetGosTaxAct
             // 
             this.lciIsNotGetGosTaxAct.Control = this.edIsNotGetGosTaxAct;
-            this.lciIsNotGetGosTaxAct.Location = new System.Drawing.Point(0, 216);
+            this.lciIsNotGetGosTaxAct.Location = new System.Drawing.Point(0, 270);
             this.lciIsNotGetGosTaxAct.Name = "lciIsNotGetGosTaxAct";
             this.lciIsNotGetGosTaxAct.Size = new System.Drawing.Size(420, 24);
             this.lciIsNotGetGosTaxAct.Text = "Не взимать госпошлину за акт";
@@ -544,7 +544,7 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // lciIsNotGetAllTax
             // 
             this.lciIsNotGetAllTax.Control = this.edIsNotGetAllTax;
-            this.lciIsNotGetAllTax.Location = new System.Drawing.Point(420, 216);
+            this.lciIsNotGetAllTax.Location = new System.Drawing.Point(420, 270);
             this.lciIsNotGetAllTax.Name = "lciIsNotGetAllTax";
             this.lciIsNotGetAllTax.Size = new System.Drawing.Size(420, 24);
             this.lciIsNotGetAllTax.Text = "Не взимать все платежи";
@@ -561,7 +561,7 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // lciPaidActionsString
             // 
             this.lciPaidActionsString.Control = this.edPaidActionsString;
-            this.lciPaidActionsString.Location = new System.Drawing.Point(0, 240);
+            this.lciPaidActionsString.Location = new System.Drawing.Point(0, 294);
             this.lciPaidActionsString.Name = "lciPaidActionsString";
             this.lciPaidActionsString.Size = new System.Drawing.Size(420, 24);
             this.lciPaidActionsString.Text = "Платежи";
@@ -576,7 +576,7 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // lciShowPaidActions
             // 
             this.lciShowPaidActions.Control = this.edShowPaidActions;
-            this.lciShowPaidActions.Location = new System.Drawing.Point(420, 240);
+            this.lciShowPaidActions.Location = new System.Drawing.Point(420, 294);
             this.lciShowPaidActions.Name = "lciShowPaidActions";
             this.lciShowPaidActions.Size = new System.Drawing.Size(420, 24);
             this.lciShowPaidActions.Text = "Платежи...";
@@ -592,7 +592,7 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // lciAddPaymentDocument
             // 
             this.lciAddPaymentDocument.Control = this.edAddPaymentDocument;
-            this.lciAddPaymentDocument.Location = new System.Drawing.Point(0, 264);
+            this.lciAddPaymentDocument.Location = new System.Drawing.Point(0, 318);
             this.lciAddPaymentDocument.Name = "lciAddPaymentDocument";
             this.lciAddPaymentDocument.Size = new System.Drawing.Size(420, 24);
             this.lciAddPaymentDocument.Text = "Добавить платежный документ";
@@ -608,7 +608,7 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // lciPrint
             // 
             this.lciPrint.Control = this.edPrint;
-            this.lciPrint.Location = new System.Drawing.Point(420, 264);
+            this.lciPrint.Location = new System.Drawing.Point(420, 318);
             this.lciPrint.Name = "lciPrint";
             this.lciPrint.Size = new System.Drawing.Size(420, 24);
             this.lciPrint.Text = "Печать";
@@ -634,6 +634,12 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.edCheckupSpecialDocument.Label = "Талон ТО";
             this.edActCheckup.Label = "Акт ТО";
             this.edLaminatingBag.Label = "Ламинационный пакет";
+            // Each blank's row shows its print and delete buttons small, as the registered car's checkup does.
+            foreach (var blank in new[] { this.edCheckupSpecialDocument, this.edActCheckup, this.edLaminatingBag })
+            {
+                blank.ShowSmallPrintButton = true;
+                blank.ShowSmallDeleteButton = true;
+            }
             this.edPaidActionsString.Properties.ReadOnly = true;
             this.edAddNumberOfAct.Click += new System.EventHandler(this.edAddNumberOfAct_Click);
             this.edDeleteNumberOfAct.Click += new System.EventHandler(this.edDeleteNumberOfAct_Click);
@@ -679,7 +685,7 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(860, 348);
+            this.ClientSize = new System.Drawing.Size(860, 370);
             this.Controls.Add(this.layoutControl1);
             this.Controls.Add(this.editFormButtonsControl1);
             this.Name = "CheckupTempRegistrationCarOperationEditWinForm";

@@ -537,8 +537,9 @@ namespace DevExpress.XtraEditors
                     Image = editorButton.Image,
                     Dock = editorButton.IsLeft ? DockStyle.Left : DockStyle.Right
                 };
+                // A button without a caption shows its sign as narrow as the editors' own (17 pixels).
                 button.Width = editorButton.Width > 0 ? editorButton.Width
-                    : Math.Max(18, TextRenderer.MeasureText(ButtonText(editorButton), button.Font).Width + 6);
+                    : editorButton.Caption.Length == 0 ? 17 : TextRenderer.MeasureText(editorButton.Caption, button.Font).Width + 6;
                 editorButton.Appearance?.ApplyTo(button);
                 EditorButton clicked = editorButton;
                 // A click puts the focus into the editor, so that leaving it writes what the button set.

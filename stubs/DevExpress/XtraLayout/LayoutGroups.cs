@@ -630,8 +630,9 @@ namespace DevExpress.XtraLayout
 
         /// <summary>
         /// Items keep their designed place, moved up by the rows that hidden items freed above them; an
-        /// item next to hidden items on its right takes their width. Items on the right edge take the
-        /// spare width, and items on the bottom edge that can grow take the spare height.
+        /// item next to hidden items on its right takes their width. Spare width is shared by the items
+        /// of a row in proportion to their designed widths (as a wider font needs), and items on the
+        /// bottom edge that can grow take the spare height.
         /// </summary>
         internal static void ArrangeItems(LayoutControl owner, IList<BaseLayoutItem> items, Control container, Rectangle area)
         {
@@ -659,14 +660,11 @@ namespace DevExpress.XtraLayout
                     item.HideViews();
                     continue;
                 }
-                int x0 = item.Location.X;
+                int x0 = item.Location.X + extraWidth * item.Location.X / Math.Max(1, width);
                 int x1 = WidenOverHidden(items, item);
+                x1 = x0 + item.ConstrainWidth(x1 + extraWidth * x1 / Math.Max(1, width) - x0);
                 int y0 = Map(gaps, item.Location.Y);
                 int y1 = Map(gaps, item.Location.Y + item.Size.Height);
-                if (x1 >= width && extraWidth > 0)
-                {
-                    x1 = x0 + item.ConstrainWidth(x1 - x0 + extraWidth);
-                }
                 if (y1 >= required && extraHeight > 0 && item.GrowsVertically)
                 {
                     y1 = y0 + item.ConstrainHeight(y1 - y0 + extraHeight);

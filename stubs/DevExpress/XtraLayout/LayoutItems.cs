@@ -442,16 +442,18 @@ namespace DevExpress.XtraLayout
                 }
                 Host(container, caption);
                 Size measured = MeasureCaption(owner);
+                // The designed caption width is the group's alignment (in the designer's font); a caption
+                // grows past it only as far as its own text needs.
                 int width = TextAlignMode == TextAlignModeItem.CustomSize ? TextSize.Width
                     : TextAlignMode == TextAlignModeItem.AutoSize ? TextRenderer.MeasureText(Text, CaptionFont(owner)).Width
-                    : Math.Max(alignedCaptionWidth, measured.Width);
+                    : Math.Max(TextSize.Width > 0 ? TextSize.Width : alignedCaptionWidth, measured.Width);
                 int height = measured.Height + 2;
                 int distance = Math.Max(0, TextToControlDistance);
                 if (TextLocation != Locations.Top && TextLocation != Locations.Bottom)
                 {
                     // A caption wider than designed (another font) leaves the control at least its designed
                     // width, up to 40 pixels; the caption is cut with an ellipsis if it needs more.
-                    int designedControl = Math.Max(0, content.Width - TextSize.Width - distance);
+                    int designedControl = Math.Max(0, Size.Width - Spacing.Left - Spacing.Right - Padding.Left - Padding.Right - TextSize.Width - distance);
                     width = Math.Max(0, Math.Min(width, content.Width - distance - Math.Min(designedControl, 40)));
                 }
                 int controlHeight = Math.Max(0, content.Height - height - distance);

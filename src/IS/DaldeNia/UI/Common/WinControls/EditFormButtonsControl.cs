@@ -7,8 +7,8 @@ namespace IS.DaldeNia.UI.Common.WinControls
     /// <summary>The OK and Cancel buttons of an edit window, running its view model's commands.</summary>
     public class EditFormButtonsControl : UserControl
     {
-        private readonly Button _ok = new Button { Text = "OK", Width = 90 };
-        private readonly Button _cancel = new Button { Text = "Отмена", Width = 90 };
+        private readonly Button _ok = new Button { Text = "OK", Width = 75 };
+        private readonly Button _cancel = new Button { Text = "Отмена", Width = 75 };
         private readonly FlowLayoutPanel _payments = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false, Padding = new Padding(4) };
         private IAbstractEditViewModel _viewModel;
 

@@ -97,7 +97,7 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // 
             // lblLastSpecialDocument
             // 
-            this.lblLastSpecialDocument.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.viewModelBindingSource, "LastSpecialDocument", true));
+            this.lblLastSpecialDocument.DataBindings.Add(this.Captioned("LastSpecialDocument", "Последний бланк: {0}"));
             this.lblLastSpecialDocument.Location = new System.Drawing.Point(320, 230);
             this.lblLastSpecialDocument.Name = "lblLastSpecialDocument";
             this.lblLastSpecialDocument.Size = new System.Drawing.Size(210, 21);
@@ -126,7 +126,7 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // 
             // lblCountLamBag
             // 
-            this.lblCountLamBag.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.viewModelBindingSource, "CountLamBag", true, System.Windows.Forms.DataSourceUpdateMode.Never, null, "Пакетов в наличии: 0"));
+            this.lblCountLamBag.DataBindings.Add(this.Captioned("CountLamBag", "Пакетов в наличии: {0}"));
             this.lblCountLamBag.Location = new System.Drawing.Point(260, 290);
             this.lblCountLamBag.Name = "lblCountLamBag";
             this.lblCountLamBag.Size = new System.Drawing.Size(270, 21);
@@ -149,21 +149,21 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // 
             // lblSumGT
             // 
-            this.lblSumGT.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.viewModelBindingSource, "SumMoneyOperationGT", true, System.Windows.Forms.DataSourceUpdateMode.Never, null, "Госпошлина: 0.00"));
+            this.lblSumGT.DataBindings.Add(this.Captioned("SumMoneyOperationGT", "Госпошлина: {0:0.00}"));
             this.lblSumGT.Location = new System.Drawing.Point(12, 350);
             this.lblSumGT.Name = "lblSumGT";
             this.lblSumGT.Size = new System.Drawing.Size(170, 21);
             // 
             // lblSumSB
             // 
-            this.lblSumSB.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.viewModelBindingSource, "SumMoneyOperationSB", true, System.Windows.Forms.DataSourceUpdateMode.Never, null, "Плата за услуги: 0.00"));
+            this.lblSumSB.DataBindings.Add(this.Captioned("SumMoneyOperationSB", "Плата за услуги: {0:0.00}"));
             this.lblSumSB.Location = new System.Drawing.Point(188, 350);
             this.lblSumSB.Name = "lblSumSB";
             this.lblSumSB.Size = new System.Drawing.Size(170, 21);
             // 
             // lblSumTax
             // 
-            this.lblSumTax.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.viewModelBindingSource, "SumMoneyTax", true, System.Windows.Forms.DataSourceUpdateMode.Never, null, "Плата за ТО: 0.00"));
+            this.lblSumTax.DataBindings.Add(this.Captioned("SumMoneyTax", "Плата за ТО: {0:0.00}"));
             this.lblSumTax.Location = new System.Drawing.Point(364, 350);
             this.lblSumTax.Name = "lblSumTax";
             this.lblSumTax.Size = new System.Drawing.Size(170, 21);

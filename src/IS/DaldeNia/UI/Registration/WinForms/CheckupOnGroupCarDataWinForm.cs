@@ -41,6 +41,14 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             return _viewModel;
         }
 
+        /// <summary>A label's binding that shows the view model's value in its caption's format (Mono's binding applies no format string).</summary>
+        private Binding Captioned(string dataMember, string format)
+        {
+            var binding = new Binding("Text", viewModelBindingSource, dataMember, true, DataSourceUpdateMode.Never);
+            binding.Format += (sender, e) => e.Value = string.Format(format, e.Value);
+            return binding;
+        }
+
         /// <summary>Shows the cars with their ticks as the view model holds them.</summary>
         private void FillCars()
         {
