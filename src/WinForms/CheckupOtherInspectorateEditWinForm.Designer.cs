@@ -502,7 +502,7 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // edNumber
             // 
             this.edNumber.Name = "edNumber";
-            this.edNumber.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.viewModelBindingSource, "OsagoNumber", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.edNumber.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.viewModelBindingSource, "OsagoNumber", true));
             this.edNumber.TabIndex = 22;
             this.layoutControl1.Controls.Add(this.edNumber);
             this.layoutControlItem37.Control = this.edNumber;
@@ -541,6 +541,9 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // edInsuranceCompany
             // 
             this.edInsuranceCompany.Name = "edInsuranceCompany";
+            this.edInsuranceCompany.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(),
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Delete)});
             this.edInsuranceCompany.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.modelBindingSource, "InsuranceCompany_Id", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.edInsuranceCompany.TabIndex = 25;
             this.layoutControl1.Controls.Add(this.edInsuranceCompany);
