@@ -662,7 +662,10 @@ namespace DevExpress.XtraLayout
                 }
                 int x0 = item.Location.X + extraWidth * item.Location.X / Math.Max(1, width);
                 int x1 = WidenOverHidden(items, item);
-                x1 = x0 + item.ConstrainWidth(x1 + extraWidth * x1 / Math.Max(1, width) - x0);
+                if (extraWidth > 0)
+                {
+                    x1 = x0 + item.ConstrainWidth(x1 + extraWidth * x1 / Math.Max(1, width) - x0);
+                }
                 int y0 = Map(gaps, item.Location.Y);
                 int y1 = Map(gaps, item.Location.Y + item.Size.Height);
                 if (y1 >= required && extraHeight > 0 && item.GrowsVertically)
