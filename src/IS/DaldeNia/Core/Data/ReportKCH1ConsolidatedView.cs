@@ -4,8 +4,7 @@ namespace IS.DaldeNia.Core.Data
 {
     /// <summary>
     /// Row of the consolidated inspection report for the current calendar year: an inspectorate row
-    /// (TempNumber 0, Id = Inspectorate.Id; null in a report without details, named as PersonName)
-    /// or an inspector row (TempNumber 1, 2, ..., Id = -Inspector.Id)
+    /// (TempNumber 0, Id = Inspectorate.Id) or an inspector row (TempNumber 1, 2, ..., Id = -Inspector.Id)
     /// with the inspections of all machines (RowTotal), of self-propelled machines (RowSam), of trailers
     /// (RowS) and of categories 1 to 9 (Row1 to Row9); column 1 = done, 2 = passed, 3 = not passed,
     /// 4 = with a certificate issued.
