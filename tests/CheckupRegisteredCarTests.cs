@@ -93,6 +93,23 @@ namespace IS.DaldeNia.UI.Registration.Tests
             Assert.Equal(new long?[] { PlatformActionTypeConsts.IssueCheckup }, fees);
         }
 
+        [Fact]
+        public void Checkup_ActTickedThenCertificate_StoresTheCertificateFeeAlone()
+        {
+            List<long?> actFees = null;
+            var types = new UnitOfWork().Set<PaidActionType>().ToDictionary(x => x.Id, x => x.ActionType_Id);
+            var result = Checkup(new RegisteredCar("Актов", "ТО4004"), x =>
+            {
+                x.ActCheckup.HasSpecialDocument = true;
+                actFees = x.Model.PaidAction.Select(p => types[p.PaidActionType_Id.Value]).ToList();
+                x.CheckupSpecialDocument.HasSpecialDocument = true;
+            }, x => { });
+            Assert.Equal(4, actFees.Count(x => x == PlatformActionTypeConsts.IssueOrContinueActOfCheckup));
+            var fees = new UnitOfWork().Set<IS.DaldeNia.Platform.Core.Data.PaidAction>().Where(x => x.Operation_Id == result.Saved.Id)
+                .Select(x => x.PaidActionType.ActionType_Id).ToList();
+            Assert.Equal(new long?[] { PlatformActionTypeConsts.IssueCheckup }, fees);
+        }
+
         /// <summary>The owner's cars (an owner number given) on the checkups tab, the car selected.</summary>
         private static CarDataControlViewModel OpenD1(RegisteredCar car, ConstraintTabControl control)
         {

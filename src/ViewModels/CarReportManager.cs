@@ -155,7 +155,7 @@ namespace IS.DaldeNia.UI.Registration.ViewModels {
 
             // A sum row is added below the data; the count columns 5 to 11 are the values that can
             // be totalled.
-            ExcelHelper.SetSummRow(rangeTable, 6, reportView.Count, 11, 4, 11);
+            ExcelHelper.SetSummRow(rangeTable, 6, reportView.Count, 11, 5, 11);
 
             if(saveReferenceStyle != null)
                 ((Application)excelAppxx).ReferenceStyle = (XlReferenceStyle)saveReferenceStyle;

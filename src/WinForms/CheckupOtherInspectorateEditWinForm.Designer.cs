@@ -301,6 +301,9 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // 
             this.tempRegistrationOwnerControl1.Name = "tempRegistrationOwnerControl1";
             this.tempRegistrationOwnerControl1.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.viewModelBindingSource, "TempRegistrationOwner", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.tempRegistrationOwnerControl1.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(),
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Delete)});
             this.tempRegistrationOwnerControl1.TabIndex = 6;
             this.layoutControl1.Controls.Add(this.tempRegistrationOwnerControl1);
             this.layoutControlItem21.Control = this.tempRegistrationOwnerControl1;
@@ -941,6 +944,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // 
             this.stockedActTypeEdit.Name = "stockedActTypeEdit";
             this.stockedActTypeEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.modelBindingSource, "StockedActType_Id", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.stockedActTypeEdit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.stockedActTypeEdit.Properties.DataSource = this.documentTypeBindingSource;
             this.stockedActTypeEdit.Properties.DisplayMember = "Name";
             this.stockedActTypeEdit.Properties.ValueMember = "Id";

@@ -13,8 +13,9 @@ namespace IS.DaldeNia.UI.Common.ViewModels.Controls
     /// <summary>
     /// A blank (special document) of one type and purpose that an operation issues: whether it
     /// issues one, and which: the first of the blanks in stock (those that no operation has
-    /// issued), by series and number. Issuing a plate or a check-up certificate charges its fee; a change of the
-    /// blank is told by PaidActionChanged, so that the operation shows its fees anew.
+    /// issued), by series and number. Issuing a plate or a check-up certificate charges its fee; a
+    /// check-up act no longer issued takes its fees back. A change of the blank is told by
+    /// PaidActionChanged, so that the operation shows its fees anew.
     /// </summary>
     public class SpecialDocumentViewModel : INotifyPropertyChanged
     {
@@ -169,14 +170,17 @@ namespace IS.DaldeNia.UI.Common.ViewModels.Controls
         /// <summary>
         /// Charges (or, when the blank is no longer issued, takes back) the fee of the blank: a plate's
         /// issue, a check-up certificate's issue (a trailer's of its own, the one the checkups' state-duty
-        /// waiver takes back).
+        /// waiver takes back). A check-up act's fees are charged by the checkup's waivers; an act no
+        /// longer issued takes them back here, of new machinery or not.
         /// </summary>
         private void ChangeFee(bool charge)
         {
-            if (!_isPaid || (_specialDocumentTypeId != PlatformSpecialDocumentTypeConsts.Grz && _specialDocumentTypeId != PlatformSpecialDocumentTypeConsts.Checkup))
+            var isAct = _specialDocumentTypeId == PlatformSpecialDocumentTypeConsts.ActCheckup;
+            if (!_isPaid || (_specialDocumentTypeId != PlatformSpecialDocumentTypeConsts.Grz && _specialDocumentTypeId != PlatformSpecialDocumentTypeConsts.Checkup && !isAct) || (isAct && charge))
                 return;
             // A certificate taken back takes either fee with it: the trailer flag may have changed since it was charged.
             var actionTypeIds = _specialDocumentTypeId == PlatformSpecialDocumentTypeConsts.Grz ? new long?[] { PlatformActionTypeConsts.IssueGrz }
+                : isAct ? new long?[] { PlatformActionTypeConsts.IssueOrContinueActOfCheckup, PlatformActionTypeConsts.IssueOrContinueActOfCheckupNewTechnic }
                 : charge ? new long?[] { IsCheckupTrailer ? PlatformActionTypeConsts.IssueCheckupTrailer : PlatformActionTypeConsts.IssueCheckup }
                 : new long?[] { PlatformActionTypeConsts.IssueCheckup, PlatformActionTypeConsts.IssueCheckupTrailer };
             foreach (var type in _context.DbSet<PaidActionType>().Where(x => actionTypeIds.Contains(x.ActionType_Id) && x.IsActive).ToList())
