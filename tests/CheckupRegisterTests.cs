@@ -65,9 +65,10 @@ namespace IS.DaldeNia.UI.Registration.Tests
 
         /// <summary>
         /// A check-up of a registered car saved through its dialog. The car gets a plate of its own
-        /// first: the dialog takes the last check-up of the plate too, and writes off its coupon.
+        /// first: the dialog takes the last check-up of the plate too, and writes off its coupon. The test
+        /// may change the dialog before the save.
         /// </summary>
-        internal static CheckupRegisteredCarOperation Checkup(RegisteredCar car, int grzNumber)
+        internal static CheckupRegisteredCarOperation Checkup(RegisteredCar car, int grzNumber, Action<CheckupRegisteredCarOperationEditViewModel> fill = null)
         {
             CarView view;
             using (var context = new UnitOfWork())
@@ -84,6 +85,7 @@ namespace IS.DaldeNia.UI.Registration.Tests
                 window = new CheckupRegisteredCarWindow();
                 var viewModel = window.Open(PlatformOperationTypeConsts.CheckupOperation, car.Person.Id, view.Id, view);
                 viewModel.ExecutionFinished += x => saved = x;
+                fill?.Invoke(viewModel);
                 viewModel.SaveAndExitCommand.Execute(null);
                 viewModel.SaveAndExitCommand.Execute(null);
             });

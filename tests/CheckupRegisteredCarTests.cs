@@ -98,14 +98,14 @@ namespace IS.DaldeNia.UI.Registration.Tests
         {
             List<long?> actFees = null;
             var types = new UnitOfWork().Set<PaidActionType>().ToDictionary(x => x.Id, x => x.ActionType_Id);
-            var result = Checkup(new RegisteredCar("Актов", "ТО4004"), x =>
+            var saved = CheckupRegisterTests.Checkup(new RegisteredCar("Актов", "ТО4008"), 4008, x =>
             {
                 x.ActCheckup.HasSpecialDocument = true;
                 actFees = x.Model.PaidAction.Select(p => types[p.PaidActionType_Id.Value]).ToList();
                 x.CheckupSpecialDocument.HasSpecialDocument = true;
-            }, x => { });
+            });
             Assert.Equal(4, actFees.Count(x => x == PlatformActionTypeConsts.IssueOrContinueActOfCheckup));
-            var fees = new UnitOfWork().Set<IS.DaldeNia.Platform.Core.Data.PaidAction>().Where(x => x.Operation_Id == result.Saved.Id)
+            var fees = new UnitOfWork().Set<IS.DaldeNia.Platform.Core.Data.PaidAction>().Where(x => x.Operation_Id == saved.Id)
                 .Select(x => x.PaidActionType.ActionType_Id).ToList();
             Assert.Equal(new long?[] { PlatformActionTypeConsts.IssueCheckup }, fees);
         }

@@ -63,6 +63,21 @@ namespace DevExpress.XtraEditors
         /// <summary>The Windows Forms control that does the editing.</summary>
         internal Control InnerControl { get; set; }
 
+        /// <summary>
+        /// The width the editor needs to show its value whole, or -1 when it takes the width it is given; a
+        /// LayoutControl gives the editors that need more the room that the others of their row can spare.
+        /// </summary>
+        internal virtual int ContentWidth
+        {
+            get { return -1; }
+        }
+
+        /// <summary>True when ContentWidth shows every value the editor can take, so that room beyond it can be spared.</summary>
+        internal virtual bool FixedContentWidth
+        {
+            get { return false; }
+        }
+
         protected override Size DefaultSize
         {
             get { return new Size(100, 20); }

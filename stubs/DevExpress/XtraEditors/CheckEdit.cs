@@ -50,6 +50,17 @@ namespace DevExpress.XtraEditors
             get { return new Size(75, 19); }
         }
 
+        /// <summary>The width of the caption beside its check box.</summary>
+        internal override int ContentWidth
+        {
+            get { return TextRenderer.MeasureText(box.Text, box.Font, Size.Empty, TextFormatFlags.NoPadding).Width + 24; }
+        }
+
+        internal override bool FixedContentWidth
+        {
+            get { return true; }
+        }
+
         /// <summary>Any value is taken as a bool: null (and what does not convert) as false.</summary>
         internal override object NormalizeValue(object value)
         {

@@ -45,6 +45,25 @@ namespace DevExpress.XtraEditors
             CheckSelectedIndex();
         }
 
+        /// <summary>The width that shows the widest of the items (or the text typed).</summary>
+        internal override int ContentWidth
+        {
+            get
+            {
+                int width = base.ContentWidth;
+                foreach (object item in Properties.Items)
+                {
+                    width = Math.Max(width, WidthFor(GetDisplayText(item)));
+                }
+                return width;
+            }
+        }
+
+        internal override bool FixedContentWidth
+        {
+            get { return true; }
+        }
+
         internal override void OnEditValueChanged()
         {
             base.OnEditValueChanged();
@@ -82,8 +101,11 @@ namespace DevExpress.XtraEditors
             {
                 items = items.OrderBy(item => GetDisplayText(item), StringComparer.CurrentCulture);
             }
-            var list = new ListBox { IntegralHeight = false, Font = Font, Width = Math.Max(Width, 60) };
+            var list = new ListBox { IntegralHeight = false, Font = Font };
             list.Items.AddRange(items.ToArray());
+            // As wide as the editor, or as the widest item needs.
+            list.Width = Math.Max(Math.Max(Width, 60), items.Select(item => TextRenderer.MeasureText(GetDisplayText(item), Font).Width
+                + SystemInformation.VerticalScrollBarWidth + 4).DefaultIfEmpty(0).Max());
             list.Height = Math.Max(1, Math.Min(list.Items.Count, 10)) * list.ItemHeight + 4;
             list.SelectedItem = EditValue;
             list.MouseClick += (sender, e) =>

@@ -20,6 +20,17 @@ namespace DevExpress.XtraEditors
             get { return (RepositoryItemDateEdit)base.Properties; }
         }
 
+        /// <summary>The width of a date with two-digit day, month and time parts, as the editor shows dates.</summary>
+        internal override int ContentWidth
+        {
+            get { return WidthFor(GetDisplayText(new DateTime(2000, 12, 28, 23, 58, 58))); }
+        }
+
+        internal override bool FixedContentWidth
+        {
+            get { return true; }
+        }
+
         internal override DateTime MinDate
         {
             get { return Properties.MinValue; }

@@ -67,6 +67,23 @@ namespace DevExpress.XtraEditors
             get { return box; }
         }
 
+        internal override int ContentWidth
+        {
+            get { return box.Multiline ? -1 : WidthFor(box.Text); }
+        }
+
+        /// <summary>The editor's width that shows the text whole: the text, the box's border and margins, the buttons.</summary>
+        internal int WidthFor(string text)
+        {
+            return TextRenderer.MeasureText(text, box.Font, Size.Empty, TextFormatFlags.NoPadding).Width
+                + box.Width - box.ClientSize.Width + 2 + ButtonsWidth;
+        }
+
+        internal virtual int ButtonsWidth
+        {
+            get { return 0; }
+        }
+
         internal virtual bool TextReadOnly
         {
             get { return Properties.ReadOnly; }
@@ -357,6 +374,11 @@ namespace DevExpress.XtraEditors
         internal override bool TextReadOnly
         {
             get { return base.TextReadOnly || Properties.TextEditStyle == TextEditStyles.DisableTextEditor; }
+        }
+
+        internal override int ButtonsWidth
+        {
+            get { return leftPanel.Width + rightPanel.Width; }
         }
 
         internal override void ApplyProperties()

@@ -1,7 +1,7 @@
 // Stand-in for DevExpress.XtraLayout.LayoutControl (DevExpress WinForms, not served here): a scrolling
-// panel that lays out the controls of its Root group's items (with captions, frames and tabs), hides the
-// items whose Visibility is Never, makes the hosted editors read-only through OptionsView.IsReadOnly and
-// draws itself with its editors into a bitmap (DrawToBitmap).
+// panel that lays out the controls of its Root group's items (with captions, frames and tabs) at their designed
+// bounds scaled to the form's font, hides the items whose Visibility is Never, makes the hosted editors
+// read-only through OptionsView.IsReadOnly and draws itself with its editors into a bitmap (DrawToBitmap).
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -63,6 +63,25 @@ namespace DevExpress.XtraLayout
         public CustomizationFormOptions OptionsCustomizationForm { get; } = new CustomizationFormOptions();
 
         public LayoutControlAppearance Appearance { get; } = new LayoutControlAppearance();
+
+        /// <summary>
+        /// How much larger than designed the items are laid out: the designers place them at the designer's
+        /// font (AutoScaleDimensions 6×13), and the form that holds the control scales its controls to the
+        /// font it has (AutoScaleMode Font), so the items' bounds and caption sizes are scaled alike.
+        /// </summary>
+        internal SizeF DesignScale { get; private set; } = new SizeF(1F, 1F);
+
+        /// <summary>A designed width (or x) in pixels of this font.</summary>
+        internal int ScaleWidth(int designed)
+        {
+            return (int)Math.Round(designed * DesignScale.Width);
+        }
+
+        /// <summary>A designed height (or y) in pixels of this font.</summary>
+        internal int ScaleHeight(int designed)
+        {
+            return (int)Math.Round(designed * DesignScale.Height);
+        }
 
         /// <summary>The designer builds the layout between BeginInit and EndInit; it is laid out once at the end.</summary>
         void ISupportInitialize.BeginInit()
@@ -182,6 +201,16 @@ namespace DevExpress.XtraLayout
         {
             SetBindingContext(root);
             tabOrder = new Dictionary<Control, List<KeyValuePair<Point, Control>>>();
+            DesignScale = new SizeF(1F, 1F);
+            for (Control parent = Parent; parent != null; parent = parent.Parent)
+            {
+                if (parent is ContainerControl scaled && scaled.AutoScaleMode == AutoScaleMode.Font)
+                {
+                    SizeF font = scaled.CurrentAutoScaleDimensions;
+                    DesignScale = new SizeF(font.Width / 6F, font.Height / 13F);
+                    break;
+                }
+            }
             Size need = root.RequiredSize();
             // The room inside the border, less the scroll bars that the items' size calls for.
             int border = BorderStyle == BorderStyle.FixedSingle ? 1 : BorderStyle == BorderStyle.Fixed3D ? 2 : 0;

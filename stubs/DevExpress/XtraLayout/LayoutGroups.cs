@@ -107,7 +107,7 @@ namespace DevExpress.XtraLayout
             }
         }
 
-        /// <summary>Size the group needs for its items as designed, less the rows its hidden items free.</summary>
+        /// <summary>Size the group needs for its items as designed (scaled to the font), less the rows its hidden items free.</summary>
         internal Size RequiredSize()
         {
             int width = 0;
@@ -119,7 +119,7 @@ namespace DevExpress.XtraLayout
             }
             int collapse = expanded ? LayoutArranger.Collapse(items) : height;
             Utils.Padding insets = Insets;
-            return new Size(width + insets.Left + insets.Right, height - collapse + insets.Top + insets.Bottom);
+            return new Size(Owner.ScaleWidth(width) + insets.Left + insets.Right, Owner.ScaleHeight(height - collapse) + insets.Top + insets.Bottom);
         }
 
         internal override bool GrowsVertically
@@ -215,7 +215,7 @@ namespace DevExpress.XtraLayout
         {
             if (expanded)
             {
-                LayoutArranger.ArrangeItems(owner, items, container, area);
+                LayoutArranger.ArrangeItems(owner, items, container, area, Padding.Right);
             }
             else
             {
@@ -632,9 +632,10 @@ namespace DevExpress.XtraLayout
         /// Items keep their designed place, moved up by the rows that hidden items freed above them; an
         /// item next to hidden items on its right takes their width. Spare width is shared by the items
         /// of a row in proportion to their designed widths (as a wider font needs), and items on the
-        /// bottom edge that can grow take the spare height.
+        /// bottom edge that can grow take the spare height. The places are worked out in designed units and
+        /// scaled to the font at the end; margin is the group's room beside the area on its right.
         /// </summary>
-        internal static void ArrangeItems(LayoutControl owner, IList<BaseLayoutItem> items, Control container, Rectangle area)
+        internal static void ArrangeItems(LayoutControl owner, IList<BaseLayoutItem> items, Control container, Rectangle area, int margin)
         {
             if (items.Count == 0)
             {
@@ -651,8 +652,9 @@ namespace DevExpress.XtraLayout
             }
             List<Span> gaps = Gaps(items);
             int required = Map(gaps, height);
-            int extraWidth = Math.Max(0, area.Width - width);
-            int extraHeight = Math.Max(0, area.Height - required);
+            int extraWidth = Math.Max(0, (int)(area.Width / owner.DesignScale.Width) - width);
+            int extraHeight = Math.Max(0, (int)(area.Height / owner.DesignScale.Height) - required);
+            List<KeyValuePair<BaseLayoutItem, Rectangle>> placed = new List<KeyValuePair<BaseLayoutItem, Rectangle>>();
             foreach (BaseLayoutItem item in items)
             {
                 if (!item.IsVisible)
@@ -672,8 +674,101 @@ namespace DevExpress.XtraLayout
                 {
                     y1 = y0 + item.ConstrainHeight(y1 - y0 + extraHeight);
                 }
-                Rectangle bounds = new Rectangle(area.X + x0, area.Y + y0, Math.Max(0, x1 - x0), Math.Max(0, y1 - y0));
-                item.Arrange(owner, container, BaseLayoutItem.Deflate(bounds, item.Spacing), aligned);
+                x0 = owner.ScaleWidth(x0);
+                x1 = owner.ScaleWidth(x1);
+                y0 = owner.ScaleHeight(y0);
+                y1 = owner.ScaleHeight(y1);
+                placed.Add(new KeyValuePair<BaseLayoutItem, Rectangle>(item,
+                    new Rectangle(area.X + x0, area.Y + y0, Math.Max(0, x1 - x0), Math.Max(0, y1 - y0))));
+            }
+            ShareRowWidth(owner, placed, aligned, area.Right, margin);
+            foreach (KeyValuePair<BaseLayoutItem, Rectangle> item in placed)
+            {
+                item.Key.Arrange(owner, container, BaseLayoutItem.Deflate(item.Value, item.Key.Spacing), aligned);
+            }
+        }
+
+        /// <summary>
+        /// The items of a row (those with the same top and bottom) that need more width to show their caption
+        /// and value whole take it from the items of the row that can spare some; a row that still needs more
+        /// and ends at the right edge grows into the group's margin there.
+        /// </summary>
+        private static void ShareRowWidth(LayoutControl owner, List<KeyValuePair<BaseLayoutItem, Rectangle>> placed, int aligned, int right, int margin)
+        {
+            Dictionary<long, List<int>> rows = new Dictionary<long, List<int>>();
+            for (int i = 0; i < placed.Count; i++)
+            {
+                long key = ((long)placed[i].Value.Top << 32) + placed[i].Value.Bottom;
+                if (!rows.TryGetValue(key, out List<int> row))
+                {
+                    rows.Add(key, row = new List<int>());
+                }
+                row.Add(i);
+            }
+            foreach (List<int> row in rows.Values)
+            {
+                row.Sort((a, b) => placed[a].Value.X.CompareTo(placed[b].Value.X));
+                int count = row.Count;
+                int[] room = new int[count];
+                int deficit = 0;
+                int surplus = 0;
+                for (int k = 0; k < count; k++)
+                {
+                    Rectangle bounds = placed[row[k]].Value;
+                    if (k > 0 && bounds.X < placed[row[k - 1]].Value.Right)
+                    {
+                        deficit = 0;
+                        break;
+                    }
+                    int need = placed[row[k]].Key.NeededWidth(owner, aligned, out bool spare);
+                    room[k] = need < 0 ? 0 : spare ? bounds.Width - need : Math.Min(0, bounds.Width - need);
+                    deficit += Math.Max(0, -room[k]);
+                    surplus += Math.Max(0, room[k]);
+                }
+                int grow = deficit > surplus && placed[row[count - 1]].Value.Right >= right - 2 ? Math.Min(deficit - surplus, margin) : 0;
+                int moved = Math.Min(deficit, surplus) + grow;
+                if (moved == 0)
+                {
+                    continue;
+                }
+                int[] change = new int[count];
+                int taken = 0;
+                for (int k = 0; k < count; k++)
+                {
+                    if (room[k] < 0)
+                    {
+                        change[k] = (int)((long)moved * -room[k] / deficit);
+                        taken += change[k];
+                    }
+                }
+                // The items that can spare give what the margin does not.
+                int owed = Math.Max(0, taken - grow);
+                int given = 0;
+                for (int k = 0; k < count; k++)
+                {
+                    if (room[k] > 0)
+                    {
+                        change[k] = -(int)((long)owed * room[k] / surplus);
+                        given -= change[k];
+                    }
+                }
+                for (int k = 0; k < count && given < owed; k++)
+                {
+                    if (room[k] + change[k] > 0)
+                    {
+                        change[k]--;
+                        given++;
+                    }
+                }
+                int x = placed[row[0]].Value.X;
+                for (int k = 0; k < count; k++)
+                {
+                    Rectangle bounds = placed[row[k]].Value;
+                    int gap = k + 1 < count ? placed[row[k + 1]].Value.X - bounds.Right : 0;
+                    placed[row[k]] = new KeyValuePair<BaseLayoutItem, Rectangle>(placed[row[k]].Key,
+                        new Rectangle(x, bounds.Y, bounds.Width + change[k], bounds.Height));
+                    x += bounds.Width + change[k] + gap;
+                }
             }
         }
 

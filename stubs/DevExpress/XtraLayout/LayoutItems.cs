@@ -6,6 +6,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.Utils;
+using DevExpress.XtraEditors;
 using DevExpress.XtraLayout.Utils;
 
 namespace DevExpress.XtraLayout
@@ -69,7 +70,7 @@ namespace DevExpress.XtraLayout
             set { location = value; RequestLayout(); }
         }
 
-        /// <summary>Designed size; extra room in the group goes to the items on its right and bottom edges.</summary>
+        /// <summary>Designed size (at the designer's font, scaled to the form's); extra room in the group is shared by the items.</summary>
         public Size Size
         {
             get { return size; }
@@ -97,7 +98,7 @@ namespace DevExpress.XtraLayout
             set { sizeConstraintsType = value; RequestLayout(); }
         }
 
-        /// <summary>Size of the caption as designed; a wider text widens the caption unless CustomSize is set.</summary>
+        /// <summary>Size of the caption as designed (scaled like the item); a wider text widens the caption unless CustomSize is set.</summary>
         public Size TextSize
         {
             get { return textSize; }
@@ -245,6 +246,17 @@ namespace DevExpress.XtraLayout
             get { return true; }
         }
 
+        /// <summary>
+        /// The width the item needs to show its caption and its control's value whole, or -1 when it takes the
+        /// width it is given; spare tells that the width shows every value the control takes, so that room
+        /// beyond it can go to the items beside it.
+        /// </summary>
+        internal virtual int NeededWidth(LayoutControl owner, int alignedCaptionWidth, out bool spare)
+        {
+            spare = false;
+            return -1;
+        }
+
         /// <summary>Width of the caption when it shares the group's aligned width, or 0 when it does not.</summary>
         internal virtual int AlignedCaptionWidth(LayoutControl owner)
         {
@@ -309,8 +321,15 @@ namespace DevExpress.XtraLayout
 
         internal Size MeasureCaption(LayoutControl owner)
         {
-            Size measured = TextRenderer.MeasureText(text, CaptionFont(owner));
-            return new Size(Math.Max(measured.Width, textSize.Width), Math.Max(measured.Height, textSize.Height));
+            Size measured = MeasureText(text, CaptionFont(owner));
+            return new Size(Math.Max(measured.Width, owner.ScaleWidth(textSize.Width)), Math.Max(measured.Height, owner.ScaleHeight(textSize.Height)));
+        }
+
+        /// <summary>The size of a caption's text, a pixel to spare.</summary>
+        internal static Size MeasureText(string text, Font font)
+        {
+            int width = TextRenderer.MeasureText(text, font, Size.Empty, TextFormatFlags.NoPadding).Width + 1;
+            return new Size(width, TextRenderer.MeasureText(text, font).Height);
         }
 
         /// <summary>A caption Label: no tab stop, text cut with an ellipsis when it is given less room.</summary>
@@ -376,6 +395,7 @@ namespace DevExpress.XtraLayout
                 {
                     control.EnabledChanged -= ControlEnabledChanged;
                     control.SizeChanged -= ControlSizeChanged;
+                    control.TextChanged -= ControlTextChanged;
                 }
                 control = value;
                 if (control != null)
@@ -383,6 +403,7 @@ namespace DevExpress.XtraLayout
                     ownSize = control.Size;
                     control.EnabledChanged += ControlEnabledChanged;
                     control.SizeChanged += ControlSizeChanged;
+                    control.TextChanged += ControlTextChanged;
                 }
                 RequestLayout();
             }
@@ -419,6 +440,35 @@ namespace DevExpress.XtraLayout
             return MeasureCaption(owner).Width;
         }
 
+        internal override int NeededWidth(LayoutControl owner, int alignedCaptionWidth, out bool spare)
+        {
+            BaseEdit edit = fillControlToClientArea ? control as BaseEdit : null;
+            int width = edit != null ? edit.ContentWidth : -1;
+            spare = width >= 0 && edit.FixedContentWidth;
+            if (width < 0)
+            {
+                return -1;
+            }
+            if (ShowsCaption)
+            {
+                int captionWidth = CaptionWidth(owner, alignedCaptionWidth);
+                width = TextLocation == Locations.Top || TextLocation == Locations.Bottom ? Math.Max(captionWidth, width)
+                    : captionWidth + Math.Max(0, TextToControlDistance) + width;
+            }
+            return width + Padding.Left + Padding.Right + Spacing.Left + Spacing.Right;
+        }
+
+        /// <summary>
+        /// The caption's width: the designed one, scaled to the font, is the group's alignment; a caption grows
+        /// past it only as far as its own text needs.
+        /// </summary>
+        private int CaptionWidth(LayoutControl owner, int alignedCaptionWidth)
+        {
+            return TextAlignMode == TextAlignModeItem.CustomSize ? owner.ScaleWidth(TextSize.Width)
+                : TextAlignMode == TextAlignModeItem.AutoSize ? MeasureText(Text, CaptionFont(owner)).Width
+                : Math.Max(TextSize.Width > 0 ? owner.ScaleWidth(TextSize.Width) : alignedCaptionWidth, MeasureCaption(owner).Width);
+        }
+
         internal override void Arrange(LayoutControl owner, Control container, Rectangle bounds, int alignedCaptionWidth)
         {
             Rectangle content = Deflate(bounds, Padding);
@@ -442,18 +492,14 @@ namespace DevExpress.XtraLayout
                 }
                 Host(container, caption);
                 Size measured = MeasureCaption(owner);
-                // The designed caption width is the group's alignment (in the designer's font); a caption
-                // grows past it only as far as its own text needs.
-                int width = TextAlignMode == TextAlignModeItem.CustomSize ? TextSize.Width
-                    : TextAlignMode == TextAlignModeItem.AutoSize ? TextRenderer.MeasureText(Text, CaptionFont(owner)).Width
-                    : Math.Max(TextSize.Width > 0 ? TextSize.Width : alignedCaptionWidth, measured.Width);
+                int width = CaptionWidth(owner, alignedCaptionWidth);
                 int height = measured.Height + 2;
                 int distance = Math.Max(0, TextToControlDistance);
                 if (TextLocation != Locations.Top && TextLocation != Locations.Bottom)
                 {
                     // A caption wider than designed (another font) leaves the control at least its designed
                     // width, up to 40 pixels; the caption is cut with an ellipsis if it needs more.
-                    int designedControl = Math.Max(0, Size.Width - Spacing.Left - Spacing.Right - Padding.Left - Padding.Right - TextSize.Width - distance);
+                    int designedControl = Math.Max(0, owner.ScaleWidth(Size.Width - TextSize.Width) - Spacing.Left - Spacing.Right - Padding.Left - Padding.Right - distance);
                     width = Math.Max(0, Math.Min(width, content.Width - distance - Math.Min(designedControl, 40)));
                 }
                 int controlHeight = Math.Max(0, content.Height - height - distance);
@@ -462,7 +508,7 @@ namespace DevExpress.XtraLayout
                     // Likewise a caption above or below leaves the control its designed height.
                     // (as long as the caption keeps the height of its text).
                     int gap = Math.Min(distance, 3);
-                    int designedHeight = Math.Max(0, content.Height - TextSize.Height - gap);
+                    int designedHeight = Math.Max(0, content.Height - owner.ScaleHeight(TextSize.Height) - gap);
                     if (TextSize.Height > 0 && controlHeight < designedHeight)
                     {
                         controlHeight = Math.Max(0, Math.Min(designedHeight, content.Height - measured.Height - gap));
@@ -538,6 +584,15 @@ namespace DevExpress.XtraLayout
             if (!placing)
             {
                 ownSize = control.Size;
+            }
+        }
+
+        /// <summary>A value wider than its control lays the items out again, so that its row can give it room.</summary>
+        private void ControlTextChanged(object sender, EventArgs e)
+        {
+            if (!placing && control is BaseEdit edit && edit.ContentWidth > edit.Width)
+            {
+                RequestLayout();
             }
         }
 

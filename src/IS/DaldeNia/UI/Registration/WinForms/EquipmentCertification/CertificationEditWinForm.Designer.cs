@@ -113,6 +113,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms.EquipmentCertification
             // 
             // CertificationEditWinForm
             // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(484, 186);
             this.Controls.Add(this.lblPerson);
             this.Controls.Add(this.edPerson);
