@@ -685,7 +685,7 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(860, 370);
+            this.ClientSize = new System.Drawing.Size(860, 380);
             this.Controls.Add(this.layoutControl1);
             this.Controls.Add(this.editFormButtonsControl1);
             this.Name = "CheckupTempRegistrationCarOperationEditWinForm";
