@@ -176,7 +176,7 @@ namespace IS.DaldeNia.UI.Common.ViewModels.Controls
         private void ChangeFee(bool charge)
         {
             var isAct = _specialDocumentTypeId == PlatformSpecialDocumentTypeConsts.ActCheckup;
-            if (!_isPaid || (_specialDocumentTypeId != PlatformSpecialDocumentTypeConsts.Grz && _specialDocumentTypeId != PlatformSpecialDocumentTypeConsts.Checkup && !isAct) || (isAct && charge))
+            if (!_isPaid || (isAct ? charge : _specialDocumentTypeId != PlatformSpecialDocumentTypeConsts.Grz && _specialDocumentTypeId != PlatformSpecialDocumentTypeConsts.Checkup))
                 return;
             // A certificate taken back takes either fee with it: the trailer flag may have changed since it was charged.
             var actionTypeIds = _specialDocumentTypeId == PlatformSpecialDocumentTypeConsts.Grz ? new long?[] { PlatformActionTypeConsts.IssueGrz }
