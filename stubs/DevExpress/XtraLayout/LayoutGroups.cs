@@ -754,7 +754,7 @@ namespace DevExpress.XtraLayout
                 }
                 for (int k = 0; k < count && given < owed; k++)
                 {
-                    if (room[k] + change[k] > 0)
+                    if (room[k] > 0 && room[k] + change[k] > 0)
                     {
                         change[k]--;
                         given++;

@@ -328,8 +328,8 @@ namespace DevExpress.XtraLayout
         /// <summary>The size of a caption's text, a pixel to spare.</summary>
         internal static Size MeasureText(string text, Font font)
         {
-            int width = TextRenderer.MeasureText(text, font, Size.Empty, TextFormatFlags.NoPadding).Width + 1;
-            return new Size(width, TextRenderer.MeasureText(text, font).Height);
+            Size size = TextRenderer.MeasureText(text, font, Size.Empty, TextFormatFlags.NoPadding);
+            return new Size(size.Width + 1, size.Height);
         }
 
         /// <summary>A caption Label: no tab stop, text cut with an ellipsis when it is given less room.</summary>
