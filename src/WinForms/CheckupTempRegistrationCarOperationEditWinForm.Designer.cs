@@ -226,6 +226,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // 
             this.edOperationDate.DataBindings.Add(new System.Windows.Forms.Binding("EditValueWithTime", this.viewModelBindingSource, "OperationDate", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.edOperationDate.Name = "edOperationDate";
+            this.edOperationDate.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.edOperationDate.StyleController = this.layoutControl1;
             this.edOperationDate.TabIndex = 0;
             // 
@@ -242,6 +244,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // 
             this.edNextCheckupDate.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.modelBindingSource, "NextCheckupDate", true));
             this.edNextCheckupDate.Name = "edNextCheckupDate";
+            this.edNextCheckupDate.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.edNextCheckupDate.StyleController = this.layoutControl1;
             this.edNextCheckupDate.TabIndex = 1;
             // 
@@ -258,6 +262,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // 
             this.edCheckupResult.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.viewModelBindingSource, "CheckupResult", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.edCheckupResult.Name = "edCheckupResult";
+            this.edCheckupResult.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.edCheckupResult.StyleController = this.layoutControl1;
             this.edCheckupResult.TabIndex = 2;
             // 
@@ -273,6 +279,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // edResultNote
             // 
             this.edResultNote.Name = "edResultNote";
+            this.edResultNote.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.edResultNote.StyleController = this.layoutControl1;
             this.edResultNote.TabIndex = 3;
             // 

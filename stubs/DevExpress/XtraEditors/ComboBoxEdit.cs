@@ -235,23 +235,26 @@ namespace DevExpress.XtraEditors
                 MultiSelect = false,
                 HideSelection = false,
                 HeaderStyle = Properties.ShowHeader ? ColumnHeaderStyle.Nonclickable : ColumnHeaderStyle.None,
-                Font = Font,
-                Width = Math.Max(Width, 120)
+                Font = Font
             };
-            // The columns share the width (less a scroll bar when not all rows fit) by their Width.
-            int room = view.Width - 6 - (rows.Count > 10 ? SystemInformation.VerticalScrollBarWidth : 0);
+            // The columns share the editor's width (less a scroll bar when not all rows fit) by their
+            // Width, each as wide as its widest cell needs; the list is as wide as its columns.
+            int scrollBar = rows.Count > 10 ? SystemInformation.VerticalScrollBarWidth : 0;
+            int room = Math.Max(Width, 120) - 6 - scrollBar;
             if (columns.Count == 0)
             {
-                view.Columns.Add("", room);
+                view.Columns.Add("", Math.Max(room, CellsWidth(rows, null)));
             }
             else
             {
                 int total = columns.Sum(column => Math.Max(column.Width, 1));
                 foreach (LookUpColumnInfo column in columns)
                 {
-                    view.Columns.Add(column.Caption, room * Math.Max(column.Width, 1) / total, ToAlignment(column.Alignment));
+                    view.Columns.Add(column.Caption, Math.Max(room * Math.Max(column.Width, 1) / total, CellsWidth(rows, column)),
+                        ToAlignment(column.Alignment));
                 }
             }
+            view.Width = view.Columns.Cast<ColumnHeader>().Sum(column => column.Width) + 6 + scrollBar;
             foreach (object row in rows)
             {
                 var item = new ListViewItem(CellText(row, columns.FirstOrDefault())) { Tag = row };
@@ -331,6 +334,11 @@ namespace DevExpress.XtraEditors
         {
             object display = Properties.DisplayMember.Length == 0 ? row : GetMember(row, Properties.DisplayMember);
             return Convert.ToString(display) ?? "";
+        }
+
+        private int CellsWidth(List<object> rows, LookUpColumnInfo column)
+        {
+            return rows.Select(row => TextRenderer.MeasureText(CellText(row, column), Font).Width + 12).DefaultIfEmpty(0).Max();
         }
 
         private string CellText(object row, LookUpColumnInfo column)

@@ -50,10 +50,10 @@ namespace IS.DaldeNia.Core.Data
         private const string NoNumber = "ОТСУТСТВУЕТ";
 
         /// <summary>
-        /// Pattern of a standard plate number: four digits, two letters, the region code (e.g. "1234 АВ
-        /// 31").
+        /// Pattern of a standard plate number: four digits, two letters and the region code, one
+        /// space between each two (e.g. "1234 АВ 31"): its callers split it at the spaces or by position.
         /// </summary>
-        public const string GrzMask = @"^\d{4}\s?[А-ЯA-Z]{2}\s?\d{2,3}$";
+        public const string GrzMask = @"^\d{4} [А-ЯA-Z]{2} \d{2,3}$";
 
         [Required(ErrorMessage = "Не указана марка машины.")]
         public long? Mark_Id

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 using IS.DaldeNia.Platform.Core.Data.Enum;
 using IS.DaldeNia.UI.Common.WinForms;
@@ -79,6 +80,8 @@ namespace IS.DaldeNia.UI.Registration
                 var entry = report;
                 reports.DropDownItems.Add(new ToolStripMenuItem(entry.Caption, null, (s, e) => new ReportParametersWinForm(entry).Execute()));
             }
+            reports.DropDownOpening += (s, e) => FitToScreen(reports, Screen.FromControl(this).WorkingArea.Bottom
+                - MainMenu.PointToScreen(new Point(0, MainMenu.Height)).Y);
             MainMenu.Items.Add(reports);
             MainMenuStrip = MainMenu;
 
@@ -88,6 +91,25 @@ namespace IS.DaldeNia.UI.Registration
 
             Controls.Add(status);
             Controls.Add(MainMenu);
+        }
+
+        /// <summary>
+        /// Mono's drop-down menus neither scroll nor show scroll arrows: the entries of a menu taller
+        /// than its room move, from the last, into its submenu "Ещё", which in turn gets the screen's height.
+        /// </summary>
+        private void FitToScreen(ToolStripMenuItem menu, int room)
+        {
+            if (menu.DropDown.GetPreferredSize(Size.Empty).Height <= room)
+            {
+                return;
+            }
+            var more = new ToolStripMenuItem("Ещё");
+            menu.DropDownItems.Add(more);
+            while (menu.DropDownItems.Count > 2 && menu.DropDown.GetPreferredSize(Size.Empty).Height > room)
+            {
+                more.DropDownItems.Insert(0, menu.DropDownItems[menu.DropDownItems.Count - 2]);
+            }
+            FitToScreen(more, Screen.FromControl(this).WorkingArea.Height);
         }
 
         /// <summary>A menu entry that opens a list window as a child of the main window.</summary>

@@ -138,6 +138,8 @@ namespace IS.DaldeNia.UI.AdministrativeViolation.WinForms
             // 
             this.edProtocolDate.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.modelBindingSource, "ProtocolDate", true));
             this.edProtocolDate.Name = "edProtocolDate";
+            this.edProtocolDate.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.edProtocolDate.StyleController = this.layoutControl1;
             this.edProtocolDate.TabIndex = 3;
             // 

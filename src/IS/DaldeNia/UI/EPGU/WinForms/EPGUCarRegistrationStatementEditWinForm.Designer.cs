@@ -610,6 +610,8 @@ namespace IS.DaldeNia.UI.EPGU.WinForms
             // 
             this.edPsmIssueDate.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.modelBindingSource, "PsmIssueDate", true));
             this.edPsmIssueDate.Name = "edPsmIssueDate";
+            this.edPsmIssueDate.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.edPsmIssueDate.StyleController = this.layoutControl1;
             this.edPsmIssueDate.TabIndex = 21;
             // 
@@ -674,6 +676,8 @@ namespace IS.DaldeNia.UI.EPGU.WinForms
             // 
             this.edSvrIssueDate.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.modelBindingSource, "SvrIssueDate", true));
             this.edSvrIssueDate.Name = "edSvrIssueDate";
+            this.edSvrIssueDate.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.edSvrIssueDate.StyleController = this.layoutControl1;
             this.edSvrIssueDate.TabIndex = 25;
             // 
@@ -722,6 +726,8 @@ namespace IS.DaldeNia.UI.EPGU.WinForms
             // 
             this.edOsagoStartDate.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.modelBindingSource, "OsagoStartDate", true));
             this.edOsagoStartDate.Name = "edOsagoStartDate";
+            this.edOsagoStartDate.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.edOsagoStartDate.StyleController = this.layoutControl1;
             this.edOsagoStartDate.TabIndex = 28;
             // 
@@ -738,6 +744,8 @@ namespace IS.DaldeNia.UI.EPGU.WinForms
             // 
             this.edOsagoEndDate.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.modelBindingSource, "OsagoEndDate", true));
             this.edOsagoEndDate.Name = "edOsagoEndDate";
+            this.edOsagoEndDate.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.edOsagoEndDate.StyleController = this.layoutControl1;
             this.edOsagoEndDate.TabIndex = 29;
             // 
@@ -802,6 +810,8 @@ namespace IS.DaldeNia.UI.EPGU.WinForms
             // 
             this.edLeasingBeginDate.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.modelBindingSource, "LeasingBeginDate", true));
             this.edLeasingBeginDate.Name = "edLeasingBeginDate";
+            this.edLeasingBeginDate.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.edLeasingBeginDate.StyleController = this.layoutControl1;
             this.edLeasingBeginDate.TabIndex = 33;
             // 
@@ -818,6 +828,8 @@ namespace IS.DaldeNia.UI.EPGU.WinForms
             // 
             this.edLeasingEndDate.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.modelBindingSource, "LeasingEndDate", true));
             this.edLeasingEndDate.Name = "edLeasingEndDate";
+            this.edLeasingEndDate.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.edLeasingEndDate.StyleController = this.layoutControl1;
             this.edLeasingEndDate.TabIndex = 34;
             // 

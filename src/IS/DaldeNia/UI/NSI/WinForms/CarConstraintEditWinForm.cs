@@ -156,12 +156,15 @@ namespace IS.DaldeNia.UI.NSI.WinForms
         private void SetFormHeight(bool hasRemoval, bool IsManyConstraints)
         {
             // The same value sets both the root group and the control so the grid section either
-            // fits 383 pixels or collapses to 160 for a single type.
-            lcgConstraint.Height = layoutControl1.Height = IsManyConstraints ? 383 : 160;
+            // fits 383 pixels or collapses to 160 for a single type. These are pixels of the designed
+            // font (6×13): the form's font scales them, as it scales the layout's rows.
+            float scale = CurrentAutoScaleDimensions.Height / 13F;
+            lcgConstraint.Height = IsManyConstraints ? 383 : 160;
+            layoutControl1.Height = (int)Math.Round(lcgConstraint.Height * scale);
             // With many constraints the form is 383 plus the removal group, buttons and 60; e.g.
             // no removal and one constraint: 160 + 0 + 36 + 60 = 256. The layout heights here must
             // stay in step with this sum or the removal block is cut off or leaves a gap.
-            Height = (IsManyConstraints ? lcgConstraint.Height : 160) + (hasRemoval ? lcgRemoval.Height : 0) + editFormButtonsControl1.Height + 60;
+            Height = (int)Math.Round(((IsManyConstraints ? lcgConstraint.Height : 160) + (hasRemoval ? lcgRemoval.Height : 0)) * scale) + editFormButtonsControl1.Height + 60;
             // The removal control is docked to the top below the constraint block, so it is zeroed
             // rather than hidden to keep it from taking space.
             if (!hasRemoval)

@@ -99,6 +99,8 @@ namespace IS.DaldeNia.UI.NSI.WinForms
             // 
             this.dtRemovalDate.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.modelBindingSource, "RemovalDate", true));
             this.dtRemovalDate.Name = "dtRemovalDate";
+            this.dtRemovalDate.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.dtRemovalDate.StyleController = this.layoutControl1;
             this.dtRemovalDate.TabIndex = 0;
             // 
@@ -107,6 +109,8 @@ namespace IS.DaldeNia.UI.NSI.WinForms
             this.acRemovalReason.AutoCompleteTypeCode = "ConstraintRemovalReason";
             this.acRemovalReason.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.modelBindingSource, "RemovalReason", true));
             this.acRemovalReason.Name = "acRemovalReason";
+            this.acRemovalReason.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.acRemovalReason.StyleController = this.layoutControl1;
             this.acRemovalReason.TabIndex = 1;
             // 

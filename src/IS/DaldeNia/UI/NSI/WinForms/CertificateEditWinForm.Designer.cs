@@ -115,6 +115,8 @@ namespace IS.DaldeNia.UI.NSI.WinForms
             // 
             this.edIssueDate.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.modelBindingSource, "IssueDate", true));
             this.edIssueDate.Name = "edIssueDate";
+            this.edIssueDate.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.edIssueDate.StyleController = this.layoutControl1;
             this.edIssueDate.TabIndex = 2;
             // 

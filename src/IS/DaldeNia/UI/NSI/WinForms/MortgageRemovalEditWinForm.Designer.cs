@@ -85,6 +85,8 @@ namespace IS.DaldeNia.UI.NSI.WinForms
             // edAgreementDate
             // 
             this.edAgreementDate.Name = "edAgreementDate";
+            this.edAgreementDate.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.edAgreementDate.Properties.ReadOnly = true;
             this.edAgreementDate.StyleController = this.layoutControl1;
             this.edAgreementDate.TabIndex = 1;

@@ -109,6 +109,8 @@ namespace IS.DaldeNia.UI.Payment.WinForms
             // 
             this.edPaymentDate.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.modelBindingSource, "PaymentDate", true));
             this.edPaymentDate.Name = "edPaymentDate";
+            this.edPaymentDate.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.edPaymentDate.StyleController = this.layoutControl1;
             this.edPaymentDate.TabIndex = 2;
             // 

@@ -572,6 +572,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // 
             this.edGrzIssueDate.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.modelBindingSource, "GrzIssueDate", true));
             this.edGrzIssueDate.Name = "edGrzIssueDate";
+            this.edGrzIssueDate.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.edGrzIssueDate.StyleController = this.layoutControl1;
             this.edGrzIssueDate.TabIndex = 19;
             // 
@@ -604,6 +606,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // 
             this.edPsmIssueDate.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.modelBindingSource, "PsmIssueDate", true));
             this.edPsmIssueDate.Name = "edPsmIssueDate";
+            this.edPsmIssueDate.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.edPsmIssueDate.StyleController = this.layoutControl1;
             this.edPsmIssueDate.TabIndex = 21;
             // 
@@ -636,6 +640,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // 
             this.edSvrIssueDate.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.modelBindingSource, "SvrIssueDate", true));
             this.edSvrIssueDate.Name = "edSvrIssueDate";
+            this.edSvrIssueDate.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.edSvrIssueDate.StyleController = this.layoutControl1;
             this.edSvrIssueDate.TabIndex = 23;
             // 
@@ -652,6 +658,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // 
             this.edRegistrationDate.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.modelBindingSource, "RegistrationDate", true));
             this.edRegistrationDate.Name = "edRegistrationDate";
+            this.edRegistrationDate.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.edRegistrationDate.StyleController = this.layoutControl1;
             this.edRegistrationDate.TabIndex = 24;
             // 
@@ -668,6 +676,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // 
             this.edDeregistrationDate.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.modelBindingSource, "DeregistrationDate", true));
             this.edDeregistrationDate.Name = "edDeregistrationDate";
+            this.edDeregistrationDate.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.edDeregistrationDate.StyleController = this.layoutControl1;
             this.edDeregistrationDate.TabIndex = 25;
             // 

@@ -85,6 +85,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // 
             this.edCheckupResult_Id.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.modelBindingSource, "CheckupResult_Id", true));
             this.edCheckupResult_Id.Name = "edCheckupResult_Id";
+            this.edCheckupResult_Id.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.edCheckupResult_Id.StyleController = this.layoutControl1;
             this.edCheckupResult_Id.TabIndex = 1;
             this.edCheckupResult_Id.Properties.DisplayMember = "Name";

@@ -36,6 +36,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // 
             this.edRemovalDate.Location = new System.Drawing.Point(150, 12);
             this.edRemovalDate.Name = "edRemovalDate";
+            this.edRemovalDate.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.edRemovalDate.Size = new System.Drawing.Size(130, 20);
             this.edRemovalDate.TabIndex = 0;
             // 

@@ -286,6 +286,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // 
             this.edBirthDate.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.viewModelBindingSource, "BirthDate", true));
             this.edBirthDate.Name = "edBirthDate";
+            this.edBirthDate.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.edBirthDate.StyleController = this.layoutControl1;
             this.edBirthDate.TabIndex = 4;
             // 
@@ -321,6 +323,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.edPhysicalPersonTypeId.Properties.ValueMember = "Id";
             this.edPhysicalPersonTypeId.Properties.NullText = "";
             this.edPhysicalPersonTypeId.Name = "edPhysicalPersonTypeId";
+            this.edPhysicalPersonTypeId.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.edPhysicalPersonTypeId.StyleController = this.layoutControl1;
             this.edPhysicalPersonTypeId.TabIndex = 6;
             // 
@@ -356,6 +360,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.edIdentityDocumentTypeId.Properties.ValueMember = "Id";
             this.edIdentityDocumentTypeId.Properties.NullText = "";
             this.edIdentityDocumentTypeId.Name = "edIdentityDocumentTypeId";
+            this.edIdentityDocumentTypeId.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.edIdentityDocumentTypeId.StyleController = this.layoutControl1;
             this.edIdentityDocumentTypeId.TabIndex = 8;
             // 
@@ -404,6 +410,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // 
             this.edIdentityDocumentIssueDate.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.viewModelBindingSource, "IdentityDocumentIssueDate", true));
             this.edIdentityDocumentIssueDate.Name = "edIdentityDocumentIssueDate";
+            this.edIdentityDocumentIssueDate.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.edIdentityDocumentIssueDate.StyleController = this.layoutControl1;
             this.edIdentityDocumentIssueDate.TabIndex = 11;
             // 
@@ -551,6 +559,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.edRegionId.Properties.ValueMember = "Id";
             this.edRegionId.Properties.NullText = "";
             this.edRegionId.Name = "edRegionId";
+            this.edRegionId.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.edRegionId.StyleController = this.layoutControl1;
             this.edRegionId.TabIndex = 20;
             // 
@@ -688,7 +698,7 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(514, 620);
+            this.ClientSize = new System.Drawing.Size(514, 650);
             this.Controls.Add(this.layoutControl1);
             this.Controls.Add(this.editFormButtonsControl1);
             this.Name = "PersonEditWinForm";

@@ -1016,6 +1016,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.deRegistrationDateFrom.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.viewModelBindingSource, "RegistrationDateFrom", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.deRegistrationDateFrom.Location = new System.Drawing.Point(100, 98);
             this.deRegistrationDateFrom.Name = "deRegistrationDateFrom";
+            this.deRegistrationDateFrom.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.deRegistrationDateFrom.Size = new System.Drawing.Size(130, 20);
             this.lblRegistrationDateTo.Location = new System.Drawing.Point(236, 101);
             this.lblRegistrationDateTo.Name = "lblRegistrationDateTo";
@@ -1024,6 +1026,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.deRegistrationDateTo.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.viewModelBindingSource, "RegistrationDateTo", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.deRegistrationDateTo.Location = new System.Drawing.Point(328, 98);
             this.deRegistrationDateTo.Name = "deRegistrationDateTo";
+            this.deRegistrationDateTo.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.deRegistrationDateTo.Size = new System.Drawing.Size(130, 20);
             this.lblDeregistrationDateFrom.Location = new System.Drawing.Point(464, 101);
             this.lblDeregistrationDateFrom.Name = "lblDeregistrationDateFrom";
@@ -1032,6 +1036,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.deDeregistrationDateFrom.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.viewModelBindingSource, "DeregistrationDateFrom", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.deDeregistrationDateFrom.Location = new System.Drawing.Point(556, 98);
             this.deDeregistrationDateFrom.Name = "deDeregistrationDateFrom";
+            this.deDeregistrationDateFrom.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.deDeregistrationDateFrom.Size = new System.Drawing.Size(130, 20);
             this.lblDeregistrationDateTo.Location = new System.Drawing.Point(692, 101);
             this.lblDeregistrationDateTo.Name = "lblDeregistrationDateTo";
@@ -1040,6 +1046,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.deDeregistrationDateTo.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.viewModelBindingSource, "DeregistrationDateTo", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.deDeregistrationDateTo.Location = new System.Drawing.Point(784, 98);
             this.deDeregistrationDateTo.Name = "deDeregistrationDateTo";
+            this.deDeregistrationDateTo.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.deDeregistrationDateTo.Size = new System.Drawing.Size(130, 20);
             this.lblSelectType.Location = new System.Drawing.Point(8, 127);
             this.lblSelectType.Name = "lblSelectType";

@@ -272,6 +272,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // 
             this.edStartDate.Location = new System.Drawing.Point(66, 8);
             this.edStartDate.Name = "edStartDate";
+            this.edStartDate.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.edStartDate.Size = new System.Drawing.Size(100, 20);
             this.edStartDate.TabIndex = 1;
             // 
@@ -286,6 +288,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // 
             this.edEndDate.Location = new System.Drawing.Point(194, 8);
             this.edEndDate.Name = "edEndDate";
+            this.edEndDate.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.edEndDate.Size = new System.Drawing.Size(100, 20);
             this.edEndDate.TabIndex = 3;
             // 

@@ -509,6 +509,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // 
             this.leInspectorate.Location = new System.Drawing.Point(70, 8);
             this.leInspectorate.Name = "leInspectorate";
+            this.leInspectorate.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.leInspectorate.Size = new System.Drawing.Size(180, 20);
             this.leInspectorate.TabIndex = 1;
             this.leInspectorate.EditValueChanged += new System.EventHandler(this.Editor_Changed);
@@ -524,6 +526,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // 
             this.leImns.Location = new System.Drawing.Point(352, 8);
             this.leImns.Name = "leImns";
+            this.leImns.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.leImns.Size = new System.Drawing.Size(180, 20);
             this.leImns.TabIndex = 3;
             this.leImns.EditValueChanged += new System.EventHandler(this.Editor_Changed);
@@ -539,6 +543,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // 
             this.deBegin.Location = new System.Drawing.Point(594, 8);
             this.deBegin.Name = "deBegin";
+            this.deBegin.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.deBegin.Size = new System.Drawing.Size(100, 20);
             this.deBegin.TabIndex = 5;
             this.deBegin.EditValueChanged += new System.EventHandler(this.Editor_Changed);
@@ -554,6 +560,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // 
             this.deEnd.Location = new System.Drawing.Point(718, 8);
             this.deEnd.Name = "deEnd";
+            this.deEnd.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.deEnd.Size = new System.Drawing.Size(100, 20);
             this.deEnd.TabIndex = 7;
             this.deEnd.EditValueChanged += new System.EventHandler(this.Editor_Changed);
@@ -562,6 +570,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // 
             this.cbPersonType.Location = new System.Drawing.Point(828, 8);
             this.cbPersonType.Name = "cbPersonType";
+            this.cbPersonType.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.cbPersonType.Size = new System.Drawing.Size(130, 20);
             this.cbPersonType.TabIndex = 8;
             this.cbPersonType.EditValueChanged += new System.EventHandler(this.Editor_Changed);
@@ -656,6 +666,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // 
             this.cbInformationType.Location = new System.Drawing.Point(80, 64);
             this.cbInformationType.Name = "cbInformationType";
+            this.cbInformationType.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.cbInformationType.Size = new System.Drawing.Size(140, 20);
             this.cbInformationType.TabIndex = 19;
             this.cbInformationType.EditValueChanged += new System.EventHandler(this.Editor_Changed);
@@ -947,6 +959,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // 
             this.leInspectorateGibdd.Location = new System.Drawing.Point(70, 8);
             this.leInspectorateGibdd.Name = "leInspectorateGibdd";
+            this.leInspectorateGibdd.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.leInspectorateGibdd.Size = new System.Drawing.Size(180, 20);
             this.leInspectorateGibdd.TabIndex = 1;
             this.leInspectorateGibdd.EditValueChanged += new System.EventHandler(this.Editor_Changed);
@@ -962,6 +976,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // 
             this.leImnsGibdd.Location = new System.Drawing.Point(352, 8);
             this.leImnsGibdd.Name = "leImnsGibdd";
+            this.leImnsGibdd.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.leImnsGibdd.Size = new System.Drawing.Size(180, 20);
             this.leImnsGibdd.TabIndex = 3;
             this.leImnsGibdd.EditValueChanged += new System.EventHandler(this.Editor_Changed);
@@ -977,6 +993,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // 
             this.deBeginGibdd.Location = new System.Drawing.Point(594, 8);
             this.deBeginGibdd.Name = "deBeginGibdd";
+            this.deBeginGibdd.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.deBeginGibdd.Size = new System.Drawing.Size(100, 20);
             this.deBeginGibdd.TabIndex = 5;
             this.deBeginGibdd.EditValueChanged += new System.EventHandler(this.Editor_Changed);
@@ -992,6 +1010,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // 
             this.deEndGibdd.Location = new System.Drawing.Point(718, 8);
             this.deEndGibdd.Name = "deEndGibdd";
+            this.deEndGibdd.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.deEndGibdd.Size = new System.Drawing.Size(100, 20);
             this.deEndGibdd.TabIndex = 7;
             this.deEndGibdd.EditValueChanged += new System.EventHandler(this.Editor_Changed);
@@ -1000,6 +1020,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // 
             this.cbPersonTypeGibdd.Location = new System.Drawing.Point(828, 8);
             this.cbPersonTypeGibdd.Name = "cbPersonTypeGibdd";
+            this.cbPersonTypeGibdd.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.cbPersonTypeGibdd.Size = new System.Drawing.Size(130, 20);
             this.cbPersonTypeGibdd.TabIndex = 8;
             this.cbPersonTypeGibdd.EditValueChanged += new System.EventHandler(this.Editor_Changed);
@@ -1231,6 +1253,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // 
             this.leInspectorateError.Location = new System.Drawing.Point(70, 8);
             this.leInspectorateError.Name = "leInspectorateError";
+            this.leInspectorateError.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.leInspectorateError.Size = new System.Drawing.Size(180, 20);
             this.leInspectorateError.TabIndex = 1;
             this.leInspectorateError.EditValueChanged += new System.EventHandler(this.Editor_Changed);
@@ -1246,6 +1270,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // 
             this.deBeginError.Location = new System.Drawing.Point(312, 8);
             this.deBeginError.Name = "deBeginError";
+            this.deBeginError.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.deBeginError.Size = new System.Drawing.Size(100, 20);
             this.deBeginError.TabIndex = 3;
             this.deBeginError.EditValueChanged += new System.EventHandler(this.Editor_Changed);
@@ -1261,6 +1287,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // 
             this.deEndError.Location = new System.Drawing.Point(436, 8);
             this.deEndError.Name = "deEndError";
+            this.deEndError.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.deEndError.Size = new System.Drawing.Size(100, 20);
             this.deEndError.TabIndex = 5;
             this.deEndError.EditValueChanged += new System.EventHandler(this.Editor_Changed);

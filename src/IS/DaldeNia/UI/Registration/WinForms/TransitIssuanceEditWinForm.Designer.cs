@@ -403,6 +403,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // 
             this.edPsmIssuedDate.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.modelBindingSource, "PsmIssuedDate", true));
             this.edPsmIssuedDate.Name = "edPsmIssuedDate";
+            this.edPsmIssuedDate.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.edPsmIssuedDate.StyleController = this.layoutControl1;
             this.edPsmIssuedDate.TabIndex = 11;
             // 
@@ -419,6 +421,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // 
             this.cbOwnershipDocument.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.modelBindingSource, "OwnershipDocument", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.cbOwnershipDocument.Name = "cbOwnershipDocument";
+            this.cbOwnershipDocument.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.cbOwnershipDocument.StyleController = this.layoutControl1;
             this.cbOwnershipDocument.TabIndex = 12;
             // 
@@ -468,6 +472,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // 
             this.edOwnershipDocumentIssueDate.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.modelBindingSource, "OwnershipDocumentIssueDate", true));
             this.edOwnershipDocumentIssueDate.Name = "edOwnershipDocumentIssueDate";
+            this.edOwnershipDocumentIssueDate.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.edOwnershipDocumentIssueDate.StyleController = this.layoutControl1;
             this.edOwnershipDocumentIssueDate.TabIndex = 15;
             // 
@@ -517,6 +523,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // 
             this.edOperationDate.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.modelBindingSource, "OperationDate", true));
             this.edOperationDate.Name = "edOperationDate";
+            this.edOperationDate.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.edOperationDate.StyleController = this.layoutControl1;
             this.edOperationDate.TabIndex = 18;
             // 
@@ -533,6 +541,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // 
             this.edEndDate.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.modelBindingSource, "EndDate", true));
             this.edEndDate.Name = "edEndDate";
+            this.edEndDate.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.edEndDate.StyleController = this.layoutControl1;
             this.edEndDate.TabIndex = 19;
             // 

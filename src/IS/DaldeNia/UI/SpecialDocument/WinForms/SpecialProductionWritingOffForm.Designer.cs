@@ -139,6 +139,8 @@ namespace IS.DaldeNia.UI.SpecialDocument.WinForms
             // 
             this.edSurrenderDate.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.modelBindingSource, "SurrenderDate", true));
             this.edSurrenderDate.Name = "edSurrenderDate";
+            this.edSurrenderDate.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.edSurrenderDate.Properties.ReadOnly = true;
             this.edSurrenderDate.StyleController = this.layoutControl1;
             this.edSurrenderDate.TabIndex = 3;

@@ -141,6 +141,8 @@ namespace IS.DaldeNia.UI.Stealing.WinForms
             // 
             this.edStealingDate.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.modelBindingSource, "StealingDate", true));
             this.edStealingDate.Name = "edStealingDate";
+            this.edStealingDate.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.edStealingDate.StyleController = this.layoutControl1;
             this.edStealingDate.TabIndex = 0;
             // 
@@ -157,6 +159,8 @@ namespace IS.DaldeNia.UI.Stealing.WinForms
             // 
             this.edDateReturn.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.modelBindingSource, "DateReturn", true));
             this.edDateReturn.Name = "edDateReturn";
+            this.edDateReturn.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.edDateReturn.StyleController = this.layoutControl1;
             this.edDateReturn.TabIndex = 1;
             // 
