@@ -278,6 +278,23 @@ namespace IS.DaldeNia.UI.Registration.Tests
         }
 
         [Fact]
+        public void NewConstraintOfOneKind_OpensWithEveryRowInView()
+        {
+            var car = new RegisteredCar("Обзоров", "ОБ4101");
+            Printing.Run(() =>
+            {
+                using (var window = new ConstraintWindow())
+                {
+                    window.Open(ExecuteType.Add, null, car.View.Car_Id.Value, Owner(car));
+                    window.Show();
+                    Application.DoEvents();
+                    var layout = (Control)window.Controls["layoutControl1"];
+                    Assert.False(((ScrollableControl)layout).VerticalScroll.Visible || ((ScrollableControl)layout).HorizontalScroll.Visible);
+                }
+            });
+        }
+
+        [Fact]
         public void KindDeletedFromANewConstraint_IsNotStored()
         {
             var car = new RegisteredCar("Видов", "ВД4001");

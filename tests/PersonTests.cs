@@ -211,6 +211,22 @@ namespace IS.DaldeNia.UI.Registration.Tests
         }
 
         [Fact]
+        public void EditWindowOfANewPersonShowsItsRowsWithoutScrolling()
+        {
+            Printing.Run(() =>
+            {
+                using (var window = new PersonWindow())
+                {
+                    window.Open(ExecuteType.Create, null);
+                    window.Show();
+                    Application.DoEvents();
+                    var layout = window.Controls.OfType<DevExpress.XtraLayout.LayoutControl>().Single();
+                    Assert.False(layout.VerticalScroll.Visible || layout.HorizontalScroll.Visible);
+                }
+            });
+        }
+
+        [Fact]
         public void EditWindowRefusesAnIncompletePersonAndKeepsTheFieldsOfItsKind()
         {
             Printing.Run(() =>

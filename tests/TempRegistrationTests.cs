@@ -514,6 +514,17 @@ namespace IS.DaldeNia.UI.Registration.Tests
         }
 
         [Fact]
+        public void OtherInspectorateCheckup_PlateTypedWithoutItsSpaces_IsStoredAsNotStandard()
+        {
+            var owner = Owner("Слитнов");
+            var id = OtherInspectorateCheckup(owner, "7895ТР77");
+            Assert.Equal("7895ТР77", new UnitOfWork().Set<TempRegistrationOperation>().Find(id).GRZNumber);
+            bool? notStandard = null;
+            RunOnOtherInspectorateCheckup(owner, "Изменить", new OtherInspectorateCheckupWindow { Fill = x => notStandard = x.NotStandartGrz });
+            Assert.True(notStandard);
+        }
+
+        [Fact]
         public void OtherInspectorateCheckup_ReRegisteredFromTheOwnersList_IsANewCheckupOfTheCar()
         {
             var owner = Owner("Повторов");
