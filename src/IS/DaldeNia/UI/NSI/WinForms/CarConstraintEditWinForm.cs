@@ -155,9 +155,9 @@ namespace IS.DaldeNia.UI.NSI.WinForms
 
         private void SetFormHeight(bool hasRemoval, bool IsManyConstraints)
         {
-            // The same value sets both the root group and the control so the grid section either
-            // fits 383 pixels or collapses to 160 for a single type. These are pixels of the designed
-            // font (6×13): the form's font scales them, as it scales the layout's rows.
+            // The root group and the control are as tall, so the grid section either fits 383 pixels
+            // or collapses to 160 for a single type. These are pixels of the designed font (6×13):
+            // the form's font scales them, as it scales the layout's rows.
             float scale = CurrentAutoScaleDimensions.Height / 13F;
             lcgConstraint.Height = IsManyConstraints ? 383 : 160;
             layoutControl1.Height = (int)Math.Round(lcgConstraint.Height * scale);
