@@ -222,6 +222,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // currentDateEdit9
             // 
             this.currentDateEdit9.Name = "currentDateEdit9";
+            this.currentDateEdit9.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.currentDateEdit9.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tempRegistrationLeasingBindingSource, "ContractDate", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.currentDateEdit9.TabIndex = 0;
             this.layoutControl1.Controls.Add(this.currentDateEdit9);
@@ -235,6 +237,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // currentDateEdit8
             // 
             this.currentDateEdit8.Name = "currentDateEdit8";
+            this.currentDateEdit8.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.currentDateEdit8.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tempRegistrationLeasingBindingSource, "EndDate", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.currentDateEdit8.TabIndex = 1;
             this.layoutControl1.Controls.Add(this.currentDateEdit8);
@@ -371,6 +375,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // autoCompleteEdit1
             // 
             this.autoCompleteEdit1.Name = "autoCompleteEdit1";
+            this.autoCompleteEdit1.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.autoCompleteEdit1.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.modelBindingSource, "Color", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.autoCompleteEdit1.TabIndex = 11;
             this.layoutControl1.Controls.Add(this.autoCompleteEdit1);
@@ -518,6 +524,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // dtBeginDate
             // 
             this.dtBeginDate.Name = "dtBeginDate";
+            this.dtBeginDate.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.dtBeginDate.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.viewModelBindingSource, "StartDateOsago", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.dtBeginDate.TabIndex = 23;
             this.layoutControl1.Controls.Add(this.dtBeginDate);
@@ -531,6 +539,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // dtEndDate
             // 
             this.dtEndDate.Name = "dtEndDate";
+            this.dtEndDate.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.dtEndDate.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.viewModelBindingSource, "EndDateOsago", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.dtEndDate.TabIndex = 24;
             this.layoutControl1.Controls.Add(this.dtEndDate);
@@ -584,6 +594,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // autoCompleteEdit4
             // 
             this.autoCompleteEdit4.Name = "autoCompleteEdit4";
+            this.autoCompleteEdit4.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.autoCompleteEdit4.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.modelBindingSource, "DiscardSvrIssued", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.autoCompleteEdit4.TabIndex = 28;
             this.layoutControl1.Controls.Add(this.autoCompleteEdit4);
@@ -596,6 +608,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // currentDateEdit3
             // 
             this.currentDateEdit3.Name = "currentDateEdit3";
+            this.currentDateEdit3.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.currentDateEdit3.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.modelBindingSource, "DiscardSvrIssueDate", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.currentDateEdit3.TabIndex = 29;
             this.layoutControl1.Controls.Add(this.currentDateEdit3);
@@ -608,6 +622,9 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // edGrz
             // 
             this.edGrz.Name = "edGrz";
+            this.edGrz.Properties.Mask.EditMask = "\\d{4} [А-Я]{2} \\d{2}\\d?";
+            this.edGrz.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
+            this.edGrz.Properties.Mask.UseMaskAsDisplayFormat = true;
             this.edGrz.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.modelBindingSource, "GRZNumber", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.edGrz.TabIndex = 30;
             this.layoutControl1.Controls.Add(this.edGrz);
@@ -621,6 +638,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // dtOperationDate
             // 
             this.dtOperationDate.Name = "dtOperationDate";
+            this.dtOperationDate.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.dtOperationDate.DataBindings.Add(new System.Windows.Forms.Binding("EditValueWithTime", this.viewModelBindingSource, "OperationDate", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.dtOperationDate.TabIndex = 31;
             this.layoutControl1.Controls.Add(this.dtOperationDate);
@@ -634,6 +653,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // dtNextCheckup
             // 
             this.dtNextCheckup.Name = "dtNextCheckup";
+            this.dtNextCheckup.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.dtNextCheckup.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.checkupBindingSource, "NextCheckupDate", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.dtNextCheckup.TabIndex = 32;
             this.layoutControl1.Controls.Add(this.dtNextCheckup);
@@ -647,6 +668,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // cbCheckupResult
             // 
             this.cbCheckupResult.Name = "cbCheckupResult";
+            this.cbCheckupResult.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.cbCheckupResult.Properties.DataSource = this.checkupResultBindingSource;
             this.cbCheckupResult.Properties.DisplayMember = "Name";
             this.cbCheckupResult.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.viewModelBindingSource, "CheckupResult", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
@@ -766,6 +789,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // cbResultNote
             // 
             this.cbResultNote.Name = "cbResultNote";
+            this.cbResultNote.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.cbResultNote.Properties.DataSource = this.resultNoteBindingSource;
             this.cbResultNote.Properties.DisplayMember = "Name";
             this.cbResultNote.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.viewModelBindingSource, "CheckupResultForNote", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
@@ -961,6 +986,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // dePsmIssuedDate
             // 
             this.dePsmIssuedDate.Name = "dePsmIssuedDate";
+            this.dePsmIssuedDate.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.dePsmIssuedDate.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.modelBindingSource, "DiscardPsmIssuedDate", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.dePsmIssuedDate.TabIndex = 57;
             this.layoutControl1.Controls.Add(this.dePsmIssuedDate);
@@ -973,6 +1000,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // acePsmIssued
             // 
             this.acePsmIssued.Name = "acePsmIssued";
+            this.acePsmIssued.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.acePsmIssued.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.modelBindingSource, "DiscardPsmIssued", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.acePsmIssued.TabIndex = 58;
             this.layoutControl1.Controls.Add(this.acePsmIssued);

@@ -8,12 +8,13 @@ SELECT d.Id,
        m.Name AS Mark,
        c.IssueYear,
        c.VIN,
-       c.DiscardGRZ,
+       h.Grz AS DiscardGRZ,
        dr.Name AS DeregistrationReason,
        o.Note
 FROM CarDeregistrationOperation d
 JOIN Operation o ON o.Id = d.Id
 LEFT JOIN Car c ON c.Id = d.Car_Id
+LEFT JOIN CarHistoryView h ON h.Id = d.Id
 LEFT JOIN Mark m ON m.Id = c.Mark_Id
 LEFT JOIN CarName cn ON cn.Id = m.CarName_Id
 LEFT JOIN DeregistrationReason dr ON dr.Id = d.DeregistrationReason_Id

@@ -3,6 +3,7 @@ using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.DAL.NSI;
 using IS.DaldeNia.DAL.Registration;
 using IS.DaldeNia.Platform.Core.Data.Enum;
+using IS.DaldeNia.UI.AdministrativeViolation.ViewModel;
 using IS.DaldeNia.UI.Common.ViewModels;
 
 namespace IS.DaldeNia.UI.AdministrativeViolation.ViewModels
@@ -10,7 +11,7 @@ namespace IS.DaldeNia.UI.AdministrativeViolation.ViewModels
     /// <summary>
     /// A protocol of an administrative violation. The operation windows open it with no item (in
     /// Add or Edit mode) to make out a new protocol to the person they hand over, as the kind of
-    /// offender handed with it (1 physical person, 2 juridical person, 3 official).
+    /// offender handed with it (ViolationAgent).
     /// </summary>
     public class AdministrativeViolationEditViewModel : AbstractEditViewModel<Core.Data.AdministrativeViolation, AdministrativeViolationDAO, IEditView>
     {
@@ -37,9 +38,9 @@ namespace IS.DaldeNia.UI.AdministrativeViolation.ViewModels
             {
                 switch (Model.ViolationAgent)
                 {
-                    case 1: return "Физическое лицо";
-                    case 2: return "Юридическое лицо";
-                    case 3: return "Должностное лицо";
+                    case (long)ViolationAgent.PhisLabel: return "Физическое лицо";
+                    case (long)ViolationAgent.JuridLabel: return "Юридическое лицо";
+                    case (long)ViolationAgent.OfficialLabel: return "Должностное лицо";
                     default: return null;
                 }
             }
