@@ -9,19 +9,26 @@ using IS.DaldeNia.DAL.NSI;
 using IS.DaldeNia.DAL.Registration;
 using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.Platform.Core.Data.Enum;
+using IS.DaldeNia.UI.AdministrativeViolation.ViewModels;
+using IS.DaldeNia.UI.AdministrativeViolation.WinForms;
+using IS.DaldeNia.UI.Common;
 using IS.DaldeNia.UI.Common.ViewModels;
 using IS.DaldeNia.UI.Payment.WinForms;
 using IS.DaldeNia.UI.Registration.ViewModels;
+using IS.DaldeNia.UI.Registration.Views;
 using IS.DaldeNia.UI.Registration.WinForms;
 using Xunit;
 
 namespace IS.DaldeNia.UI.Registration.Tests
 {
     /// <summary>The registration dialog as the owner's cars open it, its messages answered by the test.</summary>
-    public class RegistrationWindow : CarRegistrationOperationEditWinForm, IView
+    public class RegistrationWindow : CarRegistrationOperationEditWinForm, IView, ICarRegistrationOperationEditView
     {
         public List<string> Messages { get; } = new List<string>();
         public MessageBoxResult Answer { get; set; } = MessageBoxResult.Yes;
+        public ProtocolWindow Protocol { get; set; }
+
+        public new IExecutableForm<Core.Data.AdministrativeViolation> AdministrativeViolationEditForm => Protocol ?? base.AdministrativeViolationEditForm;
 
         public CarRegistrationOperationEditViewModel Open(ExecuteType executeType, CarOperation item, params object[] properties)
         {
@@ -34,6 +41,17 @@ namespace IS.DaldeNia.UI.Registration.Tests
         {
             Messages.Add(message);
             return Answer;
+        }
+    }
+
+    /// <summary>The protocol window as the registration dialog opens it: the offender kind that it names, for each protocol.</summary>
+    public class ProtocolWindow : AdministrativeViolationEditWinForm, IExecutableForm<Core.Data.AdministrativeViolation>
+    {
+        public List<string> Kinds { get; } = new List<string>();
+
+        public new void Execute(ExecuteType executeType, Core.Data.AdministrativeViolation item, AfterExecuteAction<Core.Data.AdministrativeViolation> afterExecute = null, params object[] properties)
+        {
+            Kinds.Add(((AdministrativeViolationEditViewModel)CreateEditViewModel(executeType, item, properties)).ViolationAgentName);
         }
     }
 
@@ -234,6 +252,38 @@ namespace IS.DaldeNia.UI.Registration.Tests
                 var picked = Picker.PickFirst(window, "insuranceCompanyControl1");
                 Assert.Equal(picked, new UnitOfWork().Set<InsuranceCompany>().Find(viewModel.OsagoInsuranceCompany_Id.Value).Name);
             }
+        }
+
+        [Fact]
+        public void OwnershipDocument_OfEitherTypePickedFromTheList_MoreThanTenDaysOld_OffersAProtocolOfTheJuridicalOwner()
+        {
+            var owner = new JuridicalPerson { Name = "ООО Просрочка", Inspectorate_Id = 1 };
+            using (var context = new UnitOfWork())
+            {
+                context.Set<JuridicalPerson>().Add(owner);
+                context.SaveChanges();
+            }
+            var window = new RegistrationWindow { Protocol = new ProtocolWindow() };
+            var questions = new List<string>();
+            MdiManager.Answer = (message, button) => { questions.Add(message); return MessageBoxResult.Yes; };
+            try
+            {
+                Printing.Run(() =>
+                {
+                    var viewModel = window.Open(ExecuteType.Insert, null, 8L, new PersonViewDAO(new UnitOfWork()).GetById(owner.Id), null);
+                    var document = viewModel.Model.Car.OwnershipDocument.First();
+                    var list = viewModel.OwnershipDocumentTypeList.Select(x => x.Name).ToList();
+                    document.OwnershipDocumentTypeName = list.Single(x => x.ToUpper() == "АКТ ПРИЕМА-ПЕРЕДАЧИ");
+                    document.IssueDate = viewModel.Model.OperationDate.Value.AddDays(-20);
+                    document.OwnershipDocumentTypeName = list.Single(x => x.ToUpper() == "ДОГОВОР КУПЛИ-ПРОДАЖИ");
+                });
+            }
+            finally
+            {
+                MdiManager.Answer = null;
+            }
+            Assert.Equal(2, questions.Count(x => x.StartsWith("Дата регистрации превышает Дату выдачи документа")));
+            Assert.Equal(new[] { "Юридическое лицо", "Юридическое лицо" }, window.Protocol.Kinds);
         }
 
         [Theory]

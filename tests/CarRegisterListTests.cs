@@ -322,6 +322,7 @@ namespace IS.DaldeNia.UI.Registration.Tests
             Assert.NotNull(row);
             Assert.Equal("Снятов Иван Петрович", row.PersonName);
             Assert.Equal("VINРД6006", row.VIN);
+            Assert.Equal("0045 ТА 07", row.DiscardGRZ);
             Assert.False(string.IsNullOrEmpty(row.DeregistrationReason));
             Assert.Equal(new[] { "Лицо" }, Captions(viewModel));
             AssertShowsPerson(viewModel, () => viewModel.SelectedItem = row, car.Person.Id, PersonOperationPage.Car);

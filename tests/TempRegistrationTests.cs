@@ -514,10 +514,23 @@ namespace IS.DaldeNia.UI.Registration.Tests
         }
 
         [Fact]
-        public void OtherInspectorateCheckup_PlateTypedWithoutItsSpaces_IsStoredAsNotStandard()
+        public void OtherInspectorateCheckup_PlateTypedWithoutItsSpaces_IsTakenOnlyAsNotStandard()
         {
             var owner = Owner("Слитнов");
-            var id = OtherInspectorateCheckup(owner, "7895ТР77");
+            object refused = null;
+            var window = new OtherInspectorateCheckupWindow();
+            window.Fill = x =>
+            {
+                window.Show();
+                var box = (TextEdit)window.Controls.Find("edGrz", true).Single();
+                box.Text = "7895ТР77";
+                refused = box.EditValue;
+                x.NotStandartGrz = true;
+                box.Text = "7895ТР77";
+                box.DataBindings["EditValue"].WriteValue();
+            };
+            var id = OtherInspectorateCheckup(owner, null, window);
+            Assert.Null(refused);
             Assert.Equal("7895ТР77", new UnitOfWork().Set<TempRegistrationOperation>().Find(id).GRZNumber);
             bool? notStandard = null;
             RunOnOtherInspectorateCheckup(owner, "Изменить", new OtherInspectorateCheckupWindow { Fill = x => notStandard = x.NotStandartGrz });
