@@ -161,16 +161,14 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
 
                                         if (person.PersonGroup_Id == 1)
                                         {
-                                            // For group 1 the officer question picks the last
-                                            // argument: Yes passes 1L, No passes 3L.
                                             if (UI.Common.MdiManager.ShowMessage(string.Format("Физическое лицо является должностным?"),
                                                            "", System.Windows.MessageBoxButton.YesNo, System.Windows.MessageBoxImage.Question) == System.Windows.MessageBoxResult.Yes)
                                             {
-                                                _view.AdministrativeViolationEditForm.Execute(ExecuteType.Add, null, null, GetDAO<PersonViewDAO>().GetById(_carView.Person_Id.Value), 1L);
+                                                _view.AdministrativeViolationEditForm.Execute(ExecuteType.Add, null, null, GetDAO<PersonViewDAO>().GetById(_carView.Person_Id.Value), 3L);
                                             }
                                             else
                                             {
-                                                _view.AdministrativeViolationEditForm.Execute(ExecuteType.Add, null, null, GetDAO<PersonViewDAO>().GetById(_carView.Person_Id.Value), 3L);
+                                                _view.AdministrativeViolationEditForm.Execute(ExecuteType.Add, null, null, GetDAO<PersonViewDAO>().GetById(_carView.Person_Id.Value), 1L);
                                             }
                                         }
                                     }
@@ -251,11 +249,11 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
                                         if (UI.Common.MdiManager.ShowMessage(string.Format("Физическое лицо является должностным?"),
                                                        "", System.Windows.MessageBoxButton.YesNo, System.Windows.MessageBoxImage.Question) == System.Windows.MessageBoxResult.Yes)
                                         {
-                                            _view.AdministrativeViolationEditForm.Execute(ExecuteType.Add, null, null, GetDAO<PersonViewDAO>().GetById(_carView.Person_Id.Value), 1L);
+                                            _view.AdministrativeViolationEditForm.Execute(ExecuteType.Add, null, null, GetDAO<PersonViewDAO>().GetById(_carView.Person_Id.Value), 3L);
                                         }
                                         else
                                         {
-                                            _view.AdministrativeViolationEditForm.Execute(ExecuteType.Add, null, null, GetDAO<PersonViewDAO>().GetById(_carView.Person_Id.Value), 3L);
+                                            _view.AdministrativeViolationEditForm.Execute(ExecuteType.Add, null, null, GetDAO<PersonViewDAO>().GetById(_carView.Person_Id.Value), 1L);
                                         }
                                     }
                                 }

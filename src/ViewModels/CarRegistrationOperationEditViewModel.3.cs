@@ -282,15 +282,13 @@ public partial class CarRegistrationOperationEditViewModel : AbstractOperationEd
                         }
                         if (person is PhysicalPerson)
                         {
-                            // A Yes answer maps to PhisLabel and a No answer to OfficialLabel,
-                            // exactly as written here.
                             if (MdiManager.ShowMessage($"Физическое лицо является должностным?", "", MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes)
                             {
-                                _view.AdministrativeViolationEditForm.Execute(ExecuteType.Edit, null, null, GetDAO<PersonViewDAO>().GetById(Model.Person_Id.Value), (long)ViolationAgent.PhisLabel);
+                                _view.AdministrativeViolationEditForm.Execute(ExecuteType.Edit, null, null, GetDAO<PersonViewDAO>().GetById(Model.Person_Id.Value), (long)ViolationAgent.OfficialLabel);
                             }
                             else
                             {
-                                _view.AdministrativeViolationEditForm.Execute(ExecuteType.Edit, null, null, GetDAO<PersonViewDAO>().GetById(Model.Person_Id.Value), (long)ViolationAgent.OfficialLabel);
+                                _view.AdministrativeViolationEditForm.Execute(ExecuteType.Edit, null, null, GetDAO<PersonViewDAO>().GetById(Model.Person_Id.Value), (long)ViolationAgent.PhisLabel);
                             }
                         }
                     }
@@ -397,11 +395,11 @@ public partial class CarRegistrationOperationEditViewModel : AbstractOperationEd
                         {
                             if (MdiManager.ShowMessage($"Физическое лицо является должностным?", "", MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes)
                             {
-                                _view.AdministrativeViolationEditForm.Execute(ExecuteType.Edit, null, null, GetDAO<PersonViewDAO>().GetById(Model.Person_Id.Value), (long)ViolationAgent.PhisLabel);
+                                _view.AdministrativeViolationEditForm.Execute(ExecuteType.Edit, null, null, GetDAO<PersonViewDAO>().GetById(Model.Person_Id.Value), (long)ViolationAgent.OfficialLabel);
                             }
                             else
                             {
-                                _view.AdministrativeViolationEditForm.Execute(ExecuteType.Edit, null, null, GetDAO<PersonViewDAO>().GetById(Model.Person_Id.Value), (long)ViolationAgent.OfficialLabel);
+                                _view.AdministrativeViolationEditForm.Execute(ExecuteType.Edit, null, null, GetDAO<PersonViewDAO>().GetById(Model.Person_Id.Value), (long)ViolationAgent.PhisLabel);
                             }
                         }
                     }

@@ -229,7 +229,7 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.layoutControl1.Controls.Add(this.currentDateEdit9);
             this.layoutControlItem31.Control = this.currentDateEdit9;
             this.layoutControlItem31.Name = "layoutControlItem31";
-            this.layoutControlItem31.Location = new System.Drawing.Point(420, 168);
+            this.layoutControlItem31.Location = new System.Drawing.Point(280, 0);
             this.layoutControlItem31.Size = new System.Drawing.Size(210, 24);
             this.layoutControlItem31.Text = "Дата начала";
             this.layoutControlItem31.TextSize = new System.Drawing.Size(80, 13);
@@ -244,7 +244,7 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.layoutControl1.Controls.Add(this.currentDateEdit8);
             this.layoutControlItem52.Control = this.currentDateEdit8;
             this.layoutControlItem52.Name = "layoutControlItem52";
-            this.layoutControlItem52.Location = new System.Drawing.Point(630, 168);
+            this.layoutControlItem52.Location = new System.Drawing.Point(490, 0);
             this.layoutControlItem52.Size = new System.Drawing.Size(210, 24);
             this.layoutControlItem52.Text = "Дата окончания";
             this.layoutControlItem52.TextSize = new System.Drawing.Size(80, 13);
@@ -374,6 +374,7 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // 
             // autoCompleteEdit1
             // 
+            this.autoCompleteEdit1.AutoCompleteTypeCode = "Color";
             this.autoCompleteEdit1.Name = "autoCompleteEdit1";
             this.autoCompleteEdit1.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
@@ -485,7 +486,7 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.layoutControl1.Controls.Add(this.textEdit1);
             this.layoutControlItem1.Control = this.textEdit1;
             this.layoutControlItem1.Name = "layoutControlItem1";
-            this.layoutControlItem1.Location = new System.Drawing.Point(140, 168);
+            this.layoutControlItem1.Location = new System.Drawing.Point(0, 0);
             this.layoutControlItem1.Size = new System.Drawing.Size(280, 24);
             this.layoutControlItem1.Text = "Номер договора";
             this.layoutControlItem1.TextSize = new System.Drawing.Size(150, 13);
@@ -593,6 +594,7 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // 
             // autoCompleteEdit4
             // 
+            this.autoCompleteEdit4.AutoCompleteTypeCode = "IssuedSvr";
             this.autoCompleteEdit4.Name = "autoCompleteEdit4";
             this.autoCompleteEdit4.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
@@ -999,6 +1001,7 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             // 
             // acePsmIssued
             // 
+            this.acePsmIssued.AutoCompleteTypeCode = "IssuedPsm";
             this.acePsmIssued.Name = "acePsmIssued";
             this.acePsmIssued.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
@@ -1053,6 +1056,11 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.layoutControlGroup5.TextVisible = false;
             this.layoutControlGroup3.Name = "layoutControlGroup3";
             this.layoutControlGroup3.TextVisible = false;
+            this.layoutControlGroup3.GroupBordersVisible = false;
+            this.layoutControlGroup3.DataBindings.Add(new System.Windows.Forms.Binding("Expanded", this.viewModelBindingSource, "HasTempRegistrationLeasing", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.layoutControlGroup3.Location = new System.Drawing.Point(140, 168);
+            this.layoutControlGroup3.Size = new System.Drawing.Size(700, 24);
+            this.layoutControlGroup3.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] { this.layoutControlItem1, this.layoutControlItem31, this.layoutControlItem52 });
             this.layoutControlGroup2.Name = "layoutControlGroup2";
             this.layoutControlGroup2.TextVisible = false;
             this.layoutControlGroup10.Name = "layoutControlGroup10";
@@ -1094,8 +1102,7 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.cgStockedAct.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] { this.layoutControlItem36, this.layoutControlItem42, this.layoutControlItem56 });
             this.layoutControlGroup1.GroupBordersVisible = false;
             this.layoutControlGroup1.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
-            this.layoutControlItem31,
-            this.layoutControlItem52,
+            this.layoutControlGroup3,
             this.layoutControlItem16,
             this.layoutControlItem18,
             this.layoutControlItem19,
@@ -1113,7 +1120,6 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.layoutControlItem5,
             this.layoutControlItem14,
             this.layoutControlItem15,
-            this.layoutControlItem1,
             this.layoutControlItem38,
             this.layoutControlItem37,
             this.layoutControlItem4,

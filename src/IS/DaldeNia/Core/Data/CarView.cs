@@ -42,7 +42,10 @@ namespace IS.DaldeNia.Core.Data
 
         public string CarName { get; set; }
 
-        public string CarNameAndMark { get; set; }
+        /// <summary>The car's name and make as the view joins them; a CarView made in memory gets it from its CarName and Mark.</summary>
+        public string CarNameAndMark { get { return _carNameAndMark ?? JoinParts(CarName, Mark); } set { _carNameAndMark = value; } }
+
+        private string _carNameAndMark;
 
         public long? MarkGroup_Id { get; set; }
 

@@ -6,10 +6,10 @@ namespace IS.DaldeNia.UI.AdministrativeViolation.ViewModel
         /// <summary>A physical person.</summary>
         PhisLabel = 1,
 
-        /// <summary>An official (a physical person acting in office).</summary>
-        OfficialLabel = 2,
-
         /// <summary>A juridical person.</summary>
-        JuridLabel = 3
+        JuridLabel = 2,
+
+        /// <summary>An official (a physical person acting in office).</summary>
+        OfficialLabel = 3
     }
 }
