@@ -286,6 +286,39 @@ namespace IS.DaldeNia.UI.Registration.Tests
             Assert.Equal(new[] { "Юридическое лицо", "Юридическое лицо" }, window.Protocol.Kinds);
         }
 
+        [Fact]
+        public void OwnershipDocument_MoreThanTenDaysOld_OffersAProtocolOfThePhysicalOwner_AnOfficialOnYes()
+        {
+            var window = new RegistrationWindow { Protocol = new ProtocolWindow() };
+            var official = new Queue<MessageBoxResult>(new[] { MessageBoxResult.Yes, MessageBoxResult.No });
+            MdiManager.Answer = (message, button) => message == "Физическое лицо является должностным?" ? official.Dequeue() : MessageBoxResult.Yes;
+            try
+            {
+                Printing.Run(() =>
+                {
+                    var viewModel = window.Open(ExecuteType.Insert, null, 8L, Owner("Должностнов"), null);
+                    var document = viewModel.Model.Car.OwnershipDocument.First();
+                    document.IssueDate = viewModel.Model.OperationDate.Value.AddDays(-20);
+                    document.OwnershipDocumentTypeName = viewModel.OwnershipDocumentTypeList.Select(x => x.Name).Single(x => x.ToUpper() == "АКТ ПРИЕМА-ПЕРЕДАЧИ");
+                });
+            }
+            finally
+            {
+                MdiManager.Answer = null;
+            }
+            Assert.Equal(new[] { "Должностное лицо", "Физическое лицо" }, window.Protocol.Kinds);
+        }
+
+        [Fact]
+        public void StatementOfTheNewRegulation_NamesTheCarAndItsMake()
+        {
+            Stock.Add(1, 2, 3);
+            var result = Register(ExecuteType.Insert, null, Owner("Марочкин"), x => FillNewCar(x, "МР4141"), print: x => x.PrintRegStatementNewReglament());
+            var view = new UnitOfWork().Set<CarView>().Single(x => x.WorkNumber == "МР4141");
+            Assert.Contains(view.Mark, view.CarNameAndMark);
+            Assert.Contains("Машина, марка: " + view.CarNameAndMark + "\n", Assert.Single(result.Printed));
+        }
+
         [Theory]
         [InlineData("year", "Год выпуска машины не может быть меньше 1930-го года или больше текущего.")]
         [InlineData("ownership", "Добавьте документ на право собственности или договор лизинга.")]

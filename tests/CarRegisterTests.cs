@@ -310,6 +310,24 @@ namespace IS.DaldeNia.UI.Registration.Tests
         }
 
         [Fact]
+        public void Clear_UnticksThePersonGroupsTheWindowShows()
+        {
+            Printing.Run(() =>
+            {
+                using (var window = new CarRegisterWindow())
+                {
+                    var viewModel = window.Open();
+                    window.Show();
+                    var groups = Find<CheckedListBox>(window, "clbPersonGroups");
+                    groups.SetItemChecked(1, true);
+                    Assert.True(viewModel.PersonGroupList[1].IsChecked);
+                    ((DevExpress.XtraEditors.SimpleButton)Find<Control>(window, "btnClear")).PerformClick();
+                    Assert.Equal(new[] { false, false }, new[] { viewModel.PersonGroupList[1].IsChecked, groups.GetItemChecked(1) });
+                }
+            });
+        }
+
+        [Fact]
         public void Register_ListsByInspectorateStateAndFilter_AndAllInspectoratesFindCurrentArchiveAndStolen()
         {
             long otherInspectorate;

@@ -359,6 +359,15 @@ namespace IS.DaldeNia.UI.Registration.Tests
         {
             var car = new RegisteredCar("Аттестатов", "АТ6201");
             var owner = new PersonViewDAO(new UnitOfWork()).GetById(car.Person.Id);
+            // A second car of the owner, deregistered: it is not counted as on the register.
+            var sold = new RegisteredCar("Аттестатов", "АТ6202");
+            using (var context = new UnitOfWork())
+            {
+                context.Set<CarOperation>().Find(sold.Operation.Id).Person_Id = car.Person.Id;
+                context.Set<CarDeregistrationOperation>().Add(new CarDeregistrationOperation { OperationType_Id = 14, OperationDate = new DateTime(2026, 1, 25),
+                    Car_Id = sold.View.Car_Id, Person_Id = car.Person.Id, DeregistrationReason_Id = DeregistrationReasonConsts.Sale, Inspectorate_Id = 1, Inspector_Id = 1 });
+                context.SaveChanges();
+            }
             CertificationRegisterWindow window = null;
             RegisterCertificationViewModel viewModel = null;
             var printed = Printing.Run(() =>
@@ -384,6 +393,7 @@ namespace IS.DaldeNia.UI.Registration.Tests
             Assert.Equal("Бульдозерный отвал", row.NameEquipment);
             Assert.Equal("Навесное оборудование", row.NameEquipmentType);
             Assert.Equal(DateTime.Today, row.CreationDate.Value.Date);
+            Assert.Equal(1, row.RegisteredCarCount);
             Assert.Contains("ИНВ-6201", Assert.Single(printed));
 
             long? shown = null;

@@ -551,6 +551,32 @@ namespace IS.DaldeNia.UI.Registration.Tests
         }
 
         [Fact]
+        public void OtherInspectorateCheckup_ColourAndIssuerListsOfferTheStoredValues_LeasingBoxesOpenWithLeasing()
+        {
+            var owner = Owner("Лизингов");
+            var stored = new Dictionary<string, string> { { "autoCompleteEdit1", "БИРЮЗОВЫЙ" }, { "acePsmIssued", "ГТН Тестовской обл" }, { "autoCompleteEdit4", "ГТН Пробной обл" } };
+            var dao = new AutoCompleteDAO(new UnitOfWork());
+            dao.AddValue(null, stored["autoCompleteEdit1"], AutoCompleteTypeConsts.Color, true);
+            dao.AddValue(null, stored["acePsmIssued"], AutoCompleteTypeConsts.IssuedPsm, true);
+            dao.AddValue(null, stored["autoCompleteEdit4"], AutoCompleteTypeConsts.IssuedSvr, true);
+            Printing.Run(() =>
+            {
+                using (var window = new OtherInspectorateCheckupWindow())
+                {
+                    window.Open(ExecuteType.Add, null, owner, false, null);
+                    window.Show();
+                    foreach (var box in stored)
+                        Assert.Contains(box.Value, ((ComboBoxEdit)window.Controls.Find(box.Key, true).Single()).Properties.Items.Cast<object>());
+                    var contract = window.Controls.Find("textEdit1", true).Single();
+                    Assert.False(contract.Visible);
+                    ((SimpleButton)window.Controls.Find("btnLeasing", true).Single()).PerformClick();
+                    Application.DoEvents();
+                    Assert.True(contract.Visible);
+                }
+            });
+        }
+
+        [Fact]
         public void OtherInspectorateCheckup_MarkAndCategoryPickedInTheDialog_AreStored()
         {
             var owner = Owner("Категорийцев");
