@@ -43,23 +43,7 @@ SELECT o.Id,
        d.Car_Id,
        o.OperationDate,
        ot.Name AS OperationName,
-       (SELECT COALESCE((SELECT CONCAT_WS(' ', LPAD(sd.Number, 4, '0'), NULLIF(sdb.Serie, ''), LPAD(st.Code, 2, '0'))
-                         FROM OperationSpecialDocument osd
-                         JOIN SpecialDocument sd ON sd.Id = osd.SpecialDocument_Id
-                         LEFT JOIN SpecialDocumentBlock sdb ON sdb.Id = sd.SpecialDocumentBlock_Id
-                         LEFT JOIN Subtype st ON st.Id = sdb.Subtype_Id
-                         WHERE osd.Operation_Id = x.Id AND osd.SpecialDocumentType_Id = 4
-                         ORDER BY osd.Id DESC
-                         LIMIT 1),
-                        NULLIF(x.ReissueGRZ, ''),
-                        CASE WHEN x.GrzNumber IS NOT NULL
-                             THEN CONCAT_WS(' ', LPAD(x.GrzNumber, 4, '0'), NULLIF(x.GrzSerie, ''), LPAD(x.GrzCode, 2, '0')) END)
-        FROM CarOperation x
-        WHERE x.Car_Id = d.Car_Id AND x.Id < d.Id
-          AND (x.GrzNumber IS NOT NULL OR NULLIF(x.ReissueGRZ, '') IS NOT NULL
-               OR EXISTS (SELECT 1 FROM OperationSpecialDocument xo WHERE xo.Operation_Id = x.Id AND xo.SpecialDocumentType_Id = 4))
-        ORDER BY x.Id DESC
-        LIMIT 1) AS Grz,
+       (SELECT dv.DiscardGRZ FROM CarDeregistrationOperationView dv WHERE dv.Id = d.Id) AS Grz,
        CASE WHEN pp.Id IS NOT NULL
             THEN CONCAT_WS(' ', NULLIF(pp.Surname, ''), NULLIF(pp.Firstname, ''), NULLIF(pp.Middlename, ''))
             ELSE p.Name END AS PersonName,
