@@ -842,6 +842,7 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
             OnPropertyChanged(() => LoadFullArchiveUS);
             ActivityTypeList.ForEach(x => x.IsChecked = false);
             PersonGroupList.ForEach(x => x.IsChecked = false);
+            OnPropertyChanged(() => PersonGroupList);
             Kpp = null;
             OnPropertyChanged(()=>Kpp);
             OkatoCode = null;

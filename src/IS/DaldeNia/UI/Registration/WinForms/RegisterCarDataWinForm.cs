@@ -132,8 +132,6 @@ namespace IS.DaldeNia.UI.Registration.WinForms
         private void btnClear_Click(object sender, EventArgs e)
         {
             _viewModel.ClearFilter();
-            // ClearFilter unticks the groups in place, with no change notice.
-            ShowPersonGroups();
         }
 
         /// <summary>The filter applies to the cars of all inspectorates; they are listed at once.</summary>
