@@ -254,23 +254,19 @@ namespace IS.DaldeNia.UI.Registration.Tests
             }
         }
 
-        [Fact]
-        public void OwnershipDocument_OfEitherTypePickedFromTheList_MoreThanTenDaysOld_OffersAProtocolOfTheJuridicalOwner()
+        /// <summary>
+        /// B7 for the owner, its ownership document dated 20 days back with either type picked from the
+        /// window's list, the questions answered by the test; the offender kinds the protocol window named.
+        /// </summary>
+        private static List<string> Protocols(PersonView owner, Func<string, MessageBoxResult> answer)
         {
-            var owner = new JuridicalPerson { Name = "ООО Просрочка", Inspectorate_Id = 1 };
-            using (var context = new UnitOfWork())
-            {
-                context.Set<JuridicalPerson>().Add(owner);
-                context.SaveChanges();
-            }
             var window = new RegistrationWindow { Protocol = new ProtocolWindow() };
-            var questions = new List<string>();
-            MdiManager.Answer = (message, button) => { questions.Add(message); return MessageBoxResult.Yes; };
+            MdiManager.Answer = (message, button) => answer(message);
             try
             {
                 Printing.Run(() =>
                 {
-                    var viewModel = window.Open(ExecuteType.Insert, null, 8L, new PersonViewDAO(new UnitOfWork()).GetById(owner.Id), null);
+                    var viewModel = window.Open(ExecuteType.Insert, null, 8L, owner, null);
                     var document = viewModel.Model.Car.OwnershipDocument.First();
                     var list = viewModel.OwnershipDocumentTypeList.Select(x => x.Name).ToList();
                     document.OwnershipDocumentTypeName = list.Single(x => x.ToUpper() == "АКТ ПРИЕМА-ПЕРЕДАЧИ");
@@ -282,31 +278,30 @@ namespace IS.DaldeNia.UI.Registration.Tests
             {
                 MdiManager.Answer = null;
             }
+            return window.Protocol.Kinds;
+        }
+
+        [Fact]
+        public void OwnershipDocument_OfEitherTypePickedFromTheList_MoreThanTenDaysOld_OffersAProtocolOfTheJuridicalOwner()
+        {
+            var owner = new JuridicalPerson { Name = "ООО Просрочка", Inspectorate_Id = 1 };
+            using (var context = new UnitOfWork())
+            {
+                context.Set<JuridicalPerson>().Add(owner);
+                context.SaveChanges();
+            }
+            var questions = new List<string>();
+            var kinds = Protocols(new PersonViewDAO(new UnitOfWork()).GetById(owner.Id), x => { questions.Add(x); return MessageBoxResult.Yes; });
             Assert.Equal(2, questions.Count(x => x.StartsWith("Дата регистрации превышает Дату выдачи документа")));
-            Assert.Equal(new[] { "Юридическое лицо", "Юридическое лицо" }, window.Protocol.Kinds);
+            Assert.Equal(new[] { "Юридическое лицо", "Юридическое лицо" }, kinds);
         }
 
         [Fact]
         public void OwnershipDocument_MoreThanTenDaysOld_OffersAProtocolOfThePhysicalOwner_AnOfficialOnYes()
         {
-            var window = new RegistrationWindow { Protocol = new ProtocolWindow() };
             var official = new Queue<MessageBoxResult>(new[] { MessageBoxResult.Yes, MessageBoxResult.No });
-            MdiManager.Answer = (message, button) => message == "Физическое лицо является должностным?" ? official.Dequeue() : MessageBoxResult.Yes;
-            try
-            {
-                Printing.Run(() =>
-                {
-                    var viewModel = window.Open(ExecuteType.Insert, null, 8L, Owner("Должностнов"), null);
-                    var document = viewModel.Model.Car.OwnershipDocument.First();
-                    document.IssueDate = viewModel.Model.OperationDate.Value.AddDays(-20);
-                    document.OwnershipDocumentTypeName = viewModel.OwnershipDocumentTypeList.Select(x => x.Name).Single(x => x.ToUpper() == "АКТ ПРИЕМА-ПЕРЕДАЧИ");
-                });
-            }
-            finally
-            {
-                MdiManager.Answer = null;
-            }
-            Assert.Equal(new[] { "Должностное лицо", "Физическое лицо" }, window.Protocol.Kinds);
+            var kinds = Protocols(Owner("Должностнов"), x => x == "Физическое лицо является должностным?" ? official.Dequeue() : MessageBoxResult.Yes);
+            Assert.Equal(new[] { "Должностное лицо", "Физическое лицо" }, kinds);
         }
 
         [Fact]
