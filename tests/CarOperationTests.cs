@@ -44,14 +44,16 @@ namespace IS.DaldeNia.UI.Registration.Tests
         }
     }
 
-    /// <summary>The protocol window as the registration dialog opens it: the offender kind that it names, for each protocol.</summary>
+    /// <summary>The protocol window as the registration dialog opens it: the offender kind that it names, for each protocol, stored by its OK.</summary>
     public class ProtocolWindow : AdministrativeViolationEditWinForm, IExecutableForm<Core.Data.AdministrativeViolation>
     {
         public List<string> Kinds { get; } = new List<string>();
 
         public new void Execute(ExecuteType executeType, Core.Data.AdministrativeViolation item, AfterExecuteAction<Core.Data.AdministrativeViolation> afterExecute = null, params object[] properties)
         {
-            Kinds.Add(((AdministrativeViolationEditViewModel)CreateEditViewModel(executeType, item, properties)).ViolationAgentName);
+            var viewModel = (AdministrativeViolationEditViewModel)CreateEditViewModel(executeType, item, properties);
+            Kinds.Add(viewModel.ViolationAgentName);
+            viewModel.SaveAndExitCommand.Execute(null);
         }
     }
 
@@ -294,6 +296,8 @@ namespace IS.DaldeNia.UI.Registration.Tests
             var kinds = Protocols(new PersonViewDAO(new UnitOfWork()).GetById(owner.Id), x => { questions.Add(x); return MessageBoxResult.Yes; });
             Assert.Equal(2, questions.Count(x => x.StartsWith("Дата регистрации превышает Дату выдачи документа")));
             Assert.Equal(new[] { "Юридическое лицо", "Юридическое лицо" }, kinds);
+            // Each protocol is stored as drawn up by the current office (the reports count them by it).
+            Assert.Equal(new long?[] { 1, 1 }, new UnitOfWork().Set<Core.Data.AdministrativeViolation>().Where(x => x.Person_Id == owner.Id).Select(x => x.Inspectorate_Id).ToList());
         }
 
         [Fact]

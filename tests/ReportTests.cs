@@ -443,6 +443,79 @@ namespace IS.DaldeNia.UI.Registration.Tests
             });
             Assert.Empty(window);
         }
+
+        /// <summary>B9 for the car (reason "other"), the transit question answered by the test, moved to the office.</summary>
+        private static void Deregister(RegisteredCar car, System.Windows.MessageBoxResult transit, Inspectorate office)
+        {
+            Printing.Run(() =>
+            {
+                var context = new UnitOfWork();
+                var window = new TransitDeregistrationWindow { Answer = transit };
+                window.Transit.Fill = x => x.Model.Destination = "г. Тестов";
+                var viewModel = window.Open(ExecuteType.Insert, null, 14L, new DAL.NSI.PersonViewDAO(context).GetById(car.Person.Id),
+                    car.View.Car_Id, new DAL.Registration.CarViewDAO(context).GetByCarId(car.View.Car_Id.Value), null);
+                viewModel.DeregistrationReason = viewModel.DeregistrationReasonCollection.Cast<DeregistrationReason>().Single(x => x.Id == Core.Data.Consts.DeregistrationReasonConsts.Other);
+                viewModel.SaveAndExitCommand.Execute(null);
+                viewModel.SaveAndExitCommand.Execute(null);
+            });
+            using (var context = new UnitOfWork())
+            {
+                context.Set<CarDeregistrationOperation>().Single(x => x.Car_Id == car.View.Car_Id).Inspectorate_Id = office.Id;
+                context.SaveChanges();
+            }
+        }
+
+        [Fact]
+        public void KhmaoReport_CountsTheDeregistrationWhoseWindowIssuedATransit_TheTemporaryRegistrationsButNotCheckups_AndTheProtocols()
+        {
+            var office = NewInspectorate();
+            Stock.Add(5, 5);
+            var withTransit = Car("Транзитов", "ХМ7101", office, new DateTime(2026, 1, 15));
+            var refused = Car("Отказов", "ХМ7102", office, new DateTime(2026, 1, 15));
+            // A transit issued from the owner's cars while the car was on the register, then its deregistration refuses one.
+            Printing.Run(() => new TransitWindow { Fill = x => x.Model.Destination = "г. Тестов" }
+                .Execute(ExecuteType.Update, null, null, refused.Person.Id, new DAL.Registration.CarViewDAO(new UnitOfWork()).GetByCarId(refused.View.Car_Id.Value)));
+            Deregister(withTransit, System.Windows.MessageBoxResult.OK, office);
+            Deregister(refused, System.Windows.MessageBoxResult.Cancel, office);
+            using (var context = new UnitOfWork())
+            {
+                // A temporary registration, and an other inspectorate's checkup stored as one (D7b).
+                foreach (var isCheckup in new bool?[] { null, true })
+                    context.Set<TempRegistrationOperation>().Add(new TempRegistrationOperation
+                    {
+                        OperationType_Id = 40, OperationDate = DateTime.Today, Person_Id = withTransit.Person.Id, Inspectorate_Id = office.Id, Inspector_Id = 1,
+                        Name = "Каток", GRZNumber = "7101 ХМ 86", IsCheckup = isCheckup
+                    });
+                context.Set<Core.Data.AdministrativeViolation>().Add(new Core.Data.AdministrativeViolation { Person_Id = refused.Person.Id, ViolationAgent = 1, ProtocolDate = DateTime.Today, Inspectorate_Id = office.Id });
+                context.SaveChanges();
+            }
+            var rows = Print("Сводный отчет (ХМАО)", p => p.Inspectorate = office).Split('\n');
+            Func<int, string> physical = row => rows[row - 1].TrimEnd('\r').Split('\t')[2];
+            // Deregistrations, those with a transit, temporary registrations, protocols.
+            Assert.Equal(new[] { "2", "1", "1", "1" }, new[] { physical(8), physical(11), physical(20), physical(23) });
+        }
+
+        [Fact]
+        public void ConsolidatedReports_CountTheProtocolsOfTheOfficeOfThisYearAndOfTheYearBefore()
+        {
+            var office = NewInspectorate();
+            var car = Car("Протоколов", "ПР7201", office, new DateTime(2026, 1, 15));
+            using (var context = new UnitOfWork())
+            {
+                var today = DateTime.Today;
+                foreach (var date in new[] { today, today, new DateTime(today.Year - 1, 6, 1), new DateTime(today.Year - 2, 6, 1) })
+                    context.Set<Core.Data.AdministrativeViolation>().Add(new Core.Data.AdministrativeViolation { Person_Id = car.Person.Id, ViolationAgent = 1, ProtocolDate = date, Inspectorate_Id = office.Id });
+                context.Set<Core.Data.AdministrativeViolation>().Add(new Core.Data.AdministrativeViolation { Person_Id = car.Person.Id, ViolationAgent = 1, ProtocolDate = today, Inspectorate_Id = 1 });
+                context.SaveChanges();
+            }
+            var medium = Row(Print("Сводный отчет (средний)", p => p.Inspectorate = office), office.Name);
+            Assert.Equal(new[] { "2", "1" }, new[] { medium[32], medium[33] });
+            var data = new UnitOfWork();
+            var jnao = data.Set<ReportConsolidatedJNAOView>().Single(x => x.Id == office.Id);
+            var yaroslavl = data.Set<ReferenceMaterialView>().Single(x => x.Id == office.Id);
+            Assert.Equal(new int?[] { 2, 1, 2, 1 }, new[] { jnao.AdministrativeViolationCount, jnao.AdministrativeViolationLastYearCount,
+                yaroslavl.AdministrativeViolationCount, yaroslavl.LastYearAdministrativeViolationCount });
+        }
     }
 
     /// <summary>The parameter window with its messages answered by the test.</summary>

@@ -34,8 +34,8 @@ SELECT i.Id,
        0 AS LastYearCheckupDoneApkCount,
        COALESCE(ch.DoneJuridical1, 0) AS LastYearCheckupDoneJuridicalCount,
        COALESCE(ch.DonePhysical1, 0) AS LastYearCheckupDonePhysicalCount,
-       0 AS AdministrativeViolationCount,
-       0 AS LastYearAdministrativeViolationCount,
+       COALESCE(av.Protocol0, 0) AS AdministrativeViolationCount,
+       COALESCE(av.Protocol1, 0) AS LastYearAdministrativeViolationCount,
        CAST(0 AS DECIMAL(18, 2)) AS PenaltyPlan,
        CAST(0 AS DECIMAL(18, 2)) AS GostaxPlan,
        CAST(0 AS DECIMAL(18, 2)) AS PenaltySum,
@@ -255,3 +255,8 @@ LEFT JOIN (SELECT o.Inspectorate_Id,
            JOIN PaidActionType pat ON pat.Id = pa.PaidActionType_Id AND pat.PaymentGroup_Id = 3
            WHERE YEAR(pdoc.PaymentDate) >= YEAR(CURDATE()) - 1
            GROUP BY o.Inspectorate_Id) rc ON rc.Inspectorate_Id = i.Id
+LEFT JOIN (SELECT av.Inspectorate_Id,
+                  CAST(SUM(YEAR(av.ProtocolDate) = YEAR(CURDATE())) AS SIGNED) AS Protocol0,
+                  CAST(SUM(YEAR(av.ProtocolDate) = YEAR(CURDATE()) - 1) AS SIGNED) AS Protocol1
+           FROM AdministrativeViolation av
+           GROUP BY av.Inspectorate_Id) av ON av.Inspectorate_Id = i.Id

@@ -31,8 +31,8 @@ SELECT i.Id,
        0 AS WorkOnLineLastYearCount,
        0 AS ViolationCount,
        0 AS ViolationLastYearCount,
-       0 AS AdministrativeViolationCount,
-       0 AS AdministrativeViolationLastYearCount,
+       COALESCE(av.Protocol0, 0) AS AdministrativeViolationCount,
+       COALESCE(av.Protocol1, 0) AS AdministrativeViolationLastYearCount,
        CAST(0 AS DECIMAL(18, 2)) AS PenaltySum,
        CAST(0 AS DECIMAL(18, 2)) AS PenaltyLastYearSum,
        COALESCE(pd.Service0, CAST(0 AS DECIMAL(18, 2))) AS Tax,
@@ -223,3 +223,8 @@ LEFT JOIN (SELECT o.Inspectorate_Id,
            LEFT JOIN PaidActionType pat ON pat.Id = pa.PaidActionType_Id
            WHERE YEAR(o.OperationDate) >= YEAR(CURDATE()) - 1
            GROUP BY o.Inspectorate_Id) pd ON pd.Inspectorate_Id = i.Id
+LEFT JOIN (SELECT av.Inspectorate_Id,
+                  CAST(SUM(YEAR(av.ProtocolDate) = YEAR(CURDATE())) AS SIGNED) AS Protocol0,
+                  CAST(SUM(YEAR(av.ProtocolDate) = YEAR(CURDATE()) - 1) AS SIGNED) AS Protocol1
+           FROM AdministrativeViolation av
+           GROUP BY av.Inspectorate_Id) av ON av.Inspectorate_Id = i.Id

@@ -23,8 +23,8 @@ SELECT i.Id,
        COALESCE(sv.Change1, 0) AS CertificateChangeLastYearCount,
        COALESCE(op.Grz0, 0) AS CertificateNationalCount,
        COALESCE(op.Mortgage0, 0) AS MortgageCount,
-       0 AS AdministrativeViolationCount,
-       0 AS AdministrativeViolationLastYearCount,
+       COALESCE(av.Protocol0, 0) AS AdministrativeViolationCount,
+       COALESCE(av.Protocol1, 0) AS AdministrativeViolationLastYearCount,
        0 AS PrescriptionCount,
        CAST(0 AS DECIMAL(18, 2)) AS PenaltyPlan,
        CAST(0 AS DECIMAL(18, 2)) AS PenaltySum,
@@ -236,3 +236,8 @@ LEFT JOIN (SELECT c.Inspectorate_Id,
                        LEFT JOIN MarkGroup tmg ON tmg.Id = tr.MarkGroup_Id
                        WHERE YEAR(o.OperationDate) >= YEAR(CURDATE()) - 1) c0) c
            GROUP BY c.Inspectorate_Id) ch ON ch.Inspectorate_Id = i.Id
+LEFT JOIN (SELECT av.Inspectorate_Id,
+                  CAST(SUM(YEAR(av.ProtocolDate) = YEAR(CURDATE())) AS SIGNED) AS Protocol0,
+                  CAST(SUM(YEAR(av.ProtocolDate) = YEAR(CURDATE()) - 1) AS SIGNED) AS Protocol1
+           FROM AdministrativeViolation av
+           GROUP BY av.Inspectorate_Id) av ON av.Inspectorate_Id = i.Id

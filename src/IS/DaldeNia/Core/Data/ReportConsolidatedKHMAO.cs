@@ -3,8 +3,9 @@ namespace IS.DaldeNia.Core.Data
     /// <summary>
     /// Row of the work report of the Khanty-Mansi form, filled by the report query in memory (not
     /// stored): one office's figures for the period, of physical (Ph) and juridical (Jr) owners.
-    /// Figures the stored data has no source for (admission tickets, protocols, prescriptions,
-    /// fines, taxi licences, attractions, PSM to trade, AT) stay null.
+    /// Protocols are the office's administrative violations. Figures the stored data has no source
+    /// for (admission tickets, prescriptions, fines, taxi licences, attractions, PSM to trade, AT)
+    /// stay null.
     /// </summary>
     public class ReportConsolidatedKHMAO
     {

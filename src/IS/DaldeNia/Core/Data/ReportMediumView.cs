@@ -5,7 +5,8 @@ namespace IS.DaldeNia.Core.Data
     /// <summary>
     /// Row of the consolidated work report of an inspectorate (the medium form): one row per
     /// inspectorate (Id = Inspectorate.Id) with the figures of the current calendar year and of the year
-    /// before. Figures the stored data has no source for (APK owners, violations, fines, plans) are 0.
+    /// before; protocols are the office's administrative violations. Figures the stored data has no
+    /// source for (APK owners, prescriptions, fines, plans) are 0.
     /// </summary>
     public class ReportMediumView : DomainObject
     {

@@ -92,20 +92,24 @@ namespace IS.DaldeNia.DAL.Payment
         /// <summary>
         /// The work report of the Khanty-Mansi form for the period: registrations, deregistrations
         /// (and those with transit plates), check-ups and temporary registrations of physical and
-        /// juridical owners, registration certificates issued, changes of registration data and
-        /// aggregate blanks issued.
+        /// juridical owners, registration certificates issued, protocols drawn up, changes of
+        /// registration data and aggregate blanks issued.
         /// </summary>
         public List<ReportConsolidatedKHMAO> ReportConsolidatedKHMAO(long? inspectorate_Id, DateTime beginDate, DateTime endDate, int? regionCode)
         {
             var operations = ReportFacts.Operations(_context, inspectorate_Id, beginDate, endDate);
             var deregistrations = Deregistrations(inspectorate_Id, beginDate, endDate);
             var checkups = ReportFacts.Checkups(_context, inspectorate_Id, beginDate, endDate);
+            DateTime from = beginDate.Date, to = endDate.Date.AddDays(1);
+            var protocols = _context.DbSet<AdministrativeViolation>()
+                .Where(x => (inspectorate_Id == null || x.Inspectorate_Id == inspectorate_Id) && x.ProtocolDate >= from && x.ProtocolDate < to).ToList();
             return ReportFacts.Offices(_context, inspectorate_Id, regionCode ?? Current.RegionCode).Select(office =>
             {
                 var ops = operations.Where(x => x.Inspectorate_Id == office.Id).ToList();
                 var deregs = deregistrations.Where(x => x.Inspectorate_Id == office.Id).ToList();
                 var checks = checkups.Where(x => x.Inspectorate_Id == office.Id).ToList();
-                Func<long, bool, int> ofType = (type, juridical) => ops.Count(x => x.OperationType_Id == type && x.IsJuridical == juridical);
+                // Other inspectorates' check-ups are stored as temporary registrations: not counted as one.
+                Func<long, bool, int> ofType = (type, juridical) => ops.Count(x => x.OperationType_Id == type && !x.IsCheckup && x.IsJuridical == juridical);
                 return new ReportConsolidatedKHMAO
                 {
                     InspectorateName = office.Name,
@@ -120,6 +124,7 @@ namespace IS.DaldeNia.DAL.Payment
                     TempRegistrationCountPh = ofType(PlatformOperationTypeConsts.TempRegistrationOperation, false),
                     TempRegistrationCountJr = ofType(PlatformOperationTypeConsts.TempRegistrationOperation, true),
                     CertificateTotalCount = ops.Sum(x => x.Svrs),
+                    ProtocolCount = protocols.Count(x => x.Inspectorate_Id == office.Id),
                     PsmDataChangeCount = ops.Count(x => x.OperationType_Id == 25),
                     AggregateCertificateCountPh = ops.Where(x => !x.IsJuridical).Sum(x => x.Aggregates),
                     AggregateCertificateCountJr = ops.Where(x => x.IsJuridical).Sum(x => x.Aggregates)
@@ -155,17 +160,25 @@ namespace IS.DaldeNia.DAL.Payment
             return ids.Select(id => rows.FirstOrDefault(x => x.Id == id)).Where(x => x != null).ToList();
         }
 
-        /// <summary>The deregistrations of the office (all offices when null) in the period.</summary>
+        /// <summary>
+        /// The deregistrations of the office (all offices when null) in the period. One has a transit
+        /// plate when the owner was issued one after it (the deregistration window issues it as an
+        /// operation of its own) for the car's work number, before the car was registered again.
+        /// </summary>
         private List<Deregistration> Deregistrations(long? inspectorateId, DateTime beginDate, DateTime endDate)
         {
             var juridical = _context.DbSet<JuridicalPerson>();
+            var transits = _context.DbSet<TransitIssuance>();
+            var carOperations = _context.DbSet<CarOperation>();
             return _context.DbSet<CarDeregistrationOperation>().In(inspectorateId, beginDate, endDate).Select(x => new Deregistration
             {
                 Inspectorate_Id = x.Inspectorate_Id,
                 OperationType_Id = x.OperationType_Id,
                 DeregistrationReason_Id = x.DeregistrationReason_Id,
                 IsJuridical = juridical.Any(j => j.Id == x.Person_Id),
-                HasTransit = x.OperationSpecialDocument.Any(d => d.SpecialDocumentType_Id == PlatformSpecialDocumentTypeConsts.Transit)
+                HasTransit = transits.Any(t => t.Person_Id == x.Person_Id && t.Id > x.Id
+                    && carOperations.Any(o => o.Car_Id == x.Car_Id && o.Id < x.Id && o.WorkNumber == t.WorkNumber)
+                    && !carOperations.Any(o => o.Car_Id == x.Car_Id && o.Id > x.Id && o.Id < t.Id))
             }).ToList();
         }
 

@@ -80,6 +80,8 @@ namespace IS.DaldeNia.DAL.Registration
         public long? Inspectorate_Id { get; set; }
         public long? OperationType_Id { get; set; }
         public bool IsJuridical { get; set; }
+        /// <summary>An other inspectorate's check-up, stored as a temporary registration.</summary>
+        public bool IsCheckup { get; set; }
         public int Certificates { get; set; }
         public int Svrs { get; set; }
         public int Aggregates { get; set; }
@@ -196,6 +198,7 @@ namespace IS.DaldeNia.DAL.Registration
                 Inspectorate_Id = x.Inspectorate_Id,
                 OperationType_Id = x.OperationType_Id,
                 IsJuridical = juridical.Any(j => j.Id == x.Person_Id),
+                IsCheckup = (x as TempRegistrationOperation).IsCheckup == true,
                 Certificates = x.OperationSpecialDocument.Count(d => d.SpecialDocumentType_Id == PlatformSpecialDocumentTypeConsts.Checkup),
                 Svrs = x.OperationSpecialDocument.Count(d => d.SpecialDocumentType_Id == PlatformSpecialDocumentTypeConsts.Svr),
                 Aggregates = x.OperationSpecialDocument.Count(d => d.SpecialDocumentType_Id == PlatformSpecialDocumentTypeConsts.Aggregate),

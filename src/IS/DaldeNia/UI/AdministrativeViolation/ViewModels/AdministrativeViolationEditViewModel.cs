@@ -11,7 +11,7 @@ namespace IS.DaldeNia.UI.AdministrativeViolation.ViewModels
     /// <summary>
     /// A protocol of an administrative violation. The operation windows open it with no item (in
     /// Add or Edit mode) to make out a new protocol to the person they hand over, as the kind of
-    /// offender handed with it (ViolationAgent).
+    /// offender handed with it (ViolationAgent), drawn up by the current office.
     /// </summary>
     public class AdministrativeViolationEditViewModel : AbstractEditViewModel<Core.Data.AdministrativeViolation, AdministrativeViolationDAO, IEditView>
     {
@@ -23,6 +23,7 @@ namespace IS.DaldeNia.UI.AdministrativeViolation.ViewModels
                 Model.Person_Id = person.Id;
                 Model.ViolationAgent = violationAgent;
                 Model.ProtocolDate = DateTime.Today;
+                Model.Inspectorate_Id = Platform.DAL.Common.Current.Inspectorate_Id;
             }
             PersonName = person != null ? person.Name
                 : Model.Person_Id.HasValue ? GetDAO<PersonViewDAO>().GetById(Model.Person_Id.Value)?.Name : null;
