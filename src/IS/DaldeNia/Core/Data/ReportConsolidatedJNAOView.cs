@@ -4,8 +4,9 @@ namespace IS.DaldeNia.Core.Data
 {
     /// <summary>
     /// Row of the consolidated work report of the Yamal-Nenets form: one row per inspectorate
-    /// (Id = Inspectorate.Id) with the figures of the current calendar year and of the year before.
-    /// Figures the stored data has no source for (raids, violations, work on line, fines) are 0.
+    /// (Id = Inspectorate.Id) with the figures of the current calendar year and of the year before;
+    /// protocols are the office's administrative violations. Figures the stored data has no source
+    /// for (raids, violations found, work on line, fines) are 0.
     /// </summary>
     public class ReportConsolidatedJNAOView : DomainObject
     {
