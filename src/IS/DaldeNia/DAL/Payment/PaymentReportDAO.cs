@@ -102,7 +102,8 @@ namespace IS.DaldeNia.DAL.Payment
             var checkups = ReportFacts.Checkups(_context, inspectorate_Id, beginDate, endDate);
             DateTime from = beginDate.Date, to = endDate.Date.AddDays(1);
             var protocols = _context.DbSet<AdministrativeViolation>()
-                .Where(x => (inspectorate_Id == null || x.Inspectorate_Id == inspectorate_Id) && x.ProtocolDate >= from && x.ProtocolDate < to).ToList();
+                .Where(x => (inspectorate_Id == null || x.Inspectorate_Id == inspectorate_Id) && x.ProtocolDate >= from && x.ProtocolDate < to)
+                .Select(x => x.Inspectorate_Id).ToList();
             return ReportFacts.Offices(_context, inspectorate_Id, regionCode ?? Current.RegionCode).Select(office =>
             {
                 var ops = operations.Where(x => x.Inspectorate_Id == office.Id).ToList();
@@ -124,7 +125,7 @@ namespace IS.DaldeNia.DAL.Payment
                     TempRegistrationCountPh = ofType(PlatformOperationTypeConsts.TempRegistrationOperation, false),
                     TempRegistrationCountJr = ofType(PlatformOperationTypeConsts.TempRegistrationOperation, true),
                     CertificateTotalCount = ops.Sum(x => x.Svrs),
-                    ProtocolCount = protocols.Count(x => x.Inspectorate_Id == office.Id),
+                    ProtocolCount = protocols.Count(x => x == office.Id),
                     PsmDataChangeCount = ops.Count(x => x.OperationType_Id == 25),
                     AggregateCertificateCountPh = ops.Where(x => !x.IsJuridical).Sum(x => x.Aggregates),
                     AggregateCertificateCountJr = ops.Where(x => x.IsJuridical).Sum(x => x.Aggregates)
