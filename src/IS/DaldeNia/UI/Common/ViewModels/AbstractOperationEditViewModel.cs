@@ -344,6 +344,22 @@ namespace IS.DaldeNia.UI.Common.ViewModels
                 base.Cancel();
         }
 
+        /// <summary>
+        /// Shows through uiContext, on the window's thread, the failure of a number check that ran
+        /// on a pool thread. A window already closed drops it: an exception here would end the
+        /// program from that pool thread.
+        /// </summary>
+        protected void ShowCheckFailure(SynchronizationContext uiContext, Exception ex)
+        {
+            try
+            {
+                if (_view != null)
+                    uiContext.Send(x => _view.ShowMessage("Ошибка при проверке реквизитов машины. " + Environment.NewLine
+                        + Platform.Common.ExceptionHelper.GetFullMessage(ex), MessageBoxButton.OK, MessageBoxImage.Exclamation), null);
+            }
+            catch (Exception) { }
+        }
+
         /// <summary>Lets go of the unit of work (the window is closed).</summary>
         public virtual void Dispose()
         {
