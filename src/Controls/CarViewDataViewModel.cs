@@ -174,16 +174,15 @@ namespace IS.DaldeNia.UI.Registration.Controls
 
 						foreach (CarView item in DataCollection)
 						{
-							// IsInMortgage and IsInConstraint are read with .Value, so every row
-							// needs both flags set.
-							if (item.IsInMortgage.Value)
+							// A null IsInMortgage or IsInConstraint flag counts as not set.
+							if (item.IsInMortgage == true)
 							{
 								// Each name is added as a new line followed by ", "; for two cars
 								// A and B this gives "\nA, \nB, ".
 								cars += "\n" + item.CarNameAndMark + ", ";
 							}
 
-							if (item.IsInConstraint.Value)
+							if (item.IsInConstraint == true)
 							{
 								constraints += "\n" + item.CarNameAndMark + ", ";
 							}
