@@ -439,9 +439,10 @@ namespace IS.DaldeNia.UI.Registration.Forms
 
             // The car the card was opened for is always kept in the list, even when it is
             // unchecked or ForAll is cleared. If that car is missing from PersonCars, for example
-            // because it is archived, FirstOrDefault adds a null entry.
-            if (!CarsToConstrainList.Any(x => x.Car_Id == Model.Car_Id.Value))
-                CarsToConstrainList.Add(PersonCars.FirstOrDefault(x => x.Car_Id == Model.Car_Id.Value));
+            // because it is archived, nothing is added for it.
+            var ownCar = PersonCars.FirstOrDefault(x => x.Car_Id == Model.Car_Id.Value);
+            if (ownCar != null && !CarsToConstrainList.Any(x => x.Car_Id == Model.Car_Id.Value))
+                CarsToConstrainList.Add(ownCar);
         }
 
         /// <summary>
@@ -617,7 +618,7 @@ namespace IS.DaldeNia.UI.Registration.Forms
                 // The base save runs first so that the new restrictions have Ids. The scan copies
                 // below point at item.Id.
                 var save = base.Save(exit);
-                if (ForAll)
+                if (ForAll && items.Count > 0)
                 {
                     var newPhotocopyList = new List<Photocopy>();
                     PhotocopyDAO practiceObjectRegistrationPhotocopyDAO = GetDAO<PhotocopyDAO>();
