@@ -81,9 +81,9 @@ namespace IS.DaldeNia.UI.Registration.Forms
             // leaves it off, unless the check below turns it back on.
             IsManyConstraintsOnCar = GetDAO<RegionOptionDAO>().Get(227L).ValueData == "1";
 
-            // A constraint that already has type rows always gets the per-type list, whatever the
-            // region option says.
-            if (Model.CarConstraint.CarConstraintCarConstraintType.Count > 0)
+            // With the region option on, or for a constraint that already has type rows, the per-type
+            // list is built.
+            if (IsManyConstraintsOnCar || Model.CarConstraint.CarConstraintCarConstraintType.Count > 0)
             {
                 CarConstraintCarConstraintTypeList =
                     new RangeListCollectionView(
