@@ -95,11 +95,10 @@ namespace IS.DaldeNia.UI.Registration.Forms
                 GetCheckUpEndDate = (d) =>
                     {
                         // With this option on, the period runs to the last day of the same month
-                        // one year later. Example: 15 March 2024 gives 15 March 2025, then 15
-                        // April 2025, then minus 15 days gives 31 March 2025.
+                        // one year later. Example: 15 March 2024 gives 15 March 2025, then moving
+                        // to the end of that month gives 31 March 2025.
                         var date = d.AddYears(1);
-                        date = date.AddMonths(1);
-                        return date.AddDays(-d.Day);
+                        return date.AddDays(DateTime.DaysInMonth(date.Year, date.Month) - date.Day);
                     };  
             }
             else
