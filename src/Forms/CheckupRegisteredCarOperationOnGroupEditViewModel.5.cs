@@ -58,9 +58,8 @@ namespace IS.DaldeNia.UI.Registration.Forms
 
             xlWorkBook = ExcelHelper.GetXlc(PrintTypeConsts.PrintCertificateOnGroup, ref refValue, true);
 
-            // Only template type "2" returns when no workbook is obtained; other types go on to
-            // the sheet calls with a null workbook.
-            if (ClientOptionManager.TemplatesType == "2" && xlWorkBook == null)
+            // When no workbook is obtained, nothing is printed.
+            if (xlWorkBook == null)
                 return;
 
             wrkSheet = ExcelHelper.GetSheet(xlWorkBook, 1);
