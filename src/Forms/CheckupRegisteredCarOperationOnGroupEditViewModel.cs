@@ -73,9 +73,12 @@ namespace IS.DaldeNia.UI.Registration.Forms
             if (GetDAO<RegionOptionDAO>().Get(266L).ValueData == "1")
             {
                 // Counts a year from the operation date and then moves to the last day of that
-                // month. For example, 15.03.2024 gives 15.03.2025, plus one month gives
-                // 15.04.2025, minus 15 days gives 31.03.2025.
-                GetCheckUpEndDate = d => d.AddYears(1).AddMonths(1).AddDays(-d.Day);
+                // month. For example, 15.03.2024 gives 15.03.2025, which moves to 31.03.2025.
+                GetCheckUpEndDate = d =>
+                {
+                    var y = d.AddYears(1);
+                    return y.AddDays(DateTime.DaysInMonth(y.Year, y.Month) - y.Day);
+                };
             }
             else
             {
@@ -318,10 +321,7 @@ namespace IS.DaldeNia.UI.Registration.Forms
                 #region Ламинационные пакеты
 
                 //Отмена вывоза,возвращение пакета
-                if (IsIssueLamBag)
-                {
-                    CountLamBag++;
-                }
+                CountLamBag++;
 
                 #endregion
 
@@ -499,16 +499,16 @@ namespace IS.DaldeNia.UI.Registration.Forms
                     // Rescales the running total rather than recomputing it: multiplies by the new
                     // percent and divides by the old one, treating a null percent as 100. For
                     // example, a total of 500 at 100 percent that moves to 80 percent becomes 500
-                    // * 80 / 100 = 400. A new null percent converts to 0 and zeroes the total. If
+                    // * 80 / 100 = 400. A new null percent is also treated as 100. If
                     // the old percent is 0, this divides by zero.
-                    SumMoneyOperationGT = SumMoneyOperationGT * Convert.ToInt32(percentDiscountHelp.PercentDiscountGP) / percentHelp;
+                    SumMoneyOperationGT = SumMoneyOperationGT * (percentDiscountHelp.PercentDiscountGP ?? 100) / percentHelp;
                 }
 
                 if (Model.PercentDiscountSB != percentDiscountHelp.PercentDiscountSB)
                 {
                     int percentHelp = Model.PercentDiscountSB ?? 100;
                     Model.PercentDiscountSB = percentDiscountHelp.PercentDiscountSB;
-                    SumMoneyOperationSB = SumMoneyOperationSB * Convert.ToInt32(percentDiscountHelp.PercentDiscountSB) / percentHelp;
+                    SumMoneyOperationSB = SumMoneyOperationSB * (percentDiscountHelp.PercentDiscountSB ?? 100) / percentHelp;
                 }
                 RefreshPaidActionCollection();
                 OnPropertyChanged(() => PercentDiscount);
