@@ -142,7 +142,7 @@ namespace IS.DaldeNia.UI.Registration.Forms
                 // Shows the form the last vehicle will take in the same series, zero-padded to six
                 // digits: first number 120 with 3 vehicles gives 000122. With nothing selected it
                 // stays empty.
-                this.LastSpecialDocument = _countSelected == 0 ? "" : String.Format("{0} {1:000000}", this.SpecialDocument.SpecialDocumentBlock.Serie,
+                this.LastSpecialDocument = _countSelected == 0 || value == null ? "" : String.Format("{0} {1:000000}", this.SpecialDocument.SpecialDocumentBlock.Serie,
                     this.SpecialDocument.Number + _countSelected - 1);
                 OnPropertyChanged(() => this.SpecialDocument);
             }
@@ -266,6 +266,7 @@ namespace IS.DaldeNia.UI.Registration.Forms
                 {
                     listOnPrint = new List<CheckupTempRegistrationCarOperation>();
                     List<OperationSpecialDocument> listOperationsSpecialDocujments = new List<OperationSpecialDocument>();
+                    var paidActionsBefore = new List<Platform.Core.Data.PaidAction>(Model.PaidAction);
                     try
                     {
                         string error = "";
@@ -381,11 +382,17 @@ namespace IS.DaldeNia.UI.Registration.Forms
                     }
                     catch (Exception exc)
                     {
-                        // On any failure the links added to Model and the extra operations are
-                        // removed from the local context, so a retry starts from the state the
+                        // On any failure the fees and links added to Model and the extra operations
+                        // with theirs are removed from the local context, so a retry starts from the state the
                         // group had before. recure keeps the transaction from completing, which
                         // rolls back the database work too.
                         recure = true;
+                        foreach (var paid in Model.PaidAction.Except(paidActionsBefore).ToList())
+                        {
+                            GetDAO<PaidActionDAO>().DeleteFromLocal(paid);
+                            Model.PaidAction.Remove(paid);
+                        }
+                        this.RefreshPaidActionCollection();
                         int count = Model.OperationSpecialDocument.Count;
                         for (int i = 0; i < count; i++)
                         {
@@ -396,6 +403,10 @@ namespace IS.DaldeNia.UI.Registration.Forms
                         }
                         foreach (var item in CheckupTempRegistrationCarOperationList)
                         {
+                            foreach (var paid in item.PaidAction.ToList())
+                                GetDAO<PaidActionDAO>().DeleteFromLocal(paid);
+                            foreach (var link in item.OperationSpecialDocument.ToList())
+                                GetDAO<OperationSpecialDocumentDAO>().DeleteFromLocal(link);
                             GetDAO<CheckupTempRegistrationCarOperationDAO>().DeleteFromLocal(item);
                         }
                         CheckupTempRegistrationCarOperationList.Clear();
@@ -445,6 +456,10 @@ namespace IS.DaldeNia.UI.Registration.Forms
                     }
                     throw new ApplicationException("Невозможно сохранить запись: " + message);
                 }
+            }
+            else
+            {
+                throw new ApplicationException("Невозможно сохранить запись.");
             }
         }
     }
