@@ -58,10 +58,8 @@ namespace IS.DaldeNia.UI.Registration.Forms
                 GetCheckUpEndDate = delegate(System.DateTime d)
                 {
                     var nextMonth = d.AddYears(1).AddMonths(1);
-                    // Last day of the month one month past the same month next year; e.g. 15 Mar
-                    // 2023 gives 30 Apr 2024 (AddMonths(1) lands on 15 Apr, then the day count is
-                    // subtracted, stepping back to the last day of March, and AddYears(1) has
-                    // already moved it to 2024 — so 15 Mar 2023 yields 31 Mar 2024).
+                    // Last day of the same month next year: 15 Mar 2023 gives 15 Apr 2024, and
+                    // stepping back its 15 days yields 31 Mar 2024.
                     var result = nextMonth.AddDays(-nextMonth.Day);
                     return result;
                 };
@@ -196,9 +194,8 @@ namespace IS.DaldeNia.UI.Registration.Forms
                         return false;
                     }
                 }
-                // Decreased even when pouches are not issued, but on deselect it is restored only
-                // when they are; toggling IsIssueLamBag between the two leaves the counter
-                // shifted.
+                // Decreased even when pouches are not issued and restored on every deselect, so
+                // the counter follows the selection whichever way IsIssueLamBag is set.
                 CountLamBag -= 1;
                 _countSelected += 1;
 
@@ -219,10 +216,7 @@ namespace IS.DaldeNia.UI.Registration.Forms
             else
             {
                 _countSelected -= 1;
-                if (IsIssueLamBag)
-                {
-                    CountLamBag += 1;
-                }
+                CountLamBag += 1;
 
                 if (!isTrailer)
                 {
@@ -279,22 +273,54 @@ namespace IS.DaldeNia.UI.Registration.Forms
                     int oldPercent = Model.PercentDiscountGP ?? 100;
                     Model.PercentDiscountGP = newP.PercentDiscountGP;
                     // Rescales the running sum from the old percent to the new one, e.g. 1000 at
-                    // 100% becomes 500 at 50%. Convert.ToInt32 of a null percent gives 0, which
-                    // zeroes the sum, and the next change then divides by the stored null counted
-                    // as 100. An old percent of 0 would divide by zero.
-                    SumMoneyOperationGT = SumMoneyOperationGT * Convert.ToInt32(newP.PercentDiscountGP) / oldPercent;
+                    // 100% becomes 500 at 50%. A null percent counts as 100, as on selection; from
+                    // an old percent of 0 the sum is rebuilt from the selected machines.
+                    int newPercent = newP.PercentDiscountGP ?? 100;
+                    if (oldPercent != 0)
+                    {
+                        SumMoneyOperationGT = SumMoneyOperationGT * newPercent / oldPercent;
+                    }
+                    else
+                    {
+                        SumMoneyOperationGT = 0;
+                        foreach (var item in TempRegistrationListBox.Where(x => x.IsSelected))
+                        {
+                            var type = GetSelectedPaidActionType(item, 3);
+                            if (!personHasNoGostax && type != null) SumMoneyOperationGT += type.Price.Value * newPercent / 100;
+                        }
+                    }
                 }
                 if (Model.PercentDiscountSB != newP.PercentDiscountSB)
                 {
                     int oldPercent = Model.PercentDiscountSB ?? 100;
                     Model.PercentDiscountSB = newP.PercentDiscountSB;
-                    SumMoneyOperationSB = SumMoneyOperationSB * Convert.ToInt32(newP.PercentDiscountSB) / oldPercent;
+                    int newPercent = newP.PercentDiscountSB ?? 100;
+                    if (oldPercent != 0)
+                    {
+                        SumMoneyOperationSB = SumMoneyOperationSB * newPercent / oldPercent;
+                    }
+                    else
+                    {
+                        SumMoneyOperationSB = 0;
+                        foreach (var item in TempRegistrationListBox.Where(x => x.IsSelected))
+                        {
+                            var type = GetSelectedPaidActionType(item, 2);
+                            if (type != null) SumMoneyOperationSB += type.Price.Value * newPercent / 100;
+                        }
+                    }
                 }
 
                 RefreshPaidActionCollection();
 
                 OnPropertyChanged(() => PercentDiscount);
             }
+        }
+
+        private PaidActionType GetSelectedPaidActionType(TempRegistrationListBoxItem item, int paymentGroup)
+        {
+            bool isTrailer = MarkGroupDAO.GetLevel1MarkGroup(item.TempRegistration.MarkGroup_Id.Value) == MarkGroupConsts.Trailer;
+            var list = isTrailer ? listPaidActionForTrailer : listPaidActionForCar;
+            return list.FirstOrDefault(x => x.IsActive && x.PaymentGroup.Id == paymentGroup);
         }
 
         public List<TempRegistrationListBoxItem> TempRegistrationListBox { get; set; }
