@@ -276,9 +276,10 @@ namespace IS.DaldeNia.UI.Registration.Forms
                             Model.AgreementEndDate = stateMent.AgreementEndDate;
                             Model.MortgageContractNumber = stateMent.AgreementNumber;
                             // A mortgagee is matched by exact name only when the statement carries
-                            // one. GetByName returning null would throw on .Id.
-                            if (stateMent.MortgageeName != null)
-                                Model.Mortgagee_Id = GetDAO<MortgageCompanyDAO>().GetByName(stateMent.MortgageeName).Id;
+                            // one. With no matching company, the mortgagee is left unset.
+                            var mortgagee = stateMent.MortgageeName != null ? GetDAO<MortgageCompanyDAO>().GetByName(stateMent.MortgageeName) : null;
+                            if (mortgagee != null)
+                                Model.Mortgagee_Id = mortgagee.Id;
                             // Builds "Surname Firstname[ Middlename]". Example: "Ivanov Ivan
                             // Ivanovich"; without a middle name, "Ivanov Ivan".
                             Model.MortgageeEmpoweredName = stateMent.MortgageeEmpoweredSurname + " " +
