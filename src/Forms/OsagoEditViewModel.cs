@@ -92,8 +92,8 @@ namespace IS.DaldeNia.UI.Registration.Forms {
             get { return this.Model.Number; }
             set {
                 // The number is left-padded with zeros to 10 characters, so "12345" becomes
-                // "0000012345"; a null value throws here.
-                this.Model.Number = value.PadLeft(10, '0');
+                // "0000012345"; an empty or null value clears the number.
+                this.Model.Number = string.IsNullOrEmpty(value) ? null : value.PadLeft(10, '0');
                 this.OnPropertyChanged(() => this.OsagoNumber);
             }
         }
