@@ -340,14 +340,14 @@ namespace IS.DaldeNia.UI.Registration.Forms
                     {
                         if (_view != null)
                         {
-                            _view.CarInfoForm.Execute(ExecuteType.ReadOnly, c as CarView, null);
+                            uiContext.Send(state => _view.CarInfoForm.Execute(ExecuteType.ReadOnly, c as CarView, null), null);
                         }
                     }
                     else if (c is Stealing)
                     {
                         if (_view != null)
                         {
-                            _view.StealingEditForm.Execute(ExecuteType.ReadOnly, c as Stealing, null);
+                            uiContext.Send(state => _view.StealingEditForm.Execute(ExecuteType.ReadOnly, c as Stealing, null), null);
                         }
                     }
                     else
@@ -605,19 +605,21 @@ namespace IS.DaldeNia.UI.Registration.Forms
         {
             // After a factory is picked, links it to the current make if needed, reloads the list,
             // and selects it. This changes nothing while no make is chosen. The UnitOfWork here is
-            // not saved explicitly.
+            // saved explicitly.
             _view.SelectFactory.Execute(DataFormExecuteType.Select, new AfterExecuteAction<OriginFactory>(item =>
                                                                                                       {
                                                                                                           long _originfactoryId = item.Id;
 
                                                                                                           using (UnitOfWork unitOfWork = new UnitOfWork(false))
                                                                                                           {
-                                                                                                              if (Mark != null && item != null)
+                                                                                                              if (Mark != null && item != null && MarkOriginFactoryCollection.Cast<MarkOriginFactory>().All(x => x.OriginFactory_Id != item.Id))
                                                                                                               {
                                                                                                                   Mark mark = new MarkDAO(unitOfWork).GetById(Mark.Id);
                                                                                                                   MarkOriginFactory mof1 = new MarkOriginFactory(false, item.Id, mark.Id, new OriginFactoryDAO(unitOfWork).GetById(item.Id), mark);
 
                                                                                                                   new MarkOriginFactoryDAO(unitOfWork).AddOriginFactoryToMark(mark, mof1);
+
+                                                                                                                  unitOfWork.SaveChanges();
 
                                                                                                               }
                                                                                                           }
@@ -666,8 +668,8 @@ namespace IS.DaldeNia.UI.Registration.Forms
         }
         /// <summary>
         /// EndInvoke rethrows any exception from the check, including the NotSupportedException for
-        /// an unknown match type. It is swallowed here so a failed check never crashes the pool
-        /// thread; the user just gets no warning.
+        /// an unknown match type. It is shown to the user here, and a failed check never crashes
+        /// the pool thread.
         /// </summary>
         private void CallbackMyAsyncModelPropertyChanged(IAsyncResult result)
         {
@@ -676,9 +678,9 @@ namespace IS.DaldeNia.UI.Registration.Forms
                 _myAsyncModelPropertyChanged.EndInvoke(result);
                 flagExecuteMyAsynModel = true;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                return;
+                ShowCheckFailure(uiContext, ex);
             }
         }
     }
