@@ -173,7 +173,7 @@ namespace IS.DaldeNia.UI.Registration.Infrastructure
                             Common.Helpers.WordHelper.SetCell(objExcel, 1, countRowstandart, 1, (countOperation + 1).ToString());
                             Common.Helpers.WordHelper.SetCell(objExcel, 1, countRowstandart, 2, item.CarNameAndMark != null ? item.CarNameAndMark.ToString() : "");
                             Common.Helpers.WordHelper.SetCell(objExcel, 1, countRowstandart, 3, item.IssueYear.HasValue ? item.IssueYear.ToString() : "");
-                            Common.Helpers.WordHelper.SetCell(objExcel, 1, countRowstandart, 4, item.IssuedGrz.ToString());
+                            Common.Helpers.WordHelper.SetCell(objExcel, 1, countRowstandart, 4, item.IssuedGrz != null ? item.IssuedGrz.ToString() : "");
                             Common.Helpers.WordHelper.SetCell(objExcel, 1, countRowstandart, 5, item.WorkNumberText);
                             Common.Helpers.WordHelper.SetCell(objExcel, 1, countRowstandart, 6, item.EngineNumberText);
                             Common.Helpers.WordHelper.SetCell(objExcel, 1, countRowstandart, 7, item.TransmissionNumberText);
@@ -227,7 +227,7 @@ namespace IS.DaldeNia.UI.Registration.Infrastructure
                             countRows = countOperation + 1;
                         Common.Helpers.WordHelper.SetCell(objExcel, 2, countRows, 1, countOperation.ToString());
                         Common.Helpers.WordHelper.SetCell(objExcel, 2, countRows, 2, item.Mark);
-                        Common.Helpers.WordHelper.SetCell(objExcel, 2, countRows, 3, item.IssuedGrz.ToString());
+                        Common.Helpers.WordHelper.SetCell(objExcel, 2, countRows, 3, item.IssuedGrz != null ? item.IssuedGrz.ToString() : "");
                         Common.Helpers.WordHelper.SetCell(objExcel, 2, countRows, 4, item.CheckupResult != null ? item.CheckupResult.ToString() : "");
                         Common.Helpers.WordHelper.SetCell(objExcel, 2, countRows, 6, item.Note);
                     }
@@ -241,7 +241,7 @@ namespace IS.DaldeNia.UI.Registration.Infrastructure
                         countRows = countOperation + 2;
                         Common.Helpers.WordHelper.SetCell(objExcel, 2, countRows, 1, countOperation.ToString());
                         Common.Helpers.WordHelper.SetCell(objExcel, 2, countRows, 2, item.Mark);
-                        Common.Helpers.WordHelper.SetCell(objExcel, 2, countRows, 3, item.IssuedGrz.ToString());
+                        Common.Helpers.WordHelper.SetCell(objExcel, 2, countRows, 3, item.IssuedGrz != null ? item.IssuedGrz.ToString() : "");
                         Common.Helpers.WordHelper.SetCell(objExcel, 2, countRows, 4, item.CheckupResult != null ? item.CheckupResult.ToString() : ""); 
                     }
                     countOperation++;
@@ -325,7 +325,7 @@ namespace IS.DaldeNia.UI.Registration.Infrastructure
                             Common.Helpers.WordHelper.SetCell(objExcel, 1, countRowstandart, 1, (countOperation + 1).ToString());
                             Common.Helpers.WordHelper.SetCell(objExcel, 1, countRowstandart, 2, item.CarNameAndMark != null ? item.CarNameAndMark.ToString() : "");
                             Common.Helpers.WordHelper.SetCell(objExcel, 1, countRowstandart, 3, item.IssueYear.HasValue ? item.IssueYear.ToString() : "");
-                            Common.Helpers.WordHelper.SetCell(objExcel, 1, countRowstandart, 4, item.IssuedGrz.ToString());
+                            Common.Helpers.WordHelper.SetCell(objExcel, 1, countRowstandart, 4, item.IssuedGrz != null ? item.IssuedGrz.ToString() : "");
                             Common.Helpers.WordHelper.SetCell(objExcel, 1, countRowstandart, 5, item.WorkNumberText);
                             Common.Helpers.WordHelper.SetCell(objExcel, 1, countRowstandart, 6, item.EngineNumberText);
                             Common.Helpers.WordHelper.SetCell(objExcel, 1, countRowstandart, 7, item.TransmissionNumberText);
