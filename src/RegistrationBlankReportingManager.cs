@@ -67,7 +67,7 @@ namespace IS.DaldeNia.UI.Registration
                 ParameterHelper.GetByName(report.Parameters, "SerieGRZ").Value =
                     !string.IsNullOrWhiteSpace(item.GrzSerie)
                         ? item.GrzSerie
-                        : !string.IsNullOrWhiteSpace(parent?.GrzSerie.ToString()) ? parent.GrzSerie : " ";
+                        : !string.IsNullOrWhiteSpace(parent?.GrzSerie) ? parent.GrzSerie : " ";
                 ParameterHelper.GetByName(report.Parameters, "TypeGrz").Value = item.SubtypeType.ToString();
                 // The region code is padded to two digits, so 5 becomes "05". It falls back to the
                 // parent's code the same way as the number and series.
@@ -199,7 +199,7 @@ namespace IS.DaldeNia.UI.Registration
         /// <returns></returns>
         private static XtraReport PrintCheckupFront(CheckupRegisteredCarOperation item, CarView carView)
         {
-            // Unlike the back page, this page catches its own failures.
+            // As on the back page, a failure reaches the caller, which shows the message.
             try
             {
                 XtraReport report = XtraReport.FromFile(
@@ -212,9 +212,7 @@ namespace IS.DaldeNia.UI.Registration
             }
             catch
             {
-                // On any failure this returns null instead of throwing, so the caller's array then
-                // holds null in the front position and no message is shown for it.
-                return null;
+                throw;
             }
         }
         #endregion
@@ -389,7 +387,7 @@ namespace IS.DaldeNia.UI.Registration
                     ParameterHelper.GetByName(report.Parameters, "PersonNext").Value += ReportHelper.GetFirstTillWhitespace(", " + item.PersonAddress, personAddressLength);
                     // Whatever does not fit goes on the third line.
                     ParameterHelper.GetByName(report.Parameters, "PersonNext3").Value =
-                        ReportHelper.GetRestFromWhitespace(item.PersonAddress, personAddressLength);
+                        ReportHelper.GetRestFromWhitespace(", " + item.PersonAddress, personAddressLength);
                 }
                 else
                 {
@@ -397,7 +395,7 @@ namespace IS.DaldeNia.UI.Registration
                     // of 50 characters is used for the address.
                     ParameterHelper.GetByName(report.Parameters, "PersonNext").Value += ReportHelper.GetFirstTillWhitespace(", " + item.PersonAddress, 50);
                     ParameterHelper.GetByName(report.Parameters, "PersonNext3").Value =
-                        ReportHelper.GetRestFromWhitespace(item.PersonAddress, 50);
+                        ReportHelper.GetRestFromWhitespace(", " + item.PersonAddress, 50);
                 }
                 ParameterHelper.GetByName(report.Parameters, "Day").Value =
                     item.OperationDate.Value.Day.ToString().PadLeft(2, '0');
@@ -681,8 +679,8 @@ namespace IS.DaldeNia.UI.Registration
         /// <param name="listCarView"></param>
         public static void PrintMortgageeOnMoreCars(MortgageOperationView item, System.Collections.Generic.List<CarView> listCarView)
         {
-            // Both pages are built before the preview opens. Each page builder returns null on its
-            // own failures instead of throwing.
+            // Both pages are built before the preview opens. A failure of either page reaches the
+            // catch below.
             try
             {
                 // The front page goes first, then the back.
@@ -703,8 +701,7 @@ namespace IS.DaldeNia.UI.Registration
         /// <returns></returns>
         private static XtraReport PrintMortgageeOnMoreCarFront(MortgageOperationView item, ref System.Collections.Generic.List<CarView> listCarView)
         {
-            // Any failure returns null, so the front page is then missing from the preview and no
-            // message is shown.
+            // Any failure is passed on to the caller, which shows the message.
             try
             {
                 var report = XtraReport.FromFile(
@@ -777,7 +774,7 @@ namespace IS.DaldeNia.UI.Registration
             }
             catch
             {
-                return null;
+                throw;
             }
         }
 
@@ -839,8 +836,7 @@ namespace IS.DaldeNia.UI.Registration
             }
             catch
             {
-                // Any failure returns null, so the back page is then missing from the preview.
-                return null;
+                throw;
             }
         }
         #endregion
