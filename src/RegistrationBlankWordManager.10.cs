@@ -55,6 +55,8 @@ namespace IS.DaldeNia.UI.Registration
                 return;
             }
           
+            try
+            {
             // The fields below are filled one by one by key, so each key must exist in the
             // PrintRegStaimentYanaoPhysical template.
             WordHelper.SetTemplate(doc, app, "INSP_NAME", inspectorateShortPrintName);
@@ -357,7 +359,7 @@ namespace IS.DaldeNia.UI.Registration
             WordHelper.SetTemplate(doc, app, "GOSNUM_REG", !String.IsNullOrEmpty(item.GrzRegion.ToString()) ? item.GrzRegion.ToString() : " ");
 
             // The plate number is padded to four digits, so 45 prints as 0045.
-            WordHelper.SetTemplate(doc, app, "GOSNUM_NUM", !String.IsNullOrEmpty(item.GrzNumber.ToString().PadLeft(4, '0')) ? item.GrzNumber.ToString().PadLeft(4, '0') : " ");
+            WordHelper.SetTemplate(doc, app, "GOSNUM_NUM", !String.IsNullOrEmpty(item.GrzNumber.ToString()) ? item.GrzNumber.ToString().PadLeft(4, '0') : " ");
 
             WordHelper.SetTemplate(doc, app, "GOSNUM_SER", !String.IsNullOrEmpty(item.GrzSerie) ? item.GrzSerie : " ");
 
@@ -580,9 +582,12 @@ namespace IS.DaldeNia.UI.Registration
                     WordHelper.SetTemplate(doc, app, "DOVER", op.EmpoweredAuthorityDocument);
                 }
             }
-            // ReleaseWord runs last, after every field is set. An exception in any step above
-            // skips it.
+            // ReleaseWord runs last, after every field is set, also when a step above throws.
+            }
+            finally
+            {
             WordHelper.ReleaseWord(app, doc);
+            }
 
         }
     }
