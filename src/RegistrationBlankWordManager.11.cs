@@ -52,6 +52,8 @@ namespace IS.DaldeNia.UI.Registration
 
                 return;
             }
+            try
+            {
             WordHelper.SetTemplate(document, fileName, "INSP_NAME", inspectorateShortPrintName);
 
 
@@ -79,12 +81,12 @@ namespace IS.DaldeNia.UI.Registration
 
             //Регистрационные документы снимаемого с учета автомобиля
             WordHelper.SetTemplate(document, fileName, "TP", string.IsNullOrEmpty(car.DiscardPsmSerie) || !car.DiscardPsmNumber.HasValue ? " " :
-            string.Format("ПСМ: {0} {1:000000},{2},{3:dd.MM.yyyy}", car.DiscardPsmSerie, car.DiscardPsmNumber, car.DiscardPsmIssued.ToUpper(), car.DiscardPsmIssueDate));
+            string.Format("ПСМ: {0} {1:000000},{2},{3:dd.MM.yyyy}", car.DiscardPsmSerie, car.DiscardPsmNumber, car.DiscardPsmIssued?.ToUpper(), car.DiscardPsmIssueDate));
             // The owner's documents carry the vehicle passport and the view item carries the
             // registration certificate. Each field is filled only when both the series and the
             // number are present, otherwise a single space.
             WordHelper.SetTemplate(document, fileName, "SW_OLD", string.IsNullOrEmpty(item.DiscardSvrSerie) || !item.DiscardSvrNumber.HasValue ? " " :
-            string.Format("СВР: {0} {1:000000},{2},{3:dd.MM.yyyy}", item.DiscardSvrSerie, item.DiscardSvrNumber, item.DiscardSvrIssued.ToUpper(), item.DiscardSvrIssueDate));
+            string.Format("СВР: {0} {1:000000},{2},{3:dd.MM.yyyy}", item.DiscardSvrSerie, item.DiscardSvrNumber, item.DiscardSvrIssued?.ToUpper(), item.DiscardSvrIssueDate));
 
             // text stays empty. It is written into the "SZ" placeholder at the end, which clears
             // any plain "SZ" key left in the template after the numbered SZ0..SZ2 keys are filled.
@@ -98,12 +100,12 @@ namespace IS.DaldeNia.UI.Registration
             {
                 // This string has two spaces after the number, unlike the single-line "TP" field
                 // above. The wrapped document list keeps its own spacing.
-                SZ += string.Format("ПСМ: {0} {1:000000},  {2},{3:dd.MM.yyyy}", car.DiscardPsmSerie, car.DiscardPsmNumber, car.DiscardPsmIssued.ToUpper(), car.DiscardPsmIssueDate);
+                SZ += string.Format("ПСМ: {0} {1:000000},  {2},{3:dd.MM.yyyy}", car.DiscardPsmSerie, car.DiscardPsmNumber, car.DiscardPsmIssued?.ToUpper(), car.DiscardPsmIssueDate);
             }
             if (!string.IsNullOrWhiteSpace(item.DiscardSvrSerie)
                 && item.DiscardSvrNumber.HasValue)
             {
-                SZ += " " + string.Format("СВР: {0} {1:000000},  {2},{3:dd.MM.yyyy}", item.DiscardSvrSerie, item.DiscardSvrNumber, item.DiscardSvrIssued.ToUpper(), item.DiscardSvrIssueDate);
+                SZ += " " + string.Format("СВР: {0} {1:000000},  {2},{3:dd.MM.yyyy}", item.DiscardSvrSerie, item.DiscardSvrNumber, item.DiscardSvrIssued?.ToUpper(), item.DiscardSvrIssueDate);
             }
             if (car.Leasing != null)
             {
@@ -290,9 +292,9 @@ namespace IS.DaldeNia.UI.Registration
             WordHelper.SetTemplate(document, fileName, "KPP_NUM", CarValidate.CheckAggregateNumber(item.TransmissionNumber));
             WordHelper.SetTemplate(document, fileName, "GOSNUM_TYPE", !string.IsNullOrEmpty(item.SubtypeType) ? item.SubtypeType : " ");
             WordHelper.SetTemplate(document, fileName, "GOSNUM_REG", !string.IsNullOrEmpty(item.GrzRegion.ToString()) ? item.GrzRegion.ToString() : " ");
-            // Padding a null number gives "0000", which is never empty, so a missing plate number
-            // prints as zeros, not a space. TP_NUM below acts the same way with "000000".
-            WordHelper.SetTemplate(document, fileName, "GOSNUM_NUM", !string.IsNullOrEmpty(item.GrzNumber.ToString().PadLeft(4, '0')) ? item.GrzNumber.ToString().PadLeft(4, '0') : " ");
+            // The number is tested before padding, so a missing plate number prints as a space, not
+            // zeros. TP_NUM below acts the same way.
+            WordHelper.SetTemplate(document, fileName, "GOSNUM_NUM", !string.IsNullOrEmpty(item.GrzNumber.ToString()) ? item.GrzNumber.ToString().PadLeft(4, '0') : " ");
             WordHelper.SetTemplate(document, fileName, "GOSNUM_SER", !string.IsNullOrEmpty(item.GrzSerie) ? item.GrzSerie : " ");
             WordHelper.SetTemplate(document, fileName, "SW_SER", !string.IsNullOrEmpty(item.SvrSerie) ? item.SvrSerie : " ");
             WordHelper.SetTemplate(document, fileName, "SW_NUM", !string.IsNullOrEmpty(item.SvrNumber.ToString()) ? item.SvrNumber.ToString().PadLeft(6, '0') : " ");
@@ -319,7 +321,7 @@ namespace IS.DaldeNia.UI.Registration
             WordHelper.SetTemplate(document, fileName, "NAME_MARK", !string.IsNullOrEmpty(item.CarNameAndMark) ? item.CarNameAndMark : " ");
             WordHelper.SetTemplate(document, fileName, "ZAVOD", !string.IsNullOrEmpty(item.OriginFactoryName) ? item.OriginFactoryName : " ");
             WordHelper.SetTemplate(document, fileName, "TP_SER", !string.IsNullOrEmpty(car.DiscardPsmSerie) ? car.DiscardPsmSerie : " ");
-            WordHelper.SetTemplate(document, fileName, "TP_NUM", !string.IsNullOrEmpty(car.DiscardPsmNumber.ToString().PadLeft(6, '0')) ? car.DiscardPsmNumber.ToString().PadLeft(6, '0') : " ");
+            WordHelper.SetTemplate(document, fileName, "TP_NUM", !string.IsNullOrEmpty(car.DiscardPsmNumber.ToString()) ? car.DiscardPsmNumber.ToString().PadLeft(6, '0') : " ");
             // The plate recorded for the car is printed as the discarded plate only when it
             // differs from the plate printed above, so the same plate is not shown twice.
             CarOperationDAO carOperationDAO = new CarOperationDAO(new UnitOfWork(false));
@@ -406,7 +408,11 @@ namespace IS.DaldeNia.UI.Registration
 
             // Release must come last. Any SetTemplate call after this point would act on a closed
             // document.
+            }
+            finally
+            {
             WordHelper.ReleaseWord(fileName, document);
+            }
         }
     }
 }
