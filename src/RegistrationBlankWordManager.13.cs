@@ -43,6 +43,8 @@ namespace IS.DaldeNia.UI.Registration
                 }
                 return;
             }
+            try
+            {
             WordHelper.SetTemplate(oBook, oExcel, "DISTRICT_NAME", inspectorateShortPrintName);
             WordHelper.SetTemplate(oBook, oExcel, "DISTRICT_NAME1", inspectorateShortPrintName);
             WordHelper.SetTemplate(oBook, oExcel, "DISTRICT_NAME2", inspectorateShortPrintName);
@@ -140,14 +142,14 @@ namespace IS.DaldeNia.UI.Registration
             WordHelper.SetTemplate(oBook, oExcel, "PSM", string.IsNullOrEmpty(carView.CurrentPsm) ? string.Empty : string.Format("{0}{1}", carView.CurrentPsm, carView.PsmIssueDate.HasValue ? string.Format(", выдан {0:dd.MM.yyyy г.}", carView.PsmIssueDate.Value) : string.Empty));
 
             // SvrIssueDate.Value throws when an issued certificate has no date. In the discard
-            // branch, DiscardPsmIssueDate.Value is required in the same way.
+            // branch, a missing discard date prints as empty.
             if (!string.IsNullOrEmpty(carView.IssuedSvr))
                 WordHelper.SetTemplate(oBook, oExcel, "SVR", string.Format("{0}, {1}, {2:dd.MM.yyyy г.}", carView.IssuedSvr, carView.SvrIssue, carView.SvrIssueDate.Value));
             else if (!string.IsNullOrEmpty(carView.DiscardSvrSerie) && carView.DiscardSvrNumber != null)
             {
                 WordHelper.SetTemplate(oBook, oExcel, "SVR", string.Format("{0} {1}, {2}, {3:dd.MM.yyyy г.}",
                     carView.DiscardSvrSerie, (carView.DiscardSvrNumber.HasValue == false ? string.Empty : carView.DiscardSvrNumber.Value.ToString().PadLeft(6, '0')),
-                    carView.DiscardPsmIssued, carView.DiscardPsmIssueDate.Value));
+                    carView.DiscardSvrIssued, carView.DiscardSvrIssueDate));
             }
             else
                 WordHelper.SetTemplate(oBook, oExcel, "SVR", string.Empty);
@@ -283,9 +285,12 @@ namespace IS.DaldeNia.UI.Registration
                 WordHelper.SetTemplateExcel2003Compatibility(oBook, oExcel, string.Format("{0}{1}", marker, i + 1), strDocs[i].ToString(), strDocs[i].Length, font.Size, true);
             }
 
-            // The document is released only on this path. An exception thrown by any SetTemplate
-            // call above skips this release.
+            // The document is released also when a SetTemplate call above throws.
+            }
+            finally
+            {
             WordHelper.ReleaseWord(oExcel, oBook);
+            }
         }
         
     }
