@@ -60,6 +60,8 @@ namespace IS.DaldeNia.UI.Registration
                 return;
             }
 
+            try
+            {
             // A null lookup is replaced by an empty one so the aggregate loop below can look up
             // type names without a null check; unknown ids then print with no type name.
             if (aggregateTypeNameById == null)
@@ -137,7 +139,7 @@ namespace IS.DaldeNia.UI.Registration
                 {
                     if (item.Car.DiscardPsmNumber.HasValue)
                     {
-                        pretext += string.Format("ПСМ: {0} {1:000000},  {2},{3:dd.MM.yyyy}", item.Car.DiscardPsmSerie, item.Car.DiscardPsmNumber, item.Car.DiscardPsmIssued.ToUpper(), item.Car.DiscardPsmIssueDate);
+                        pretext += string.Format("ПСМ: {0} {1:000000},  {2},{3:dd.MM.yyyy}", item.Car.DiscardPsmSerie, item.Car.DiscardPsmNumber, item.Car.DiscardPsmIssued?.ToUpper(), item.Car.DiscardPsmIssueDate);
                     }
                 }
             }
@@ -159,7 +161,7 @@ namespace IS.DaldeNia.UI.Registration
                     {
                         // The leading space keeps this entry apart from the passport entry. When
                         // there is no passport entry, it leaves a leading space instead.
-                        pretext += " " + string.Format("СВР: {0} {1:000000},  {2},{3:dd.MM.yyyy}", carView.DiscardSvrSerie, carView.DiscardSvrNumber, carView.DiscardSvrIssued.ToUpper(), carView.DiscardSvrIssueDate);
+                        pretext += " " + string.Format("СВР: {0} {1:000000},  {2},{3:dd.MM.yyyy}", carView.DiscardSvrSerie, carView.DiscardSvrNumber, carView.DiscardSvrIssued?.ToUpper(), carView.DiscardSvrIssueDate);
                     }
                 }
             }
@@ -210,8 +212,8 @@ namespace IS.DaldeNia.UI.Registration
             {
                 if (pretext != string.Empty) pretext += ((char)n).ToString();
                 var yyy = el.SubmittedDocumentTypeName;
-                // Unlike the entries above, Issued is upper-cased without a null check.
-                pretext += $"{yyy}{(string.IsNullOrWhiteSpace(el.Number) ? string.Empty : " №" + el.Number)},  {el.Issued.ToUpper()}, {el.IssueDate:dd.MM.yyyy}";
+                // As in the entries above, Issued is upper-cased with a null check.
+                pretext += $"{yyy}{(string.IsNullOrWhiteSpace(el.Number) ? string.Empty : " №" + el.Number)},  {el.Issued?.ToUpper()}, {el.IssueDate:dd.MM.yyyy}";
             }
             if (!string.IsNullOrWhiteSpace(pretext))
             {
@@ -302,10 +304,9 @@ namespace IS.DaldeNia.UI.Registration
                 !string.IsNullOrEmpty(carView.SubtypeType) ? carView.SubtypeType : " ");
             WordHelper.SetTemplate(doc, wordApp, "GOSNUM_REG",
                 !string.IsNullOrEmpty(carView.GrzRegion.ToString()) ? carView.GrzRegion.ToString() : " ");
-            // A null number gives an empty string, which PadLeft turns into "0000", so this field
-            // never falls back to the blank.
+            // A null number gives an empty string, so this field falls back to the blank.
             WordHelper.SetTemplate(doc, wordApp, "GOSNUM_NUM",
-                !string.IsNullOrEmpty(carView.GrzNumber.ToString().PadLeft(4, '0'))
+                !string.IsNullOrEmpty(carView.GrzNumber.ToString())
                     ? carView.GrzNumber.ToString().PadLeft(4, '0')
                     : " ");
             WordHelper.SetTemplate(doc, wordApp, "GOSNUM_SER",
@@ -488,8 +489,12 @@ namespace IS.DaldeNia.UI.Registration
             }
           
 
-            // Releases Word only after every tag is set. An exception above skips this call.
+            // Releases Word after every tag is set, also when a call above throws.
+            }
+            finally
+            {
             WordHelper.ReleaseWord(wordApp, doc);
+            }
         }
     }
 }
