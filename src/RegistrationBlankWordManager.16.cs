@@ -42,6 +42,8 @@ namespace IS.DaldeNia.UI.Registration
                 }
                 return;
             }
+            try
+            {
             WordHelper.SetTemplate(oEndOfDoc, oMissing, "INSP_NAME", inspectorateShortPrintName);
 
             String test = "зарегистрировать";
@@ -178,10 +180,10 @@ namespace IS.DaldeNia.UI.Registration
                         dopSzCell += (char)asn;
                     }
                     string docType = document.SubmittedDocumentTypeName;
-                        // Unlike the other document loops, Issued is not null-guarded here, so a
-                        // submitted document with null Issued throws NullReferenceException.
+                        // As in the other document loops, Issued is null-guarded here, so a
+                        // submitted document with null Issued prints an empty issuer.
                         dopSzCell += string.Format("{0}{1},  {2}, {3:dd.MM.yyyy}"
-                                    , docType, String.IsNullOrWhiteSpace(document.Number) ? string.Empty : " №" + document.Number, document.Issued.ToUpper(), document.IssueDate);
+                                    , docType, String.IsNullOrWhiteSpace(document.Number) ? string.Empty : " №" + document.Number, document.Issued?.ToUpper(), document.IssueDate);
                 }
                
                 if (!string.IsNullOrWhiteSpace(dopSzCell))
@@ -332,9 +334,8 @@ namespace IS.DaldeNia.UI.Registration
                 // plate series, "3" is used; otherwise a space.
                 WordHelper.SetTemplate(oEndOfDoc, oMissing, "GOSNUM_TYPE", !string.IsNullOrEmpty(carView.SubtypeType) ? carView.SubtypeType : (parent != null ? (!string.IsNullOrWhiteSpace(parent.GrzSerie) ? "3" : " ") : " "));
                 WordHelper.SetTemplate(oEndOfDoc, oMissing, "GOSNUM_REG", !string.IsNullOrEmpty(carView.GrzRegion.ToString()) ? carView.GrzRegion.ToString() : " ");
-                // PadLeft always yields four characters, so this check is always true and a
-                // missing number prints "0000".
-                WordHelper.SetTemplate(oEndOfDoc, oMissing, "GOSNUM_NUM", !string.IsNullOrEmpty(carView.GrzNumber.ToString().PadLeft(4, '0')) ? carView.GrzNumber.ToString().PadLeft(4, '0') : " ");
+                // The number is tested before padding, so a missing number prints a blank.
+                WordHelper.SetTemplate(oEndOfDoc, oMissing, "GOSNUM_NUM", !string.IsNullOrEmpty(carView.GrzNumber.ToString()) ? carView.GrzNumber.ToString().PadLeft(4, '0') : " ");
                 WordHelper.SetTemplate(oEndOfDoc, oMissing, "GOSNUM_SER", !string.IsNullOrEmpty(carView.GrzSerie) ? carView.GrzSerie : " ");
                 WordHelper.SetTemplate(oEndOfDoc, oMissing, "SW_SER", !string.IsNullOrEmpty(carView.SvrSerie) ? carView.SvrSerie : " ");
                 WordHelper.SetTemplate(oEndOfDoc, oMissing, "SW_NUM", !string.IsNullOrEmpty(carView.SvrNumber.ToString()) ? carView.SvrNumber.ToString().PadLeft(6, '0') : " ");
@@ -377,8 +378,8 @@ namespace IS.DaldeNia.UI.Registration
                 }
                 WordHelper.SetTemplate(oEndOfDoc, oMissing, "ZAVOD", !string.IsNullOrEmpty(carView.OriginFactoryName) ? carView.OriginFactoryName : " ");
                 WordHelper.SetTemplate(oEndOfDoc, oMissing, "TP_SER", !string.IsNullOrEmpty(item.Car.DiscardPsmSerie) ? item.Car.DiscardPsmSerie : " ");
-                // After padding, a missing passport number prints "000000" here, not a space.
-                WordHelper.SetTemplate(oEndOfDoc, oMissing, "TP_NUM", !string.IsNullOrEmpty(item.Car.DiscardPsmNumber.ToString().PadLeft(6, '0')) ? item.Car.DiscardPsmNumber.ToString().PadLeft(6, '0') : " ");
+                // A missing passport number prints a space here.
+                WordHelper.SetTemplate(oEndOfDoc, oMissing, "TP_NUM", !string.IsNullOrEmpty(item.Car.DiscardPsmNumber.ToString()) ? item.Car.DiscardPsmNumber.ToString().PadLeft(6, '0') : " ");
                 string empFName = item.EmpoweredFirstname;
                 string empSName = item.EmpoweredSurname;
                 string empMName = item.EmpoweredMiddlename;
@@ -413,9 +414,13 @@ namespace IS.DaldeNia.UI.Registration
                 WordHelper.SetTemplate(oEndOfDoc, oMissing, "MONTH1", StringMonth.GetStringMonth(item.OperationDate.Value.Month));
                 WordHelper.SetTemplate(oEndOfDoc, oMissing, "YEAR1", string.Format("{0:yyyy}", item.OperationDate));
 
-                // Releases the Word objects after every placeholder has been filled. Nothing may
-                // be set on the document after this call.
+                // Releases the Word objects after every placeholder has been filled, also when a
+                // call above throws. Nothing may be set on the document after this call.
+            }
+            finally
+            {
                 WordHelper.ReleaseWord(oMissing, oEndOfDoc);
+            }
             }
     }
 }
