@@ -120,13 +120,13 @@ namespace IS.DaldeNia.UI.Registration
 
             var grzSplited = new string[2];
             // Plate fields are filled when the operation type id is 8, or when the current plate
-            // differs from the issued one. The issued number has its zeros trimmed before
-            // comparing, so issued "0123" matches GrzNumber 123. Trim also strips trailing zeros,
-            // so issued "0120" gives "12" and never matches 120.
+            // differs from the issued one. The issued number has its leading zeros trimmed before
+            // comparing, so issued "0123" matches GrzNumber 123. Trailing zeros are kept,
+            // so issued "0120" matches 120.
             if (operation.OperationType_Id == 8 ||
                 (carView.GrzNumber != null &&
                 !string.IsNullOrEmpty(carView.GrzSerie) &&
-                (grzVal[0]?.Trim('0') != carView.GrzNumber.ToString() ||
+                (grzVal[0]?.TrimStart('0') != carView.GrzNumber.ToString() ||
                 grzVal[1] != carView.GrzSerie)))
             {
                 grzSplited[0] = carView.GrzSerie;
