@@ -138,7 +138,7 @@ namespace IS.DaldeNia.UI.Registration
                             else
                             {
                             // Если заполняем для операции снятия с учета ТС
-                            WordHelper.SetTemplate(doc, openWord, "DeregistrationDate" + position.ToString(), string.Format("{0:dd} {1} {0:yyyy}", deregistrationItem.OperationDate, DateHelper.GetStringMonth(item.DeregistrationDate)), 30, -1, true);                         
+                            WordHelper.SetTemplate(doc, openWord, "DeregistrationDate" + position.ToString(), string.Format("{0:dd} {1} {0:yyyy}", deregistrationItem.OperationDate, DateHelper.GetStringMonth(deregistrationItem.OperationDate)), 30, -1, true);                         
                             WordHelper.SetTemplate(doc, openWord, "InspectorNameDer" + position.ToString(), deregistrationItem.Inspector.InitialsName);
 
                                 // Для остальных позиции в блоке Регистрации очищаем данные, т.к. будем печатать ПСМ на одном листе формата 8
@@ -431,7 +431,7 @@ namespace IS.DaldeNia.UI.Registration
                             else
                             {
                             // Если заполняем для операции снятия с учета ТС
-                            WordHelper.SetTemplate(doc, openWord, "DeregistrationDate" + position.ToString(), string.Format("{0:dd} {1} {0:yyyy}", deregistrationItem.OperationDate, DateHelper.GetStringMonth(item.DeregistrationDate)), 30, -1, true);
+                            WordHelper.SetTemplate(doc, openWord, "DeregistrationDate" + position.ToString(), string.Format("{0:dd} {1} {0:yyyy}", deregistrationItem.OperationDate, DateHelper.GetStringMonth(deregistrationItem.OperationDate)), 30, -1, true);
                             WordHelper.SetTemplate(doc, openWord, "InspectorNameDer" + position.ToString(), deregistrationItem.Inspector.InitialsName);
 
                                 // Для остальных позиции в блоке Регистрации очищаем данные, т.к. будем печатать ПСМ на одном листе формата 8
