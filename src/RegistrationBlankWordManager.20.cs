@@ -354,9 +354,9 @@ namespace IS.DaldeNia.UI.Registration
                 WordHelper.SetTemplate(oTemplate, oDoc, "BIRTHPLACE", " " + person.Birthplace);
                 WordHelper.SetTemplate(oTemplate, oDoc, "IDENTITY_DOC_TYPE", person.IdentityDocumentType != null ? person.IdentityDocumentType.Name : String.Empty);
 
-                // The document type name is joined into the format string itself, so any brace
-                // characters in it would be read as format items.
-                WordHelper.SetTemplate(oTemplate, oDoc, "IDENTITY_DOC", String.Format(person.IdentityDocumentType.Name + " {0}, {1}, {2:dd.MM.yyyy г.}", person.IdentityDocumentNumber, person.IdentityDocumentIssued, DateHelper.GetDate(person.IdentityDocumentIssueDate)));
+                // The document type name is passed as a format argument, so it is printed as it
+                // is stored.
+                WordHelper.SetTemplate(oTemplate, oDoc, "IDENTITY_DOC", String.Format("{0} {1}, {2}, {3:dd.MM.yyyy г.}", person.IdentityDocumentType != null ? person.IdentityDocumentType.Name : String.Empty, person.IdentityDocumentNumber, person.IdentityDocumentIssued, DateHelper.GetDate(person.IdentityDocumentIssueDate)));
 
                 WordHelper.SetTemplate(oTemplate, oDoc, "ADDRESS", person.FullAddress);
                 WordHelper.SetTemplate(oTemplate, oDoc, "INN", person.Inn);
