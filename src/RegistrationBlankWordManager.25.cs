@@ -386,12 +386,13 @@ namespace IS.DaldeNia.UI.Registration
 
             WordHelper.SetTemplate(oTemplateFile, oWb, "DATETIME", DateTime.Now.ToString("dd.MM.yyyy HH:mm"));
 
-            // Assumes inspectorName is "surname first-name middle-name" separated by single
-            // spaces; fewer than three parts, or an empty part, makes the index or First() throw.
+            // Reads inspectorName as "surname first-name middle-name" split on spaces, skipping
+            // empty parts; initials for missing parts are left out.
             // Example: "Ivanov Ivan Petrovich" prints as "I.P. Ivanov".
-            string[] inspector = inspectorName.Split(new string[] { " " }, StringSplitOptions.None);
+            string[] inspector = inspectorName.Split(new string[] { " " }, StringSplitOptions.RemoveEmptyEntries);
+            string initials = string.Concat(inspector.Skip(1).Take(2).Select(p => p.First() + "."));
             WordHelper.SetTemplate(oTemplateFile, oWb, "INSPECTOR",
-                string.Format("{0}.{1}. {2}", inspector[1].First(), inspector[2].First(), inspector[0]));
+                string.Format("{0} {1}", initials, inspector.Length > 0 ? inspector[0] : string.Empty).Trim());
             WordHelper.ReleaseWord(oWb, oTemplateFile);
         }
     }
