@@ -261,11 +261,16 @@ namespace IS.DaldeNia.UI.Registration
                 WordHelper.SetTemplate(objTempPath, objWord, "KPP", owner.Kpp ?? "");
                 var ownerAddress = AddressParser.Address(owner.Address);
                 // There is no fallback here when the parsed address lacks a region. Both address
-                // placeholders are then left as they are in the template.
+                // placeholders are then blanked.
                 if (!string.IsNullOrWhiteSpace(ownerAddress.Region))
                 {
                     WordHelper.SetTemplate(objTempPath, objWord, "ADDRESSJURIDICAL1", ownerAddress.Region + ",", 25, -1, true);
                     WordHelper.SetTemplate(objTempPath, objWord, "ADDRESSJURIDICAL2", ownerAddress.RegionDistrict + ", " + (string.IsNullOrWhiteSpace(ownerAddress.City) ? ownerAddress.Village : ownerAddress.City) + ", " + ownerAddress.Street + ", " + ownerAddress.House + ", " + ownerAddress.Building + ", " + ownerAddress.Room, 65, -1, true);
+                }
+                else
+                {
+                    WordHelper.SetTemplate(objTempPath, objWord, "ADDRESSJURIDICAL1", " ");
+                    WordHelper.SetTemplate(objTempPath, objWord, "ADDRESSJURIDICAL2", " ");
                 }
 
 
