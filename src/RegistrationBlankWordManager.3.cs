@@ -324,9 +324,9 @@ namespace IS.DaldeNia.UI.Registration
                 WordHelper.SetTemplate(word, doc, "MOST1", parent.MainAxleNumber ?? "Номер отсутствует");
                 WordHelper.SetTemplate(word, doc, "SW_SER", parent.SvrSerie);
                 WordHelper.SetTemplate(word, doc, "SW_NUM", parent.SvrNumber?.ToString().PadLeft(6, '0'));
-                // SW_KEM: the string concatenation is never null, so this field always receives
-                // the formatted issue date, formatted with a leading space and a trailing "г.".
-                WordHelper.SetTemplate(word, doc, "SW_KEM", (ReportHelper.GetFirstTillWhitespace(parent.SvrIssue, 80) + parent.SvrIssueDate.ToString()) != null ? string.Format("{0: dd.MM.yyyy} г.", parent.SvrIssueDate): string.Empty, 50, -1, true);
+                // SW_KEM: the issuer text, followed by the issue date when it is set, formatted
+                // with a leading space and a trailing "г.".
+                WordHelper.SetTemplate(word, doc, "SW_KEM", ReportHelper.GetFirstTillWhitespace(parent.SvrIssue, 80) + (parent.SvrIssueDate != null ? string.Format("{0: dd.MM.yyyy} г.", parent.SvrIssueDate) : string.Empty), 50, -1, true);
                 // Name and address are joined with ", " and then split across two lines at about
                 // 50 characters.
                 WordHelper.SetTemplate(word, doc, "OWNER_NAME", ReportHelper.GetFirstTillWhitespace(string.Concat(item.PersonName, ", ", ReportHelper.RemoveCommas(item.PersonAddress, removeCommas)), 50));
