@@ -96,13 +96,13 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
                 {
                     // Adds each reissue fee type only if the operation has no fee of that type
                     // yet, so repeated toggling never creates duplicates. When the value is false,
-                    // or the fee is already present, the else branch tries to delete it. So
-                    // setting true when a fee already exists deletes that fee.
+                    // the else branch tries to delete it. Setting true when a fee already exists
+                    // keeps that fee.
                     if (value && Model.PaidAction.Where(x => x.PaidActionType_Id == pat.Id).Count() == 0)
                     {
                         AddPaidAction(new PaidAction { Price = pat.Price, PaidActionType_Id = pat.Id, KBK = pat.KBK }, false);
                     }
-                    else
+                    else if (!value)
                     {
                         var paidActionToRemove = Model.PaidAction.FirstOrDefault(x => x.PaidActionType_Id == pat.Id);
                         if (paidActionToRemove != null)
