@@ -43,7 +43,7 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
                         // Price and KBK are copied from the type at the moment of adding; later
                         // changes to the type do not reach an action that already exists.
                         AddPaidAction(new PaidAction() { Price = pat.Price, PaidActionType_Id = pat.Id, KBK = pat.KBK }, false);
-                    } else {
+                    } else if (!value) {
                         var item = Model.PaidAction.Where(x => x.PaidActionType_Id == pat.Id).FirstOrDefault();
                         if(item != null){
                             GetDAO<PaidActionDAO>().DeleteFromLocal(item);
@@ -385,8 +385,9 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
             {
                 Trace.Assert(Model.Car.MainOsago != null);
                 // The number is left-padded with zeros to 10 characters, for example "12345"
-                // becomes "0000012345". Longer strings are kept unchanged.
-                Model.Car.MainOsago.Number = value.PadLeft(10, '0');
+                // becomes "0000012345". Longer strings are kept unchanged; an empty or null value
+                // clears the number.
+                Model.Car.MainOsago.Number = string.IsNullOrEmpty(value) ? null : value.PadLeft(10, '0');
                 OnPropertyChanged(() => OsagoNumber);
             }
         }
