@@ -130,10 +130,10 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
 
                     _isModelChanged = true;
 
-                    // The last issued SVR, PSM and GRZ are remembered only when an existing
-                    // operation is edited. When one is added, the isGrz, isPsm and isSvr flags
+                    // The last issued SVR, PSM and GRZ are remembered only when a new
+                    // operation is added. When an existing one is edited, the isGrz, isPsm and isSvr flags
                     // stay false unless aggregates are being removed.
-                    if (_executeType != ExecuteType.Add)
+                    if (_executeType == ExecuteType.Add)
                     {
                         if (Model.SvrSerie != null)
                         {
