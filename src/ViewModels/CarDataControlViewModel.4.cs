@@ -226,6 +226,13 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
                 if (CheckCanEdit(item) == false)
                     return;
 
+                if (!(item is CarOperation))
+                {
+                    // A deregistration is deleted on the operations tab, which handles it.
+                    _view.SelectedTabIndex = 5;
+                    return;
+                }
+
                 if (MdiManager.ShowMessage(@"Вы действительно хотите удалить операцию регистрации самоходной машины?", @"Внимание!",
                                            System.Windows.MessageBoxButton.YesNo,
                                            System.Windows.MessageBoxImage.Question) == System.Windows.MessageBoxResult.Yes)
@@ -236,8 +243,8 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
                         try
                         {
                             var dao = GetDAO<CarOperationDAO>();
-                            // The item is passed with an 'as' cast, so a deregistration operation
-                            // arrives at the DAO as null.
+                            // The item is passed with an 'as' cast; only a CarOperation reaches
+                            // this point.
                             dao.DeleteRegistrationOperation(item as CarOperation);
                             RefreshCollection();
                         }
