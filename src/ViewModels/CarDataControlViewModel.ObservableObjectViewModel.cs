@@ -169,11 +169,13 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
             private void CarConstraintRemoval()
             {
                 //Проверяем, не в розыске ли машина
-                Trace.Assert(_carView.IsInStealing != null);
+                if (_carView == null)
+                {
+                    return;
+                }
                 // Lifting or cancelling a constraint is blocked while the car is reported stolen,
-                // the same rule as Add. The assert above documents that IsInStealing must be
-                // filled in here. In a release build a null value still throws on .Value.
-                if (_carView.IsInStealing.Value == false )
+                // the same rule as Add. A null value leads to the stolen-car warning, as in Add.
+                if (_carView.IsInStealing == false )
                 {
                 if (SelectedItem != null)
                 {
