@@ -272,8 +272,9 @@ namespace IS.DaldeNia.UI.Registration.ViewModels {
                 Person currentPerson = GetDAO<PersonDAO>().GetById(this.currentPerson.Id);
 
                 CarOperation operation = new CarOperation();
-                //проставим данные из бланка СВР
-                new CarViewBLL(Current.UserRights, new UnitOfWork(false)).GetById(CarView.Id).CheckupSerieNumber = SelectedItem?.SerieNumber;
+                //проставим данные из бланка СВР (в копию машины: строка карточки не меняется)
+                var printedCarView = new CarViewBLL(Current.UserRights, new UnitOfWork(false)).GetById(CarView.Id);
+                printedCarView.CheckupSerieNumber = SelectedItem?.SerieNumber;
                 try {
                     // A failed lookup is reported to the user but not rethrown, so printing goes
                     // on with the empty CarOperation created above; its Car is then null and the
@@ -289,10 +290,10 @@ namespace IS.DaldeNia.UI.Registration.ViewModels {
                 // InvalidCastException here. The remove-commas option is passed only to the
                 // physical-person form.
                 if (((PersonViewPlatform)this.currentPerson).IsPhysical) {
-                    PrintCheckupOrDiagnosticCardMainBlockWordMangerBLL.PrintDeclarationInspectionCheckupPhysicalPersonOneCar(_carView, currentPerson, operation.Car?.OwnershipDocument, paymentDocuments, checkupOperationView?.ActSerieNumber, new IdentityDocumentTypeBLL(Current.UserRights, _context).GetAll(), Current.Inspectorate, Current.Inspector, ClientOptionManager.RemoveCommas);
+                    PrintCheckupOrDiagnosticCardMainBlockWordMangerBLL.PrintDeclarationInspectionCheckupPhysicalPersonOneCar(printedCarView, currentPerson, operation.Car?.OwnershipDocument, paymentDocuments, checkupOperationView?.ActSerieNumber, new IdentityDocumentTypeBLL(Current.UserRights, _context).GetAll(), Current.Inspectorate, Current.Inspector, ClientOptionManager.RemoveCommas);
                 }
                 else {
-                    PrintCheckupOrDiagnosticCardMainBlockWordMangerBLL.PrintDeclarationInspectionCheckupJuridicalPersonOneCar(_carView, currentPerson, operation.Car?.OwnershipDocument, paymentDocuments, checkupOperationView?.ActSerieNumber, new IdentityDocumentTypeBLL(Current.UserRights, _context).GetAll(), Current.Inspectorate, Current.Inspector);
+                    PrintCheckupOrDiagnosticCardMainBlockWordMangerBLL.PrintDeclarationInspectionCheckupJuridicalPersonOneCar(printedCarView, currentPerson, operation.Car?.OwnershipDocument, paymentDocuments, checkupOperationView?.ActSerieNumber, new IdentityDocumentTypeBLL(Current.UserRights, _context).GetAll(), Current.Inspectorate, Current.Inspector);
                 }
             }
 
