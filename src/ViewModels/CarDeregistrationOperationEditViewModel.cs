@@ -222,7 +222,7 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
                     // does not delete it.
                     if (_carView.GrzNumber.HasValue)
                     {
-                        if (GetDAO<SurrenderedGrzDAO>().GetBySerieNumber(CarAsView.GrzSerie, CarAsView.GrzNumber.Value) != null)
+                        if (GetDAO<SurrenderedGrzDAO>().GetBySerieNumber(_carView.GrzSerie, _carView.GrzNumber.Value) != null)
                         {
                             AddInSurrendedGrzRegister = true;
                         }
@@ -565,12 +565,10 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
                         var pa = Model.PaidAction.Where(x => x.InternalPaidActionType.ActionType_Id == PlatformActionTypeConsts.CarWriteOff).FirstOrDefault();
                         if (pa != null)
                         {
-                            // Each pass takes the first remaining payment, so the loop relies on
-                            // DeleteFromLocal taking that payment out of pa.Payment before the
-                            // next pass. Otherwise the same payment would be handed over again.
-                            for (int i = 0; i < pa.Payment.Count; i++)
+                            // The payments are copied first, since DeleteFromLocal may take each
+                            // out of pa.Payment.
+                            foreach (var payment in pa.Payment.ToList())
                             {
-                                var payment = pa.Payment.ElementAt(0);
                                 GetDAO<PaymentDAO>().DeleteFromLocal(payment);
                             }
                             // The paid action is removed only after its payments have been passed
@@ -645,16 +643,14 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
             set
             {
                 // Each PSM change fee type is checked on its own. Turning the flag on adds only
-                // missing types from payment group 3. Turning it off, or a type that already
-                // exists, goes to the else branch, which removes that type's paid action.
+                // missing types from payment group 3. Turning it off, or a group 3 type while
+                // HasNoGostax is set, goes to the else branch, which removes that type's paid action.
                 foreach (var pat in GetDAO<PaidActionTypeDAO>().Get(PlatformActionTypeConsts.ChangePsmDeregistration))
                 {
-                    // On the true path a type that is already present falls through to the else
-                    // branch and is removed. Setting the flag to true twice can therefore drop
-                    // fees added by the first call.
-                    if (value && Model.PaidAction.Where(x => x.PaidActionType_Id == pat.Id).Count() == 0)
+                    // On the true path a type that is already present is kept as it is.
+                    if (value && !(pat.PaymentGroup_Id == 3 && HasNoGostax))
                     {
-                        if (pat.PaymentGroup_Id == 3 && !HasNoGostax)
+                        if (pat.PaymentGroup_Id == 3 && Model.PaidAction.Where(x => x.PaidActionType_Id == pat.Id).Count() == 0)
                         {
                             AddPaidAction(new PaidAction
                             {
