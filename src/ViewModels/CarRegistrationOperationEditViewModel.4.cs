@@ -96,6 +96,11 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
             get { return _isIssueGRZWithMembrane; }
             set
             {
+                if (value && !GrzSpecialDocument.HasSpecialDocument && !this.IsReissueGRZ)
+                {
+                    OnPropertyChanged(() => IsIssueGRZWithMembrane);
+                    return;
+                }
                 var disillyUved = GetDAO<PaidActionTypeDAO>().Get(Consts.PlatformActionTypeConsts.IssueGrz);
                 var disillyNoUved = GetDAO<PaidActionTypeDAO>().Get(Consts.PlatformActionTypeConsts.IssueGrzWithMembrane);
                 if (value)
@@ -114,9 +119,9 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
                         AddPaydaction(disillyUved);
                     }
                 }
-                // The fee list is changed before this check. The flag is stored only when there is
-                // a special document, a reissue, or a clear request. The change notification is
-                // raised either way, so the view re-reads the value it actually kept.
+                // The flag is stored only when there is a special document, a reissue, or a clear
+                // request; a request without either returns above with the fees untouched. The
+                // change notification is raised either way, so the view re-reads the value it kept.
                 if (GrzSpecialDocument.HasSpecialDocument || this.IsReissueGRZ || !value)
                 {
                     _isIssueGRZWithMembrane = value;
@@ -133,10 +138,11 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
             {
                 foreach (PaidActionType pat in GetDAO<PaidActionTypeDAO>().Get(Consts.PlatformActionTypeConsts.ChangePsmRegistration))
                 {
-                    // A fee is added only if its type is not already on the operation.
+                    // A fee is added only if its type is not already on the operation, and one
+                    // already there is kept.
                     if (value == true && Model.PaidAction.Where(x => x.PaidActionType_Id == pat.Id).Count() == 0)
                         AddPaidAction(new PaidAction { Price = pat.Price, PaidActionType_Id = pat.Id, KBK = pat.KBK }, false);
-                    else
+                    else if (value == false)
                     {
                         PaidAction pa = Model.PaidAction.FirstOrDefault(x => x.PaidActionType_Id == pat.Id);
                         if (pa != null)
@@ -217,7 +223,7 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
                 {
                     if (value == true && Model.PaidAction.Where(x => x.PaidActionType_Id == pat.Id).Count() == 0)
                         AddPaidAction(new PaidAction { Price = pat.Price, PaidActionType_Id = pat.Id, KBK = pat.KBK }, false);
-                    else
+                    else if (value == false)
                     {
                         PaidAction pa = Model.PaidAction.FirstOrDefault(x => x.PaidActionType_Id == pat.Id);
                         if (pa != null)
