@@ -272,8 +272,9 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
             set
             {
                 System.Diagnostics.Trace.Assert(Model.Car.MainOsago != null);
-                // Pads to ten digits, e.g. "12345" becomes "0000012345"; a null value throws here.
-                Model.Car.MainOsago.Number = value.PadLeft(10, '0');
+                // Pads to ten digits, e.g. "12345" becomes "0000012345"; an empty or null value
+                // clears the number.
+                Model.Car.MainOsago.Number = string.IsNullOrEmpty(value) ? null : value.PadLeft(10, '0');
                 OnPropertyChanged(() => OsagoNumber);
             }
         }
@@ -546,7 +547,7 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
                     Model.Car.DiscardSvrIssued = oldCarView.DiscardSvrIssued;
                     Model.Car.DiscardSvrIssueDate = oldCarView.DiscardSvrIssueDate;
                     Model.Car.DiscardSvrNumber = oldCarView.DiscardSvrNumber;
-                    Model.Car.DiscardSvrSerie = oldCarView.GrzSerie;
+                    Model.Car.DiscardSvrSerie = oldCarView.DiscardSvrSerie;
                 }
 
                 // When the earlier record has a full PSM, it becomes the discarded PSM; the
