@@ -74,11 +74,15 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
             try
             {
                 _myAsyncCarPropertyChanged.EndInvoke(result);
-                // Any exception from the check is swallowed here. If one is thrown before this
-                // line, flagExecuteMyAsynCar stays true.
+                // An exception from the check is shown to the user below, and
+                // flagExecuteMyAsynCar is cleared in that case too.
                 flagExecuteMyAsynCar = false;
             }
-            catch (Exception) { }
+            catch (Exception ex)
+            {
+                flagExecuteMyAsynCar = false;
+                ShowCheckFailure(uiContext, ex);
+            }
         }
 
         void Car_PropertyChanged(object sender, PropertyChangedEventArgs e)
@@ -382,7 +386,10 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
                 // its own flag to false.
                 flagExecuteMyAsynModel = true;
             }
-            catch (Exception) { }
+            catch (Exception ex)
+            {
+                ShowCheckFailure(uiContext, ex);
+            }
         }
         
         private void Model_PropertyChanged(object sender, PropertyChangedEventArgs e)
