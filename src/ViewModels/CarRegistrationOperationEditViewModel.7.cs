@@ -146,8 +146,11 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
                 catch (Exception ex)
                 {
                     // Any failure during re-registration is shown to the user rather than
-                    // rethrown. This call is made directly, not through uiContext.
-                    _view.ShowMessage("Ошибка при перерегистрации. " + Environment.NewLine + ExceptionHelper.GetFullMessage(ex), System.Windows.MessageBoxButton.OK, MessageBoxImage.Warning);
+                    // rethrown. Like the other dialogs, it is shown through uiContext.
+                    if (_view != null)
+                        uiContext.Send(
+                            _ =>
+                            _view.ShowMessage("Ошибка при перерегистрации. " + Environment.NewLine + ExceptionHelper.GetFullMessage(ex), System.Windows.MessageBoxButton.OK, MessageBoxImage.Warning), null);
                 }
             }
             else if (model == null)
