@@ -227,9 +227,9 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
                 long? idCertificate = null;
                 _view.CertificateEditForm.Execute(ExecuteType.Add, null, new AfterExecuteAction<Certificate>(item =>
                 {
-                    // This reads item.Id before the null check below, so a null item throws here
-                    // rather than being skipped.
-                    idCertificate = item.Id;
+                    // The id is kept only when a certificate was returned.
+                    if (item != null)
+                        idCertificate = item.Id;
                     // The link is saved in its own unit of work, apart from the screen's context,
                     // so it is committed at once whether or not the operation is saved.
                     using (UnitOfWork uow = new UnitOfWork(false))
