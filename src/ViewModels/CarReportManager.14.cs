@@ -313,7 +313,7 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
                     ExcelHelper.SetCell(sheet, carList.Count + 7 - 1 + 3, 5, "Подпись и ФИО Долж.лица органа регистрации");
                     ExcelHelper.SetCell(sheet, carList.Count + 7 - 1 + 3, 6, "Дата (день,месяц, год)");
                     ExcelHelper.SetCell(sheet, carList.Count + 7 - 1 + 5, 5, "Подпись и ФИО Долж.лица НО");
-                    ExcelHelper.SetCell(sheet, carList.Count + 7 - 1 + 5, 5, "Дата (день,месяц, год)");
+                    ExcelHelper.SetCell(sheet, carList.Count + 7 - 1 + 5, 6, "Дата (день,месяц, год)");
 
                     // The .xls copy is saved only when the template type is not "2". It is still
                     // added to the zip list either way.
@@ -352,10 +352,13 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
                         if (_listFilesToZip != null)
                         {
                             // ARJ adds every fileName.* file, including .vid, .txt and .xls, with
-                            // -e so no paths are stored. Process.Start does not wait, so the .ARJ
-                            // may not exist yet when the check below runs. With no zip list,
+                            // -e so no paths are stored. The archiver is waited for, so the .ARJ
+                            // exists when the check below runs. With no zip list,
                             // ARJ.exe is looked for in the base directory rather than in bin.
-                            System.Diagnostics.Process.Start(Path.Combine(AppDomain.CurrentDomain.BaseDirectory + @"bin\", @"ARJ.exe"), string.Format("a -e {0} {1}", fileName, fileName + ".*"));
+                            using (System.Diagnostics.Process arj = System.Diagnostics.Process.Start(Path.Combine(AppDomain.CurrentDomain.BaseDirectory + @"bin\", @"ARJ.exe"), string.Format("a -e {0} {1}", fileName, fileName + ".*")))
+                            {
+                                arj.WaitForExit();
+                            }
                             if (File.Exists(fileName + ".ARJ"))
                             {
                                 _listFilesToZip.Add(fileName + ".ARJ");
@@ -363,12 +366,15 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
                         }
                         else
                         {
-                            System.Diagnostics.Process.Start(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"ARJ.exe"), string.Format("a -e {0} {1}", fileName, fileName + ".*"));
+                            using (System.Diagnostics.Process arj = System.Diagnostics.Process.Start(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"ARJ.exe"), string.Format("a -e {0} {1}", fileName, fileName + ".*")))
+                            {
+                                arj.WaitForExit();
+                            }
                         }
 
                         #region файл подтверждения передачи
                         // The .REE transfer register is written only when archive is set, after
-                        // ARJ has been started. It is therefore not part of that archive.
+                        // ARJ has finished. It is therefore not part of that archive.
                         using (StreamWriter writer = new StreamWriter(new FileStream(string.Concat(fileName, ".REE"), FileMode.Create, FileAccess.Write, FileShare.Write), Encoding.GetEncoding(866)))
                         {
                             writer.WriteLine(string.Format("                        РЕЕСТР"));
