@@ -125,7 +125,7 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
                 var prevyear_carreportlist = new PaymentReportDAO(new UnitOfWork(false)).GetConsolidatedReportShort(inspectorate_id,
                                                         beginDate.AddYears(-1),
                                                         endDate.AddYears(-1),
-                                                        Platform.DAL.Common.Current.RegionCode);
+                                                        regionCode);
 
                 // The last year row sits right after the office rows, or one row lower when the
                 // total row is present. Its number is always Count + 1, whichever layout is used.
