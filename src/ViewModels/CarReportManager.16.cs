@@ -152,7 +152,7 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
 
                     ExcelHelper.SetObjCell(oSheet, 8 + i, 33, item.CertificateNationalCount); // Выдано национальных знаков
                     ExcelHelper.SetObjCell(oSheet, 8 + i, 34, item.MortgageCount); // Фиксация залога
-                    ExcelHelper.SetObjCell(oSheet, 8 + i, 35, operCountCl.CountValue); // Настроено ПО
+                    ExcelHelper.SetObjCell(oSheet, 8 + i, 35, operCountCl != null ? operCountCl.CountValue : 0); // Настроено ПО
                     ExcelHelper.SetObjCell(oSheet, 8 + i, 36, item.AdministrativeViolationCount); // Административные правонарушения
                     ExcelHelper.SetObjCell(oSheet, 8 + i, 37, item.AdministrativeViolationLastYearCount); // За пред.квартал в прошлом году
 
