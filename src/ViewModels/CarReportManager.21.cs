@@ -100,7 +100,10 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
             }
             // The data starts at row 6. The last row is Count + 5, so 4 owners fill rows 6..9. The
             // rows above belong to the template header.
-            ExcelHelper.SetCellValues(ExcelSheet, 6, 1, report.Count + 6 - 1, 12, arr);
+            if (arr.Length > 0)
+            {
+                ExcelHelper.SetCellValues(ExcelSheet, 6, 1, report.Count + 6 - 1, 12, arr);
+            }
             ExcelHelper.MakeTableAtRange(ExcelSheet, 6, 1, report.Count + 6, 12);
 
             // This is skipped when no style was captured, leaving the application's current style
@@ -654,7 +657,10 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
             ExcelHelper.SetCell(ExcelSheet, 1, 1, string.Format("Реестр изъятых ГРЗ", StartDate, EndDate));
             ExcelHelper.SetCell(ExcelSheet, 2, 1, string.Format("{0}", inspectorateName != null ? inspectorateName : Current.Inspectorate.Name));
             // The data starts at row 4, so the last row is Count + 3.
-            ExcelHelper.SetCellValues(ExcelSheet, 4, 1, printList.Count + 3, 23, arr);
+            if (arr.Length > 0)
+            {
+                ExcelHelper.SetCellValues(ExcelSheet, 4, 1, printList.Count + 3, 23, arr);
+            }
             ExcelHelper.MakeTableAtRange(ExcelSheet, 4, 1, printList.Count + 3, 23);
 
             if (saveReferenceStyle != null)
