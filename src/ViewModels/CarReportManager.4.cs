@@ -333,8 +333,8 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
             }
 
             //Выводим данные в Excel файл
-            ExcelHelper.SetCellValues(_xlSheet, 6, 2, items.GroupBy(x => x.OwnerType).ToList().Count + 6 - 1, 9, exportStorage);
-            ExcelHelper.MakeTableAtRange(_xlSheet, 6, 1, items.GroupBy(x => x.OwnerType).ToList().Count + 6, 9, false, true);
+            ExcelHelper.SetCellValues(_xlSheet, 6, 2, ownerTypes.Length + 6 - 1, 9, exportStorage);
+            ExcelHelper.MakeTableAtRange(_xlSheet, 6, 1, ownerTypes.Length + 6, 9, false, true);
             // Sums columns 2 to 9 over the four fixed data rows starting at row 6.
             ExcelHelper.SetSummRow(_xlSheet, 6, 4, 9, 2, 9);
 
