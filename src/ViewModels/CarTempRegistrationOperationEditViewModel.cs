@@ -332,12 +332,12 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
                             if (elem is CarView)
                             {
                                 if (_view != null)
-                                    _view.CarInfoForm.Execute(ExecuteType.View, elem as CarView);
+                                    uiContext.Send(state => _view.CarInfoForm.Execute(ExecuteType.View, elem as CarView), null);
                             }
                             else if (elem is IS.DaldeNia.Core.Data.Stealing)
                             {
                                 if (_view != null)
-                                    _view.StealingEditForm.Execute(ExecuteType.View, elem as IS.DaldeNia.Core.Data.Stealing);
+                                    uiContext.Send(state => _view.StealingEditForm.Execute(ExecuteType.View, elem as IS.DaldeNia.Core.Data.Stealing), null);
                             }
                             else
                             {
@@ -801,13 +801,13 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
             try
             {
                 // EndInvoke rethrows whatever CheckResultCar threw on the worker thread. Here it
-                // is caught and dropped, so a failed check leaves the last tooltip in place and
-                // shows no error.
+                // is caught and shown to the user.
                 _myAsyncModelPropertyChanged.EndInvoke(result);
                 flagExecuteMyAsynModel = true;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                ShowCheckFailure(uiContext, ex);
             }
             
         }
