@@ -228,8 +228,8 @@ namespace IS.DaldeNia.UI.Registration.ViewModels.Checkup
                         "", "", _ePGUCarCheckupStatement.JuridicalVillage, _ePGUCarCheckupStatement.JuridicalStreet, _ePGUCarCheckupStatement.JuridicalHouseNumber,
                         _ePGUCarCheckupStatement.JuridicalBuilding, _ePGUCarCheckupStatement.JuridicalApartmentNumber);
                     }
-                    // The return value is discarded, so addressLine stays as formatted.
-                    ReportHelper.RemoveCommas(addressLine, ClientOptionManager.RemoveCommas);
+                    // Commas are removed from addressLine when the client option is enabled.
+                    addressLine = ReportHelper.RemoveCommas(addressLine, ClientOptionManager.RemoveCommas);
                     person.Address = addressLine;
                     person.BirthDate = _ePGUCarCheckupStatement.PhysicalBirthDate;
                     person.BirthPlace = _ePGUCarCheckupStatement.PhysicalBirthplace;
