@@ -46,16 +46,20 @@ namespace IS.DaldeNia.UI.Registration.ViewModels.Checkup
 
             BaseCheckupPrintFormDisplaySettings settings = new CheckupPrintFromSettingsFactory(Current.RegionCode).GetPrintDisplayFormSettings();
 
-            // The regional branches read cars[0] with no empty-list check, so at least one car
-            // must be selected and it must have an owner.
+            // The regional branches read cars[0], so they print nothing unless at least one car
+            // is selected (else the message says so, as in the generic layout) and it has an owner.
             if (settings.PrintCheckupMoreCarOperationCommandBelgorod.IsUsed)
             {
+                if (cars.Count == 0) { showError(); return; }
+                if (!cars[0].Person_Id.HasValue) return;
                 GeneralPersonBLL personBLL = new GeneralPersonBLL(Current.UserRights, _context);
                 CarDataControlPrinter.PrintCheckupMoreCarBelgorod(false, cars, personBLL.GetPersonView(cars[0].Person_Id.Value), String.IsNullOrWhiteSpace(Current.Inspectorate.AccusativePrintName) ? Current.Inspectorate.ShortPrintName : Current.Inspectorate.AccusativePrintName, ClientOptionManager.TemplatesType);
                 
             }
             else if (settings.PrintCheckupMoreCarOperationCommandYANAO.IsUsed)
             {
+                if (cars.Count == 0) { showError(); return; }
+                if (!cars[0].Person_Id.HasValue) return;
                 GeneralPersonBLL personBLL = new GeneralPersonBLL(Current.UserRights, _context);
                 List<CheckupOperationView> opView = new CheckupOperationViewBLL(Current.UserRights, _context).GetListOperationViewForPrint(cars);
                 CheckupPrintYNAOManagerBLL.PrintCheckupMoreCarYANAO(cars, personBLL.GetPersonView(cars[0].Person_Id.Value), opView, Current.Inspector, ClientOptionManager.TemplatesType);
