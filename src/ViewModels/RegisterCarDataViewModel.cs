@@ -186,34 +186,35 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
         {
             if (!IsNotLoadInformation)
             {
+                var car = DataCollectionAllInspectorates.CurrentItem as CarView;
                 if (OperationDataModel != null)
                 {
-                    OperationDataModel.CarView = SelectedItem;
+                    OperationDataModel.CarView = car;
                 }
 
                 if (CheckupRegisteredCarOperationDataModel != null)
                 {
-                    CheckupRegisteredCarOperationDataModel.CarView = SelectedItem;
+                    CheckupRegisteredCarOperationDataModel.CarView = car;
                 }
 
                 if (CarConstraintDataModel != null)
                 {
-                    CarConstraintDataModel.CarView = SelectedItem;
+                    CarConstraintDataModel.CarView = car;
                 }
 
                 if (MortgageOperationDataModel != null)
                 {
-                    MortgageOperationDataModel.CarView = SelectedItem;
+                    MortgageOperationDataModel.CarView = car;
                 }
 
                 if (LeasingDataModel != null)
                 {
-                    LeasingDataModel.CarView = SelectedItem;
+                    LeasingDataModel.CarView = car;
                 }
 
                 if (OsagoDataModel != null)
                 {
-                    OsagoDataModel.CarView = SelectedItem;
+                    OsagoDataModel.CarView = car;
                 }
             }
         }
@@ -222,34 +223,35 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
         {
             if (!IsNotLoadInformation)
             {
+                var car = DataCollectionAllInspectoratesArchive.CurrentItem as CarView;
                 if (OperationDataModel != null)
                 {
-                    OperationDataModel.CarView = SelectedItem;
+                    OperationDataModel.CarView = car;
                 }
 
                 if (CheckupRegisteredCarOperationDataModel != null)
                 {
-                    CheckupRegisteredCarOperationDataModel.CarView = SelectedItem;
+                    CheckupRegisteredCarOperationDataModel.CarView = car;
                 }
 
                 if (CarConstraintDataModel != null)
                 {
-                    CarConstraintDataModel.CarView = SelectedItem;
+                    CarConstraintDataModel.CarView = car;
                 }
 
                 if (MortgageOperationDataModel != null)
                 {
-                    MortgageOperationDataModel.CarView = SelectedItem;
+                    MortgageOperationDataModel.CarView = car;
                 }
 
                 if (LeasingDataModel != null)
                 {
-                    LeasingDataModel.CarView = SelectedItem;
+                    LeasingDataModel.CarView = car;
                 }
 
                 if (OsagoDataModel != null)
                 {
-                    OsagoDataModel.CarView = SelectedItem;
+                    OsagoDataModel.CarView = car;
                 }
             }
         }
