@@ -198,7 +198,7 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
                 {
                     // Flags are cleared before Inspectorate is set, so a refresh triggered by the
                     // base class does not reuse the old options.
-                    if (value != null && value.Code == 0)
+                    if (value == null || value.Code == 0)
                     {
                         OperationInspectorate = false;
                         RegisteredUniversal = false;
@@ -208,8 +208,8 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
                     }
                     else
                     {
-                        OperationInspectorateEnabled = true;
-                        RegisteredUniversalEnabled = true;
+                        OperationInspectorateEnabled = !RegisteredUniversal;
+                        RegisteredUniversalEnabled = !OperationInspectorate;
                         Inspectorate = value;
                     }
                     OnPropertyChanged(() => SelectedInspectorate);
