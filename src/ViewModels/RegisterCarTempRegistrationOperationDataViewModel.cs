@@ -58,6 +58,10 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
                 CheckupTempRegistrationCarOperationDataModel.TempRegistrationId = SelectedItem.Id;
                 CheckupTempRegistrationCarOperationDataModel.CurrentPersonId = SelectedItem.Person_Id.Value;
             }
+            else if (CheckupTempRegistrationCarOperationDataModel != null)
+            {
+                CheckupTempRegistrationCarOperationDataModel.TempRegistrationId = 0;
+            }
         }
         
         /// <summary>
