@@ -1045,9 +1045,9 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
 
       try
       {
-        // OpenOrCreate creates an empty file if the path does not exist. Reading it then fails and
-        // gives the generic "wrong file" message.
-        using (var reader = new FileStream(filePath, FileMode.OpenOrCreate))
+        // The file is opened read-only. A missing path fails to open and gives the generic
+        // "wrong file" message.
+        using (var reader = new FileStream(filePath, FileMode.Open, FileAccess.Read))
         using (var xmlReader = XmlReader.Create(reader, new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit, XmlResolver = null }))
         {
           protocol = (CarImnsImportProtocol)deserializer.Deserialize(xmlReader);
