@@ -269,7 +269,6 @@ namespace IS.DaldeNia.UI.Registration.WinControls
             this.bmData.DockControls.Add(this.barDockControlLeft);
             this.bmData.DockControls.Add(this.barDockControlRight);
             this.bmData.DockControls.Add(this.standaloneBarDockControl2);
-            this.bmData.DockControls.Add(this.standaloneBarDockControl3);
             this.bmData.Form = this;
             this.bmData.MaxItemId = 1;
             // 
@@ -646,6 +645,7 @@ namespace IS.DaldeNia.UI.Registration.WinControls
             this.bmCheckup.DockControls.Add(this.barDockControl2);
             this.bmCheckup.DockControls.Add(this.barDockControl3);
             this.bmCheckup.DockControls.Add(this.barDockControl4);
+            this.bmCheckup.DockControls.Add(this.standaloneBarDockControl3);
             this.bmCheckup.Form = this;
             this.bmCheckup.MaxItemId = 1;
             // 
