@@ -319,7 +319,7 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             this.statementButton.DataBindings.Add(new System.Windows.Forms.Binding("Visible", this.viewModelBindingSource, "HasEPGUStatement", true));
             this.statementButton.Image = ((System.Drawing.Image)(resources.GetObject("statementButton.Image")));
             this.statementButton.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
-            this.statementButton.Location = new System.Drawing.Point(568, 664);
+            this.statementButton.Location = new System.Drawing.Point(568, 625);
             this.statementButton.Name = "statementButton";
             this.statementButton.Size = new System.Drawing.Size(23, 23);
             this.statementButton.TabIndex = 9;
