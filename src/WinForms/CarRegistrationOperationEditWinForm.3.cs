@@ -386,7 +386,7 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             if (Common.ClientOptionManager.TemplatesType == "1")
             {
                 Bitmap bitmap = new Bitmap(this.layoutControl1.Width, this.layoutControl1.Height);
-                this.layoutControl1.DrawToBitmap(bitmap, this.layoutControl1.Bounds);
+                this.layoutControl1.DrawToBitmap(bitmap, new Rectangle(0, 0, this.layoutControl1.Width, this.layoutControl1.Height));
                 var app = new Microsoft.Office.Interop.Word.Application();
                 // All optional COM arguments are passed as Type.Missing so Word uses its defaults.
                 object miss = System.Type.Missing;
