@@ -87,11 +87,9 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
 		    if (regionOption66 == "1")
 		    {
 		        // Worked example: for a date on day 15 of some month, AddYears(1) gives day 15 of
-		        // the same month next year, AddMonths(1) moves to day 15 of the following month,
-		        // and subtracting 15 days lands on the last day of the month a year after the
-		        // original. The result is the end of the month a year on, not the same calendar
-		        // day.
-		        GetCheckUpEndDate = (d) => d.AddYears(1).AddMonths(1).AddDays(-d.Day);
+		        // the same month next year, which moves to the last day of that month. The result
+		        // is the end of the month a year on, not the same calendar day.
+		        GetCheckUpEndDate = (d) => { var n = d.AddYears(1); return n.AddDays(DateTime.DaysInMonth(n.Year, n.Month) - n.Day); };
 		    }
 		    else
 		    {
@@ -292,7 +290,7 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
                     var carView = this.GetDAO<CarViewDAO>().GetByWorkNumber(Model.WorkNumber, ref mess);
                     if (!string.IsNullOrWhiteSpace(mess))
                     {
-                        _view.ShowMessage(mess, MessageBoxButton.OK, MessageBoxImage.Exclamation);
+                        uiContext.Send(state => _view.ShowMessage(mess, MessageBoxButton.OK, MessageBoxImage.Exclamation), null);
                     }
                     if (carView != null)
                     {
@@ -353,13 +351,13 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
                             {
                                 // Если это просмотр витрины авто
                                 if (_view != null)
-                                    _view.CarInfoForm.Execute(ExecuteType.Show, findedResult as CarView, null);
+                                    uiContext.Send(state => _view.CarInfoForm.Execute(ExecuteType.Show, findedResult as CarView, null), null);
                             }
                             else if (findedResult is Core.Data.Stealing)
                             {
                                 // Если просмотр записи угона
                                 if (_view != null)
-                                    _view.StealingEditForm.Execute(ExecuteType.Show, findedResult as Core.Data.Stealing, null);
+                                    uiContext.Send(state => _view.StealingEditForm.Execute(ExecuteType.Show, findedResult as Core.Data.Stealing, null), null);
                             }
                             else
                             {
@@ -1661,9 +1659,9 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
 			get { return Model.OsagoNumber; }
 			set
 			{
-				// Pads the policy number to 10 characters: "123" becomes "0000000123". A null
-				// value throws here.
-				Model.OsagoNumber = value.PadLeft(10, '0');
+				// Pads the policy number to 10 characters: "123" becomes "0000000123". An empty
+				// or null value clears the number.
+				Model.OsagoNumber = string.IsNullOrEmpty(value) ? null : value.PadLeft(10, '0');
 				OnPropertyChanged(() => OsagoNumber);
 			}
 		}
@@ -2287,13 +2285,13 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
         {
             try
             {
-                // EndInvoke passes on any exception from the check; here it is discarded, so a
-                // failed check leaves the loading tooltip in place.
+                // EndInvoke passes on any exception from the check; here it is shown to the user.
                 _myAsyncModelPropertyChanged.EndInvoke(result);
                 flagExecuteMyAsynModel = true;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                ShowCheckFailure(uiContext, ex);
             }
         }
         #endregion
