@@ -81,7 +81,7 @@ namespace IS.DaldeNia.UI.Registration.Infrastructure
                         WordHelper.SetCell(wordDoc, 1, startRowNum + i, 1, (i + 1).ToString());
                         WordHelper.SetCell(wordDoc, 1, startRowNum + i, 2, item.CarNameAndMark != null ? item.CarNameAndMark.ToString() : "");
                         WordHelper.SetCell(wordDoc, 1, startRowNum + i, 3, item.IssueYear.HasValue ? item.IssueYear.ToString() : "");
-                        WordHelper.SetCell(wordDoc, 1, startRowNum + i, 4, item.IssuedGrz.ToString());
+                        WordHelper.SetCell(wordDoc, 1, startRowNum + i, 4, item.IssuedGrz != null ? item.IssuedGrz.ToString() : "");
                         WordHelper.SetCell(wordDoc, 1, startRowNum + i, 5, item.WorkNumberText);
                         WordHelper.SetCell(wordDoc, 1, startRowNum + i, 6, item.EngineNumberText);
                         WordHelper.SetCell(wordDoc, 1, startRowNum + i, 7, item.EngineModel);
