@@ -304,7 +304,7 @@ namespace IS.DaldeNia.UI.Registration.Infrastructure
                         WordHelper.SetCell(wordDoc, 5, firstRow + i, 1, (i + 1).ToString());
                         WordHelper.SetCell(wordDoc, 5, firstRow + i, 2, carView.CarNameAndMark != null ? carView.CarNameAndMark.ToString() : "");
                         WordHelper.SetCell(wordDoc, 5, firstRow + i, 3, carView.IssueYear != null ? carView.IssueYear.ToString() : "");
-                        WordHelper.SetCell(wordDoc, 5, firstRow + i, 4, carView.IssuedGrz.ToString());
+                        WordHelper.SetCell(wordDoc, 5, firstRow + i, 4, carView.IssuedGrz != null ? carView.IssuedGrz.ToString() : "");
                         WordHelper.SetCell(wordDoc, 5, firstRow + i, 5, carView.WorkNumberText);
                         WordHelper.SetCell(wordDoc, 5, firstRow + i, 6, carView.IssuedSvr);
                         WordHelper.SetCell(wordDoc, 5, firstRow + i, 7, carView.Osago);
