@@ -29,6 +29,7 @@ namespace IS.DaldeNia.UI.Registration.Forms
           				{
         					listOnPrint = new List<CheckupRegisteredCarOperation>();
            					var listSpecialDocumentTypes = new List<OperationSpecialDocument>();
+                            var paidActionsBefore = new List<PaidAction>(Model.PaidAction);
                             try
                             {
 
@@ -210,6 +211,12 @@ namespace IS.DaldeNia.UI.Registration.Forms
            							// transaction. The local deletions below undo the in-memory
            							// objects as well.
            							isErrored = true;
+                                    foreach (var paid in Model.PaidAction.Except(paidActionsBefore).ToList())
+                                    {
+                                        GetDAO<PaidActionDAO>().DeleteFromLocal(paid);
+                                        Model.PaidAction.Remove(paid);
+                                    }
+                                    PaidActionCollection.Refresh(new List<PaidAction>(Model.PaidAction), null);
                                     // The count is taken before the loop because each pass deletes
                                     // First(). The number of passes is fixed and does not depend
                                     // on the collection shrinking.
@@ -220,6 +227,10 @@ namespace IS.DaldeNia.UI.Registration.Forms
            							}
            						    foreach (var item in CheckupRegisteredCarOperationList)
            						    {
+                                         foreach (var paid in item.PaidAction.ToList())
+                                             GetDAO<PaidActionDAO>().DeleteFromLocal(paid);
+                                         foreach (var link in item.OperationSpecialDocument.ToList())
+                                             GetDAO<OperationSpecialDocumentDAO>().DeleteFromLocal(link);
            						         GetDAO<CheckupRegisteredCarOperationDAO>().DeleteFromLocal(item);
            							}
            							// The list is cleared so that a later call does not save or
@@ -246,7 +257,8 @@ namespace IS.DaldeNia.UI.Registration.Forms
 		}
 		/// <summary>
 		/// This saves the extra operations together with Model in one call, with Model placed last
-		/// in the list. Nothing is saved when IsValidate fails, and IsCreated then stays unchanged.
+		/// in the list. When IsValidate fails nothing is saved and the failure goes to the caller,
+		/// which rolls the group back.
 		/// </summary>
 		protected void CurrentSave()
 		{
@@ -288,6 +300,10 @@ namespace IS.DaldeNia.UI.Registration.Forms
 
 			        throw new ApplicationException(string.Format("Невозможно сохранить запись: {0}", message));
 			    }
+			}
+			else
+			{
+			    throw new ApplicationException("Невозможно сохранить запись.");
 			}
 		}
 
