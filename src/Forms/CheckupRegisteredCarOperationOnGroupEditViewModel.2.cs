@@ -190,9 +190,8 @@ namespace IS.DaldeNia.UI.Registration.Forms
 			{
 				_specialDocument = value;
 				// The range is numbered from the chosen blank. Example: number 120 with 5 cars
-				// selected gives "000124" after the series. A non-null value is needed whenever
-				// any car is selected.
-				LastSpecialDocument = _countSelected == 0 ? string.Empty : string.Format("{0} {1:000000}", SpecialDocument.SpecialDocumentBlock.Serie, SpecialDocument.Number + _countSelected - 1);
+				// selected gives "000124" after the series. A null value gives an empty range.
+				LastSpecialDocument = _countSelected == 0 || value == null ? string.Empty : string.Format("{0} {1:000000}", SpecialDocument.SpecialDocumentBlock.Serie, SpecialDocument.Number + _countSelected - 1);
 				OnPropertyChanged(() => SpecialDocument);
 			}
 		}
