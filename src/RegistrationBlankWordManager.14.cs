@@ -90,6 +90,8 @@ namespace IS.DaldeNia.UI.Registration
 					throw new Exception("Включена печать в Open Office. Не удалось загрузить шаблон!");
 				return;
 			}
+            try
+            {
             string osago = string.Empty;
             string osagoNumber = string.Empty;
 
@@ -200,9 +202,8 @@ namespace IS.DaldeNia.UI.Registration
             WordHelper.SetTemplate(oDoc, oMissing, "COLOR", !string.IsNullOrEmpty(item.Color) ? item.Color.ToUpper() : " ");
             WordHelper.SetTemplate(oDoc, oMissing, "GOSNUM_TYPE", !string.IsNullOrEmpty(carView.SubtypeType) ? carView.SubtypeType : " ");
             WordHelper.SetTemplate(oDoc, oMissing, "GOSNUM_REG", !string.IsNullOrEmpty(carView.GrzRegion.ToString()) ? carView.GrzRegion.ToString() : " ");
-            // The padded string is never empty, because PadLeft always yields at least four
-            // characters. A null plate number therefore prints as "0000" rather than a blank.
-            WordHelper.SetTemplate(oDoc, oMissing, "GOSNUM_NUM", !string.IsNullOrEmpty(carView.GrzNumber.ToString().PadLeft(4, '0')) ? carView.GrzNumber.ToString().PadLeft(4, '0') : " ");
+            // The number is tested before padding, so a null plate number prints as a blank.
+            WordHelper.SetTemplate(oDoc, oMissing, "GOSNUM_NUM", !string.IsNullOrEmpty(carView.GrzNumber.ToString()) ? carView.GrzNumber.ToString().PadLeft(4, '0') : " ");
             WordHelper.SetTemplate(oDoc, oMissing, "GOSNUM_SER", !string.IsNullOrEmpty(carView.GrzSerie) ? carView.GrzSerie : " ");
             WordHelper.SetTemplate(oDoc, oMissing, "SW_SER", !string.IsNullOrEmpty(carView.SvrSerie) ? carView.SvrSerie : " ");
             WordHelper.SetTemplate(oDoc, oMissing, "SW_NUM", !string.IsNullOrEmpty(carView.SvrNumber.ToString()) ? carView.SvrNumber.ToString().PadLeft(6, '0') : " ");
@@ -222,8 +223,8 @@ namespace IS.DaldeNia.UI.Registration
                 WordHelper.SetTemplate(oDoc, oMissing, "NAME_MARK", !string.IsNullOrEmpty(carView.CarNameAndMark) ? carView.CarNameAndMark : " ");
                 WordHelper.SetTemplate(oDoc, oMissing, "ZAVOD", !string.IsNullOrEmpty(carView.OriginFactoryName) ? carView.OriginFactoryName : " ");
                 WordHelper.SetTemplate(oDoc, oMissing, "TP_SER", !string.IsNullOrEmpty(item.Car.DiscardPsmSerie) ? item.Car.DiscardPsmSerie : " ");
-                // As on line 163, a missing number prints as "000000", not a blank.
-                WordHelper.SetTemplate(oDoc, oMissing, "TP_NUM", !string.IsNullOrEmpty(item.Car.DiscardPsmNumber.ToString().PadLeft(6, '0')) ? item.Car.DiscardPsmNumber.ToString().PadLeft(6, '0') : " ");
+                // A missing number prints as a blank.
+                WordHelper.SetTemplate(oDoc, oMissing, "TP_NUM", !string.IsNullOrEmpty(item.Car.DiscardPsmNumber.ToString()) ? item.Car.DiscardPsmNumber.ToString().PadLeft(6, '0') : " ");
 
                 #region Уполномоченное лицо
                 // This is always true inside this branch, so the else below is not reached for
@@ -345,9 +346,12 @@ namespace IS.DaldeNia.UI.Registration
                 #endregion
             }
 
-            // This releases the document and the session. It is not reached if any call above
-            // throws, so the Word objects are left open in that case.
+            // This releases the document and the session, also when a call above throws.
+            }
+            finally
+            {
             WordHelper.ReleaseWord(oMissing, oDoc);
+            }
         }
     }
 }
