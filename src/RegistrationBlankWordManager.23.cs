@@ -218,7 +218,7 @@ namespace IS.DaldeNia.UI.Registration
                     ? operation.Car.DiscardPsmSerie
                     : " ");
                 // The discarded PSM number is padded to six digits, the same as the new one.
-                WordHelper.SetTemplate(t, doc, "TP_NUM", !string.IsNullOrEmpty(operation.Car.DiscardPsmNumber.ToString().PadLeft(6, '0')) ? operation.Car.DiscardPsmNumber.ToString().PadLeft(6, '0') : " ");
+                WordHelper.SetTemplate(t, doc, "TP_NUM", !string.IsNullOrEmpty(operation.Car.DiscardPsmNumber.ToString()) ? operation.Car.DiscardPsmNumber.ToString().PadLeft(6, '0') : " ");
                 if (operation.Person is JuridicalPerson && (JuridicalPerson)operation.Person != null)
                 {
                     WordHelper.SetTemplate(t, doc, "EmpoweredFIO",
