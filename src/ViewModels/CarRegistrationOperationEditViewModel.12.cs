@@ -328,9 +328,9 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
             WordHelper.SetTemplate(oTemplate, oDoc, "COLOR", !string.IsNullOrEmpty(Model.Color) ? Model.Color : " ");
             WordHelper.SetTemplate(oTemplate, oDoc, "GOSNUM_TYPE", !string.IsNullOrEmpty(car.SubtypeType) ? car.SubtypeType : " ");
             WordHelper.SetTemplate(oTemplate, oDoc, "GOSNUM_REG", !string.IsNullOrEmpty(car.GrzRegion.ToString()) ? car.GrzRegion.ToString() : " ");
-            // The plate number is padded to four digits, so 42 prints as "0042"; the padded string
-            // is never empty, so the space fallback is not used.
-            WordHelper.SetTemplate(oTemplate, oDoc, "GOSNUM_NUM", !string.IsNullOrEmpty(car.GrzNumber.ToString().PadLeft(4, '0')) ? car.GrzNumber.ToString().PadLeft(4, '0') : " ");
+            // The plate number is padded to four digits, so 42 prints as "0042"; a missing number
+            // prints the space.
+            WordHelper.SetTemplate(oTemplate, oDoc, "GOSNUM_NUM", !string.IsNullOrEmpty(car.GrzNumber.ToString()) ? car.GrzNumber.ToString().PadLeft(4, '0') : " ");
             WordHelper.SetTemplate(oTemplate, oDoc, "GOSNUM_SER", !string.IsNullOrEmpty(car.GrzSerie) ? car.GrzSerie : " ");
             WordHelper.SetTemplate(oTemplate, oDoc, "SW_SER", !string.IsNullOrEmpty(car.SvrSerie) ? car.SvrSerie : " ");
             // A null SVR number gives an empty string and the field gets a space; otherwise it is
