@@ -323,10 +323,9 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
             WordHelper.SetTemplate(objDoc, objEx, "GOSNUM_REG",
                                   !string.IsNullOrEmpty(VehiclePassport.GrzRegion.ToString())
                                   ? VehiclePassport.GrzRegion.ToString() : " ");
-            // When GrzNumber has no value, its empty ToString result is padded to "0000", so the
-            // condition is always true and the field is never a single space.
+            // When GrzNumber has no value, its empty ToString result makes the field a single space.
             WordHelper.SetTemplate(objDoc, objEx, "GOSNUM_NUM",
-                                  !string.IsNullOrEmpty(VehiclePassport.GrzNumber.ToString().PadLeft(4, '0'))
+                                  !string.IsNullOrEmpty(VehiclePassport.GrzNumber.ToString())
                                   ? VehiclePassport.GrzNumber.ToString().PadLeft(4, '0') : " ");
             WordHelper.SetTemplate(objDoc, objEx, "GOSNUM_SER",
                                   !string.IsNullOrEmpty(VehiclePassport.GrzSerie) 
@@ -378,7 +377,7 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
             WordHelper.SetTemplate(objDoc, objEx, "TP_SER",
                                   !string.IsNullOrEmpty(Model.Car.DiscardPsmSerie) ? Model.Car.DiscardPsmSerie : " ");
             WordHelper.SetTemplate(objDoc, objEx, "TP_NUM",
-                                  !string.IsNullOrEmpty(Model.Car.DiscardPsmNumber.ToString().PadLeft(6,'0')) ? Model.Car.DiscardPsmNumber.ToString().PadLeft(6,'0') : " ");
+                                  !string.IsNullOrEmpty(Model.Car.DiscardPsmNumber.ToString()) ? Model.Car.DiscardPsmNumber.ToString().PadLeft(6,'0') : " ");
             // Model.Car_Id must have a value, or .Value throws.
             var discardGrz = GetDAO<CarOperationDAO>().GetGrzByCarId(Model.Car_Id.Value);
             // The stored plate is printed as the discarded plate only when it differs from the
