@@ -159,8 +159,8 @@ namespace IS.DaldeNia.UI.Registration
                     BirthDate = personView.BirthDate.Value.ToShortDateString();
                     BirthPlace = personView.BirthPlace;
                     LivePlace = personView.Address;
-                    string[] arr = personView.Name.Split(' ');
-                    // The name is split on single spaces and needs at least two words. "Ivanov
+                    string[] arr = personView.Name.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                    // The name is split on spaces, empty parts skipped, and needs at least two words. "Ivanov
                     // Ivan Petrovich" gives "Ivanov I.P.", and "Ivanov Ivan" gives "Ivanov I.".
                     InitialName = arr[0] + " " + arr[1][0] + "." + (arr.Length > 2 ? arr[2][0] + "." : string.Empty);
                 }
@@ -171,7 +171,7 @@ namespace IS.DaldeNia.UI.Registration
                     FIO = !string.IsNullOrWhiteSpace(personView.EmpoweredFullName) ? personView.EmpoweredFullName : string.Empty;
                     if (!string.IsNullOrWhiteSpace(FIO))
                     {
-                        string[] words = FIO.Split(' ');
+                        string[] words = FIO.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                         // For a representative, missing words become spaces rather than being
                         // dropped. "Ivanov Ivan" gives "Ivanov I. .". An empty or blank
                         // EmpoweredFullName leaves InitialName empty.
@@ -269,7 +269,7 @@ namespace IS.DaldeNia.UI.Registration
                     BirthDate = personView.BirthDate.Value.ToShortDateString();
                     BirthPlace = personView.BirthPlace;
                     LivePlace = personView.Address;
-                    string[] arr = personView.Name.Split(' ');
+                    string[] arr = personView.Name.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                     InitialName = arr[0] + " " + arr[1][0] + "." + (arr.Length > 2 ? arr[2][0] + "." : string.Empty);
                 }
                 else
@@ -277,7 +277,7 @@ namespace IS.DaldeNia.UI.Registration
                     FIO = !string.IsNullOrWhiteSpace(personView.EmpoweredFullName) ? personView.EmpoweredFullName : string.Empty;
                     if (!string.IsNullOrWhiteSpace(FIO))
                     {
-                        string[] words = FIO.Split(' ');
+                        string[] words = FIO.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                         InitialName = String.Format("{0} {1}.{2}.", words[0], words.Length > 1 ? words[1][0] : ' ', words.Length > 2 ? words[2][0] : ' ');
                     }
                 }
@@ -374,7 +374,7 @@ namespace IS.DaldeNia.UI.Registration
                 declarant.BirthDate = personView.BirthDate.Value.ToShortDateString();
                 declarant.BirthPlace = personView.BirthPlace;
                 declarant.ResidencePlace = personView.Address;
-                var arr = personView.Name.Split(' ');
+                var arr = personView.Name.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                 declarant.InitialName = arr[0] + " " + arr[1][0] + "." + (arr.Length > 2 ? arr[2][0] + "." : string.Empty);
             }
             else
@@ -384,7 +384,7 @@ namespace IS.DaldeNia.UI.Registration
                 declarant.FullName = !string.IsNullOrWhiteSpace(personView.EmpoweredFullName) ? personView.EmpoweredFullName : string.Empty;
                 if (!string.IsNullOrWhiteSpace(declarant.FullName))
                 {
-                    var words = declarant.FullName.Split(' ');
+                    var words = declarant.FullName.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                     declarant.InitialName = String.Format("{0} {1}.{2}.", words[0], words.Length > 1 ? words[1][0] : ' ', words.Length > 2 ? words[2][0] : ' ');
                 }
             }
