@@ -75,7 +75,7 @@ namespace IS.DaldeNia.UI.Registration.Tests
         }
 
         /// <summary>Sets a region option for the action and puts it back after.</summary>
-        private static void WithOption(long id, string value, Action action)
+        internal static void WithOption(long id, string value, Action action)
         {
             string old;
             using (var context = new UnitOfWork())
@@ -254,20 +254,27 @@ namespace IS.DaldeNia.UI.Registration.Tests
             Assert.Equal(refused, new UnitOfWork().Set<SurrenderedGrz>().Any(x => x.Serie == plate.GrzSerie && x.Number == plate.GrzNumber));
         }
 
-        [Fact]
-        public void Save_OfAnotherInspectoratesDeregistration_IsRefused()
+        /// <summary>A deregistration of the car on 01.02.2026, stored by the inspectorate given.</summary>
+        private static CarDeregistrationOperation Deregistered(RegisteredCar car, long inspectorate)
         {
-            var car = Car("Чужой");
             var operation = new CarDeregistrationOperation
             {
                 OperationType_Id = 14, OperationDate = new DateTime(2026, 2, 1), Car_Id = car.View.Car_Id, Person_Id = car.Person.Id,
-                DeregistrationReason_Id = DeregistrationReasonConsts.Sale, Inspectorate_Id = 2, Inspector_Id = 1
+                DeregistrationReason_Id = DeregistrationReasonConsts.Sale, Inspectorate_Id = inspectorate, Inspector_Id = 1
             };
             using (var context = new UnitOfWork())
             {
                 context.Set<CarDeregistrationOperation>().Add(operation);
                 context.SaveChanges();
             }
+            return operation;
+        }
+
+        [Fact]
+        public void Save_OfAnotherInspectoratesDeregistration_IsRefused()
+        {
+            var car = Car("Чужой");
+            var operation = Deregistered(car, 2);
             DeregistrationWindow window = null;
             bool finished = false;
             Printing.Run(() =>
@@ -281,6 +288,23 @@ namespace IS.DaldeNia.UI.Registration.Tests
             Assert.False(finished);
             Assert.Equal(new[] { "Запись принадлежит другой инспекции и не может быть изменена." }, window.Messages);
             Assert.Equal(new DateTime(2026, 2, 1), new UnitOfWork().Set<CarDeregistrationOperation>().Find(operation.Id).OperationDate);
+        }
+
+        [Fact]
+        public void Edit_OfADeregistrationFailingItsChecks_OpensWithThePlate()
+        {
+            var car = Car("Недатов");
+            var operation = Deregistered(car, 1);
+            using (var context = new UnitOfWork())
+            {
+                var stored = context.Set<Car>().Find(car.View.Car_Id);
+                stored.DiscardPsmSerie = "ТС";
+                stored.DiscardPsmNumber = 556;
+                context.SaveChanges();
+            }
+            CarDeregistrationOperationEditViewModel viewModel = null;
+            WithOption(316, "1", () => Printing.Run(() => viewModel = new DeregistrationWindow().Open(ExecuteType.Edit, operation)));
+            Assert.Equal(operation.Id, viewModel.Model.Id);
         }
     }
 }

@@ -155,6 +155,25 @@ namespace IS.DaldeNia.UI.Registration.Tests
         }
 
         [Fact]
+        public void MembranePlate_TickedWithoutAPlateToIssue_ChargesNothing()
+        {
+            List<long?> fees = null;
+            var ticked = true;
+            var types = new UnitOfWork().Set<PaidActionType>().ToDictionary(x => x.Id, x => x.ActionType_Id);
+            Stock.Add(1, 2, 3);
+            Register(ExecuteType.Insert, null, Owner("Мембранов"), x =>
+            {
+                FillNewCar(x, "МБ2020");
+                x.GrzSpecialDocument.HasSpecialDocument = false;
+                x.IsIssueGRZWithMembrane = true;
+                ticked = x.IsIssueGRZWithMembrane;
+                fees = x.Model.PaidAction.Select(p => types[p.PaidActionType_Id.Value]).ToList();
+            });
+            Assert.False(ticked);
+            Assert.DoesNotContain(IS.DaldeNia.Core.Data.Consts.PlatformActionTypeConsts.IssueGrzWithMembrane, fees);
+        }
+
+        [Fact]
         public void Reregistration_PutsTheCarOnTheNewOwnersRegister()
         {
             var car = new RegisteredCar("Жуков", "РР3030");

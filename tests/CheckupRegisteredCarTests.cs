@@ -85,6 +85,22 @@ namespace IS.DaldeNia.UI.Registration.Tests
         }
 
         [Fact]
+        public void Checkup_WithTheMonthEndOption_RunsToTheLastDayOfTheMonthAYearOn()
+        {
+            var car = new RegisteredCar("Месяцев", "ТО4011");
+            Stock.Add(4);
+            (CheckupRegisteredCarOperation Saved, List<string> Messages, string[] Printed) result = default;
+            CarDeregistrationTests.WithOption(266, "1", () => result = Checkup(car, x =>
+            {
+                x.Model.OperationDate = new DateTime(2027, 1, 31);
+                x.CheckupResult = x.CheckupResult;
+            }, x => { }));
+            Assert.True(result.Saved != null, string.Join("; ", result.Messages));
+            var checkup = new UnitOfWork().Set<CheckupRegisteredCarOperation>().Single(x => x.Id == result.Saved.Id);
+            Assert.Equal(new DateTime(2028, 1, 31), checkup.NextCheckupDate.Value.Date);
+        }
+
+        [Fact]
         public void Checkup_Plain_StoresTheCertificateFee()
         {
             var saved = CheckupRegisterTests.Checkup(new RegisteredCar("Пошлинов", "ТО4003"), 4003);

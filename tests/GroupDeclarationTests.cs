@@ -92,6 +92,15 @@ namespace IS.DaldeNia.UI.Registration.Tests
             });
             Assert.Empty(files);
             Assert.Equal(new[] { "Список машин не может быть пустым!" }, window.Messages);
+
+            // The region's (Belgorod) declaration says so too, instead of failing on the first car.
+            files = Printing.Run(() =>
+            {
+                window = new RegisteredGroupDeclarationWindow();
+                window.Open(1L, car.Person.Id, cars).PrintDeclarationCommand.Execute(null);
+            });
+            Assert.Empty(files);
+            Assert.Equal(new[] { "Не выбраны машины" }, window.Messages);
         }
     }
 }

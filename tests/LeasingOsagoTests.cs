@@ -330,12 +330,13 @@ namespace IS.DaldeNia.UI.Registration.Tests
         [Theory]
         [InlineData(false, null, "12345", null, 0, "Не заполнено поле серия ОСАГО.")]
         [InlineData(false, "ХХХ", null, null, 0, "Не заполнено поле номер ОСАГО.")]
+        [InlineData(false, "ХХХ", "", null, 0, "Не заполнено поле номер ОСАГО.")]
         [InlineData(true, null, null, null, 0, "Не заполнено поле номер ОСАГО.")]
         [InlineData(false, "ХХХ", "12345", null, -1, "Дата окончания ОСАГО не может быть меньше даты начала.")]
         [InlineData(true, null, null, "Н-77", -1, "Дата окончания ОСАГО не может быть меньше даты начала.")]
         public void Policy_WithoutItsNumberOrEndingBeforeItStarts_IsRefused(bool notStandard, string serie, string number, string notStandardNumber, int endDays, string message)
         {
-            var car = new RegisteredCar("Неполисов" + message.Length + notStandard, "НП" + message.Length + notStandard);
+            var car = new RegisteredCar("Неполисов" + message.Length + notStandard + number?.Length, "НП" + message.Length + notStandard + number?.Length);
             var added = AddPolicy(car.View.Car_Id.Value, x =>
             {
                 x.NotStandardPolicy = notStandard;
