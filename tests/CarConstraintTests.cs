@@ -407,7 +407,7 @@ namespace IS.DaldeNia.UI.Registration.Tests
                 shown = (CarView)cars.SelectedItem;
                 Assert.False(opened);
 
-                // E3 removes it: the car is free again.
+                // The constraint removal removes it: the car is free again.
                 var tab = cars.CarConstraintDataModel;
                 tab.SelectedItem = tab.DataCollection.Cast<CarConstraint>().Single();
                 RemovalCommand(tab).Execute(null);

@@ -276,7 +276,7 @@ namespace IS.DaldeNia.UI.Registration.Tests
         }
 
         /// <summary>
-        /// B7 for the owner, its ownership document dated 20 days back with either type picked from the
+        /// The registration dialog for the owner, its ownership document dated 20 days back with either type picked from the
         /// window's list, the questions answered by the test; the offender kinds the protocol window named.
         /// </summary>
         private static List<string> Protocols(PersonView owner, Func<string, MessageBoxResult> answer)

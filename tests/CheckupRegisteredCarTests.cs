@@ -127,7 +127,7 @@ namespace IS.DaldeNia.UI.Registration.Tests
         }
 
         /// <summary>The owner's cars (an owner number given) on the checkups tab, the car selected.</summary>
-        private static CarDataControlViewModel OpenD1(RegisteredCar car, ConstraintTabControl control)
+        private static CarDataControlViewModel OpenCheckupsTab(RegisteredCar car, ConstraintTabControl control)
         {
             PersonView owner;
             using (var context = new UnitOfWork())
@@ -145,8 +145,8 @@ namespace IS.DaldeNia.UI.Registration.Tests
             return cars;
         }
 
-        /// <summary>Selects the check-up in the open checkups tab (D1), runs the commands of the captions on it and deletes it; what was printed.</summary>
-        private static string[] DeleteFromD1(CarDataControlViewModel cars, long checkupId, params string[] captions)
+        /// <summary>Selects the check-up in the open checkups tab, runs the commands of the captions on it and deletes it; what was printed.</summary>
+        private static string[] DeleteFromCheckupsTab(CarDataControlViewModel cars, long checkupId, params string[] captions)
         {
             return Printing.Run(() =>
             {
@@ -160,7 +160,7 @@ namespace IS.DaldeNia.UI.Registration.Tests
         }
 
         [Fact]
-        public void Checkup_DeletedFromD1AfterItsConclusionWasPrinted_GoesWithItsBlankLinksAndFreesTheCoupon()
+        public void Checkup_DeletedFromTheCheckupsTabAfterItsConclusionWasPrinted_GoesWithItsBlankLinksAndFreesTheCoupon()
         {
             var car = new RegisteredCar("Заключенов", "ТО4004");
             Stock.Add(4);
@@ -168,7 +168,7 @@ namespace IS.DaldeNia.UI.Registration.Tests
             var coupon = new UnitOfWork().Set<OperationSpecialDocument>()
                 .Single(x => x.Operation_Id == saved.Id && x.SpecialDocumentType_Id == PlatformSpecialDocumentTypeConsts.Checkup).SpecialDocument_Id;
             var control = new ConstraintTabControl { SelectedTabIndex = 0 };
-            Assert.Single(DeleteFromD1(OpenD1(car, control), saved.Id, "Печать заключения о проведении ТО"));
+            Assert.Single(DeleteFromCheckupsTab(OpenCheckupsTab(car, control), saved.Id, "Печать заключения о проведении ТО"));
             Assert.Equal(new[] { "Удалить запись?" }, control.Messages);
             var stored = new UnitOfWork();
             Assert.False(stored.Set<CheckupRegisteredCarOperation>().Any(x => x.Id == saved.Id));
@@ -176,17 +176,17 @@ namespace IS.DaldeNia.UI.Registration.Tests
         }
 
         [Fact]
-        public void Checkups_PaidWithAReceiptAndDeletedOneAfterTheOtherFromOneOpenD1_EachGiveTheirSumBackOnce()
+        public void Checkups_PaidWithAReceiptAndDeletedOneAfterTheOtherFromOneOpenCheckupsTab_EachGiveTheirSumBackOnce()
         {
             var car = new RegisteredCar("Возвратов", "ТО4006");
             var receipts = new ReceiptPicker(5000m);
-            var cars = OpenD1(car, new ConstraintTabControl { SelectedTabIndex = 0 });
+            var cars = OpenCheckupsTab(car, new ConstraintTabControl { SelectedTabIndex = 0 });
             for (var i = 0; i < 2; i++)
             {
                 Stock.Add(4);
                 var saved = Checkup(car, x => x.SelectPaymentDocumentCommand.Execute(null), x => { }, receipts).Saved;
                 Assert.True(receipts.Rest < 5000m);
-                DeleteFromD1(cars, saved.Id);
+                DeleteFromCheckupsTab(cars, saved.Id);
                 Assert.False(new UnitOfWork().Set<CheckupRegisteredCarOperation>().Any(x => x.Id == saved.Id));
                 Assert.Equal(5000m, receipts.Rest);
             }

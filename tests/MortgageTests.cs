@@ -261,7 +261,7 @@ namespace IS.DaldeNia.UI.Registration.Tests
             Assert.True(View(second.Car_Id).IsInMortgage);
         }
 
-        /// <summary>Deletes the pledge from the pledges tab of the owner's cars (F1), answering Yes; the messages shown.</summary>
+        /// <summary>Deletes the pledge from the pledges tab of the owner's cars, answering Yes; the messages shown.</summary>
         private static List<string> DeleteFromThePledgesTab(RegisteredCar car, MortgageOperation saved)
         {
             var control = new ConstraintTabControl { SelectedTabIndex = 2 };

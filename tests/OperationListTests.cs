@@ -29,7 +29,7 @@ namespace IS.DaldeNia.UI.Registration.Tests
         }
     }
 
-    /// <summary>A person's temporary registrations (C1) whose edit window records what it was opened on.</summary>
+    /// <summary>A person's temporary registrations whose edit window records what it was opened on.</summary>
     public class TempRegistrationList : TempRegistrationDataWinControl, ITempRegistrationOperationDataView, IView
     {
         public RecordingForm<TempRegistrationOperation> Form { get; } = new RecordingForm<TempRegistrationOperation>();
@@ -46,7 +46,7 @@ namespace IS.DaldeNia.UI.Registration.Tests
         }
     }
 
-    /// <summary>A person's transit plates (G2) whose edit window records what it was opened on.</summary>
+    /// <summary>A person's transit plates whose edit window records what it was opened on.</summary>
     public class TransitList : TransitIssuanceDataWinControl, IOperationDataView<TransitIssuance>
     {
         public RecordingForm<TransitIssuance> Form { get; } = new RecordingForm<TransitIssuance>();
@@ -55,7 +55,7 @@ namespace IS.DaldeNia.UI.Registration.Tests
         IExecutableForm<TransitIssuance> IDataView<TransitIssuance>.EditForm => Window ?? Form;
     }
 
-    /// <summary>Other inspectorates' checkups of a person's cars (D7), its edit window recording.</summary>
+    /// <summary>Other inspectorates' checkups of a person's cars, its edit window recording.</summary>
     public class OtherCheckupList : CheckupOtherInspectorateDataWinControl, IOperationDataView<TempRegistrationOperation>
     {
         public RecordingForm<TempRegistrationOperation> Form { get; } = new RecordingForm<TempRegistrationOperation>();
@@ -131,7 +131,7 @@ namespace IS.DaldeNia.UI.Registration.Tests
                 var viewModel = new CarTempRegistrationOperationDataViewModel(list, person, x => summary = x, () => summary);
                 list.ViewModel = viewModel;
 
-                // In force: only the registration not taken off (another inspectorate's checkup is D7's).
+                // In force: only the registration not taken off (another inspectorate's checkup belongs to its own list).
                 Assert.Equal(new[] { "1001" }, viewModel.DataCollection.Cast<TempRegistrationView>().Select(x => x.GRZNumber));
                 Assert.Equal(1, summary.TempRegistration);
 

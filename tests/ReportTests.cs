@@ -444,7 +444,7 @@ namespace IS.DaldeNia.UI.Registration.Tests
             Assert.Empty(window);
         }
 
-        /// <summary>B9 for the car (reason "other"), the transit question answered by the test, moved to the office.</summary>
+        /// <summary>The deregistration dialog for the car (reason "other"), the transit question answered by the test, moved to the office.</summary>
         private static void Deregister(RegisteredCar car, System.Windows.MessageBoxResult transit, Inspectorate office)
         {
             Printing.Run(() =>
@@ -479,7 +479,7 @@ namespace IS.DaldeNia.UI.Registration.Tests
             Deregister(refused, System.Windows.MessageBoxResult.Cancel, office);
             using (var context = new UnitOfWork())
             {
-                // A temporary registration, and an other inspectorate's checkup stored as one (D7b).
+                // A temporary registration, and an other inspectorate's checkup stored as one.
                 foreach (var isCheckup in new bool?[] { null, true })
                     context.Set<TempRegistrationOperation>().Add(new TempRegistrationOperation
                     {

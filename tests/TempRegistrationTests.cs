@@ -133,7 +133,7 @@ namespace IS.DaldeNia.UI.Registration.Tests
             return (saved, window.Messages);
         }
 
-        /// <summary>A new temporary registration of the owner, as C1's register command opens it (the owner, no deregistration).</summary>
+        /// <summary>A new temporary registration of the owner, as the owner's temporary registrations' register command opens it (the owner, no deregistration).</summary>
         private static (TempRegistrationOperation Saved, List<string> Messages) RegisterNew(PersonView owner, string grz, int issueYear = 2018)
         {
             return Register(ExecuteType.Add, null, new object[] { owner, false, null }, viewModel =>
@@ -150,7 +150,7 @@ namespace IS.DaldeNia.UI.Registration.Tests
         }
 
         [Fact]
-        public void TempRegistration_ThroughTheDialog_IsShown_AndTakenOffAsC1Does()
+        public void TempRegistration_ThroughTheDialog_IsShown_AndTakenOffAsTheOwnersListDoes()
         {
             var owner = Owner("Временов");
             var (saved, messages) = RegisterNew(owner, "1234 ТА 77");
@@ -159,7 +159,7 @@ namespace IS.DaldeNia.UI.Registration.Tests
             Assert.Equal(new object[] { owner.Id, "1234 ТА 77", DateTime.Today.AddYears(1), null },
                 new object[] { view.Person_Id, view.GRZNumber, view.EndDate, view.DeregistrationDate });
 
-            // C1's TempDeregistrationCommand: the same dialog on the registration, with the owner and the deregistration flag.
+            // The owner's temporary registrations' TempDeregistrationCommand: the same dialog on the registration, with the owner and the deregistration flag.
             var (off, offMessages) = Register(ExecuteType.Update, new TempRegistrationOperation { Id = saved.Id }, new object[] { owner, true },
                 viewModel => viewModel.Model.DeregistrationDate = DateTime.Today);
             Assert.True(off != null, string.Join("; ", offMessages));
@@ -203,14 +203,14 @@ namespace IS.DaldeNia.UI.Registration.Tests
         }
 
         [Fact]
-        public void ReRegistration_AsC1Does_MakesANewRegistration_AndKeepsTheArchivedOne()
+        public void ReRegistration_AsTheOwnersListDoes_MakesANewRegistration_AndKeepsTheArchivedOne()
         {
             var owner = Owner("Перерегистров");
             var (saved, _) = RegisterNew(owner, "5678 ТА 77");
             Register(ExecuteType.Update, new TempRegistrationOperation { Id = saved.Id }, new object[] { owner, true },
                 viewModel => viewModel.Model.DeregistrationDate = DateTime.Today);
 
-            // C1's TempReRegistrationCommand: the dialog cloning the registration, with the list's properties.
+            // The owner's temporary registrations' TempReRegistrationCommand: the dialog cloning the registration, with the list's properties.
             var (again, messages) = Register(ExecuteType.Clone, new TempRegistrationOperation { Id = saved.Id }, new object[] { owner, false, null },
                 viewModel => viewModel.Model.EndDate = DateTime.Today.AddYears(2));
             Assert.True(again != null && again.Id != saved.Id, string.Join("; ", messages));
@@ -260,7 +260,7 @@ namespace IS.DaldeNia.UI.Registration.Tests
             Assert.False(new UnitOfWork().Set<TempRegistrationOperation>().Any(x => x.Person_Id == owner.Id));
         }
 
-        /// <summary>Opens the check-up dialog on the temporary registration as D4's checkup command does, fills it, presses OK, prints, presses OK.</summary>
+        /// <summary>Opens the check-up dialog on the temporary registration as the checkups grid of the temporary registrations does, fills it, presses OK, prints, presses OK.</summary>
         private static (CheckupTempRegistrationCarOperation Saved, List<string> Messages, string[] Printed) Checkup(PersonView owner, long tempRegistrationId,
             Action<CheckupTempRegistrationCarOperationEditViewModel> fill, Action<CheckupTempRegistrationCarOperationEditViewModel> print = null)
         {
@@ -300,7 +300,7 @@ namespace IS.DaldeNia.UI.Registration.Tests
         }
 
         [Fact]
-        public void Checkup_DeletedFromD4AfterItsBlankLinksWereLoaded_GoesWithThemAndFreesTheCoupon()
+        public void Checkup_DeletedFromTheCheckupsGridAfterItsBlankLinksWereLoaded_GoesWithThemAndFreesTheCoupon()
         {
             var owner = Owner("Удалосмотров");
             using (var context = new UnitOfWork())
@@ -404,7 +404,7 @@ namespace IS.DaldeNia.UI.Registration.Tests
             return window.Saved.Id;
         }
 
-        /// <summary>Runs the command of the caption on the owner's only check-up of another inspectorate (D7), whose dialog the window answers; what it printed.</summary>
+        /// <summary>Runs the command of the caption on the owner's only check-up of another inspectorate, whose dialog the window answers; what it printed.</summary>
         private static string[] RunOnOtherInspectorateCheckup(PersonView owner, string caption, OtherInspectorateCheckupWindow window = null)
         {
             var printed = Printing.Run(() =>
