@@ -280,8 +280,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms {
             if (_viewModel?.Model == null) {
                 return;
             }
-            var valid = _viewModel.ValidatePowerLs();
-            edEnginePowerLS.ForeColor = valid ? Color.Red : SystemColors.ControlText;
+            var lsDifferent = _viewModel.ValidatePowerLs();
+            edEnginePowerLS.ForeColor = lsDifferent ? Color.Red : SystemColors.ControlText;
         }
 
         public IExecutableForm<SurrenderedGrz> GetWriteOffForm() {
