@@ -63,6 +63,17 @@ namespace IS.DaldeNia.UI.Registration.Tests
             return viewModel.Bars.SelectMany(x => x.Commands).Cast<MyCommand>().Single(x => x.Caption == caption);
         }
 
+        /// <summary>The car with a plate number of its own (the registered cars share one); its row of CarView.</summary>
+        internal static CarView OwnPlate(RegisteredCar car, int grzNumber)
+        {
+            using (var context = new UnitOfWork())
+            {
+                context.Set<CarOperation>().Find(car.Operation.Id).GrzNumber = grzNumber;
+                context.SaveChanges();
+                return context.Set<CarView>().AsNoTracking().Single(x => x.Id == car.View.Id);
+            }
+        }
+
         /// <summary>
         /// A check-up of a registered car saved through its dialog. The car gets a plate of its own
         /// first: the dialog takes the last check-up of the plate too, and writes off its coupon. The test
@@ -70,13 +81,7 @@ namespace IS.DaldeNia.UI.Registration.Tests
         /// </summary>
         internal static CheckupRegisteredCarOperation Checkup(RegisteredCar car, int grzNumber, Action<CheckupRegisteredCarOperationEditViewModel> fill = null)
         {
-            CarView view;
-            using (var context = new UnitOfWork())
-            {
-                context.Set<CarOperation>().Find(car.Operation.Id).GrzNumber = grzNumber;
-                context.SaveChanges();
-                view = context.Set<CarView>().AsNoTracking().Single(x => x.Id == car.View.Id);
-            }
+            var view = OwnPlate(car, grzNumber);
             CheckupRegisteredCarWindow window = null;
             CheckupRegisteredCarOperation saved = null;
             Stock.Add(4);

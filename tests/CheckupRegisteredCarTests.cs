@@ -46,16 +46,19 @@ namespace IS.DaldeNia.UI.Registration.Tests
         /// <summary>
         /// Opens the dialog as the checkups tab of the owner's cars does (check-up, owner,
         /// registration, car), lets the test change it, presses OK (save), prints, presses OK again.
+        /// The car gets a plate of its own (the number of its works number) first: the dialog takes
+        /// the last check-up of the plate too, and offers to write off its coupon.
         /// </summary>
         private static (CheckupRegisteredCarOperation Saved, List<string> Messages, string[] Printed) Checkup(RegisteredCar car,
             Action<CheckupRegisteredCarOperationEditViewModel> fill, Action<CheckupRegisteredCarOperationEditViewModel> print, ReceiptPicker receipts = null)
         {
+            var view = CheckupRegisterTests.OwnPlate(car, int.Parse(car.Operation.WorkNumber.Substring(2)));
             CheckupRegisteredCarWindow window = null;
             CheckupRegisteredCarOperation saved = null;
             var printed = Printing.Run(() =>
             {
                 window = new CheckupRegisteredCarWindow { Receipts = receipts };
-                var viewModel = window.Open(PlatformOperationTypeConsts.CheckupOperation, car.Person.Id, car.View.Id, car.View);
+                var viewModel = window.Open(PlatformOperationTypeConsts.CheckupOperation, car.Person.Id, view.Id, view);
                 viewModel.ExecutionFinished += x => saved = x;
                 fill(viewModel);
                 viewModel.SaveAndExitCommand.Execute(null);
@@ -87,16 +90,13 @@ namespace IS.DaldeNia.UI.Registration.Tests
         [Fact]
         public void Checkup_WithTheMonthEndOption_RunsToTheLastDayOfTheMonthAYearOn()
         {
-            var car = new RegisteredCar("Месяцев", "ТО4011");
-            Stock.Add(4);
-            (CheckupRegisteredCarOperation Saved, List<string> Messages, string[] Printed) result = default;
-            CarDeregistrationTests.WithOption(266, "1", () => result = Checkup(car, x =>
+            CheckupRegisteredCarOperation saved = null;
+            CarDeregistrationTests.WithOption(266, "1", () => saved = CheckupRegisterTests.Checkup(new RegisteredCar("Месяцев", "ТО4011"), 4011, x =>
             {
                 x.Model.OperationDate = new DateTime(2027, 1, 31);
                 x.CheckupResult = x.CheckupResult;
-            }, x => { }));
-            Assert.True(result.Saved != null, string.Join("; ", result.Messages));
-            var checkup = new UnitOfWork().Set<CheckupRegisteredCarOperation>().Single(x => x.Id == result.Saved.Id);
+            }));
+            var checkup = new UnitOfWork().Set<CheckupRegisteredCarOperation>().Single(x => x.Id == saved.Id);
             Assert.Equal(new DateTime(2028, 1, 31), checkup.NextCheckupDate.Value.Date);
         }
 
