@@ -92,14 +92,9 @@ namespace IS.DaldeNia.UI.Registration.Forms
 
             if ((this.GetDAO<RegionOptionDAO>().Get(266)).ValueData == "1")
             {
-                GetCheckUpEndDate = (d) =>
-                    {
-                        // With this option on, the period runs to the last day of the same month
-                        // one year later. Example: 15 March 2024 gives 15 March 2025, then moving
-                        // to the end of that month gives 31 March 2025.
-                        var date = d.AddYears(1);
-                        return date.AddDays(DateTime.DaysInMonth(date.Year, date.Month) - date.Day);
-                    };  
+                // With this option on, the period runs to the last day of the same month one
+                // year later. Example: 15 March 2024 gives 31 March 2025.
+                GetCheckUpEndDate = DateHelper.EndOfMonthAYearOn;
             }
             else
             {

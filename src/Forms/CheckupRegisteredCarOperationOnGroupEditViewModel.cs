@@ -74,11 +74,7 @@ namespace IS.DaldeNia.UI.Registration.Forms
             {
                 // Counts a year from the operation date and then moves to the last day of that
                 // month. For example, 15.03.2024 gives 15.03.2025, which moves to 31.03.2025.
-                GetCheckUpEndDate = d =>
-                {
-                    var y = d.AddYears(1);
-                    return y.AddDays(DateTime.DaysInMonth(y.Year, y.Month) - y.Day);
-                };
+                GetCheckUpEndDate = Platform.Common.DateHelper.EndOfMonthAYearOn;
             }
             else
             {

@@ -62,7 +62,7 @@ namespace IS.DaldeNia.UI.Registration.Forms
             // With the option set, the end date is the last day of the same month a year later.
             // For example, 15.03.2024 gives 31.03.2025.
             // Otherwise it is exactly one year later: 15.03.2024 gives 15.03.2025.
-            if (this.GetDAO<RegionOptionDAO>().Get(266).ValueData == "1") GetCheckUpEndDate = new Func<DateTime, DateTime>(d => { var n = d.AddYears(1); return n.AddDays(1 - n.Day).AddMonths(1).AddDays(-1); });
+            if (this.GetDAO<RegionOptionDAO>().Get(266).ValueData == "1") GetCheckUpEndDate = Platform.Common.DateHelper.EndOfMonthAYearOn;
             else GetCheckUpEndDate = new Func<DateTime, DateTime>(d => d.AddYears(1));
             flagIsNotGetAllTax = false;
 

@@ -55,14 +55,8 @@ namespace IS.DaldeNia.UI.Registration.Forms
             // otherwise it is exactly one year after the operation date.
             if (GetDAO<RegionOptionDAO>().Get(266).ValueData == "1")
             {
-                GetCheckUpEndDate = delegate(System.DateTime d)
-                {
-                    var nextMonth = d.AddYears(1).AddMonths(1);
-                    // Last day of the same month next year: 15 Mar 2023 gives 15 Apr 2024, and
-                    // stepping back its 15 days yields 31 Mar 2024.
-                    var result = nextMonth.AddDays(-nextMonth.Day);
-                    return result;
-                };
+                // Last day of the same month next year: 15 Mar 2023 gives 31 Mar 2024.
+                GetCheckUpEndDate = Platform.Common.DateHelper.EndOfMonthAYearOn;
             }
             else
             {

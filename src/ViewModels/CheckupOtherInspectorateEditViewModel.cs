@@ -89,7 +89,7 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
 		        // Worked example: for a date on day 15 of some month, AddYears(1) gives day 15 of
 		        // the same month next year, which moves to the last day of that month. The result
 		        // is the end of the month a year on, not the same calendar day.
-		        GetCheckUpEndDate = (d) => { var n = d.AddYears(1); return n.AddDays(DateTime.DaysInMonth(n.Year, n.Month) - n.Day); };
+		        GetCheckUpEndDate = Platform.Common.DateHelper.EndOfMonthAYearOn;
 		    }
 		    else
 		    {

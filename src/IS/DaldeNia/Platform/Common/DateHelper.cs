@@ -60,5 +60,15 @@ namespace IS.DaldeNia.Platform.Common
         {
             return new DateTime(date.Year, date.Month, 1);
         }
+
+        /// <summary>
+        /// The last day of the date's month a year on, at the date's time of day: 15.03.2024 and
+        /// 31.03.2024 both give 31.03.2025, 29.02.2024 gives 28.02.2025.
+        /// </summary>
+        public static DateTime EndOfMonthAYearOn(DateTime date)
+        {
+            var yearOn = date.AddYears(1);
+            return yearOn.AddDays(DateTime.DaysInMonth(yearOn.Year, yearOn.Month) - yearOn.Day);
+        }
 }
 }
