@@ -200,20 +200,13 @@ namespace IS.DaldeNia.UI.Registration
         private static XtraReport PrintCheckupFront(CheckupRegisteredCarOperation item, CarView carView)
         {
             // As on the back page, a failure reaches the caller, which shows the message.
-            try
-            {
-                XtraReport report = XtraReport.FromFile(
-                    Application.StartupPath + ReportingHelper.PathReportingTemplates + ReportingPrintTypeConsts.PrintTOFront,
-                    true);
-                ParameterHelper.GetByName(report.Parameters, "GRZ").Value =
-                                $"{carView.GrzNumber:0000} {carView.GrzSerie} {carView.GrzRegion.ToString().PadLeft(2, '0')}";
-                ParameterHelper.GetByName(report.Parameters, "VisibleImage").Value = "1";
-                return report;
-            }
-            catch
-            {
-                throw;
-            }
+            XtraReport report = XtraReport.FromFile(
+                Application.StartupPath + ReportingHelper.PathReportingTemplates + ReportingPrintTypeConsts.PrintTOFront,
+                true);
+            ParameterHelper.GetByName(report.Parameters, "GRZ").Value =
+                            $"{carView.GrzNumber:0000} {carView.GrzSerie} {carView.GrzRegion.ToString().PadLeft(2, '0')}";
+            ParameterHelper.GetByName(report.Parameters, "VisibleImage").Value = "1";
+            return report;
         }
         #endregion
 
@@ -702,80 +695,73 @@ namespace IS.DaldeNia.UI.Registration
         private static XtraReport PrintMortgageeOnMoreCarFront(MortgageOperationView item, ref System.Collections.Generic.List<CarView> listCarView)
         {
             // Any failure is passed on to the caller, which shows the message.
-            try
+            var report = XtraReport.FromFile(
+                      Application.StartupPath + ReportingHelper.PathReportingTemplates + ReportingPrintTypeConsts.PrintMortgageeMoreCarFront,
+                      true);
+            // Each page gets its own dataset instance, so the two pages do not share rows.
+            var ds = new ZalogMoreCars();
+            var dt = ds.Tables[0] as ZalogMoreCars.ReportTableDataTable;
+            // The front page holds cars 1 to 18. Slots beyond the list get empty rows, so the
+            // table always has 18 rows. Row numbers are one-based, so index 0 prints as "1".
+            for (var i = 0; i < 18; i++)
             {
-                var report = XtraReport.FromFile(
-                          Application.StartupPath + ReportingHelper.PathReportingTemplates + ReportingPrintTypeConsts.PrintMortgageeMoreCarFront,
-                          true);
-                // Each page gets its own dataset instance, so the two pages do not share rows.
-                var ds = new ZalogMoreCars();
-                var dt = ds.Tables[0] as ZalogMoreCars.ReportTableDataTable;
-                // The front page holds cars 1 to 18. Slots beyond the list get empty rows, so the
-                // table always has 18 rows. Row numbers are one-based, so index 0 prints as "1".
-                for (var i = 0; i < 18; i++)
+                CarView car = null;
+                if (listCarView.Count > i)
                 {
-                    CarView car = null;
-                    if (listCarView.Count > i)
-                    {
-                        car = listCarView[i];
-                        // Every row prints the same transfer text taken from the operation, not
-                        // from the car.
-                        dt.AddReportTableRow((i + 1).ToString(), car.CarNameAndMark, car.IssuedGrz, car.WorkNumberText,
-                            car.EngineNumberText, car.TransmissionNumberText,
-                            car.AllAxleNumbersText, car.IssuedSvr, car.CurrentPsm,
-                            item.CarIsTransmittedText);
-                    }
-                    else
-                    {
-                        dt.Rows.Add();
-                    }
-                }
-
-                // The report binds to this table by name, inside the dataset set as the data
-                // source next.
-                report.DataMember = dt.TableName;
-                report.DataSource = ds;
-
-                // Only the first part of the name, up to around 70 characters, is printed. There
-                // is no second line for the remainder.
-                ParameterHelper.GetByName(report.Parameters, "Person").Value =
-                        ReportHelper.GetFirstTillWhitespace(item.Name, 70);
-
-                ParameterHelper.GetByName(report.Parameters, "MortgageeName").Value =
-                        ReportHelper.GetFirstTillWhitespace(item.MortgageeName, 80);
-                ParameterHelper.GetByName(report.Parameters, "ReasonText").Value =
-                    item.MortgageContractNumber;
-
-                // The same month count is used as on the single-car form: year difference times 12
-                // plus month difference, with days ignored.
-                if (item.AgreementEndDate.HasValue && item.AgreementDate.HasValue)
-                {
-                    var yearPeriod = item.AgreementEndDate.Value.Year - item.AgreementDate.Value.Year;
-                    var monthPeriod = item.AgreementEndDate.Value.Month - item.AgreementDate.Value.Month;
-                    var commonPeriod = yearPeriod * 12 + monthPeriod;
-                    ParameterHelper.GetByName(report.Parameters, "PeriodText").Value = commonPeriod;
+                    car = listCarView[i];
+                    // Every row prints the same transfer text taken from the operation, not
+                    // from the car.
+                    dt.AddReportTableRow((i + 1).ToString(), car.CarNameAndMark, car.IssuedGrz, car.WorkNumberText,
+                        car.EngineNumberText, car.TransmissionNumberText,
+                        car.AllAxleNumbersText, car.IssuedSvr, car.CurrentPsm,
+                        item.CarIsTransmittedText);
                 }
                 else
                 {
-                    ParameterHelper.GetByName(report.Parameters, "PeriodText").Value = "";
+                    dt.Rows.Add();
                 }
-
-
-                ParameterHelper.GetByName(report.Parameters, "Day").Value =
-                    item.OperationDate.Value.Day.ToString().PadLeft(2, '0');
-                ParameterHelper.GetByName(report.Parameters, "Month").Value =
-                    StringMonth.GetStringMonth(item.OperationDate.Value.Month);
-                ParameterHelper.GetByName(report.Parameters, "Year").Value =
-                    (item.OperationDate.Value.Year % 100).ToString().PadLeft(2, '0');
-
-                // An integer 1 is set here, where the other forms set the string "1".
-                ParameterHelper.GetByName(report.Parameters, "VisibleImage").Value = 1;
-                return report;
             }
-            catch
+
+            // The report binds to this table by name, inside the dataset set as the data
+            // source next.
+            report.DataMember = dt.TableName;
+            report.DataSource = ds;
+
+            // Only the first part of the name, up to around 70 characters, is printed. There
+            // is no second line for the remainder.
+            ParameterHelper.GetByName(report.Parameters, "Person").Value =
+                    ReportHelper.GetFirstTillWhitespace(item.Name, 70);
+
+            ParameterHelper.GetByName(report.Parameters, "MortgageeName").Value =
+                    ReportHelper.GetFirstTillWhitespace(item.MortgageeName, 80);
+            ParameterHelper.GetByName(report.Parameters, "ReasonText").Value =
+                item.MortgageContractNumber;
+
+            // The same month count is used as on the single-car form: year difference times 12
+            // plus month difference, with days ignored.
+            if (item.AgreementEndDate.HasValue && item.AgreementDate.HasValue)
             {
-                throw;
+                var yearPeriod = item.AgreementEndDate.Value.Year - item.AgreementDate.Value.Year;
+                var monthPeriod = item.AgreementEndDate.Value.Month - item.AgreementDate.Value.Month;
+                var commonPeriod = yearPeriod * 12 + monthPeriod;
+                ParameterHelper.GetByName(report.Parameters, "PeriodText").Value = commonPeriod;
             }
+            else
+            {
+                ParameterHelper.GetByName(report.Parameters, "PeriodText").Value = "";
+            }
+
+
+            ParameterHelper.GetByName(report.Parameters, "Day").Value =
+                item.OperationDate.Value.Day.ToString().PadLeft(2, '0');
+            ParameterHelper.GetByName(report.Parameters, "Month").Value =
+                StringMonth.GetStringMonth(item.OperationDate.Value.Month);
+            ParameterHelper.GetByName(report.Parameters, "Year").Value =
+                (item.OperationDate.Value.Year % 100).ToString().PadLeft(2, '0');
+
+            // An integer 1 is set here, where the other forms set the string "1".
+            ParameterHelper.GetByName(report.Parameters, "VisibleImage").Value = 1;
+            return report;
         }
 
         /// <summary>
@@ -786,58 +772,51 @@ namespace IS.DaldeNia.UI.Registration
         /// <returns></returns>
         private static XtraReport PrintMortgageeOnMoreCarBack(MortgageOperationView item, ref System.Collections.Generic.List<CarView> listCarView)
         {
-            try
+            var report = XtraReport.FromFile(
+                      Application.StartupPath + ReportingHelper.PathReportingTemplates + ReportingPrintTypeConsts.PrintMortgageeMoreCarBack,
+                      true);
+            var ds = new ZalogMoreCars();
+            var dt = ds.Tables[0] as ZalogMoreCars.ReportTableDataTable;
+            // The back page holds cars 19 to 40, numbered 19 to 40. Missing cars become empty
+            // rows, so the table always has 22 rows. Cars beyond the 40th appear on neither
+            // page.
+            for (var i = 18; i < 40; i++)
             {
-                var report = XtraReport.FromFile(
-                          Application.StartupPath + ReportingHelper.PathReportingTemplates + ReportingPrintTypeConsts.PrintMortgageeMoreCarBack,
-                          true);
-                var ds = new ZalogMoreCars();
-                var dt = ds.Tables[0] as ZalogMoreCars.ReportTableDataTable;
-                // The back page holds cars 19 to 40, numbered 19 to 40. Missing cars become empty
-                // rows, so the table always has 22 rows. Cars beyond the 40th appear on neither
-                // page.
-                for (var i = 18; i < 40; i++)
+                CarView car = null;
+                if (listCarView.Count > i)
                 {
-                    CarView car = null;
-                    if (listCarView.Count > i)
-                    {
-                        car = listCarView[i];
-                        dt.AddReportTableRow((i + 1).ToString(), car.CarNameAndMark, car.IssuedGrz, car.WorkNumberText,
-                            car.EngineNumberText, car.TransmissionNumberText,
-                            car.AllAxleNumbersText, car.IssuedSvr, car.CurrentPsm,
-                            item.CarIsTransmittedText);
-                    }
-                    else
-                    {
-                        dt.Rows.Add();
-                    }
+                    car = listCarView[i];
+                    dt.AddReportTableRow((i + 1).ToString(), car.CarNameAndMark, car.IssuedGrz, car.WorkNumberText,
+                        car.EngineNumberText, car.TransmissionNumberText,
+                        car.AllAxleNumbersText, car.IssuedSvr, car.CurrentPsm,
+                        item.CarIsTransmittedText);
                 }
-
-                report.DataMember = dt.TableName;
-                report.DataSource = ds;
-
-
-                // The contract number is split at whitespace around 30 characters. The second line
-                // falls back to a single space.
-                ParameterHelper.GetByName(report.Parameters, "ReasonText").Value =
-                   ReportHelper.GetFirstTillWhitespace(item.MortgageContractNumber, 30);
-                ParameterHelper.GetByName(report.Parameters, "ReasonTextNext").Value =
-                    ReportHelper.GetRestFromWhitespace(item.MortgageContractNumber, 30) ?? " ";
-
-                ParameterHelper.GetByName(report.Parameters, "InspectorName").Value = item.InspectorName;
-                // The inspectorate name is split at whitespace around 60 characters, with a single
-                // space when it fits on one line.
-                ParameterHelper.GetByName(report.Parameters, "Inspectorate").Value =
-                    ReportHelper.GetFirstTillWhitespace(item.InspectorateName, 60);
-                ParameterHelper.GetByName(report.Parameters, "InspectorateNext").Value =
-                    ReportHelper.GetRestFromWhitespace(item.InspectorateName, 60) ?? " ";
-                ParameterHelper.GetByName(report.Parameters, "VisibleImage").Value = 1;
-                return report;
+                else
+                {
+                    dt.Rows.Add();
+                }
             }
-            catch
-            {
-                throw;
-            }
+
+            report.DataMember = dt.TableName;
+            report.DataSource = ds;
+
+
+            // The contract number is split at whitespace around 30 characters. The second line
+            // falls back to a single space.
+            ParameterHelper.GetByName(report.Parameters, "ReasonText").Value =
+               ReportHelper.GetFirstTillWhitespace(item.MortgageContractNumber, 30);
+            ParameterHelper.GetByName(report.Parameters, "ReasonTextNext").Value =
+                ReportHelper.GetRestFromWhitespace(item.MortgageContractNumber, 30) ?? " ";
+
+            ParameterHelper.GetByName(report.Parameters, "InspectorName").Value = item.InspectorName;
+            // The inspectorate name is split at whitespace around 60 characters, with a single
+            // space when it fits on one line.
+            ParameterHelper.GetByName(report.Parameters, "Inspectorate").Value =
+                ReportHelper.GetFirstTillWhitespace(item.InspectorateName, 60);
+            ParameterHelper.GetByName(report.Parameters, "InspectorateNext").Value =
+                ReportHelper.GetRestFromWhitespace(item.InspectorateName, 60) ?? " ";
+            ParameterHelper.GetByName(report.Parameters, "VisibleImage").Value = 1;
+            return report;
         }
         #endregion
 
