@@ -270,38 +270,15 @@ namespace IS.DaldeNia.UI.Registration.Forms
                     // 100% becomes 500 at 50%. A null percent counts as 100, as on selection; from
                     // an old percent of 0 the sum is rebuilt from the selected machines.
                     int newPercent = newP.PercentDiscountGP ?? 100;
-                    if (oldPercent != 0)
-                    {
-                        SumMoneyOperationGT = SumMoneyOperationGT * newPercent / oldPercent;
-                    }
-                    else
-                    {
-                        SumMoneyOperationGT = 0;
-                        foreach (var item in TempRegistrationListBox.Where(x => x.IsSelected))
-                        {
-                            var type = GetSelectedPaidActionType(item, 3);
-                            if (!personHasNoGostax && type != null) SumMoneyOperationGT += type.Price.Value * newPercent / 100;
-                        }
-                    }
+                    SumMoneyOperationGT = oldPercent != 0 ? SumMoneyOperationGT * newPercent / oldPercent
+                        : personHasNoGostax ? 0 : SelectedSum(3, newPercent);
                 }
                 if (Model.PercentDiscountSB != newP.PercentDiscountSB)
                 {
                     int oldPercent = Model.PercentDiscountSB ?? 100;
                     Model.PercentDiscountSB = newP.PercentDiscountSB;
                     int newPercent = newP.PercentDiscountSB ?? 100;
-                    if (oldPercent != 0)
-                    {
-                        SumMoneyOperationSB = SumMoneyOperationSB * newPercent / oldPercent;
-                    }
-                    else
-                    {
-                        SumMoneyOperationSB = 0;
-                        foreach (var item in TempRegistrationListBox.Where(x => x.IsSelected))
-                        {
-                            var type = GetSelectedPaidActionType(item, 2);
-                            if (type != null) SumMoneyOperationSB += type.Price.Value * newPercent / 100;
-                        }
-                    }
+                    SumMoneyOperationSB = oldPercent != 0 ? SumMoneyOperationSB * newPercent / oldPercent : SelectedSum(2, newPercent);
                 }
 
                 RefreshPaidActionCollection();
@@ -310,11 +287,14 @@ namespace IS.DaldeNia.UI.Registration.Forms
             }
         }
 
-        private PaidActionType GetSelectedPaidActionType(TempRegistrationListBoxItem item, int paymentGroup)
+        /// <summary>The fees of the payment group for the selected machines at the percent, as selecting them adds them.</summary>
+        private decimal SelectedSum(long paymentGroup, int percent)
         {
-            bool isTrailer = MarkGroupDAO.GetLevel1MarkGroup(item.TempRegistration.MarkGroup_Id.Value) == MarkGroupConsts.Trailer;
-            var list = isTrailer ? listPaidActionForTrailer : listPaidActionForCar;
-            return list.FirstOrDefault(x => x.IsActive && x.PaymentGroup.Id == paymentGroup);
+            return TempRegistrationListBox.Where(x => x.IsSelected)
+                .Select(x => (MarkGroupDAO.GetLevel1MarkGroup(x.TempRegistration.MarkGroup_Id.Value) == MarkGroupConsts.Trailer ? listPaidActionForTrailer : listPaidActionForCar)
+                    .FirstOrDefault(t => t.IsActive && t.PaymentGroup.Id == paymentGroup))
+                .Where(t => t != null)
+                .Sum(t => t.Price.Value * percent / 100);
         }
 
         public List<TempRegistrationListBoxItem> TempRegistrationListBox { get; set; }
