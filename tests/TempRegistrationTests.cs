@@ -383,6 +383,23 @@ namespace IS.DaldeNia.UI.Registration.Tests
             Assert.Equal(new object[] { CheckupResultConsts.Passed, owner.Id }, new object[] { checkup.CheckupResult_Id, checkup.Person_Id });
         }
 
+        [Fact]
+        public void OtherInspectorateCheckup_OfAnOnlineStatement_SavesTheStatementsCar()
+        {
+            var owner = Owner("Заявкин");
+            var car = new EPGUCheckupCar { Mark = "БЕЛАРУС-82.1", Grz = "7897ТР77", IssueYear = "2017" };
+            using (var context = new UnitOfWork())
+            {
+                context.Set<EPGUCarCheckupStatement>().Add(new EPGUCarCheckupStatement { PguId = "ПГУ-7897", CheckupDate = DateTime.Today });
+                context.Set<EPGUCheckupCar>().Add(car);
+                context.SaveChanges();
+            }
+            var window = new OtherInspectorateCheckupWindow { Fill = x => x.CheckupSpecialDocument.HasSpecialDocument = false };
+            Printing.Run(() => window.Execute(ExecuteType.AddByEPGU, null, null, "ПГУ-7897", car.Id, owner));
+            Assert.True(window.Saved != null, string.Join("; ", window.Messages));
+            Assert.Equal("7897 ТР 77", new UnitOfWork().Set<TempRegistrationOperation>().Single(x => x.Id == window.Saved.Id).GRZNumber);
+        }
+
         /// <summary>
         /// The owner's check-up of another inspectorate's car, saved through its dialog without a
         /// coupon (the stock's few coupons are kept for the tests that print them); returns its id.

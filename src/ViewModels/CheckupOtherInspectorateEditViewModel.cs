@@ -137,8 +137,9 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
 			RefreshPaidActionCollection();
 
 			// A caller passes exactly three properties with the second set to true to start the
-			// deregistration date at the current time.
-			if (properties != null && properties.Length == 3 && (bool)properties[1])
+			// deregistration date at the current time; the online statement's three carry the
+			// car's id there instead.
+			if (properties != null && properties.Length == 3 && properties[1] is bool && (bool)properties[1])
 			{
 				Model.DeregistrationDate = DateTime.Now;
 			}
