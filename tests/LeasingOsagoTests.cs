@@ -174,6 +174,26 @@ namespace IS.DaldeNia.UI.Registration.Tests
         }
 
         [Fact]
+        public void LeasingTab_OfTheEmptyArchive_ShowsNoLeasingOfTheCarShownBefore()
+        {
+            var car = new RegisteredCar("Безлизов", "ЛЗ1050");
+            Leased(car);
+            using (var context = new UnitOfWork())
+            {
+                context.Set<PhysicalPerson>().Find(car.Person.Id).Number = 800000 + car.Person.Id;
+                context.SaveChanges();
+            }
+            Printing.Run(() =>
+            {
+                var cars = new CarDataControlViewModel(new LeasingTabControl(), new PersonViewDAO(new UnitOfWork()).GetById(car.Person.Id), x => { }, () => new PersonSummuryView());
+                cars.SelectedItem = cars.DataCollection.Cast<CarView>().Single();
+                Assert.True(cars.LeasingDataModel.HasLeasing);
+                cars.IsArchive = true;
+                Assert.False(cars.LeasingDataModel.HasLeasing);
+            });
+        }
+
+        [Fact]
         public void Registration_EditedAfterASecondPolicy_LeavesEveryPolicyAsStored()
         {
             var owner = new PersonViewDAO(new UnitOfWork()).GetById(new RegisteredCar("Двуполисов", "ДП1030").Person.Id);

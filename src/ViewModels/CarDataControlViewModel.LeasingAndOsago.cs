@@ -246,9 +246,11 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
                         DataCollection,
                         GetDAO<LeasingDAO>().GetAsStored(_carView.Car_Id.Value),
                         item);
+                else
+                    DataCollection.Clear();
 
                 // Model, HasRemoval and HasLeasing are derived from the collection, so the view is
-                // notified after every reload even when _carView is null and nothing was loaded.
+                // notified after every reload, also when _carView is null and the list is emptied.
                 OnPropertyChanged(() => Model);
                 OnPropertyChanged(() => HasRemoval);
                 OnPropertyChanged(() => HasLeasing);
