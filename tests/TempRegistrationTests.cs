@@ -347,6 +347,25 @@ namespace IS.DaldeNia.UI.Registration.Tests
         }
 
         [Fact]
+        public void Checkup_WithItsFeeWaived_KeepsTheWaiverWhenItsCouponIsTakenAgainInEdit()
+        {
+            var owner = Owner("Льготов");
+            var registration = RegisterNew(owner, "6791 ТМ 77").Saved;
+            Stock.Add(4, 4);
+            var (saved, messages, _) = Checkup(owner, registration.Id, viewModel => viewModel.IsNotGetTax = true);
+            Assert.True(saved != null && saved.IsNotGetTax, string.Join("; ", messages));
+            CheckupTempRegistrationCarOperationEditViewModel edited = null;
+            Printing.Run(() =>
+            {
+                edited = new TempCheckupWindow().Open(ExecuteType.Edit, saved);
+                edited.CheckupSpecialDocument.RefreshCommand.Execute(null);
+            });
+            Assert.True(edited.IsNotGetTax);
+            var types = new Platform.DAL.Common.PaidActionTypeDAO(new UnitOfWork());
+            Assert.DoesNotContain(edited.Model.PaidAction, x => types.GetById(x.PaidActionType_Id.Value).PaymentGroup_Id == PaymentGroupConsts.SpipdTAxPayment);
+        }
+
+        [Fact]
         public void OtherInspectorateCheckup_ThroughItsDialog_SavesTheCarWithItsCheckup()
         {
             var owner = Owner("Приезжев");

@@ -225,6 +225,11 @@ namespace IS.DaldeNia.UI.Registration.Forms
                     // enabling IsUseNumberOfAct's first condition.
                     isEdit = true;
                 }
+
+                // The waivers that a blank's changed fees replay start as stored.
+                _isNotGetTax = Model.IsNotGetTax;
+                _isNotGetGosTax = Model.IsNotGetGosTax;
+                _isNotGetGosTaxAct = Model.IsNotGetGosTaxAct;
             }
 
             CheckupSpecialDocument.IsNewTechnic = Model.IsNewTechnic;

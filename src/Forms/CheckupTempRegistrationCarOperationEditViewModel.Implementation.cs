@@ -165,6 +165,11 @@ namespace IS.DaldeNia.UI.Registration.Forms
 
                 if (executeType == ExecuteType.Edit)
                     isEdit = true;
+
+                // The waivers that a blank's changed fees replay start as stored.
+                _isNotGetTax = Model.IsNotGetTax;
+                _isNotGetGosTax = Model.IsNotGetGosTax;
+                _isNotGetGosTaxAct = Model.IsNotGetGosTaxAct;
             }
             // The setter applies the exemption only when a coupon, an act or CheckupTax is
             // present. Otherwise it stores false.

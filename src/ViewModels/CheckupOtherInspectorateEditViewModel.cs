@@ -422,6 +422,10 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
 				IsCheckupResultEnabled = true;
 				LaminatingBagSpecialDocument = CreateSpecialDocumentViewModel(PlatformSpecialDocumentTypeConsts.LaminatingBag, null, true, true, false, CheckupTempRegistrationCarOperation);
 				ActCheckup = CreateSpecialDocumentViewModel(PlatformSpecialDocumentTypeConsts.ActCheckup, null, true, true, isTrailer, CheckupTempRegistrationCarOperation);
+				// The waivers that a blank's changed fees replay start as stored.
+				_isNotGetTax = CheckupTempRegistrationCarOperation.IsNotGetTax;
+				_isNotGetGosTax = CheckupTempRegistrationCarOperation.IsNotGetGosTax;
+				_isNotGetGosTaxAct = CheckupTempRegistrationCarOperation.IsNotGetGosTaxAct;
 			}
 			if (CheckupResult != null)
 			{
