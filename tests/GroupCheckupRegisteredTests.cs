@@ -118,6 +118,24 @@ namespace IS.DaldeNia.UI.Registration.Tests
         }
 
         [Fact]
+        public void GroupCheckup_DiscountRaisedFromZero_ChargesTheSelectedCarsAtTheNewPercent()
+        {
+            var cars = TwoCarsOfOnePerson("Скидкин", "ГР30");
+            decimal full = 0, half = 0;
+            Printing.Run(() =>
+            {
+                var viewModel = new RegisteredGroupCheckupWindow().Open(1L, cars[0].Person_Id.Value, cars);
+                viewModel.CheckAll = true;
+                full = viewModel.SumMoneyOperationSB + viewModel.SumMoneyOperationGT;
+                viewModel.PercentDiscount = new Platform.Core.Data.PercentDiscount { PercentDiscountGP = 0, PercentDiscountSB = 0 };
+                viewModel.PercentDiscount = new Platform.Core.Data.PercentDiscount { PercentDiscountGP = 50, PercentDiscountSB = 50 };
+                half = viewModel.SumMoneyOperationSB + viewModel.SumMoneyOperationGT;
+            });
+            Assert.True(full > 0);
+            Assert.Equal(full / 2, half);
+        }
+
+        [Fact]
         public void GroupAct_IsPrintedForTheCarsSelected()
         {
             var cars = TwoCarsOfOnePerson("Актовый", "ГР30");

@@ -495,20 +495,32 @@ namespace IS.DaldeNia.UI.Registration.Forms
                     // Rescales the running total rather than recomputing it: multiplies by the new
                     // percent and divides by the old one, treating a null percent as 100. For
                     // example, a total of 500 at 100 percent that moves to 80 percent becomes 500
-                    // * 80 / 100 = 400. A new null percent is also treated as 100. If
-                    // the old percent is 0, this divides by zero.
-                    SumMoneyOperationGT = SumMoneyOperationGT * (percentDiscountHelp.PercentDiscountGP ?? 100) / percentHelp;
+                    // * 80 / 100 = 400. A new null percent is also treated as 100. From an old
+                    // percent of 0 the total is rebuilt from the selected cars.
+                    SumMoneyOperationGT = percentHelp != 0 ? SumMoneyOperationGT * (percentDiscountHelp.PercentDiscountGP ?? 100) / percentHelp
+                        : personHasNoGostax ? 0 : SelectedSum(3L, percentDiscountHelp.PercentDiscountGP ?? 100);
                 }
 
                 if (Model.PercentDiscountSB != percentDiscountHelp.PercentDiscountSB)
                 {
                     int percentHelp = Model.PercentDiscountSB ?? 100;
                     Model.PercentDiscountSB = percentDiscountHelp.PercentDiscountSB;
-                    SumMoneyOperationSB = SumMoneyOperationSB * (percentDiscountHelp.PercentDiscountSB ?? 100) / percentHelp;
+                    SumMoneyOperationSB = percentHelp != 0 ? SumMoneyOperationSB * (percentDiscountHelp.PercentDiscountSB ?? 100) / percentHelp
+                        : SelectedSum(2L, percentDiscountHelp.PercentDiscountSB ?? 100);
                 }
                 RefreshPaidActionCollection();
                 OnPropertyChanged(() => PercentDiscount);
             }
+        }
+
+        /// <summary>The fees of the payment group for the selected cars at the percent, as selecting them adds them.</summary>
+        private decimal SelectedSum(long paymentGroup, int percent)
+        {
+            return CarListBox.Where(x => x.IsSelected)
+                .Select(x => (DAL.NSI.MarkGroupDAO.GetLevel1MarkGroup(x.Car.MarkGroup_Id.Value) == MarkGroupConsts.Trailer ? listPaidActionForTrailer : listPaidActionForCar)
+                    .FirstOrDefault(t => t.IsActive && t.PaymentGroup.Id == paymentGroup))
+                .Where(t => t != null)
+                .Sum(t => (decimal)t.Price * percent / 100);
         }
         #endregion
     }
