@@ -247,8 +247,11 @@ namespace IS.DaldeNia.UI.Registration.Forms
             }
 
             // The base save has to run before the photocopies are handled, because Model.Id, and
-            // the ids of removals created under ForAll, are needed for Object_Id.
+            // the ids of removals created under ForAll, are needed for Object_Id. A removal that
+            // was not saved has no id for them.
             bool res = base.Save(exit);
+            if (!res)
+                return res;
 
             if (ForAll)
             {
