@@ -263,8 +263,8 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
                         }
                     }
 
-                    // Any leasing field present in the statement turns leasing on; the car's
-                    // existing Leasing object is then filled in, so it must not be null. An
+                    // Any leasing field present in the statement turns leasing on, which creates the
+                    // car's Leasing object when it has none; that object is then filled in. An
                     // unknown company name leaves the company id unchanged.
                     if (statement.LeasingNumber != null || statement.LeasingCompany != null || statement.LeasingBeginDate.HasValue || statement.LeasingEndDate.HasValue || statement.LeasingRegion != null)
                     {

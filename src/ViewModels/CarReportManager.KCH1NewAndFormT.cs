@@ -248,9 +248,9 @@ namespace IS.DaldeNia.UI.Registration.ViewModels
                     {
                         string propName;
                         // A tag ending in ">>" carries one more closing character than a tag
-                        // ending in ">", so the property name is cut three characters shorter. For
-                        // example, "<F#Vin>>" and "<F#Vin>" both give "Vin" when the "<F#" prefix
-                        // is skipped.
+                        // ending in ">", so one more character is cut from its end. For example,
+                        // "<F#Vin#>>" and "<F#Vin#>" both give "Vin" when the "<F#" prefix is
+                        // skipped.
                         if (tc.Tag[tc.Tag.Length - 2] == '>')
                             propName = tc.Tag.Substring(3, tc.Tag.Length - 6);
                         else
